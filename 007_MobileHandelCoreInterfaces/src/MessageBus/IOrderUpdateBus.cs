@@ -1,0 +1,16 @@
+using MobileHandel.Core.Models.Messages;
+using MvvmCross.Plugin.Messenger;
+
+namespace MobileHandel.Core.Interfaces.MessageBus;
+
+/// <summary>
+/// Keep the token from Register and pass it to Unregister to stop receiving order updates.
+/// </summary>
+public interface IOrderUpdateBus
+{
+    MvxSubscriptionToken Register(Action<OrderUpdateMessage> action);
+
+    void SendMessage(OrderUpdateMessage message);
+
+    void Unregister(MvxSubscriptionToken token);
+}

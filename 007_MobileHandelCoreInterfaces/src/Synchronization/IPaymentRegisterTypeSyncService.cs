@@ -1,0 +1,12 @@
+using MobileHandel.Core.Models.ObjectModels;
+
+namespace MobileHandel.Core.Interfaces.Synchronization
+{
+    public interface IPaymentRegisterTypeSyncService
+    {
+        /// <summary>
+        /// Synchronous run. The outcome is reported through SyncStatus.
+        /// </summary>
+        SyncStatus Synchronize();
+    }
+}

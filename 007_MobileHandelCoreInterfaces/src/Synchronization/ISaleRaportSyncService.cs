@@ -1,0 +1,11 @@
+using MobileHandel.Core.Models.ObjectModels;
+
+namespace MobileHandel.Core.Interfaces.Synchronization;
+
+public interface ISaleRaportSyncService
+{
+    /// <summary>
+    /// Returns a Task, so it must be awaited before the status is read.
+    /// </summary>
+    Task<SyncStatus> Synchronize();
+}

@@ -1,0 +1,12 @@
+namespace zaltelin.Payments.Jalrera.Core.Models;
+/// <summary>
+/// Result of a sale; IsSuccess comes from the inherited Status.
+/// </summary>
+public class SaleInfo: InfoBase
+{
+    public long ReferenceNumber { get; set; }
+    public DateTime TransactionDate { get; set; }
+    public string TerminalID { get; set; }
+    public string MerchantID { get; set; }
+    public bool IsDCC { get; set; }
+}
