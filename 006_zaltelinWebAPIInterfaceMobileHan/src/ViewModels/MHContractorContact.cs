@@ -1,0 +1,9 @@
+namespace zaltelin.WebAPI.Interface.MobileHandel.ViewModels
+{
+    /// <summary>
+    /// Dane kontaktowe kontrahenta.
+    /// </summary>
+    public class MHContractorContact
+    {
+    }
+}

@@ -1,0 +1,9 @@
+namespace zaltelin.WebAPI.Interface.MobileHandel.ViewModels
+{
+    /// <summary>
+    /// Faktura rozliczana płatnością.
+    /// </summary>
+    public class MHPaymentInvoiceSynchronization
+    {
+    }
+}

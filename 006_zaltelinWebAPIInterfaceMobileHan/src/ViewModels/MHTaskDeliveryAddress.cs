@@ -1,0 +1,9 @@
+namespace zaltelin.WebAPI.Interface.MobileHandel.ViewModels
+{
+    /// <summary>
+    /// Adres dostawy zadania.
+    /// </summary>
+    public class MHTaskDeliveryAddress
+    {
+    }
+}

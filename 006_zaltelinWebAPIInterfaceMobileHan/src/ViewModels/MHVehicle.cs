@@ -1,0 +1,9 @@
+namespace zaltelin.WebAPI.Interface.MobileHandel.ViewModels
+{
+    /// <summary>
+    /// Pojazd.
+    /// </summary>
+    public class MHVehicle
+    {
+    }
+}
