@@ -12,6 +12,8 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         [EnumPolishName("Zaakceptowany")]
         Accepted,
         [EnumPolishName("Odrzucony")]
-        Rejected
+        Rejected,
+        [EnumPolishName("Oczekuje na akceptację")]
+        AwaitingApproval
     }
 }
