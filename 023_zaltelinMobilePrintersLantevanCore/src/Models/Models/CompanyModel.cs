@@ -1,0 +1,19 @@
+namespace zaltelin.Mobile.Printers.Lantevan.Core.Models.Models;
+
+/// <summary>
+/// The seller printed in a document's header.
+/// </summary>
+public class CompanyModel
+{
+    public string Name { get; set; }
+
+    public string Address { get; set; }
+
+    public string PostCode { get; set; }
+
+    public string City { get; set; }
+
+    public string NIP { get; set; }
+
+    public string BdoNumber { get; set; }
+}
