@@ -25,11 +25,9 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.ViewModels
 
         public IEnumerable<ValidationResult> Validate(ValidationContext validationContext)
         {
-            // Message text states the opposite of the rule it enforces; the check rejects negative
-            // values.
             if (TotalValue != null && TotalValue < 0.00m)
             {
-                yield return new ValidationResult("Wartość pola może być mniejsza niż 0.00.",
+                yield return new ValidationResult("Wartość pola nie może być mniejsza niż 0.00.",
                     new List<string> { nameof(TotalValue) });
             }
 

@@ -21,14 +21,14 @@ public record Money(decimal Value, string Currency)
     }
     public static Money operator -(Money a, Money b)
     {
-        if (!a.Currency.Equals(b.Currency)) { throw new InvalidOperationException("Cannot add amounts with different currencies."); }
+        if (!a.Currency.Equals(b.Currency)) { throw new InvalidOperationException("Cannot subtract amounts with different currencies."); }
 
         return new Money(a.Value - b.Value, a.Currency);
     }
 
     public static Money operator *(Money a, int count)
     {
-        if (count == 0) { return new Money(a.Value, a.Currency); }
+        if (count == 0) { return new Money(0, a.Currency); }
 
         // Rounds to four decimals, midpoint away from zero: 0.000025 × 2 = 0.00005 becomes 0.0001.
         return new Money(Math.Round(a.Value * count, 4, MidpointRounding.AwayFromZero), a.Currency);
