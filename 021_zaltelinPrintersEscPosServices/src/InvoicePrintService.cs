@@ -20,7 +20,7 @@ namespace zaltelin.Printers.EscPos.Services
         /// CharCount is the line width that every TextFullLineInBytes call below uses to lay out
         /// its left and right text.
         /// </summary>
-        public InvoicePrintService(Encodings encoding, int charCount) : base(encoding, charCount)
+        public InvoicePrintService(Encodings encoding, int printerWidth) : base(encoding, printerWidth)
         {
         }
 
@@ -261,8 +261,8 @@ namespace zaltelin.Printers.EscPos.Services
             string netValue = DecimalToString(model.NetValue);
             DocumentInBytes = TextFullLineInBytes(DocumentInBytes, ReplaceAccent("Wartość netto", ReplacePolishCharacters), netValue, CharCount);
 
-            string vatValue = DecimalToString(model.VatValue);
-            DocumentInBytes = TextFullLineInBytes(DocumentInBytes, "PTU", vatValue, CharCount);
+            string ptuValue = DecimalToString(model.VatValue);
+            DocumentInBytes = TextFullLineInBytes(DocumentInBytes, "PTU", ptuValue, CharCount);
 
             string grossValue = DecimalToString(model.GrossValue);
             DocumentInBytes = TextFullLineInBytes(DocumentInBytes, ReplaceAccent("Wartość brutto", ReplacePolishCharacters), grossValue, CharCount);

@@ -16,7 +16,7 @@ namespace zaltelin.Printers.EscPos.Services
         {
         }
 
-        public OrderPrintService(Encodings encoding, int charCount) : base(encoding, charCount)
+        public OrderPrintService(Encodings encoding, int printerWidth) : base(encoding, printerWidth)
         {
         }
 

@@ -14,7 +14,7 @@ namespace zaltelin.Printers.EscPos.Services
         {
         }
 
-        public ReceiptPrintService(Encodings encoding, int charCount) : base(encoding, charCount)
+        public ReceiptPrintService(Encodings encoding, int printerWidth) : base(encoding, printerWidth)
         {
         }
 

@@ -14,7 +14,7 @@ namespace zaltelin.Printers.EscPos.Services
         {
         }
 
-        public WarehouseDocumentPrintService(Encodings encoding, int charCount) : base(encoding, charCount)
+        public WarehouseDocumentPrintService(Encodings encoding, int printerWidth) : base(encoding, printerWidth)
         {
         }
 
