@@ -159,9 +159,9 @@ public string GetLastDocumentNumber()
         {
             foreach (var line in receipt.Lines)
             {
-                // The rate is matched as text after "." becomes ","; if no rate matches,
-                // FirstOrDefault gives the default char key.
-                communictionService.SendCommand(commandsService.NewReciptLine(line, ptu.FirstOrDefault(x => x.Value.Equals(line.Ptu.Replace('.',','))).Key, 20, 35, 40));
+                // The rate is matched as text after "." becomes "," on both sides; if no rate
+                // matches, FirstOrDefault gives the default char key.
+                communictionService.SendCommand(commandsService.NewReciptLine(line, ptu.FirstOrDefault(x => x.Value.Replace('.',',').Equals(line.Ptu.Replace('.',','))).Key, 20, 35, 40));
                 GetError();
 
             }
@@ -307,7 +307,7 @@ public string GetLastDocumentNumber()
             {
                 // Matched by rate text as for receipts; an unmatched rate gives the default char
                 // key.
-                var au = ptu.FirstOrDefault(x => x.Value.Equals(line.Ptu.Replace('.', ','))).Key;
+                var au = ptu.FirstOrDefault(x => x.Value.Replace('.', ',').Equals(line.Ptu.Replace('.', ','))).Key;
                 communictionService.SendCommand(commandsService.NewInvoiceLine(line, au));
                 GetError();
 

@@ -57,7 +57,7 @@ namespace zaltelin.Fiscalization.Thermal.Core.Services
 
         public string PrintDayRep(int mode, int year, int month, int day, string cashier, string cashRegNo)
         {
-            return new CommandsReports.LBDAYREP(mode, year, month, day, cashier, cashRegNo).GenerateCommSequence();
+            return new CommandsReports.LBDAYREP(mode, year, month, day, cashRegNo, cashier).GenerateCommSequence();
         }
 
         public string CancelRecipt(int conf, int systemNoOccurrence, string cashRegNo, string cashier, string systemNo)
@@ -385,9 +385,10 @@ namespace zaltelin.Fiscalization.Thermal.Core.Services
                 messages.Add($"Pozycja {line.No} nie posiada ustawionej stawki PTU produktu.");
             }
 
-            // The printer's rate is compared after turning dots into commas, to match the text
-            // PreparePTU produces. An empty ptu dictionary flags every line.
-            if (!ptu.Any(x => x.Value.Replace('.', ',').Equals(line.Ptu)))
+            // Both rates are compared after turning dots into commas, so "23.00" matches the
+            // "23,00" PreparePTU produces and "zw." matches "zw.". An empty ptu dictionary flags
+            // every line.
+            if (!ptu.Any(x => x.Value.Replace('.', ',').Equals(line.Ptu.Replace('.', ','))))
             {
                 messages.Add($"Pozycja {line.No} posiada ustawioną stawkę PTU produktu niedostępną na wybranej drukarce.");
             }

@@ -29,8 +29,7 @@ internal class LBTREXIT : ThermalCommandBase
         // lines must not be null; Count is read directly.
         if (lines.Count == 0)
             return;
-        // Lines go just after the code and its CR. IndexOf finds the first occurrence of code, so
-        // the position depends on that text appearing there first.
-        this.RawData = this.RawData.Insert(this.RawData.IndexOf(code) + code.Length + 1, this.GetLinesList<string>((IList<string>)lines));
+        // Lines go just after "$e", the code and its CR.
+        this.RawData = this.RawData.Insert(this.RawData.IndexOf(this.CommCode + code) + this.CommCode.Length + code.Length + 1, this.GetLinesList<string>((IList<string>)lines));
     }
 }
