@@ -10,5 +10,12 @@ public enum PaymentMethod
     Credit = 5,
     Another = 6,
     Voucher = 7,
-    Transfer = 8
+    Transfer = 8,
+    CashCheck = 9,
+    CashVoucher = 10,
+    Limit = 11,
+    CardOrVoucher = 12,
+    SubsidyOrVoucher = 13,
+    Deposit = 14,
+    ExternalPaymentService = 15
 }

@@ -1,6 +1,6 @@
 using System.Globalization;
 using System.Text;
-using zaltelin.Fiscalization.ElzabSTX.Enums;
+using zaltelin.Fiscalization.Thermal.Core.Helpers;
 using zaltelin.Fiscalization.ElzabSTX.Utils;
 
 namespace zaltelin.Fiscalization.PosnetOnline.Services;
@@ -25,7 +25,7 @@ public sealed class EncodingService
         {
             encoding = new MazoviaEncoding();
         }
-        else if (pageCoding == PageCoding.WindowsLatin2)
+        else if (pageCoding == PageCoding.Windows1250)
         {
             encoding = Encoding.GetEncoding("windows-1250");
         }

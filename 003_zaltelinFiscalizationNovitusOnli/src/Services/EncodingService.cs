@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Text;
 using zaltelin.Fiscalization.Abstractions.Enums;
 using zaltelin.Fiscalization.NovitusOnline.Utils;
+using zaltelin.Fiscalization.Thermal.Core.Helpers;
 
 namespace zaltelin.Fiscalization.NovitusOnline.Services
 {
@@ -21,11 +22,11 @@ namespace zaltelin.Fiscalization.NovitusOnline.Services
             {
                 encoding = new MazoviaEncoding();
             }
-            else if (pageCoding == PageCoding.CP1250)
+            else if (pageCoding == PageCoding.Windows1250)
             {
                 encoding = Encoding.GetEncoding("windows-1250");
             }
-            else if (pageCoding == PageCoding.ISO_8859_2)
+            else if (pageCoding == PageCoding.Latin2)
             {
                 encoding = Encoding.GetEncoding("ISO-8859-2");
             }

@@ -1,5 +1,5 @@
 using zaltelin.Fiscalization.Abstractions.Interfaces;
-using zaltelin.Fiscalization.PosnetOnline.Extensions;
+using zaltelin.Fiscalization.NovitusOnline.Extensions;
 using System;
 using System.ComponentModel;
 
@@ -21,9 +21,9 @@ namespace zaltelin.Fiscalization.PosnetOnline
             // A caller message is prefixed in brackets, e.g. "[timeout] " followed by the enum
             // description.
             Description = ownMessage is null ? error.GetDescription() : $"[{ownMessage}] {error.GetDescription()}";
-            // Error numbers up to 15 inclusive are classed as bad requests; every higher number
-            // counts as a device fault.
-            Type = Number <= 15 ? PosnetOnlineErrorsType.WrongRequest : PosnetOnlineErrorsType.ServerError;
+            // Error numbers up to 15 inclusive are frame errors (PROTO_ERR_*); every higher number
+            // is a command error.
+            Type = Number <= 15 ? PosnetOnlineErrorsType.Frame : PosnetOnlineErrorsType.Command;
         }
 
         [Browsable(false)]
