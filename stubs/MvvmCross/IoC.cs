@@ -36,6 +36,12 @@ namespace MvvmCross.IoC
     {
         private readonly Dictionary<Type, Func<object>> registrations = new();
 
+        /// <summary>The container resolves itself, so services can take it in their constructors.</summary>
+        public MvxIoCProvider()
+        {
+            RegisterSingleton<IMvxIoCProvider>(this);
+        }
+
         /// <summary>Creates the app-wide container once and returns it.</summary>
         public static IMvxIoCProvider Initialize() => Mvx.IoCProvider ??= new MvxIoCProvider();
 
