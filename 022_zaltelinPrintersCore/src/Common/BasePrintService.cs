@@ -102,7 +102,7 @@ namespace zaltelin.Printers.Core.Common
         {
             right ??= string.Empty;
             var lines = Split(left, charCount);
-            if (right.Length > 0 && lines[^1].Length + 1 + right.Length > charCount)
+            if (right.Length > 0 && lines[^1].TrimEnd().Length + 1 + right.Length > charCount)
                 lines.AddRange(Split(right, charCount).Select(r => Pad(string.Empty, r, charCount)));
             else
                 lines[^1] = Pad(lines[^1], right, charCount);
