@@ -46,14 +46,14 @@ namespace MobileHandel.Core.Interfaces
         /// <summary>
         /// Only this base-document overload takes fullCost. The fast-sale overload below has none.
         /// </summary>
-        public Models.ObjectModels.TakePayment CreateHandelPaymentToSale(BaseDocumentModel baseDocument, TakePayment payment, PaymentRegistryType paymentRegistry, decimal fullCost, string? contractorNip = null, string? transactionID = null);
+        public Core.Models.ObjectModels.TakePayment CreateHandelPaymentToSale(BaseDocumentModel baseDocument, TakePayment payment, PaymentRegistryType paymentRegistry, decimal fullCost, string? contractorNip = null, string? transactionID = null);
 
         /// <summary>
         /// The Task result reports whether the cancel succeeded.
         /// </summary>
         public Task<bool> CancelSending(int paymentId);
 
-        public Models.ObjectModels.TakePayment CreateHandelPaymentToSale(FastSaleDocument saleDocument, TakePayment payment, PaymentRegistryType paymentRegistry, string? contractorNip = null, string? transactionID = null);
+        public Core.Models.ObjectModels.TakePayment CreateHandelPaymentToSale(FastSaleDocument saleDocument, TakePayment payment, PaymentRegistryType paymentRegistry, string? contractorNip = null, string? transactionID = null);
 
         /// <summary>
         /// Like the order and invoice downloads, this returns a success flag with a message.

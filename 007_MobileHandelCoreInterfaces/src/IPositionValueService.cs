@@ -6,7 +6,6 @@ using MobileHandel.Core.Managers;
 using MobileHandel.Core.Models.PresentationModels;
 using MobileHandel.Core.Models.RealmModels;
 using zaltelin.WebAPI.Interface.MobileHandel.Enums;
-using MobileHandel.Core.Helpers.RealmServices;
 using System.Collections.Concurrent;
 using static MobileHandel.Core.Managers.SystemManager;
 

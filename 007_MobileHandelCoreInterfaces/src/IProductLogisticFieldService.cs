@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Helpers;
-using MobileHandel.Core.Helpers.RealmServices;
 using MobileHandel.Core.Managers;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.PresentationModels;

@@ -1,5 +1,4 @@
 using MobileHandel.Core.Helpers;
-using MobileHandel.Core.Helpers.RealmServices;
 using MobileHandel.Core.Managers;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.RealmModels;

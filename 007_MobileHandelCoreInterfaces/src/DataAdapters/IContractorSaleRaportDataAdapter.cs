@@ -1,4 +1,3 @@
-using MobileHandel.Core.DataAdapters;
 using MobileHandel.Core.Models;
 using System.Collections.Generic;
 

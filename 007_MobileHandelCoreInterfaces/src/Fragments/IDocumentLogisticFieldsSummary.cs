@@ -1,5 +1,4 @@
 using MobileHandel.Core.Enums;
-using MobileHandel.Core.Extensions;
 using MobileHandel.Core.Models.PresentationModels;
 using MvvmCross.ViewModels;
 

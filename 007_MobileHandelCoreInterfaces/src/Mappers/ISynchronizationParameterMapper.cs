@@ -8,11 +8,11 @@ namespace MobileHandel.Core.Interfaces.Mappers;
 /// </summary>
 public interface ISynchronizationParameterMapper
 {
-    Models.ObjectModels.SyncParameterModel Map(MHSynchronizationParameter parameter);
+    Core.Models.ObjectModels.SyncParameterModel Map(MHSynchronizationParameter parameter);
 
-    List<Models.ObjectModels.SyncParameterModel> Map(List<MHSynchronizationParameter> models);
+    List<Core.Models.ObjectModels.SyncParameterModel> Map(List<MHSynchronizationParameter> models);
 
-    MHSynchronizationParameter Map(Models.ObjectModels.SyncParameterModel parameter);
+    MHSynchronizationParameter Map(Core.Models.ObjectModels.SyncParameterModel parameter);
 
-    List<MHSynchronizationParameter> Map(List<Models.ObjectModels.SyncParameterModel> models);
+    List<MHSynchronizationParameter> Map(List<Core.Models.ObjectModels.SyncParameterModel> models);
 }

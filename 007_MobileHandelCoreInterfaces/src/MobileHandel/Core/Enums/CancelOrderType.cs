@@ -1,0 +1,8 @@
+namespace MobileHandel.Core.Enums
+{
+    public enum CancelOrderType
+    {
+        Cancel,
+        Undefined
+    }
+}

@@ -1,0 +1,13 @@
+namespace MobileHandel.Core.Enums
+{
+    public enum CategoryDiscount
+    {
+        All,
+        NoDiscount,
+        OnlyThisArticle,
+        ProductGroup,
+        True,
+        ValueAndPercentCumulative,
+        ValueAndPercentParallel
+    }
+}

@@ -1,0 +1,7 @@
+namespace MobileHandel.Core.Enums
+{
+    public enum ContractorVerifyUnique
+    {
+
+    }
+}

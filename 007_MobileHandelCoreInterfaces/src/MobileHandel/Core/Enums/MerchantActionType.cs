@@ -1,0 +1,8 @@
+namespace MobileHandel.Core.Enums
+{
+    public enum MerchantActionType
+    {
+        ContractorClose,
+        ContractorOpen
+    }
+}

@@ -1,0 +1,8 @@
+namespace MobileHandel.Core.Enums
+{
+    public enum RouteItemStatus
+    {
+        Added,
+        Edited
+    }
+}

@@ -1,0 +1,10 @@
+namespace MobileHandel.Core.Enums
+{
+    public enum SynchronizationParameters
+    {
+        InvoiceUpdate,
+        Product,
+        ProductBarCodes,
+        Products
+    }
+}

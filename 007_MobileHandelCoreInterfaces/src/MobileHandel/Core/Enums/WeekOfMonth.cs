@@ -1,0 +1,8 @@
+namespace MobileHandel.Core.Enums
+{
+    public enum WeekOfMonth
+    {
+        Last,
+        None
+    }
+}

@@ -1,0 +1,6 @@
+namespace MobileHandel.Core.Models.Filters
+{
+    public class DocumentsArchiveSummary
+    {
+    }
+}

@@ -1,0 +1,19 @@
+namespace MobileHandel.Core.Models.Menus
+{
+    /// <summary>
+    /// One entry of a drop-down list.
+    /// </summary>
+    public class SpinnerItem
+    {
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+    }
+
+    /// <summary>
+    /// Drop-down entry for one value of T (a sort column or direction).
+    /// </summary>
+    public class SpinnerItem<T> : SpinnerItem
+    {
+    }
+}

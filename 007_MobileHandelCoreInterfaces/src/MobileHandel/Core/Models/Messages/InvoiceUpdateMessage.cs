@@ -1,0 +1,13 @@
+using MvvmCross.Plugin.Messenger;
+
+namespace MobileHandel.Core.Models.Messages
+{
+    public class InvoiceUpdateMessage : MvxMessage
+    {
+        public InvoiceUpdateMessage(object sender) : base(sender)
+        {
+        }
+
+        public int DocumentId { get; set; }
+    }
+}

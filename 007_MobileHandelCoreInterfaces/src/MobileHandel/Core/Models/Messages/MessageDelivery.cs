@@ -1,0 +1,6 @@
+namespace MobileHandel.Core.Models.Messages
+{
+    public class MessageDelivery
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace MobileHandel.Core.Models.ObjectModels
+{
+    public class TradeLimit : BaseModel
+    {
+    }
+}

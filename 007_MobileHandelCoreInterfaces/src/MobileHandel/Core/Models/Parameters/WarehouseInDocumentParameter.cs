@@ -1,0 +1,6 @@
+namespace MobileHandel.Core.Models.Parameters
+{
+    public class WarehouseInDocumentParameter
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace MobileHandel.Core.Models.PresentationModels
+{
+    public class ProductGridRowModel
+    {
+    }
+}

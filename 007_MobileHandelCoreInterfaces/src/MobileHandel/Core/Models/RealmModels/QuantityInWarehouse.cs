@@ -1,0 +1,6 @@
+namespace MobileHandel.Core.Models.RealmModels
+{
+    public class QuantityInWarehouse : BaseModel
+    {
+    }
+}

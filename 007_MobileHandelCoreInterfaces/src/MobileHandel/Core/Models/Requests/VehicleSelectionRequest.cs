@@ -1,0 +1,6 @@
+namespace MobileHandel.Core.Models.Requests
+{
+    public class VehicleSelectionRequest
+    {
+    }
+}

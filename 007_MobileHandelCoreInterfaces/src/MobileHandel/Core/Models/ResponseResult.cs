@@ -1,0 +1,21 @@
+using System.Net;
+
+namespace MobileHandel.Core.Models
+{
+    /// <summary>
+    /// Answer of a web API call: the HTTP status, the value read from the body, and the error or
+    /// message when the call did not succeed.
+    /// </summary>
+    public class ResponseResult<T>
+    {
+        public bool IsSucceed { get; set; }
+
+        public T Value { get; set; }
+
+        public HttpStatusCode StatusCode { get; set; }
+
+        public Exception Error { get; set; }
+
+        public string Message { get; set; }
+    }
+}

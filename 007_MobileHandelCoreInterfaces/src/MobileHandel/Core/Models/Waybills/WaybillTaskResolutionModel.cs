@@ -1,0 +1,6 @@
+namespace MobileHandel.Core.Models.Waybills
+{
+    public class WaybillTaskResolutionModel
+    {
+    }
+}
