@@ -13,31 +13,31 @@ namespace zaltelin.MvvmCross.Payments.Jalrera.Droid.Mappers
         {
             // A missing code counts as a failure.
             if (resultCode == null)
-                return enumTransactionStatus.FAILED;
+                return enumTransactionStatus.Unknown;
 
             if (resultCode == PaymentResponseResultCode.Success)
-                return enumTransactionStatus.SUCCESS;
+                return enumTransactionStatus.Success;
 
             if (resultCode == PaymentResponseResultCode.SuccessSignAuthorization)
-                return enumTransactionStatus.SUCCESS_SIGN_AUTHORIZATION;
+                return enumTransactionStatus.SuccessSignAuthorization;
 
             if (resultCode == PaymentResponseResultCode.UserCancelled)
-                return enumTransactionStatus.USER_CANCELLED;
+                return enumTransactionStatus.UserCancelled;
 
             if (resultCode == PaymentResponseResultCode.Declined)
-                return enumTransactionStatus.CARD_DECLINED;
+                return enumTransactionStatus.Declined;
 
             if (resultCode == PaymentResponseResultCode.HostDeclined)
-                return enumTransactionStatus.HOST_DECLINED;
+                return enumTransactionStatus.HostDeclined;
 
             if (resultCode == PaymentResponseResultCode.Timeout)
-                return enumTransactionStatus.TIMEOUT;
+                return enumTransactionStatus.Timeout;
 
             if (resultCode == PaymentResponseResultCode.WrongData)
-                return enumTransactionStatus.WRONG_DATA;
+                return enumTransactionStatus.WrongData;
 
-            // Any code not listed above, including ones added later, maps to FAILED.
-            return enumTransactionStatus.FAILED;
+            // Any code not listed above, including ones added later, maps to Unknown.
+            return enumTransactionStatus.Unknown;
         }
     }
 }

@@ -122,12 +122,12 @@ namespace zaltelin.MvvmCross.Payments.Jalrera.Droid.Services
         public enumAmountStatus VerifyAmount(decimal amount)
         {
             if (amount <= 0)
-                return enumAmountStatus.IsZeroOrNegative;
+                return enumAmountStatus.TooLow;
 
             if (amount > 99999)
-                return enumAmountStatus.IsTooBig;
+                return enumAmountStatus.TooMuch;
 
-            return enumAmountStatus.Ok;
+            return enumAmountStatus.Correct;
         }
     }
 }

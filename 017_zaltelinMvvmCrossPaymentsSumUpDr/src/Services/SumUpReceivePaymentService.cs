@@ -52,7 +52,7 @@ namespace zaltelin.MvvmCross.Payments.SumUp.Droid.Services
                     info.FailureCause = enumTransactionFailureCause.GeolocationRequired;
                     break;
                 case "invalid-param":
-                    info.FailureCause = enumTransactionFailureCause.InvalidParam;
+                    info.FailureCause = enumTransactionFailureCause.InvalidParameters;
                     break;
                 case "invalid-token":
                     info.FailureCause = enumTransactionFailureCause.InvalidToken;
