@@ -1,0 +1,10 @@
+namespace MobileHandel.Core.Enums
+{
+    public enum VisitStatus
+    {
+        Opened,
+        InProgress,
+        ContractorClosed,
+        Done
+    }
+}
