@@ -49,7 +49,7 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
                 // Reuses an existing link; returns early without binding again.
                 if (connectionService._isConnected && connectionService._smartconnectService != null)
                 {
-                    return new ResponseModel<T>(isSuccessful: true, " ", (T?)(object)connectionService._smartconnectService);
+                    return new ResponseModel<T>(Succeed: true, " ", (T?)(object)connectionService._smartconnectService);
                 }
                 connectionService._isConnected = false;
                 // Runs on the binder thread when Android reports the connection; sets the
@@ -129,11 +129,11 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
             }
             catch (Android.Content.PM.PackageManager.NameNotFoundException ex)
             {
-                return new ResponseModel<T>(false, "Nie odnaleziono zainstalowanej aplikacji eService tom.", errorMessage: ex.Message + Environment.NewLine + ex.StackTrace);
+                return new ResponseModel<T>(false, "Nie odnaleziono zainstalowanej aplikacji eService tom.", Error: ex.Message + Environment.NewLine + ex.StackTrace);
             }
             catch (Exception ex)
             {
-                return new ResponseModel<T>(false, "Nie udało się nawiązać połączenia z aplikacja eService tom.", errorMessage: ex.Message + Environment.NewLine + ex.StackTrace);
+                return new ResponseModel<T>(false, "Nie udało się nawiązać połączenia z aplikacja eService tom.", Error: ex.Message + Environment.NewLine + ex.StackTrace);
             }
         }
 

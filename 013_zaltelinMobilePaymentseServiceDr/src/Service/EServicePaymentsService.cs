@@ -9,8 +9,9 @@ using zaltelin.Mobile.Payments.eService.Core.Interfaces.Providers;
 using zaltelin.Mobile.Payments.eService.Core.Interfaces.Services;
 using zaltelin.Mobile.Payments.eService.Core.Models;
 using zaltelin.Mobile.Payments.eService.Core.Models.eServiceModels;
+using Contact = zaltelin.Mobile.Payments.eService.Core.Models.eServiceModels.Contact;
 using zaltelin.Mobile.Payments.eService.Droid.Callbacks;
-using Microsoft.Maui.ApplicationModel;
+using ApplicationModel = Microsoft.Maui.ApplicationModel;
 using Newtonsoft.Json;
 using System;
 using System.Threading.Tasks;
@@ -56,7 +57,7 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
 
 		/// <summary>
 		/// Registers a new transaction unless TransactionID is given, then sends the sale; the
-		/// returned Error field carries the transaction id on success, and the sale's outcome
+		/// returned Value field carries the transaction id on success, and the sale's outcome
 		/// arrives later through OnTransactionResult.
 		/// </summary>
 		public async Task<ResponseModel<string>> SendPayment(Core.Models.Payment payment, string TransactionID = null)
@@ -72,13 +73,13 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
 				ResponseModel<ISmartconnectService> result = await _connectionService.InitializeAsync<ISmartconnectService>();
 				if (!result.Succeed)
 				{
-					return new ResponseModel<string>(result.Succeed, result.Message, result.Error, null);
+					return new ResponseModel<string>(result.Succeed, result.Message, null, result.Error);
 				}
 				// A successful initialisation can still carry no service, so both cases are
 				// checked.
 				if (result.Value is null)
 				{
-					return new ResponseModel<string>(result.Succeed, result.Message, result.Error, null);
+					return new ResponseModel<string>(result.Succeed, result.Message, null, result.Error);
 				}
 
 				var _transactionId = TransactionID;
@@ -130,7 +131,7 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
 			}
 			catch (Exception ex)
 			{
-				return new ResponseModel<string>(false, ex.Message, ex.Message + Environment.NewLine + ex.StackTrace, null);
+				return new ResponseModel<string>(false, ex.Message, null, ex.Message + Environment.NewLine + ex.StackTrace);
 			}
 			finally
 			{
