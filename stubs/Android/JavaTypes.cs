@@ -58,13 +58,13 @@ namespace Java.Lang
 	public sealed class Integer : Object { }
 
 	[Register ("java/lang/Long", DoNotGenerateAcw = true)]
-	public sealed class Long : Object { }
+	public sealed partial class Long : Object { }
 }
 
 namespace Java.Util
 {
 	[Register ("java/util/Date", DoNotGenerateAcw = true)]
-	public class Date : Java.Lang.Object
+	public partial class Date : Java.Lang.Object
 	{
 	}
 }

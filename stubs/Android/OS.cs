@@ -47,7 +47,7 @@ namespace Android.OS
 namespace Android.Content
 {
 	[Register ("android/content/Context", DoNotGenerateAcw = true)]
-	public abstract class Context : Java.Lang.Object
+	public abstract partial class Context : Java.Lang.Object
 	{
 	}
 }
