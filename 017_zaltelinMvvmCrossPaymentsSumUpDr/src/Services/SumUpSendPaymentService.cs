@@ -24,7 +24,7 @@ namespace zaltelin.MvvmCross.Payments.SumUp.Droid.Services
         {
             try
             {
-                string uriString = $"sumupmerchant://pay/1.0?affiliate-key={_paymentSettings.AffiliateKey}&app-id={_paymentSettings.ApplicationID}&total={amount.ToString("n2").Replace(',', '.')}&currency={currency}&title={title}";
+                string uriString = $"sumupmerchant://pay/1.0?affiliate-key={_paymentSettings.AffiliateKey}&app-id={_paymentSettings.ApplicationID}&total={amount.ToString("F2").Replace(',', '.')}&currency={currency}&title={title}";
                 if (receiptInfo != null)
                 {
                     uriString = $"{uriString}&receipt-mobilephone={receiptInfo.Phone}&receipt-email={receiptInfo.Email}";
