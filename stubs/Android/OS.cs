@@ -55,10 +55,10 @@ namespace Android.Content
 namespace Android.Graphics
 {
 	[Register ("android/graphics/Bitmap", DoNotGenerateAcw = true)]
-	public sealed class Bitmap : Java.Lang.Object
+	public sealed partial class Bitmap : Java.Lang.Object
 	{
 		[Register ("android/graphics/Bitmap$CompressFormat", DoNotGenerateAcw = true)]
-		public sealed class CompressFormat : Java.Lang.Enum
+		public sealed partial class CompressFormat : Java.Lang.Enum
 		{
 			CompressFormat (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 		}
