@@ -37,5 +37,16 @@ namespace PL.Lantevan.Ipc.Printer.Model {
 		internal PrinterErrorIpcResponse (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
 
 		static readonly JniPeerMembers _members = new XAPeerMembers ("pl/lantevan/ipc/printer/model/PrinterErrorIpcResponse", typeof (PrinterErrorIpcResponse));
+
+		/// <summary>
+		/// The printer's description of the error.
+		/// </summary>
+		public unsafe string? Message {
+			[Register ("getMessage", "()Ljava/lang/String;", "")]
+			get {
+				const string __id = "getMessage.()Ljava/lang/String;";
+				return JNIEnv.GetString (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
+			}
+		}
 	}
 }
