@@ -48,6 +48,10 @@ namespace zaltelin.Mobile.Printers.Lantevan.Droid.Services
         /// callback, so it means "finished", not "succeeded".
         /// </summary>
         private bool isPrinted = false;
+        /// <summary>
+        /// The printer's error for the current job; null while none has been reported.
+        /// </summary>
+        private PrinterErrorIpcResponse printerError = null;
 
         public JalreraPrinterService(IBindingListener bindingListener, IPrinterListener printerListener)
         {
@@ -126,7 +130,7 @@ namespace zaltelin.Mobile.Printers.Lantevan.Droid.Services
 
         /// <summary>
         /// Picks a layout by runtime type, sends the JSON and waits up to TIMEOUT for a callback. A
-        /// printer error also ends the wait, and this still returns Succeed = true.
+        /// printer error also ends the wait, and comes back as a failed result with its message.
         /// </summary>
         public async Task<ResponseModel> PrintDocument(IPrintableDocument printableDocument)
         {
@@ -136,6 +140,7 @@ namespace zaltelin.Mobile.Printers.Lantevan.Droid.Services
                 // Reset before printing so a callback from an earlier job does not end this wait
                 // early.
                 isPrinted = false;
+                printerError = null;
 
                 // After a successful type pattern the variable is never null, so the extra null
                 // test adds nothing.
@@ -171,6 +176,10 @@ namespace zaltelin.Mobile.Printers.Lantevan.Droid.Services
                     }
                     await Task.Delay(200);
                     time += 200;
+                }
+                if (printerError is not null)
+                {
+                    return new ResponseModel { Message = printerError.Message, Succeed = false };
                 }
                 return new ResponseModel { Message = string.Empty, Succeed = true };
             }
@@ -376,8 +385,8 @@ namespace zaltelin.Mobile.Printers.Lantevan.Droid.Services
             string netValue = Helpers.DecimalToString(document.NetValue);
             elements.Add(new TwoTextsInSmallLineElement("Wartość netto", netValue));
 
-            string vatValue = Helpers.DecimalToString(document.VatValue);
-            elements.Add(new TwoTextsInSmallLineElement("PTU", vatValue));
+            string ptuValue = Helpers.DecimalToString(document.VatValue);
+            elements.Add(new TwoTextsInSmallLineElement("PTU", ptuValue));
 
             string grossValue = Helpers.DecimalToString(document.GrossValue);
             elements.Add(new TwoTextsInSmallLineElement("Wartość brutto", grossValue));
@@ -629,8 +638,8 @@ namespace zaltelin.Mobile.Printers.Lantevan.Droid.Services
             string netValue = Helpers.DecimalToString(document.NetValue);
             elements.Add(new TwoTextsInSmallLineElement("Wartość netto", netValue));
 
-            string vatValue = Helpers.DecimalToString(document.VatValue);
-            elements.Add(new TwoTextsInSmallLineElement("PTU", vatValue));
+            string ptuValue = Helpers.DecimalToString(document.VatValue);
+            elements.Add(new TwoTextsInSmallLineElement("PTU", ptuValue));
 
             string grossValue = Helpers.DecimalToString(document.GrossValue);
             elements.Add(new TwoTextsInSmallLineElement("Wartość brutto", grossValue));
@@ -1085,6 +1094,7 @@ namespace zaltelin.Mobile.Printers.Lantevan.Droid.Services
 
         private void JalreraPrinterService_OnErrorEvent(PrinterErrorIpcResponse error)
         {
+            printerError = error;
             isPrinted = true;
         }
 
