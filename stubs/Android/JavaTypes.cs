@@ -6,7 +6,7 @@ using Java.Interop;
 namespace Java.Lang
 {
 	[Register ("java/lang/Enum", DoNotGenerateAcw = true)]
-	public abstract class Enum : Object
+	public abstract partial class Enum : Object
 	{
 		protected Enum (IntPtr handle, JniHandleOwnership transfer) : base (handle, transfer) { }
 	}

@@ -9,12 +9,12 @@ namespace Android.OS
 		IBinder AsBinder ();
 	}
 
-	public interface IBinder : IJavaObject
+	public partial interface IBinder : IJavaObject
 	{
 	}
 
 	[Register ("android/os/Binder", DoNotGenerateAcw = true)]
-	public class Binder : Java.Lang.Object, IBinder
+	public partial class Binder : Java.Lang.Object, IBinder
 	{
 		public Binder () { }
 		protected Binder (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
