@@ -25,8 +25,10 @@ namespace Android.App
 		{
 			Intent = intent;
 			OnCreate (null);
+			Application.Dispatch (this, c => c.OnActivityCreated (this, null));
 			Microsoft.Maui.ApplicationModel.Platform.CurrentActivity = this;
 			OnResume ();
+			Application.Dispatch (this, c => c.OnActivityResumed (this));
 		}
 	}
 
@@ -47,7 +49,7 @@ namespace Android.App
 		/// <summary>Starts the first installed activity whose intent filter takes the intent.</summary>
 		internal static void Start (Intent intent)
 		{
-			var type = installed.Keys.FirstOrDefault (t => t.GetCustomAttributes (typeof (IntentFilterAttribute), false)
+			var type = intent.ComponentType ?? installed.Keys.FirstOrDefault (t => t.GetCustomAttributes (typeof (IntentFilterAttribute), false)
 				.Cast<IntentFilterAttribute> ().Any (f => Takes (f, intent)))
 				?? throw new ActivityNotFoundException ();
 			((Activity) Activator.CreateInstance (type)).Launch (intent);

@@ -1,0 +1,358 @@
+// Stand-in for the Android platform: views and widgets (Android.Views, Android.Widget,
+// Android.Text) as the app's screens and bindings use them. Views keep their text, visibility,
+// enabled state and children; Click fires on PerformClick; FindViewById finds the view of that id
+// in the tree; LayoutInflater builds the tree from a layout file of the app's Resources folder.
+using System.Xml.Linq;
+using Android.Content;
+using Android.Content.Res;
+using Android.Runtime;
+
+namespace Android.Views
+{
+	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+
+	[Flags]
+	public enum SoftInput { StateHidden = 2, AdjustResize = 16 }
+
+	public enum Keycode { Unknown = 0, Back = 4, Enter = 66 }
+
+	[Register ("android/view/KeyEvent", DoNotGenerateAcw = true)]
+	public class KeyEvent : Java.Lang.Object
+	{
+	}
+
+	[Register ("android/view/View", DoNotGenerateAcw = true)]
+	public class View : Java.Lang.Object
+	{
+		public View (Context context) { Context = context; }
+
+		public Context Context { get; }
+		public int Id { get; set; }
+		public ViewStates Visibility { get; set; }
+		public bool Enabled { get; set; } = true;
+		public bool Clickable { get; set; }
+		public bool Focusable { get; set; }
+		public bool IsFocused { get; private set; }
+		public int BackgroundResource { get; private set; }
+		public int BackgroundColor { get; private set; }
+		public ViewGroup Parent { get; internal set; }
+
+		public event EventHandler Click;
+
+		/// <summary>Fires Click when the view is enabled; true when a handler was there.</summary>
+		public bool PerformClick ()
+		{
+			if (!Enabled || Click == null)
+				return false;
+			Click (this, EventArgs.Empty);
+			return true;
+		}
+
+		public void SetBackgroundResource (int resid) => BackgroundResource = resid;
+
+		public void SetBackgroundColor (Android.Graphics.Color color) => BackgroundColor = (int) color;
+
+		public bool RequestFocus () => IsFocused = Focusable || Enabled;
+
+		public T FindViewById<T> (int id) where T : View => Find (id) as T;
+
+		internal virtual View Find (int id) => Id == id ? this : null;
+	}
+
+	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
+	public class ViewGroup : View
+	{
+		readonly List<View> children = new ();
+
+		public ViewGroup (Context context) : base (context) { }
+
+		public int ChildCount => children.Count;
+
+		public View GetChildAt (int index) => index >= 0 && index < children.Count ? children [index] : null;
+
+		public virtual void AddView (View child)
+		{
+			child.Parent = this;
+			children.Add (child);
+		}
+
+		public virtual void RemoveAllViews ()
+		{
+			children.ForEach (c => c.Parent = null);
+			children.Clear ();
+		}
+
+		internal override View Find (int id) => base.Find (id) ?? children.Select (c => c.Find (id)).FirstOrDefault (v => v != null);
+	}
+
+	/// <summary>Builds the views of a layout file: element names are Android.Widget/Android.Views classes or full class names.</summary>
+	public static class LayoutInflater
+	{
+		const string android = "http://schemas.android.com/apk/res/android";
+
+		public static View Inflate (Context context, int layoutResId)
+		{
+			var resources = Resources.Instance;
+			var (_, name) = resources.NameOf (layoutResId);
+			return Create (context, resources, XDocument.Load (Path.Combine (resources.Folder, "layout", name + ".xml")).Root);
+		}
+
+		static View Create (Context context, Resources resources, XElement element)
+		{
+			var name = element.Name.LocalName;
+			var type = (name.Contains ('.') ? new [] { name } : new [] { "Android.Widget." + name, "Android.Views." + name })
+				.Select (n => AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (n, false, true)).FirstOrDefault (t => t != null))
+				.FirstOrDefault (t => t != null) ?? throw new InvalidOperationException ($"Binary XML file: Error inflating class {name}");
+			var view = (View) Activator.CreateInstance (type, context);
+			var id = (string) element.Attribute (XName.Get ("id", android));
+			if (id != null)
+				view.Id = resources.GetIdentifier (id.Substring (id.IndexOf ('/') + 1), "id", null);
+			var visibility = (string) element.Attribute (XName.Get ("visibility", android));
+			if (visibility != null)
+				view.Visibility = Enum.Parse<ViewStates> (visibility, true);
+			var text = (string) element.Attribute (XName.Get ("text", android));
+			if (text != null && view is Android.Widget.TextView textView)
+				textView.Text = text.StartsWith ("@string/") ? resources.GetString (resources.GetIdentifier (text.Substring (8), "string", null)) : text;
+			foreach (var child in element.Elements ())
+				((ViewGroup) view).AddView (Create (context, resources, child));
+			return view;
+		}
+	}
+}
+
+namespace Android.Text
+{
+	public class TextChangedEventArgs : EventArgs
+	{
+		public TextChangedEventArgs (string text) { Text = text; }
+		public string Text { get; }
+	}
+
+	public class AfterTextChangedEventArgs : EventArgs
+	{
+	}
+}
+
+namespace Android.Widget
+{
+	using Android.Text;
+	using Android.Views;
+
+	public class FrameLayout : ViewGroup
+	{
+		public FrameLayout (Context context) : base (context) { }
+	}
+
+	public class LinearLayout : ViewGroup
+	{
+		public LinearLayout (Context context) : base (context) { }
+	}
+
+	public class ListView : ViewGroup
+	{
+		public ListView (Context context) : base (context) { }
+
+		public int FirstVisiblePosition { get; private set; }
+
+		public void SetSelection (int position) => FirstVisiblePosition = Math.Max (0, position);
+
+		public void SmoothScrollToPosition (int position) => SetSelection (position);
+	}
+
+	public class TextView : View
+	{
+		string text = "";
+
+		public TextView (Context context) : base (context) { }
+
+		public string Text
+		{
+			get => text;
+			set {
+				text = value ?? "";
+				TextChanged?.Invoke (this, new TextChangedEventArgs (text));
+				AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs ());
+			}
+		}
+
+		public string Hint { get; set; }
+
+		public string Error { get; set; }
+
+		public int CurrentTextColor { get; private set; }
+
+		public event EventHandler<TextChangedEventArgs> TextChanged;
+
+		public event EventHandler<AfterTextChangedEventArgs> AfterTextChanged;
+
+		public void SetTextColor (Android.Graphics.Color color) => CurrentTextColor = (int) color;
+	}
+
+	public class EditText : TextView
+	{
+		public EditText (Context context) : base (context) { Focusable = true; }
+	}
+
+	public class Button : TextView
+	{
+		public Button (Context context) : base (context) { Clickable = true; }
+	}
+
+	public class CompoundButton : Button
+	{
+		bool isChecked;
+
+		public CompoundButton (Context context) : base (context) { }
+
+		public bool Checked
+		{
+			get => isChecked;
+			set {
+				if (isChecked == value)
+					return;
+				isChecked = value;
+				CheckedChange?.Invoke (this, new CheckedChangeEventArgs (value));
+			}
+		}
+
+		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+		public class CheckedChangeEventArgs : EventArgs
+		{
+			public CheckedChangeEventArgs (bool isChecked) { IsChecked = isChecked; }
+			public bool IsChecked { get; }
+		}
+	}
+
+	public class CheckBox : CompoundButton
+	{
+		public CheckBox (Context context) : base (context) { }
+	}
+
+	public class RadioButton : CompoundButton
+	{
+		public RadioButton (Context context) : base (context) { }
+	}
+
+	public class Switch : CompoundButton
+	{
+		public Switch (Context context) : base (context) { }
+	}
+
+	public class RadioGroup : LinearLayout
+	{
+		public RadioGroup (Context context) : base (context) { }
+
+		public int CheckedRadioButtonId { get; private set; } = -1;
+
+		public void Check (int id)
+		{
+			CheckedRadioButtonId = id;
+			CheckedChange?.Invoke (this, new CheckedChangeEventArgs (id));
+		}
+
+		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+		public class CheckedChangeEventArgs : EventArgs
+		{
+			public CheckedChangeEventArgs (int checkedId) { CheckedId = checkedId; }
+			public int CheckedId { get; }
+		}
+	}
+
+	public class ProgressBar : View
+	{
+		public ProgressBar (Context context) : base (context) { }
+
+		public int Max { get; set; } = 100;
+
+		public int Progress { get; set; }
+
+		public int ProgressColor { get; set; }
+	}
+
+	public class SeekBar : ProgressBar
+	{
+		public SeekBar (Context context) : base (context) { }
+
+		public new int Progress
+		{
+			get => base.Progress;
+			set {
+				base.Progress = value;
+				ProgressChanged?.Invoke (this, new ProgressChangedEventArgs (value));
+			}
+		}
+
+		public event EventHandler<ProgressChangedEventArgs> ProgressChanged;
+
+		public class ProgressChangedEventArgs : EventArgs
+		{
+			public ProgressChangedEventArgs (int progress) { Progress = progress; }
+			public int Progress { get; }
+		}
+	}
+
+	public class SearchView : LinearLayout
+	{
+		public SearchView (Context context) : base (context) { }
+
+		public string Query { get; private set; } = "";
+
+		public string QueryHint { get; private set; }
+
+		public void SetQueryHint (string hint) => QueryHint = hint;
+
+		/// <summary>Sets the query text; submit also submits it, as the keyboard's search key does.</summary>
+		public void SetQuery (string query, bool submit)
+		{
+			Query = query ?? "";
+			QueryTextChange?.Invoke (this, new QueryTextChangeEventArgs (Query));
+			if (submit)
+				QueryTextSubmit?.Invoke (this, new QueryTextSubmitEventArgs (Query));
+		}
+
+		/// <summary>The close button: clears the query, then tells the Close handlers.</summary>
+		public void PerformClose ()
+		{
+			SetQuery ("", false);
+			Close?.Invoke (this, new CloseEventArgs ());
+		}
+
+		public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
+		public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
+		public event EventHandler<CloseEventArgs> Close;
+
+		public class QueryTextChangeEventArgs : EventArgs
+		{
+			public QueryTextChangeEventArgs (string newText) { NewText = newText; }
+			public string NewText { get; }
+			public bool Handled { get; set; }
+		}
+
+		public class QueryTextSubmitEventArgs : EventArgs
+		{
+			public QueryTextSubmitEventArgs (string query) { Query = query; }
+			public string Query { get; }
+			public bool Handled { get; set; }
+		}
+
+		public class CloseEventArgs : EventArgs
+		{
+			public bool Handled { get; set; }
+		}
+	}
+}
+
+namespace Google.Android.Material.TextField
+{
+	public class TextInputLayout : global::Android.Widget.LinearLayout
+	{
+		public TextInputLayout (Context context) : base (context) { }
+
+		public string Hint { get; set; }
+
+		/// <summary>The first text field among the children.</summary>
+		public global::Android.Widget.EditText EditText => Enumerable.Range (0, ChildCount).Select (GetChildAt).OfType<global::Android.Widget.EditText> ().FirstOrDefault ();
+	}
+}
