@@ -50,7 +50,7 @@ namespace Java.Util
 	public enum CalendarField { Year = 1, Month = 2, DayOfMonth = 5, HourOfDay = 11, Minute = 12, Second = 13 }
 
 	[Register ("java/util/Calendar", DoNotGenerateAcw = true)]
-	public abstract class Calendar : Java.Lang.Object
+	public abstract partial class Calendar : Java.Lang.Object
 	{
 		DateTime local;
 
