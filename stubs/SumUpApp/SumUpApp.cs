@@ -21,7 +21,12 @@ public class SumUpApp : Activity
     /// <summary>Every payment request the app received, as its URI.</summary>
     public static ConcurrentQueue<Android.Net.Uri> Requests { get; } = new();
 
-    public static void Install() => InstalledActivities.Install(typeof(SumUpApp));
+    /// <summary>Installs the app afresh: no outcome set.</summary>
+    public static void Install()
+    {
+        outcomes.Clear();
+        InstalledActivities.Install(typeof(SumUpApp));
+    }
 
     public static void Uninstall() => InstalledActivities.Uninstall(typeof(SumUpApp));
 
