@@ -8,6 +8,8 @@ using Android.Bluetooth;
 using Android.Content;
 using Android.OS;
 using Android.Runtime;
+using Android.Views;
+using Android.Widget;
 using zaltelin.Fiscalization.Thermal.Core.Exceptions;
 using zaltelin.Fiscalization.Thermal.Core.Helpers;
 using zaltelin.Fiscalization.Thermal.Core.Interfaces;

@@ -1,5 +1,7 @@
 using Android.OS;
 using Android.Runtime;
+using Android.Views;
+using Android.Widget;
 using _Microsoft.Android.Resource.Designer;
 
 namespace zaltelin.Fiscalization.Thermal.Droid {

@@ -1,4 +1,5 @@
 using Android.App;
+using AndroidX.Core.Content;
 using CN.Nexgo.Smartconnect;
 using CN.Nexgo.Smartconnect.Listener;
 using CN.Nexgo.Smartconnect.Model;
