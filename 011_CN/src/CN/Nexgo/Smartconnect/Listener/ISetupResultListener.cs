@@ -1,8 +1,6 @@
 #pragma warning disable 1591
 
-using System;
 using Android.Runtime;
-using Java.Interop;
 
 namespace CN.Nexgo.Smartconnect.Listener {
 	// Metadata.xml XPath interface reference: path="/api/package[@name='cn.nexgo.smartconnect.listener']/interface[@name='ISetupResultListener']"
@@ -12,66 +10,6 @@ namespace CN.Nexgo.Smartconnect.Listener {
 		// Metadata.xml XPath method reference: path="/api/package[@name='cn.nexgo.smartconnect.listener']/interface[@name='ISetupResultListener']/method[@name='onSetupResult']"
 		[Register ("onSetupResult", "(I)V", "GetOnSetupResult_IHandler:CN.Nexgo.Smartconnect.Listener.ISetupResultListenerInvoker, zaltelin.Mobile.Payments.eService.Binding")]
 		void OnSetupResult (int p0);
-
-		/// <summary>
-		/// Base class of a managed listener: the payment app calls its overrides through the binder.
-		/// </summary>
-		// Metadata.xml XPath class reference: path="/api/package[@name='cn.nexgo.smartconnect.listener']/interface[@name='ISetupResultListener']/class[@name='Stub']"
-		[global::Android.Runtime.Register ("cn/nexgo/smartconnect/listener/ISetupResultListener$Stub", DoNotGenerateAcw=true)]
-		public abstract class Stub : global::Android.OS.Binder, global::CN.Nexgo.Smartconnect.Listener.ISetupResultListener {
-
-			// Metadata.xml XPath method reference: path="/api/package[@name='cn.nexgo.smartconnect.listener']/interface[@name='ISetupResultListener']/class[@name='Stub']/method[@name='onSetupResult']"
-			[global::Android.Runtime.Register ("onSetupResult", "(I)V", "GetOnSetupResult_IHandler")]
-			public abstract void OnSetupResult (int p0);
-
-			internal static IntPtr class_ref {
-				get { return _members.JniPeerType.PeerReference.Handle; }
-			}
-
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
-			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
-			public override global::Java.Interop.JniPeerMembers JniPeerMembers {
-				get { return _members; }
-			}
-
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
-			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
-			protected override IntPtr ThresholdClass {
-				get { return _members.JniPeerType.PeerReference.Handle; }
-			}
-
-			[global::System.Diagnostics.DebuggerBrowsable (global::System.Diagnostics.DebuggerBrowsableState.Never)]
-			[global::System.ComponentModel.EditorBrowsable (global::System.ComponentModel.EditorBrowsableState.Never)]
-			protected override global::System.Type ThresholdType {
-				get { return _members.ManagedPeerType; }
-			}
-
-			protected Stub (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
-
-			[Register (".ctor", "()V", "")]
-			public unsafe Stub () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
-			{
-				const string __id = "()V";
-
-				// A handle already bound means the Java object exists; a second one must not be made.
-				if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
-					return;
-
-				var __r = _members.InstanceMethods.StartCreateInstance (__id, ((object) this).GetType (), null);
-				SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
-				_members.InstanceMethods.FinishCreateInstance (__id, this, null);
-			}
-
-			static readonly JniPeerMembers _members = new XAPeerMembers ("cn/nexgo/smartconnect/listener/ISetupResultListener$Stub", typeof (Stub));
-
-			[global::Android.Runtime.Register ("asBinder", "()Landroid/os/IBinder;", "GetAsBinderHandler")]
-			public virtual unsafe global::Android.OS.IBinder AsBinder ()
-			{
-				const string __id = "asBinder.()Landroid/os/IBinder;";
-				var __rm = _members.InstanceMethods.InvokeVirtualObjectMethod (__id, this, null);
-				return global::Java.Lang.Object.GetObject<global::Android.OS.IBinder> (__rm.Handle, JniHandleOwnership.TransferLocalRef)!;
-			}
-		}
 	}
 }
 #pragma warning restore 1591
