@@ -86,12 +86,6 @@ namespace PL.Lantevan.Ipc.Printer {
 			}
 
 			public unsafe global::System.Collections.Generic.IList<global::PL.Lantevan.Ipc.Printer.Model.Element>? Content {
-				// Metadata.xml XPath method reference: path="/api/package[@name='pl.lantevan.ipc.printer']/class[@name='Elements.Builder']/method[@name='getContent' and count(parameter)=0]"
-				[global::Android.Runtime.Register ("getContent", "()Ljava/util/List;", "")]
-				get {
-					const string __id = "getContent.()Ljava/util/List;";
-					return global::Android.Runtime.JavaList<global::PL.Lantevan.Ipc.Printer.Model.Element>.FromJniHandle (_members.InstanceMethods.InvokeNonvirtualObjectMethod (__id, this, null).Handle, JniHandleOwnership.TransferLocalRef);
-				}
 				// Metadata.xml XPath method reference: path="/api/package[@name='pl.lantevan.ipc.printer']/class[@name='Elements.Builder']/method[@name='setContent' and count(parameter)=1 and parameter[1][@type='java.util.List&lt;pl.lantevan.ipc.printer.model.Element&gt;']]"
 				[global::Android.Runtime.Register ("setContent", "(Ljava/util/List;)V", "")]
 				set {
