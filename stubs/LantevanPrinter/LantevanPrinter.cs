@@ -64,7 +64,7 @@ public class LantevanPrinter
             lock (aligns)
                 return aligns.TryGetValue (c.Name, out var align) ? align : aligns [c.Name] = Peer<Align> (c.Name);
         });
-        foreach (var kind in new [] { "SmallLineElement", "SmallLinesElement", "MediumLineElement", "BigLineElement", "TwoTextsInSmallLineElement", "TwoTextsInMediumLineElement", "SpaceElement" })
+        foreach (var kind in new [] { "SmallLineElement", "SmallLinesElement", "MediumLineElement", "TwoTextsInSmallLineElement", "TwoTextsInMediumLineElement", "SpaceElement" })
             On ("pl/lantevan/ipc/printer/model/" + kind, c => {
                 if (c.Kind == JniCallKind.Construct)
                     fields.AddOrUpdate (c.Self, c.Args.Prepend (kind).ToArray ());
