@@ -24,7 +24,7 @@ namespace zaltelin.Printers.Core.Common
 
         public byte[] DocumentInBytes { get; protected set; } = Array.Empty<byte>();
         public bool ReplacePolishCharacters { get; set; }
-        public int CharCount { get; set; }
+        public int CharCount { get; }
 
         static BasePrintService()
         {
