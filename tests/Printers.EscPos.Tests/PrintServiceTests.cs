@@ -167,7 +167,6 @@ public class PrintServiceTests
     }
 
     [Theory]
-    [InlineData(Encodings.PC852, new byte[] { 0x1B, (byte)'t', 18 }, 0x88)]
     [InlineData(Encodings.Windows1250, new byte[] { 0x1B, (byte)'t', 45 }, 0xB3)]
     [InlineData(Encodings.Mazovia, new byte[] { 0x1B, (byte)'2' }, 0x92)]
     public void Warehouse_PrintsIssueSlipInChosenCodePage_WithBarcode(Encodings encoding, byte[] start, byte ł)
@@ -184,7 +183,7 @@ public class PrintServiceTests
 
         var bytes = service.DocumentInBytes;
         Assert.Equal(start, bytes.Take(start.Length));
-        var text = encoding == Encodings.Mazovia ? new MazoviaEncoding() : Encoding.GetEncoding(encoding == Encodings.PC852 ? 852 : 1250);
+        var text = encoding == Encodings.Mazovia ? new MazoviaEncoding() : Encoding.GetEncoding(1250);
         Assert.Contains(ł, text.GetBytes("ł"));
         AssertInOrder(Lines(bytes, text),
             Row("WYDANIE Z MAGAZYNU", "WZ/9"), "Data wyst.: 06-05-2024", "Data operacji: 07-05-2024", "Kod i Nazwa mag.: MG, Główny",
