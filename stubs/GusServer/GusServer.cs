@@ -17,9 +17,9 @@ namespace Stubs.GusServer
         /// Each business in the data file has "krs", a "basic" record and a "details" record (NIP,
         /// address, contact); "details" may be null when the register holds no full record.
         /// </summary>
-        public GusServer(string dataFile = null, int port = 0)
+        public GusServer(int port = 0)
         {
-            businesses = JsonNode.Parse(File.ReadAllText(dataFile ?? Path.Combine(AppContext.BaseDirectory, "gus-data.json"))).AsArray();
+            businesses = JsonNode.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "gus-data.json"))).AsArray();
             if (port == 0)
             {
                 var probe = new TcpListener(IPAddress.Loopback, 0);
