@@ -39,7 +39,8 @@ public class FiscalPrinter
     readonly MazoviaEncoding mazovia = new();
     readonly List<byte> input = new();
     readonly Queue<byte> output = new();
-    readonly decimal[] vat;
+    /// <summary>Rates A to G; 100 is exempt ("zw."), 101 an inactive rate.</summary>
+    readonly decimal[] vat = { 23, 8, 5, 0, 100, 101, 101 };
     PrintedDocument current;
     bool printoutOpen;
     int invoiceCount;
@@ -48,11 +49,9 @@ public class FiscalPrinter
     public List<PrintedDocument> Printed { get; } = new();
     public bool InTransaction => current != null;
 
-    /// <param name="vatRates">Rates A to G; 100 is exempt ("zw."), 101 an inactive rate.</param>
-    public FiscalPrinter(int lastDocumentNumber = 0, params decimal[] vatRates)
+    public FiscalPrinter(int lastDocumentNumber = 0)
     {
         LastDocumentNumber = lastDocumentNumber;
-        vat = vatRates.Length == 7 ? vatRates : new decimal[] { 23, 8, 5, 0, 100, 101, 101 };
     }
 
     public bool IsDataAvailable => output.Count > 0;
