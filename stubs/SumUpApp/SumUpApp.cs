@@ -32,7 +32,7 @@ public class SumUpApp : Activity
 
     public static void Approve() => outcomes.Enqueue((true, null));
 
-    public static void Decline(string failureCause = "transaction-failed") => outcomes.Enqueue((false, failureCause));
+    public static void Decline() => outcomes.Enqueue((false, "transaction-failed"));
 
     protected override void OnCreate(Bundle savedInstanceState)
     {
