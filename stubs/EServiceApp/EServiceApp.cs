@@ -5,7 +5,7 @@
 // the phone under its package name. The service registers transactions, takes sale (1), cancel (2)
 // and refund (3) requests, and answers state and inquiry requests through the listeners, computed
 // from the requests it received and kept. A request stays in progress until the test's own call
-// approves, declines or cancels it: nothing is approved by itself. JSON field names, result codes
+// approves or declines it: nothing is approved by itself. JSON field names, result codes
 // and error-code numbers are those that the eService core (part 012) reads.
 using System.Collections.Concurrent;
 using System.Runtime.CompilerServices;
@@ -37,22 +37,22 @@ public class EServiceApp
 	readonly ConcurrentDictionary<string, Transaction> transactions = new ();
 	int sequence;
 
-	public string MerchantId { get; set; } = "000000012345";
-	public string TerminalId { get; set; } = "T0000001";
+	public string MerchantId { get; } = "000000012345";
+	public string TerminalId { get; } = "T0000001";
 	/// <summary>The card the customer presents at the terminal.</summary>
-	public string CardNumber { get; set; } = "4111111111111111";
+	public string CardNumber { get; } = "4111111111111111";
 
 	EServiceApp () { }
 
-	public static EServiceApp Install (string packageName = LivePackage)
+	public static EServiceApp Install ()
 	{
 		RegisterJavaSide ();
 		var app = new EServiceApp ();
-		PackageManager.Install (packageName, new Dictionary<string, Service> { [ServiceClass] = new NexgoApiService (new SmartconnectService (app)) });
+		PackageManager.Install (LivePackage, new Dictionary<string, Service> { [ServiceClass] = new NexgoApiService (new SmartconnectService (app)) });
 		return app;
 	}
 
-	public static void Uninstall (string packageName = LivePackage) => PackageManager.Uninstall (packageName);
+	public static void Uninstall () => PackageManager.Uninstall (LivePackage);
 
 	static void RegisterJavaSide ()
 	{
@@ -79,9 +79,6 @@ public class EServiceApp
 
 	/// <summary>The card issuer declines the request in progress.</summary>
 	public void Decline (string transactionId) => Finish (transactionId, TRANSACTION_STATE.COMPLETED, RESULT_CODES.ECR_TRANSACTION_DECLINE, ERROR_CODES.PAYMENT_DECLINED, "DECLINED");
-
-	/// <summary>The operator cancels the request in progress on the terminal.</summary>
-	public void Cancel (string transactionId) => Finish (transactionId, TRANSACTION_STATE.CANCELLED, RESULT_CODES.ECR_FAILED, ERROR_CODES.NEXGO_PAYMENT_CANCELLED, "CANCELLED");
 
 	string Register (string json)
 	{
