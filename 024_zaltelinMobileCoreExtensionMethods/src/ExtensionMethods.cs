@@ -16,6 +16,14 @@ namespace zaltelin.Mobile.Core.ExtensionMethods
         }
 
         /// <summary>
+        /// True when the value equals one of the given values.
+        /// </summary>
+        public static bool AnyEqual<T>(this T value, params T[] values)
+        {
+            return values.Contains(value);
+        }
+
+        /// <summary>
         /// The number written in the text, or 0 when the text holds none.
         /// </summary>
         public static int ToInt(this string value)

@@ -2,23 +2,35 @@ using MobileHandel.Core.DataAdapters;
 using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Mappers;
+using MobileHandel.Core.Interfaces.MessageBus;
 using MobileHandel.Core.Mappers;
+using MobileHandel.Core.MessageBus;
 using MobileHandel.Core.Services;
 using MobileHandel.Core.ViewModels.Scheduler;
 using MvvmCross;
+using MvvmCross.Plugin;
 using MvvmCross.ViewModels;
 
 namespace MobileHandel.Core
 {
     /// <summary>
-    /// The app's core: registers the core services (each built on first use) and opens with the
-    /// week plan.
+    /// The app's core: loads the messenger, registers the core services (each built on first use)
+    /// and opens with the week plan.
     /// </summary>
     public class App : MvxApplication
     {
         public override void Initialize()
         {
             var ioc = Mvx.IoCProvider;
+            ioc.Resolve<IMvxPluginManager>().EnsurePluginLoaded<MvvmCross.Plugin.Messenger.Plugin>();
+            ioc.LazyConstructAndRegisterSingleton<IPreferencesService, PreferencesService>();
+            ioc.LazyConstructAndRegisterSingleton<ILogService, LogService>();
+            ioc.LazyConstructAndRegisterSingleton<IDialogService, DialogService>();
+            ioc.LazyConstructAndRegisterSingleton<INavigationService, NavigationService>();
+            ioc.LazyConstructAndRegisterSingleton<IDevicePermissionService, DevicePermissionService>();
+            ioc.LazyConstructAndRegisterSingleton<IKeyPressedBus, KeyPressedBus>();
+            ioc.LazyConstructAndRegisterSingleton<IExceptionLogDataAdapter, ExceptionLogDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<ITaskMapper, TaskMapper>();
             ioc.LazyConstructAndRegisterSingleton<ICalendarDataAdapter, CalendarDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ITaskDataAdapter, TaskDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ICalendarMapper, CalendarMapper>();

@@ -1,6 +1,8 @@
+using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.ObjectModels;
+using MvvmCross;
 using Realms;
 
 namespace MobileHandel.Core.DataAdapters
@@ -24,10 +26,19 @@ namespace MobileHandel.Core.DataAdapters
 
         public void CreateTable() { }
 
+        /// <summary>Stores the exception as an ExceptionLog of the logged-in user.</summary>
         public OperationState InsertOrReplaceException(Exception exception, string additionalTag = null)
-            => Run(() => { System.Diagnostics.Trace.WriteLine($"{additionalTag}: {exception}"); return true; });
+        {
+            var userId = Mvx.IoCProvider != null && Mvx.IoCProvider.TryResolve<IPreferencesService>(out var preferences) ? preferences.LoggedUserId : 0;
+            return InsertOrReplaceException(new ExceptionLog(userId, exception.Message, exception.StackTrace), additionalTag);
+        }
 
-        public OperationState InsertOrReplaceException(ExceptionLog log, string additionalTag = null) => InsertOrReplace(log, true, false, true);
+        /// <summary>Stores the log; the tag, when given, says where the error was caught.</summary>
+        public OperationState InsertOrReplaceException(ExceptionLog log, string additionalTag = null)
+        {
+            log.Tag = additionalTag ?? log.Tag;
+            return InsertOrReplace(log, true, false, true);
+        }
 
         public string CreateSearchPhase(string searchPhase) => searchPhase?.Trim().ToLowerInvariant() ?? string.Empty;
 

@@ -10,7 +10,7 @@ namespace MobileHandel.Core.DataAdapters
         public OperationState<TaskModel> GetTasksById(int id) => Get(id);
 
         public OperationState<TaskModel> GetByTaskGuid(Guid taskGuid)
-            => Run(() => Realm.All<TaskModel>().ToList().FirstOrDefault(t => Equals(t.GetType().GetProperty("TaskGuid")?.GetValue(t), taskGuid)));
+            => Run(() => Realm.All<TaskModel>().FirstOrDefault(t => t.TaskGuid == taskGuid));
 
         /// <summary>Marks the task realized.</summary>
         public OperationState UpdateRealizationForTask(int taskId)

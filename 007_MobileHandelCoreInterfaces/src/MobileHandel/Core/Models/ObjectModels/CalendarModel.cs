@@ -1,4 +1,5 @@
 using MobileHandel.Core.Enums;
+using MobileHandel.Core.Helpers;
 using MobileHandel.Core.Models;
 
 namespace MobileHandel.Core.Models.ObjectModels
@@ -14,7 +15,7 @@ namespace MobileHandel.Core.Models.ObjectModels
         }
 
         /// <summary>
-        /// Copy of <paramref name="source"/> under a new CalendarGuid, based on the source, with
+        /// Copy of <paramref name="source"/> (its tasks cloned) under a new CalendarGuid, based on the source, with
         /// the given activity and status.
         /// </summary>
         public CalendarModel(CalendarModel source, bool isActive, RouteDraftStatus status)
@@ -27,7 +28,7 @@ namespace MobileHandel.Core.Models.ObjectModels
             DateTo = source.DateTo;
             IsActive = isActive;
             Status = status;
-            Tasks = source.Tasks != null ? new List<TaskModel>(source.Tasks) : new List<TaskModel>();
+            Tasks = source.Tasks != null ? source.Tasks.Select(t => t.CloneForDraft()).ToList() : new List<TaskModel>();
         }
 
         public Guid CalendarGuid { get; set; }
@@ -37,6 +38,9 @@ namespace MobileHandel.Core.Models.ObjectModels
         public int UserId { get; set; }
 
         public DateTime CurrentDate { get; set; }
+
+        /// <summary>ISO 8601 week of CurrentDate, the week the plan screen opens on.</summary>
+        public int CurrentWeekOfYear => DateHelper.GetIso8601WeekOfYear(CurrentDate);
 
         public DateTime DateFrom { get; set; }
 

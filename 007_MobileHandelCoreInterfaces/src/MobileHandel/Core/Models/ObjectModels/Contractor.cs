@@ -7,5 +7,7 @@ namespace MobileHandel.Core.Models.ObjectModels
         public string Name { get; set; }
 
         public string NIP { get; set; }
+
+        public ContractorAddress Address { get; set; }
     }
 }

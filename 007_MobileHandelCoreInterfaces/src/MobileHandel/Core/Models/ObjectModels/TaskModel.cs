@@ -8,6 +8,13 @@ namespace MobileHandel.Core.Models.ObjectModels
     /// </summary>
     public class TaskModel : BaseModel
     {
+        public Guid TaskGuid { get; set; }
+
+        /// <summary>
+        /// Id of the task of the current calendar that this draft task was copied from.
+        /// </summary>
+        public int IdOfClonedTask { get; set; }
+
         public TaskType TaskType { get; set; }
 
         public int ContractorId { get; set; }
@@ -28,6 +35,14 @@ namespace MobileHandel.Core.Models.ObjectModels
 
         public TimeSpan HourTo { get; set; }
 
+        public bool IsAllDayTask { get; set; }
+
+        public bool IsRecurring { get; set; }
+
+        public RecurrenceType RecurrenceType { get; set; }
+
+        public RecurrenceRange RecurrenceRange { get; set; }
+
         /// <summary>
         /// Repeat every Periodicity days, weeks or months; 1 means every one.
         /// </summary>
@@ -43,6 +58,20 @@ namespace MobileHandel.Core.Models.ObjectModels
 
         public WeekOfMonth WeekOfMonth { get; set; }
 
+        public string DocumentCode { get; set; }
+
+        public string Description { get; set; }
+
+        public int WarehouseId { get; set; }
+
+        public string WarehouseCode { get; set; }
+
+        public string WarehouseName { get; set; }
+
+        public int DeliveryAddressId { get; set; }
+
+        public TaskDeliveryAddress DeliveryAddress { get; set; }
+
         public bool IsRealized { get; set; }
 
         public bool IsUnloadingRealized { get; set; }
@@ -51,5 +80,19 @@ namespace MobileHandel.Core.Models.ObjectModels
         /// Set by the task form when the user changed the task.
         /// </summary>
         public bool IsModified { get; set; }
+
+        /// <summary>
+        /// Copy for a draft: a new task (Id 0) with the same values that remembers its source in
+        /// IdOfClonedTask.
+        /// </summary>
+        public TaskModel CloneForDraft()
+        {
+            var copy = new TaskModel();
+            foreach (var property in typeof(TaskModel).GetProperties().Where(p => p.SetMethod?.IsPublic == true))
+                property.SetValue(copy, property.GetValue(this));
+            copy.Id = 0;
+            copy.IdOfClonedTask = Id;
+            return copy;
+        }
     }
 }

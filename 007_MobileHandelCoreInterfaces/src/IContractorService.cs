@@ -1,0 +1,11 @@
+namespace MobileHandel.Core.Interfaces
+{
+    public interface IContractorService
+    {
+        /// <summary>
+        /// Sends the contractor of contractorId, or every unsent one when sendAll is set. Each tuple
+        /// gives one contractor's result and message.
+        /// </summary>
+        List<(int contractorId, bool isSuccess, string message)> SendContractors(int? contractorId, bool sendAll);
+    }
+}

@@ -1,0 +1,105 @@
+using MobileHandel.Core.Enums;
+using MobileHandel.Core.Interfaces.Mappers;
+using MobileHandel.Core.Models.ObjectModels;
+using MH = zaltelin.WebAPI.Interface.MobileHandel;
+
+namespace MobileHandel.Core.Mappers
+{
+    /// <summary>
+    /// Plan tasks between the web API and the app. Enum values are paired by name (a name the other
+    /// side lacks gives the fallback); the recurrence ranges are paired by meaning.
+    /// </summary>
+    public class TaskMapper : ITaskMapper
+    {
+        public TaskModel Map(MH.ViewModels.MHTask task)
+        {
+            if (task == null)
+                return null;
+            return new TaskModel
+            {
+                Id = task.Id,
+                TaskGuid = task.TaskGuid,
+                CalendarId = task.CalendarId,
+                StartDate = task.StartDate,
+                EndDate = task.EndDate,
+                HourFrom = task.HourFrom,
+                HourTo = task.HourTo,
+                ContractorId = task.ContractorId,
+                DocumentId = task.DocumentId,
+                DocumentCode = task.DocumentCode,
+                TaskType = ByName(task.TaskType, default(TaskType)),
+                Description = task.Description,
+                IsAllDayTask = task.IsAllDayTask,
+                IsRecurring = task.IsRecurring,
+                RecurrenceRange = task.RecurrenceRange switch
+                {
+                    MH.Enums.MH_RecurrenceRange.OccurrenceCount => RecurrenceRange.LimitedWithRepetitionNumber,
+                    MH.Enums.MH_RecurrenceRange.EndByDate => RecurrenceRange.WithEndingAt,
+                    _ => RecurrenceRange.WithoutEndingAt
+                },
+                RecurrenceType = ByName(task.RecurrenceType, RecurrenceType.Daily),
+                Periodicity = task.Periodicity,
+                OccurrenceCount = task.OccurrenceCount,
+                WeekDays = ByName(task.WeekDays, WeekDays.None),
+                DayNumber = task.DayNumber,
+                WeekOfMonth = ByName(task.WeekOfMonth, WeekOfMonth.None),
+                MonthNumber = task.MonthNumber,
+                WarehouseId = task.WarehouseId,
+                WarehouseCode = task.WarehouseCode,
+                WarehouseName = task.WarehouseName,
+                DeliveryAddressId = task.DeliveryAddressId,
+                IsRealized = task.IsRealized,
+                IsUnloadingRealized = task.IsUnloadingRealized
+            };
+        }
+
+        public List<TaskModel> Map(List<MH.ViewModels.MHTask> task) => task?.Select(Map).ToList();
+
+        public MH.ViewModels.MHTask Map(TaskModel task)
+        {
+            if (task == null)
+                return null;
+            return new MH.ViewModels.MHTask
+            {
+                Id = task.Id,
+                TaskGuid = task.TaskGuid,
+                CalendarId = task.CalendarId,
+                StartDate = task.StartDate,
+                EndDate = task.EndDate,
+                HourFrom = task.HourFrom,
+                HourTo = task.HourTo,
+                ContractorId = task.ContractorId,
+                DocumentId = task.DocumentId,
+                DocumentCode = task.DocumentCode,
+                TaskType = ByName(task.TaskType, MH.Enums.MH_TaskType.None),
+                Description = task.Description,
+                IsAllDayTask = task.IsAllDayTask,
+                IsRecurring = task.IsRecurring,
+                RecurrenceRange = task.RecurrenceRange switch
+                {
+                    RecurrenceRange.LimitedWithRepetitionNumber => MH.Enums.MH_RecurrenceRange.OccurrenceCount,
+                    RecurrenceRange.WithEndingAt => MH.Enums.MH_RecurrenceRange.EndByDate,
+                    _ => MH.Enums.MH_RecurrenceRange.NoEndDate
+                },
+                RecurrenceType = ByName(task.RecurrenceType, MH.Enums.MH_RecurrenceType.Daily),
+                Periodicity = task.Periodicity,
+                OccurrenceCount = task.OccurrenceCount,
+                WeekDays = ByName(task.WeekDays, default(MH.Enums.MH_WeekDays)),
+                DayNumber = task.DayNumber,
+                WeekOfMonth = ByName(task.WeekOfMonth, MH.Enums.MH_WeekOfMonth.None),
+                MonthNumber = task.MonthNumber,
+                WarehouseId = task.WarehouseId,
+                WarehouseCode = task.WarehouseCode,
+                WarehouseName = task.WarehouseName,
+                DeliveryAddressId = task.DeliveryAddressId,
+                IsRealized = task.IsRealized,
+                IsUnloadingRealized = task.IsUnloadingRealized
+            };
+        }
+
+        public List<MH.ViewModels.MHTask> Map(List<TaskModel> task) => task?.Select(Map).ToList();
+
+        private static TTo ByName<TTo>(Enum value, TTo fallback) where TTo : struct, Enum
+            => Enum.TryParse<TTo>(value.ToString(), out var mapped) && Enum.IsDefined(mapped) ? mapped : fallback;
+    }
+}
