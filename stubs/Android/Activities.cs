@@ -80,7 +80,7 @@ namespace Android.Content
 		public const string BluetoothService = "bluetooth";
 
 		/// <summary>The Bluetooth manager for "bluetooth"; no other service is there.</summary>
-		public Java.Lang.Object GetSystemService (string name) => name == BluetoothService ? new Android.Bluetooth.BluetoothManager () : null;
+		public Java.Lang.Object GetSystemService (string name) => name == BluetoothService ? new Android.Bluetooth.BluetoothManager () : SystemService (name);
 
 		/// <summary>Starts the installed activity that takes the intent; ActivityNotFoundException if none.</summary>
 		public void StartActivity (Intent intent) => InstalledActivities.Start (intent);
@@ -159,7 +159,7 @@ namespace Android.Net
 namespace Microsoft.Maui.ApplicationModel
 {
 	/// <summary>The Android-only members of MAUI Essentials' Platform.</summary>
-	public static class Platform
+	public static partial class Platform
 	{
 		public static Context AppContext { get; private set; }
 

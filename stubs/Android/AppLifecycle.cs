@@ -75,8 +75,6 @@ namespace Android.App
 
 		public bool IsFinishing { get; private set; }
 
-		public Resources Resources => Resources.Instance;
-
 		public Resources.Theme Theme => theme ??= new Resources.Theme ();
 
 		/// <summary>Inflates the layout of that id from the app's resources and shows it.</summary>
@@ -183,7 +181,7 @@ namespace Android.Content.Res
 	/// The app's resources: each id of its generated ResourceConstant names a file (layout) or an
 	/// entry of the values files (string, color, style) in the Resources folder shipped beside it.
 	/// </summary>
-	public class Resources : Java.Lang.Object
+	public partial class Resources : Java.Lang.Object
 	{
 		static Resources instance;
 		readonly Dictionary<int, (string type, string name)> names = new ();

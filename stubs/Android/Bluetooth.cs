@@ -23,7 +23,7 @@ namespace Android.Bluetooth
 	}
 
 	[Register ("android/bluetooth/BluetoothAdapter", DoNotGenerateAcw = true)]
-	public sealed class BluetoothAdapter : Java.Lang.Object
+	public sealed partial class BluetoothAdapter : Java.Lang.Object
 	{
 		static readonly ConcurrentDictionary<string, IPairedDevice> paired = new ();
 
@@ -53,7 +53,7 @@ namespace Android.Bluetooth
 	}
 
 	[Register ("android/bluetooth/BluetoothDevice", DoNotGenerateAcw = true)]
-	public sealed class BluetoothDevice : Java.Lang.Object
+	public sealed partial class BluetoothDevice : Java.Lang.Object
 	{
 		internal BluetoothDevice (string address) { Address = address; }
 

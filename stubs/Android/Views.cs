@@ -22,7 +22,7 @@ namespace Android.Views
 	}
 
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
-	public class View : Java.Lang.Object
+	public partial class View : Java.Lang.Object
 	{
 		public View (Context context) { Context = context; }
 
@@ -260,7 +260,7 @@ namespace Android.Widget
 		}
 	}
 
-	public class ProgressBar : View
+	public partial class ProgressBar : View
 	{
 		public ProgressBar (Context context) : base (context) { }
 
