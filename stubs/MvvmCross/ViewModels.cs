@@ -86,11 +86,12 @@ namespace MvvmCross.ViewModels
         public MvxViewModelRequest(Type viewModelType, IMvxBundle presentationValues = null)
         {
             ViewModelType = viewModelType;
-            PresentationValues = presentationValues;
+            PresentationValues = presentationValues?.Data;
         }
 
         public Type ViewModelType { get; set; }
-        public IMvxBundle PresentationValues { get; set; }
+        /// <summary>The values of the presentation bundle, which the presenter reads by key.</summary>
+        public IDictionary<string, string> PresentationValues { get; set; }
     }
 
     /// <summary>A request that carries the view model already built and prepared.</summary>
