@@ -369,11 +369,6 @@ namespace Android.OS
 			public static BuildVersionCodes SdkInt => BuildVersionCodes.UpsideDownCake;
 		}
 	}
-
-	public static class Environment
-	{
-		public const string DirectoryDownloads = "Download";
-	}
 }
 
 namespace Android.Util
@@ -427,6 +422,8 @@ namespace Android.Bluetooth
 		public const string ExtraDevice = "android.bluetooth.device.extra.DEVICE";
 		public const string ExtraBondState = "android.bluetooth.device.extra.BOND_STATE";
 
+		public BluetoothSocket CreateInsecureRfcommSocketToServiceRecord (Java.Util.UUID uuid) => CreateRfcommSocketToServiceRecord (uuid);
+
 		/// <summary>The stand-in's devices go by their address.</summary>
 		public string Name => Address;
 
@@ -472,6 +469,11 @@ namespace Java.Lang
 
 namespace Android.Graphics
 {
+	public readonly partial struct Color
+	{
+		public static Color CadetBlue => new Color (unchecked ((int) 0xFF5F9EA0));
+	}
+
 	/// <summary>The stand-in's bitmaps are stored as their size and ARGB pixels; other data does not decode.</summary>
 	public static class BitmapFactory
 	{

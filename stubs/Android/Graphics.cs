@@ -58,7 +58,7 @@ namespace Android.Graphics
 		}
 	}
 
-	public readonly struct Color
+	public readonly partial struct Color
 	{
 		readonly int argb;
 
