@@ -12,17 +12,11 @@ using MvvmCross.Platforms.Android.Presenters;
 using MvvmCross.ViewModels;
 using zaltelin.Payments.Jalrera;
 using zaltelin.Fiscalization;
-using MobileHandel.Core.Interfaces.Settings;
-using zaltelin.Payments.Jalrera.Droid;
-using MobileHandel.Droid.Settings;
 using MobileHandel.Core.Services;
 using MobileHandel.Core.Interfaces;
-using Microsoft.Maui.LifecycleEvents;
 using MvvmCross.Binding.Bindings.Target.Construction;
 using MobileHandel.Droid.CustomBinding;
 using MvvmCross.Platforms.Android.Binding.Views;
-using MobileHandel.Core.Interfaces.Barcode;
-using zaltelin.eService.eDevice.Payments;
 using MobileHandel.Droid.Services;
 
 namespace MobileHandel.Droid

@@ -3,10 +3,7 @@ namespace MobileHandel.Droid.Services
 	using zaltelin.Mobile.Core.ExtensionMethods;
 	using global::Android.Bluetooth;
 	using global::Android.Util;
-	using MobileHandel.Core.Compare;
 	using MobileHandel.Core.Enums;
-	using MobileHandel.Core.Events;
-	using MobileHandel.Core.Extensions;
 	using MobileHandel.Core.Interfaces;
 	using MobileHandel.Core.Models;
 	using MobileHandel.Droid.Utils;
@@ -118,9 +115,9 @@ namespace MobileHandel.Droid.Services
 				connectThread = new BluetoothScannerThread(logService, this, resourceService);
 				var threadConnectionResult = connectThread.Connect(device);
 
-				if (!threadConnectionResult.isSuccess)
+				if (!threadConnectionResult.Success)
 				{
-					return (false, threadConnectionResult.message);
+					return (false, threadConnectionResult.Message);
 				}
 
 				connectThread.Start();

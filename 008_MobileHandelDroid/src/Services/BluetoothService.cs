@@ -1,12 +1,9 @@
 namespace MobileHandel.Droid.Services
 {
-	using System.Security.AccessControl;
 	using Android;
-	using Android.Annotation;
 	using Android.Bluetooth;
 	using Android.Content;
 	using Android.Locations;
-	using Android.Net.Wifi.Aware;
 	using Android.OS;
 	using Android.Util;
 	using AndroidX.Core.Location;
@@ -17,7 +14,6 @@ namespace MobileHandel.Droid.Services
 	using MobileHandel.Core.Models;
 	using MobileHandel.Droid.BroadcastReceivers;
 	using MobileHandel.Droid.Interfaces;
-	using static Android.Hardware.Camera;
 
 	public class BluetoothService : IBluetoothService, IDisposable, IOnBluetoothDeviceFound
 	{

@@ -1,10 +1,7 @@
 using Android.Bluetooth;
 using zaltelin.Mobile.Core.ExtensionMethods;
-using zaltelin.Payments.Core;
 using zaltelin.Printers.Core.Interfaces;
 using zaltelin.Printers.Core.Models;
-using zaltelin.Printers.Core.Models.Elzab;
-using zaltelin.Printers.Core.Models.Payments;
 using zaltelin.Printers.EscPos.Services;
 using Java.Util;
 using MobileHandel.Core;

@@ -8,6 +8,7 @@ using System;
 using System.Linq;
 using System.Threading;
 using Exception = System.Exception;
+using IOException = Java.IO.IOException;
 using String = Java.Lang.String;
 using Thread = Java.Lang.Thread;
 

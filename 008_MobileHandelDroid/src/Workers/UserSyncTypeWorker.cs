@@ -3,11 +3,7 @@ using Android.Content;
 using MobileHandel.Core.Interfaces;
 using MvvmCross;
 using Newtonsoft.Json;
-using MobileHandel.Core.Interfaces.WebApi;
 using MobileHandel.Core.Models.ObjectModels;
-using MobileHandel.Core.Interfaces.Logger;
-using MobileHandel.Core.Extensions;
-using MobileHandel.Core.Models.Action;
 using AndroidX.Work;
 
 namespace MobileHandel.Droid.Workers

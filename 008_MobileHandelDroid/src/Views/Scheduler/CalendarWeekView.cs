@@ -8,23 +8,22 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.Core.Content;
 using AndroidX.Core.Content.Resources;
-using AndroidX.ViewPager.Widget;
 using Com.Syncfusion.Schedule;
 using Com.Syncfusion.Schedule.Enums;
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Helpers;
 using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.ObjectModels;
-using MobileHandel.Core.ViewModels.Login;
 using MobileHandel.Core.ViewModels.Scheduler;
 using MobileHandel.Droid.Views;
-using MobileHandel.Droid.Views.Dialog;
 using System.Collections.Generic;
 using System;
 using System.Linq;
-using MobileHandel.Droid.Adapters;
 using zaltelin.Mobile.Core.ExtensionMethods;
 using Task = System.Threading.Tasks.Task;
+using WeekDays = MobileHandel.Core.Enums.WeekDays;
+using RecurrenceType = MobileHandel.Core.Enums.RecurrenceType;
+using RecurrenceRange = MobileHandel.Core.Enums.RecurrenceRange;
 
 namespace MobileHandel.Droid.Views.Scheduler
 {
@@ -363,7 +362,7 @@ namespace MobileHandel.Droid.Views.Scheduler
         private static RecurrenceProperties GetRecurrenceProperties(TaskModel item)
         {
             var recurrenceProperties = new RecurrenceProperties();
-            recurrenceProperties.RecurrenceType = item.RecurrenceType;
+            recurrenceProperties.RecurrenceType = (Com.Syncfusion.Schedule.Enums.RecurrenceType)item.RecurrenceType;
 
             switch (item.RecurrenceRange)
             {
