@@ -1,8 +1,8 @@
 // Stand-in for the Android platform: the system services and callbacks the app's device services
 // use. Broadcast receivers get the intents sent for their filter's actions; the Bluetooth adapter
 // lists the devices a device stand-in paired and reports discovery; notifications are kept by id;
-// the connectivity service sees the host's network; the location manager has no GPS fix unless
-// one is reported to it; runtime permissions are granted only as the device's settings grant them
+// the connectivity service sees the host's network; the location manager has location on and
+// no GPS fix; runtime permissions are granted only as the device's settings grant them
 // (none by default), and a request is answered from those settings through the activity's
 // permission callback; Java threads run on a .NET thread.
 using System.Collections.Concurrent;
@@ -106,9 +106,6 @@ namespace AndroidX.Core.App
 			if (NotificationManager.Channels.ContainsKey (notification.ChannelId))
 				shown [id] = notification;
 		}
-
-		/// <summary>Stand-in: the text of the notification shown under the id, null when none is.</summary>
-		public static string ShownText (int id) => shown.TryGetValue (id, out var n) ? n.Text : null;
 	}
 
 	public static class ActivityCompat
@@ -256,20 +253,12 @@ namespace Android.Views.InputMethods
 {
 	public enum HideSoftInputFlags { None = 0 }
 
-	public enum ShowFlags { Implicit = 1 }
-
 	public class InputMethodManager : Java.Lang.Object
 	{
-		public bool IsAcceptingText { get; private set; }
+		/// <summary>The stand-in has no soft keyboard: it is never shown, so hiding it changes nothing.</summary>
+		public bool IsAcceptingText => false;
 
-		public bool ShowSoftInput (Android.Views.View view, ShowFlags flags) => IsAcceptingText = true;
-
-		public bool HideSoftInputFromWindow (Android.OS.IBinder windowToken, HideSoftInputFlags flags)
-		{
-			var wasShown = IsAcceptingText;
-			IsAcceptingText = false;
-			return wasShown;
-		}
+		public bool HideSoftInputFromWindow (Android.OS.IBinder windowToken, HideSoftInputFlags flags) => false;
 	}
 }
 
@@ -322,7 +311,7 @@ namespace Android.Locations
 
 		readonly List<ILocationListener> listeners = new ();
 
-		public bool IsLocationEnabled { get; set; } = true;
+		public bool IsLocationEnabled => true;
 
 		public bool IsProviderEnabled (string provider) => IsLocationEnabled && provider == GpsProvider;
 
@@ -336,16 +325,6 @@ namespace Android.Locations
 		{
 			lock (listeners)
 				listeners.Remove (listener);
-		}
-
-		/// <summary>Stand-in: a GPS fix reaches the listeners that asked for updates.</summary>
-		public void Report (Location location)
-		{
-			ILocationListener [] all;
-			lock (listeners)
-				all = listeners.ToArray ();
-			foreach (var listener in all)
-				listener.OnLocationChanged (location);
 		}
 	}
 }
