@@ -20,7 +20,10 @@ namespace App.Tests
                 DateFrom = new DateTime(2025, 1, 1),
                 DateTo = new DateTime(2025, 12, 31),
                 Status = RouteDraftStatus.UserEditing,
-                Tasks = new List<TaskModel>()
+                Tasks = new List<TaskModel>
+                {
+                    new TaskModel { TaskGuid = Guid.NewGuid(), TaskType = TaskType.CompanyVisit, StartDate = new DateTime(2025, 1, 2, 9, 0, 0), EndDate = new DateTime(2025, 1, 2, 10, 0, 0) }
+                }
             });
 
             var screens = AndroidStart.Run(null, TextWriter.Null);
@@ -32,6 +35,8 @@ namespace App.Tests
             Assert.Equal(new DateTime(2025, 1, 1), viewModel.DayToDisplay);
             Assert.Equal("grudzień 2024 / styczeń 2025", viewModel.MonthAndYear);
             Assert.Equal(RouteDraftStatus.UserEditing, viewModel.RouteDraftStatus);
+            Assert.Equal("Edytowany", viewModel.StatusText);
+            Assert.Single(viewModel.WeekItems);
             Assert.True(viewModel.IsSendDraftButtonVisible);
         }
     }
