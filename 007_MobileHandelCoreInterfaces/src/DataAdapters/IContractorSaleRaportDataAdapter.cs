@@ -1,3 +1,4 @@
+using MobileHandel.Core.DataAdapters;
 using MobileHandel.Core.Models;
 using System.Collections.Generic;
 

@@ -1,5 +1,6 @@
 namespace MobileHandel.Droid.Services
 {
+	using System.Security.AccessControl;
 	using Android;
 	using Android.Bluetooth;
 	using Android.Content;
