@@ -2,6 +2,5 @@ namespace MobileHandel.Core.Enums
 {
     public enum ActivityView
     {
-        OrderArchive
     }
 }

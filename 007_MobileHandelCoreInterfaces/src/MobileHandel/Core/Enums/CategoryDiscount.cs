@@ -2,12 +2,5 @@ namespace MobileHandel.Core.Enums
 {
     public enum CategoryDiscount
     {
-        All,
-        NoDiscount,
-        OnlyThisArticle,
-        ProductGroup,
-        True,
-        ValueAndPercentCumulative,
-        ValueAndPercentParallel
     }
 }

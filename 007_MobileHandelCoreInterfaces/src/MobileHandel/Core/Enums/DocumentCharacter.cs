@@ -2,7 +2,5 @@ namespace MobileHandel.Core.Enums
 {
     public enum DocumentCharacter
     {
-        Order,
-        Unknown
     }
 }

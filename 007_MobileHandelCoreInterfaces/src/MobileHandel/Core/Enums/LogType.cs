@@ -3,7 +3,6 @@ namespace MobileHandel.Core.Enums
     public enum LogType
     {
         Info,
-        Warning,
         Error
     }
 }

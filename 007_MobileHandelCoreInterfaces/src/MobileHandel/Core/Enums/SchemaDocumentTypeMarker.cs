@@ -2,6 +2,5 @@ namespace MobileHandel.Core.Enums
 {
     public enum SchemaDocumentTypeMarker
     {
-        Default
     }
 }

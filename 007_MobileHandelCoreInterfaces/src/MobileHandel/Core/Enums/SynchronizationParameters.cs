@@ -2,9 +2,5 @@ namespace MobileHandel.Core.Enums
 {
     public enum SynchronizationParameters
     {
-        InvoiceUpdate,
-        Product,
-        ProductBarCodes,
-        Products
     }
 }

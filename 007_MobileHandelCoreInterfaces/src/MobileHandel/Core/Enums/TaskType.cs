@@ -4,16 +4,11 @@ namespace MobileHandel.Core.Enums
     {
         CompanyVisit,
         GiftAction,
-        MerchandisingAndSale,
         OffSiteBulkLoading,
         OnSiteBulkLoading,
         OrderFulfillment,
         QuickUnloading,
-        ReceptionPZ,
-        ReceptionWZ,
-        SalesOrder,
         SmallDifferentTask,
-        Unloading,
-        WarehouseIn
+        Unloading
     }
 }

@@ -3,8 +3,6 @@ namespace MobileHandel.Core.Enums
     public enum VisitStatus
     {
         Opened,
-        InProgress,
-        ContractorClosed,
-        Done
+        InProgress
     }
 }

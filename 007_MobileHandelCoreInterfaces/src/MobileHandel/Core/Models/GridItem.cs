@@ -11,8 +11,6 @@ namespace MobileHandel.Core.Models
         public string Title { get; set; }
 
         public Action ClickAction { get; set; }
-
-        public bool IsEdited { get; set; }
     }
 
     /// <summary>

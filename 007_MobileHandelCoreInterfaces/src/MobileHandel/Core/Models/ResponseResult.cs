@@ -3,8 +3,8 @@ using System.Net;
 namespace MobileHandel.Core.Models
 {
     /// <summary>
-    /// Answer of a web API call: the HTTP status, the value read from the body, and the error or
-    /// message when the call did not succeed.
+    /// Answer of a web API call: the HTTP status, the value read from the body, and the error when
+    /// the call did not succeed.
     /// </summary>
     public class ResponseResult<T>
     {
@@ -15,7 +15,5 @@ namespace MobileHandel.Core.Models
         public HttpStatusCode StatusCode { get; set; }
 
         public Exception Error { get; set; }
-
-        public string Message { get; set; }
     }
 }

@@ -1,4 +1,3 @@
-using Acr.UserDialogs;
 using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Repositories;
@@ -18,8 +17,6 @@ namespace MobileHandel.Core.ViewModels
         private IPreferencesService preferencesService;
         private IDialogService dialogService;
         private INavigationService navigationService;
-        private IUserDialogs userDialogs;
-        private IPermissionsService permissionsService;
         private IDevicePermissionService devicePermissionService;
         private IExceptionLogDataAdapter exceptionLogDataAdapter;
         private ILogService logService;
@@ -34,8 +31,6 @@ namespace MobileHandel.Core.ViewModels
         public IPreferencesService PreferencesService => preferencesService ?? (preferencesService = Mvx.IoCProvider.Resolve<IPreferencesService>());
         public IDialogService DialogService => dialogService ?? (dialogService = Mvx.IoCProvider.Resolve<IDialogService>());
         public INavigationService NavigationService => navigationService ?? (navigationService = Mvx.IoCProvider.Resolve<INavigationService>());
-        public IUserDialogs UserDialogs => userDialogs ?? (userDialogs = Mvx.IoCProvider.Resolve<IUserDialogs>());
-        public IPermissionsService PermissionsService => permissionsService ?? (permissionsService = Mvx.IoCProvider.Resolve<IPermissionsService>());
         public IDevicePermissionService DevicePermissionService => devicePermissionService ?? (devicePermissionService = Mvx.IoCProvider.Resolve<IDevicePermissionService>());
         public IExceptionLogDataAdapter ExceptionLogDataAdapter => exceptionLogDataAdapter ?? (exceptionLogDataAdapter = Mvx.IoCProvider.Resolve<IExceptionLogDataAdapter>());
         public ILogService LogService => logService ?? (logService = Mvx.IoCProvider.Resolve<ILogService>());

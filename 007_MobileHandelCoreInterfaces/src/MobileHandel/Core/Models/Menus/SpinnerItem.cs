@@ -5,9 +5,6 @@ namespace MobileHandel.Core.Models.Menus
     /// </summary>
     public class SpinnerItem
     {
-        public int Id { get; set; }
-
-        public string Name { get; set; }
     }
 
     /// <summary>

@@ -7,7 +7,5 @@ namespace MobileHandel.Core.Models.Messages
         public ContractorUpdateMessage(object sender) : base(sender)
         {
         }
-
-        public int ContractorId { get; set; }
     }
 }

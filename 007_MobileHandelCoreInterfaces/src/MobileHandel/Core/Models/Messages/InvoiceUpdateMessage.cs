@@ -7,7 +7,5 @@ namespace MobileHandel.Core.Models.Messages
         public InvoiceUpdateMessage(object sender) : base(sender)
         {
         }
-
-        public int DocumentId { get; set; }
     }
 }
