@@ -5,17 +5,5 @@ namespace MobileHandel.Core.Interfaces
     /// </summary>
     public interface IBluetoothConnectionManager
     {
-        event EventHandler ConnectStart;
-        event EventHandler ConnectSuccess;
-        event EventHandler Disconnected;
-        event EventHandler<string> ConnectFailure;
-        event EventHandler<string> ScanSuccess;
-        event EventHandler<string> ScanFailure;
-
-        bool IsAnyConnected { get; }
-
-        Task<(bool isSuccess, string message)> Connect(string macAddress, string tag = null, bool askForPermission = true);
-        void Disconnect(string tag = null);
-        bool IsConnected(string tag);
     }
 }
