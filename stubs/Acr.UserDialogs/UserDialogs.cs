@@ -8,14 +8,7 @@ namespace Acr.UserDialogs
     public enum InputType
     {
         Default,
-        Name,
-        Number,
-        DecimalNumber,
-        Email,
-        Password,
-        NumericPassword,
-        Phone,
-        Url
+        DecimalNumber
     }
 
     public class PromptResult
@@ -28,7 +21,6 @@ namespace Acr.UserDialogs
 
         public bool Ok { get; }
         public string Text { get; }
-        public string Value => Text;
     }
 
     public class ActionSheetOption
@@ -52,14 +44,6 @@ namespace Acr.UserDialogs
         public ActionSheetOption Destructive { get; set; }
     }
 
-    public interface IProgressDialog : IDisposable
-    {
-        string Title { get; set; }
-        bool IsShowing { get; }
-        void Show();
-        void Hide();
-    }
-
     public interface IUserDialogs
     {
         Task AlertAsync(string message, string title = null, string okText = null);
@@ -67,9 +51,6 @@ namespace Acr.UserDialogs
         Task<PromptResult> PromptAsync(string message, string title = null, string okText = null, string cancelText = null, string text = null, InputType inputType = InputType.Default);
         /// <summary>Runs the action of the chosen option (an option, the cancel or the destructive one).</summary>
         IDisposable ActionSheet(ActionSheetConfig config);
-        IProgressDialog Loading(string title = null, Action onCancel = null, string cancelText = null, bool show = true);
-        void ShowLoading(string title = null);
-        void HideLoading();
     }
 
     public static class UserDialogs
@@ -93,8 +74,6 @@ namespace Acr.UserDialogs
 
     public class ConsoleUserDialogs : IUserDialogs
     {
-        private IProgressDialog shown;
-
         public Task AlertAsync(string message, string title = null, string okText = null)
         {
             Write("Alert", title, message, okText ?? "OK");
@@ -125,42 +104,12 @@ namespace Acr.UserDialogs
             return new Closed();
         }
 
-        public IProgressDialog Loading(string title = null, Action onCancel = null, string cancelText = null, bool show = true)
-        {
-            var dialog = new ProgressDialog(title);
-            if (show)
-                dialog.Show();
-            return dialog;
-        }
-
-        public void ShowLoading(string title = null) => shown = Loading(title);
-
-        public void HideLoading() => shown?.Hide();
-
         internal static void Write(string kind, string title, string message, string answer)
             => Console.WriteLine($"[{kind}] {(string.IsNullOrEmpty(title) ? "" : title + ": ")}{message} {answer}".TrimEnd());
 
         private sealed class Closed : IDisposable
         {
             public void Dispose() { }
-        }
-
-        private sealed class ProgressDialog : IProgressDialog
-        {
-            public ProgressDialog(string title) => Title = title;
-
-            public string Title { get; set; }
-            public bool IsShowing { get; private set; }
-
-            public void Show()
-            {
-                if (!IsShowing && Title != null)
-                    Write("Loading", null, Title, "");
-                IsShowing = Title != null;
-            }
-
-            public void Hide() => IsShowing = false;
-            public void Dispose() => Hide();
         }
     }
 }
