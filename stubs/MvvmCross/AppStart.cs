@@ -12,7 +12,6 @@ namespace MvvmCross.ViewModels
 
     public interface IMvxAppStart
     {
-        bool IsStarted { get; }
         Task StartAsync(object hint = null);
     }
 
@@ -34,8 +33,6 @@ namespace MvvmCross.ViewModels
         {
             this.navigationService = navigationService;
         }
-
-        public bool IsStarted => started == 1;
 
         /// <summary>Navigates to the first view model; later calls do nothing.</summary>
         public Task StartAsync(object hint = null)

@@ -1,7 +1,6 @@
 // Stands in for MvvmCross's Messenger plug-in: IMvxMessenger, MvxMessengerHub, MvxMessage,
 // MvxSubscriptionToken and the plug-in that registers the hub. Subscriptions are held until
 // unsubscribed or their token is disposed.
-using MvvmCross.Base;
 using MvvmCross.IoC;
 
 namespace MvvmCross.Plugin.Messenger
@@ -35,8 +34,6 @@ namespace MvvmCross.Plugin.Messenger
     {
         /// <summary>The action runs on the thread that publishes.</summary>
         MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction, string tag = null) where TMessage : MvxMessage;
-        /// <summary>The action runs through the main-thread dispatcher.</summary>
-        MvxSubscriptionToken SubscribeOnMainThread<TMessage>(Action<TMessage> deliveryAction, string tag = null) where TMessage : MvxMessage;
         void Unsubscribe<TMessage>(MvxSubscriptionToken subscriptionId) where TMessage : MvxMessage;
         void Publish<TMessage>(TMessage message) where TMessage : MvxMessage;
     }
@@ -44,20 +41,9 @@ namespace MvvmCross.Plugin.Messenger
     public class MvxMessengerHub : IMvxMessenger
     {
         private readonly Dictionary<Type, Dictionary<Guid, Action<object>>> subscriptions = new();
-        private readonly IMvxMainThreadAsyncDispatcher mainThread;
-
-        public MvxMessengerHub(IMvxMainThreadAsyncDispatcher mainThread = null)
-        {
-            this.mainThread = mainThread;
-        }
 
         public MvxSubscriptionToken Subscribe<TMessage>(Action<TMessage> deliveryAction, string tag = null) where TMessage : MvxMessage
             => Add<TMessage>(message => deliveryAction((TMessage)message));
-
-        public MvxSubscriptionToken SubscribeOnMainThread<TMessage>(Action<TMessage> deliveryAction, string tag = null) where TMessage : MvxMessage
-            => mainThread == null
-                ? Subscribe(deliveryAction, tag)
-                : Add<TMessage>(message => mainThread.ExecuteOnMainThreadAsync(() => deliveryAction((TMessage)message)));
 
         public void Unsubscribe<TMessage>(MvxSubscriptionToken subscriptionId) where TMessage : MvxMessage
             => Remove(typeof(TMessage), subscriptionId.Id);

@@ -1,7 +1,7 @@
-// Stands in for MvvmCross's view-model family (MvxNotifyPropertyChanged, IMvxViewModel, MvxViewModel
-// with and without parameter and result, MvxViewModelRequest), MvxObservableCollection and IMvxBundle.
+// Stands in for MvvmCross's view-model family (MvxNotifyPropertyChanged, IMvxViewModel with and
+// without parameter and result, MvxViewModel, MvxViewModelRequest), MvxObservableCollection and
+// IMvxBundle.
 using System.Collections.ObjectModel;
-using System.Collections.Specialized;
 using System.ComponentModel;
 using System.Linq.Expressions;
 using System.Runtime.CompilerServices;
@@ -70,16 +70,6 @@ namespace MvvmCross.ViewModels
         public Task InitializeTask { get; set; }
     }
 
-    public abstract class MvxViewModel<TParameter> : MvxViewModel, IMvxViewModel<TParameter>
-    {
-        public abstract void Prepare(TParameter parameter);
-    }
-
-    public abstract class MvxViewModel<TParameter, TResult> : MvxViewModel<TParameter>, IMvxViewModel<TParameter, TResult>
-    {
-        public TaskCompletionSource<object> CloseCompletionSource { get; set; }
-    }
-
     /// <summary>What the navigation service asks the view layer to show.</summary>
     public class MvxViewModelRequest
     {
@@ -111,39 +101,7 @@ namespace MvvmCross.ViewModels
         IDictionary<string, string> Data { get; }
     }
 
-    public class MvxBundle : IMvxBundle
-    {
-        public IDictionary<string, string> Data { get; } = new Dictionary<string, string>();
-    }
-
     public class MvxObservableCollection<T> : ObservableCollection<T>
     {
-        public MvxObservableCollection() { }
-        public MvxObservableCollection(IEnumerable<T> items) : base(items) { }
-
-        /// <summary>Appends the items with one Reset notification instead of one per item.</summary>
-        public void AddRange(IEnumerable<T> items)
-        {
-            foreach (var item in items)
-                Items.Add(item);
-            RaiseReset();
-        }
-
-        /// <summary>Replaces the whole content with one Reset notification.</summary>
-        public void ReplaceWith(IEnumerable<T> items)
-        {
-            var copy = items.ToList();
-            Items.Clear();
-            foreach (var item in copy)
-                Items.Add(item);
-            RaiseReset();
-        }
-
-        private void RaiseReset()
-        {
-            OnPropertyChanged(new PropertyChangedEventArgs(nameof(Count)));
-            OnPropertyChanged(new PropertyChangedEventArgs("Item[]"));
-            OnCollectionChanged(new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset));
-        }
     }
 }

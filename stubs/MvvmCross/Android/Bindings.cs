@@ -1,13 +1,12 @@
 // Stands in for MvvmCross's target bindings: the registry of custom binding factories by view
 // type and property name (MvxTargetBindingFactoryRegistry, MvxCustomBindingFactory), the target
 // binding base classes for Android views, and the list views the app's setup names.
-using System.Windows.Input;
 using Android.Content;
 using MvvmCross.Binding.Bindings.Target;
 
 namespace MvvmCross.Binding
 {
-    public enum MvxBindingMode { Default, TwoWay, OneWay, OneTime, OneWayToSource }
+    public enum MvxBindingMode { TwoWay, OneWay }
 }
 
 namespace MvvmCross.Binding.Bindings.Target
@@ -138,8 +137,6 @@ namespace MvvmCross.Platforms.Android.Binding.Views
     public class MvxListView : global::Android.Widget.ListView
     {
         public MvxListView(Context context) : base(context) { }
-
-        public ICommand ItemClick { get; set; }
     }
 }
 
@@ -156,8 +153,6 @@ namespace MvvmCross.DroidX
     public class MvxSwipeRefreshLayout : global::Android.Views.ViewGroup
     {
         public MvxSwipeRefreshLayout(Context context) : base(context) { }
-
-        public bool Refreshing { get; set; }
     }
 }
 
