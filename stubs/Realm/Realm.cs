@@ -7,18 +7,9 @@ using System.Reflection;
 
 namespace Realms
 {
-    public abstract class RealmObjectBase
+    public abstract class RealmObject
     {
         public bool IsManaged { get; internal set; }
-    }
-
-    public abstract class RealmObject : RealmObjectBase
-    {
-    }
-
-    /// <summary>Lives inside its parent object and is stored with it, never on its own.</summary>
-    public abstract class EmbeddedObject : RealmObjectBase
-    {
     }
 
     [AttributeUsage(AttributeTargets.Property)]
@@ -39,7 +30,6 @@ namespace Realms
         }
 
         public string DatabasePath { get; }
-        public ulong SchemaVersion { get; set; }
 
         public static RealmConfiguration DefaultConfiguration { get; set; } = new RealmConfiguration();
     }
@@ -94,8 +84,6 @@ namespace Realms
             }
         }
 
-        public static Realm GetInstance(string databasePath) => GetInstance(new RealmConfiguration(databasePath));
-
         /// <summary>Live: the query runs over the objects stored when it is enumerated.</summary>
         public IQueryable<T> All<T>() where T : RealmObject => Live<T>().AsQueryable();
 
@@ -126,19 +114,6 @@ namespace Realms
             return result;
         }
 
-        public Task WriteAsync(Action action)
-        {
-            try
-            {
-                Write(action);
-                return Task.CompletedTask;
-            }
-            catch (Exception ex)
-            {
-                return Task.FromException(ex);
-            }
-        }
-
         /// <summary>
         /// Stores the object and the RealmObjects it refers to. An object whose primary key is
         /// already stored replaces the stored one when update is set, otherwise it is refused.
@@ -149,12 +124,6 @@ namespace Realms
             lock (store)
                 AddObject(obj, update);
             return obj;
-        }
-
-        public void Add<T>(IEnumerable<T> objs, bool update = false) where T : RealmObject
-        {
-            foreach (var obj in objs)
-                Add(obj, update);
         }
 
         public void Remove(RealmObject obj)
@@ -174,17 +143,6 @@ namespace Realms
         }
 
         public void RemoveAll<T>() where T : RealmObject => RemoveRange(All<T>());
-
-        public void RemoveAll()
-        {
-            EnsureInTransaction();
-            lock (store)
-            {
-                foreach (var obj in store.Objects.Values.SelectMany(list => list))
-                    obj.IsManaged = false;
-                store.Objects.Clear();
-            }
-        }
 
         public void Dispose()
         {
