@@ -1,7 +1,7 @@
 // Stand-in for Syncfusion: licence registration (Syncfusion.Licensing) and the Android scheduler
-// control (Com.Syncfusion.Schedule): a view that keeps its settings and appointments, fires
-// CellTapped for a tapped cell, and builds recurrence rules (RRULE text) from their properties.
-// No key is valid here: the control runs unlicensed and says so, as the real control does.
+// control (Com.Syncfusion.Schedule): a view that keeps its settings and appointments, and builds
+// recurrence rules (RRULE text) from their properties.
+// No key is valid here: the control runs unlicensed and says so.
 using System.Collections.ObjectModel;
 using System.Text;
 using Android.Content;
@@ -11,10 +11,10 @@ namespace Syncfusion.Licensing
 {
     public static class SyncfusionLicenseProvider
     {
-        public static string RegisteredKey { get; private set; }
-
-        /// <summary>Keeps the key; the stand-in has no key store to check it against, so it licenses nothing.</summary>
-        public static void RegisterLicense(string licenseKey) => RegisteredKey = licenseKey;
+        /// <summary>The stand-in has no key store to check the key against, so it licenses nothing.</summary>
+        public static void RegisterLicense(string licenseKey)
+        {
+        }
 
         public static bool IsLicensed => false;
     }
@@ -22,7 +22,7 @@ namespace Syncfusion.Licensing
 
 namespace Com.Syncfusion.Schedule.Enums
 {
-    public enum ScheduleView { DayView, WeekView, WorkWeekView, MonthView, TimelineView }
+    public enum ScheduleView { WeekView }
 
     public enum RecurrenceType { Daily, Weekly, Monthly, Yearly }
 
@@ -60,10 +60,6 @@ namespace Com.Syncfusion.Schedule
         public IList<ScheduleAppointment> ItemsSource { get; set; }
 
         public event EventHandler<CellTappedEventArgs> CellTapped;
-
-        /// <summary>A tap on the cell of that time: the appointment there (if any) goes with it.</summary>
-        public void PerformCellTap(Java.Util.Calendar calendar, ScheduleAppointment appointment)
-            => CellTapped?.Invoke(this, new CellTappedEventArgs(calendar, appointment));
     }
 
     public class CellTappedEventArgs : EventArgs
