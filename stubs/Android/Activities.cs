@@ -66,10 +66,8 @@ namespace Android.App
 	{
 		public IntentFilterAttribute (string [] actions) { Actions = actions; }
 		public string [] Actions { get; }
-		public string [] Categories { get; set; }
 		public string DataScheme { get; set; }
 		public string DataHost { get; set; }
-		public bool AutoVerify { get; set; }
 	}
 }
 

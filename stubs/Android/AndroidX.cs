@@ -15,7 +15,7 @@ namespace AndroidX.Activity
 	{
 		OnBackPressedDispatcher dispatcher;
 
-		public OnBackPressedDispatcher OnBackPressedDispatcher => dispatcher ??= new OnBackPressedDispatcher (Finish);
+		public OnBackPressedDispatcher OnBackPressedDispatcher => dispatcher ??= new OnBackPressedDispatcher ();
 	}
 
 	public abstract class OnBackPressedCallback : Java.Lang.Object
@@ -27,23 +27,11 @@ namespace AndroidX.Activity
 		public abstract void HandleOnBackPressed ();
 	}
 
-	/// <summary>Back goes to the last enabled callback; with none enabled the activity finishes.</summary>
+	/// <summary>Nothing presses Back here, so a callback is never called.</summary>
 	public class OnBackPressedDispatcher : Java.Lang.Object
 	{
-		readonly List<OnBackPressedCallback> callbacks = new ();
-		readonly Action fallback;
-
-		public OnBackPressedDispatcher (Action fallback) { this.fallback = fallback; }
-
-		public void AddCallback (AndroidX.Lifecycle.ILifecycleOwner owner, OnBackPressedCallback onBackPressedCallback) => callbacks.Add (onBackPressedCallback);
-
-		public void OnBackPressed ()
+		public void AddCallback (AndroidX.Lifecycle.ILifecycleOwner owner, OnBackPressedCallback onBackPressedCallback)
 		{
-			var callback = callbacks.LastOrDefault (c => c.Enabled);
-			if (callback != null)
-				callback.HandleOnBackPressed ();
-			else
-				fallback?.Invoke ();
 		}
 	}
 }

@@ -26,7 +26,6 @@ namespace Android.App
 		public string Label { get; set; }
 		public bool MainLauncher { get; set; }
 		public bool NoHistory { get; set; }
-		public string Theme { get; set; }
 		public ScreenOrientation ScreenOrientation { get; set; }
 		public SoftInput WindowSoftInputMode { get; set; }
 	}
@@ -80,8 +79,6 @@ namespace Android.App
 		/// <summary>Inflates the layout of that id from the app's resources and shows it.</summary>
 		public virtual void SetContentView (int layoutResID) => contentView = LayoutInflater.Inflate (this, layoutResID);
 
-		public virtual void SetContentView (View view) => contentView = view;
-
 		public T FindViewById<T> (int id) where T : View => contentView?.FindViewById<T> (id);
 
 		/// <summary>One thread plays the UI thread here: the action runs at once.</summary>
@@ -99,8 +96,6 @@ namespace Android.App
 			OnDestroy ();
 			Application.Dispatch (this, c => c.OnActivityDestroyed (this));
 		}
-
-		protected virtual void OnStart () { }
 
 		protected virtual void OnPause () { }
 
@@ -170,7 +165,7 @@ namespace Android.Content
 
 namespace Android.Content.PM
 {
-	public enum ScreenOrientation { Unspecified = -1, Landscape = 0, Portrait = 1 }
+	public enum ScreenOrientation { Portrait = 1 }
 
 	public enum Permission { Denied = -1, Granted = 0 }
 }

@@ -35,8 +35,6 @@ namespace Android.Bluetooth
 		/// <summary>Stand-in: a device stand-in pairs itself with the phone at this address.</summary>
 		public static void Pair (string address, IPairedDevice device) => paired [address] = device;
 
-		public static void Unpair (string address) => paired.TryRemove (address, out _);
-
 		/// <summary>Six colon-separated pairs of upper-case hex digits, as Android requires.</summary>
 		public static bool CheckBluetoothAddress (string address) =>
 			address != null && Regex.IsMatch (address, "^[0-9A-F]{2}(:[0-9A-F]{2}){5}$");

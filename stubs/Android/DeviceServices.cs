@@ -2,9 +2,8 @@
 // use. Broadcast receivers get the intents sent for their filter's actions; the Bluetooth adapter
 // lists the devices a device stand-in paired and reports discovery; notifications are kept by id;
 // the connectivity service sees the host's network; the location manager has location on and
-// no GPS fix; runtime permissions are granted only as the device's settings grant them
-// (none by default), and a request is answered from those settings through the activity's
-// permission callback; Java threads run on a .NET thread.
+// no GPS fix; the device's settings grant no runtime permission, and a request is answered from
+// them through the activity's permission callback; Java threads run on a .NET thread.
 using System.Collections.Concurrent;
 using Android.App;
 using Android.Bluetooth;
@@ -120,12 +119,8 @@ namespace AndroidX.Core.Content
 {
 	public static class ContextCompat
 	{
-		static readonly ConcurrentDictionary<string, bool> granted = new ();
-
-		/// <summary>Stand-in: the device's settings grant the permission to the app.</summary>
-		public static void Grant (string permission) => granted [permission] = true;
-
-		public static Permission CheckSelfPermission (Context context, string permission) => granted.ContainsKey (permission) ? Permission.Granted : Permission.Denied;
+		/// <summary>Stand-in: the device's settings grant the app no runtime permission.</summary>
+		public static Permission CheckSelfPermission (Context context, string permission) => Permission.Denied;
 	}
 }
 
@@ -201,9 +196,7 @@ namespace Android.Content
 	{
 		public Intent (string action) { Action = action; }
 
-		public Intent PutExtra (string name, int value) { extras [name] = value; return this; }
 
-		public Intent PutExtra (string name, Java.Lang.Object value) { extras [name] = value; return this; }
 
 		public int GetIntExtra (string name, int defaultValue) => extras.TryGetValue (name, out var value) && value is int i ? i : defaultValue;
 
@@ -286,7 +279,7 @@ namespace Android.Net
 
 namespace Android.Locations
 {
-	public enum Availability { OutOfService = 0, TemporarilyUnavailable = 1, Available = 2 }
+	public enum Availability { }
 
 	public interface ILocationListener : IJavaObject
 	{
@@ -339,7 +332,7 @@ namespace AndroidX.Core.Location
 
 namespace Android.OS
 {
-	public enum BuildVersionCodes { Tiramisu = 33, UpsideDownCake = 34 }
+	public enum BuildVersionCodes { UpsideDownCake = 34 }
 
 	public static class Build
 	{
@@ -359,7 +352,7 @@ namespace Android.Util
 
 namespace Android.Bluetooth
 {
-	public enum Bond { None = 10, Bonding = 11, Bonded = 12 }
+	public enum Bond { None = 10, Bonded = 12 }
 
 	public sealed partial class BluetoothAdapter
 	{

@@ -9,7 +9,6 @@ namespace Java.Interop
 	public interface IJavaPeerable : IDisposable
 	{
 		JniObjectReference PeerReference { get; }
-		JniPeerMembers JniPeerMembers { get; }
 	}
 
 	/// <summary>The object table: a handle names a peer or a value (string, array, list, map).</summary>
@@ -46,7 +45,6 @@ namespace Java.Interop
 	{
 		public JniObjectReference (IntPtr handle) { Handle = handle; }
 		public IntPtr Handle { get; }
-		public bool IsValid => Handle != IntPtr.Zero;
 	}
 
 	/// <summary>One JNI argument: a primitive, or a handle of the peer table.</summary>
@@ -124,7 +122,6 @@ namespace Java.Interop
 
 		public static void RegisterHandler (string jniPeerTypeName, JniCallHandler handler) => handlers [jniPeerTypeName] = handler;
 
-		public static void UnregisterHandler (string jniPeerTypeName) => handlers.TryRemove (jniPeerTypeName, out _);
 
 		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType)
 		{

@@ -41,7 +41,7 @@ namespace Android.OS
 	}
 
 	[Flags]
-	public enum ParcelableWriteFlags { None = 0, ReturnValue = 1 }
+	public enum ParcelableWriteFlags { }
 }
 
 namespace Android.Content

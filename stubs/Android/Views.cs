@@ -9,7 +9,7 @@ using Android.Runtime;
 
 namespace Android.Views
 {
-	public enum ViewStates { Visible = 0, Invisible = 4, Gone = 8 }
+	public enum ViewStates { Visible = 0, Gone = 8 }
 
 	[Flags]
 	public enum SoftInput { StateHidden = 2, AdjustResize = 16 }
@@ -268,7 +268,6 @@ namespace Android.Widget
 
 		public int Progress { get; set; }
 
-		public int ProgressColor { get; set; }
 	}
 
 	public class SeekBar : ProgressBar
@@ -312,13 +311,6 @@ namespace Android.Widget
 				QueryTextSubmit?.Invoke (this, new QueryTextSubmitEventArgs (Query));
 		}
 
-		/// <summary>The close button: clears the query, then tells the Close handlers.</summary>
-		public void PerformClose ()
-		{
-			SetQuery ("", false);
-			Close?.Invoke (this, new CloseEventArgs ());
-		}
-
 		public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
 		public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;
 		public event EventHandler<CloseEventArgs> Close;
@@ -327,19 +319,16 @@ namespace Android.Widget
 		{
 			public QueryTextChangeEventArgs (string newText) { NewText = newText; }
 			public string NewText { get; }
-			public bool Handled { get; set; }
 		}
 
 		public class QueryTextSubmitEventArgs : EventArgs
 		{
 			public QueryTextSubmitEventArgs (string query) { Query = query; }
 			public string Query { get; }
-			public bool Handled { get; set; }
 		}
 
 		public class CloseEventArgs : EventArgs
 		{
-			public bool Handled { get; set; }
 		}
 	}
 }

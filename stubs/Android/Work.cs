@@ -42,7 +42,7 @@ namespace AndroidX.Work
 		public abstract Result DoWork ();
 	}
 
-	public enum ExistingWorkPolicy { Replace, Keep, Append }
+	public enum ExistingWorkPolicy { Keep }
 
 	public sealed class OneTimeWorkRequest : Java.Lang.Object
 	{
