@@ -9,10 +9,7 @@ namespace MvvmCross.Plugin.Messenger
     {
         protected MvxMessage(object sender)
         {
-            Sender = sender ?? throw new ArgumentNullException(nameof(sender));
         }
-
-        public object Sender { get; }
     }
 
     public sealed class MvxSubscriptionToken : IDisposable

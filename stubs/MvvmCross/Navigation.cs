@@ -74,7 +74,7 @@ namespace MvvmCross.Navigation
         protected virtual Task<bool> Show(IMvxViewModel viewModel, IMvxBundle presentationBundle)
         {
             // Initialize runs while the view comes up, as the screens load their data in it.
-            viewModel.InitializeTask = viewModel.Initialize();
+            viewModel.Initialize();
             return ViewDispatcher?.ShowViewModel(new MvxViewModelInstanceRequest(viewModel, presentationBundle)) ?? Task.FromResult(true);
         }
     }

@@ -42,8 +42,6 @@ namespace MvvmCross.ViewModels
         void ViewDestroy(bool viewFinishing = true);
         void Prepare();
         Task Initialize();
-        /// <summary>The running or finished Initialize, set by the navigation service.</summary>
-        Task InitializeTask { get; set; }
     }
 
     public interface IMvxViewModel<TParameter> : IMvxViewModel
@@ -67,7 +65,6 @@ namespace MvvmCross.ViewModels
         public virtual void ViewDestroy(bool viewFinishing = true) { }
         public virtual void Prepare() { }
         public virtual Task Initialize() => Task.CompletedTask;
-        public Task InitializeTask { get; set; }
     }
 
     /// <summary>What the navigation service asks the view layer to show.</summary>

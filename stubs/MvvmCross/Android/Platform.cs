@@ -10,7 +10,6 @@ using Android.OS;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Binding.Bindings.Target.Construction;
 using MvvmCross.IoC;
-using MvvmCross.Logging;
 using MvvmCross.Navigation;
 using MvvmCross.Platforms.Android.Presenters;
 using MvvmCross.Platforms.Android.Views;
@@ -44,10 +43,8 @@ namespace MvvmCross.Platforms.Android.Core
             var ioc = MvxIoCProvider.Initialize();
             InitializeFirstChance(ioc);
 
-            var logFactory = CreateLogFactory();
+            CreateLogFactory();
             CreateLogProvider();
-            if (logFactory != null)
-                MvxLogHost.Default = logFactory.CreateLogger("Default");
 
             var pluginManager = new MvxPluginManager(ioc);
             ioc.RegisterSingleton<IMvxPluginManager>(pluginManager);
@@ -211,7 +208,7 @@ namespace MvvmCross.Platforms.Android.Views
                 return null;
             var viewModel = (IMvxViewModel)Mvx.IoCProvider.IoCConstruct(viewModelType);
             viewModel.Prepare();
-            viewModel.InitializeTask = viewModel.Initialize();
+            viewModel.Initialize();
             return viewModel;
         }
     }
