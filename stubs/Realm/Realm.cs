@@ -63,13 +63,10 @@ namespace Realms
             public readonly SemaphoreSlim Writer = new(1, 1);
         }
 
-        private Realm(Store store, RealmConfiguration config)
+        private Realm(Store store)
         {
             this.store = store;
-            Config = config;
         }
-
-        public RealmConfiguration Config { get; }
         public bool IsInTransaction => inTransaction;
 
         /// <summary>Instances opened with the same path see the same objects.</summary>
@@ -80,7 +77,7 @@ namespace Realms
             {
                 if (!stores.TryGetValue(config.DatabasePath, out var store))
                     stores[config.DatabasePath] = store = new Store();
-                return new Realm(store, config);
+                return new Realm(store);
             }
         }
 
