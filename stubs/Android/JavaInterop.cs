@@ -95,11 +95,9 @@ namespace Java.Interop
 	/// <summary>A call of the bindings into Java, as its handler receives it.</summary>
 	public class JniCall
 	{
-		public string TypeName { get; init; }
 		public JniCallKind Kind { get; init; }
 		/// <summary>Java member name ("&lt;init&gt;" for constructors).</summary>
 		public string Name { get; init; }
-		public string Signature { get; init; }
 		/// <summary>The peer called on (null for static members).</summary>
 		public IJavaPeerable Self { get; init; }
 		/// <summary>The arguments as values: primitives boxed, handles resolved through the peer table.</summary>
@@ -148,8 +146,7 @@ namespace Java.Interop
 			int paren = id.IndexOf ('(');
 			int dot = paren > 0 ? paren - 1 : id.IndexOf ('.');
 			string name = kind == JniCallKind.Construct ? "<init>" : dot > 0 ? id.Substring (0, dot) : id;
-			string sig = dot > 0 && kind != JniCallKind.Construct ? id.Substring (dot + 1) : id;
-			return handler (new JniCall { TypeName = typeName, Kind = kind, Name = name, Signature = sig, Self = self, Args = args ?? System.Array.Empty<object> () });
+			return handler (new JniCall { Kind = kind, Name = name, Self = self, Args = args ?? System.Array.Empty<object> () });
 		}
 
 		/// <summary>Reads the arguments by the parameter types of a JNI method signature.</summary>
