@@ -9,13 +9,10 @@ namespace MobileHandel.Core.ViewModels.Scheduler
     /// </summary>
     public class CalendarFormViewModel : BaseViewModel, IMvxViewModel<TaskModel, TaskModel>
     {
-        public TaskModel CurrentTask { get; set; }
-
         public TaskCompletionSource<object> CloseCompletionSource { get; set; }
 
         public void Prepare(TaskModel parameter)
         {
-            CurrentTask = parameter;
         }
     }
 }
