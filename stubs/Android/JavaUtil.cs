@@ -11,7 +11,6 @@ namespace Java.Lang
 
 		public Long (long value) { this.value = value; }
 
-
 		public override string ToString () => value.ToString ();
 
 		TypeCode IConvertible.GetTypeCode () => TypeCode.Int64;
