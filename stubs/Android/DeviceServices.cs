@@ -196,8 +196,6 @@ namespace Android.Content
 	{
 		public Intent (string action) { Action = action; }
 
-
-
 		public int GetIntExtra (string name, int defaultValue) => extras.TryGetValue (name, out var value) && value is int i ? i : defaultValue;
 
 		public Java.Lang.Object GetParcelableExtra (string name) => extras.TryGetValue (name, out var value) ? value as Java.Lang.Object : null;

@@ -120,7 +120,6 @@ namespace Java.Interop
 
 		public static void RegisterHandler (string jniPeerTypeName, JniCallHandler handler) => handlers [jniPeerTypeName] = handler;
 
-
 		public JniPeerMembers (string jniPeerTypeName, Type managedPeerType)
 		{
 			JniPeerTypeName = jniPeerTypeName;

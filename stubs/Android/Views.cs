@@ -267,7 +267,6 @@ namespace Android.Widget
 		public int Max { get; set; } = 100;
 
 		public int Progress { get; set; }
-
 	}
 
 	public class SeekBar : ProgressBar
