@@ -42,6 +42,7 @@ public class FiscalPrinter
     /// <summary>Rates A to G; 100 is exempt ("zw."), 101 an inactive rate.</summary>
     readonly decimal[] vat = { 23, 8, 5, 0, 100, 101, 101 };
     PrintedDocument current;
+    byte[] frame;
     bool printoutOpen;
     int invoiceCount;
 
@@ -91,6 +92,7 @@ public class FiscalPrinter
     {
         // The checksum is the hex text of 0xFF xor-ed with every data byte; hosts may send it
         // with one digit or two.
+        frame = body;
         string text = mazovia.GetString(body);
         for (int digits = 2; digits >= 1; digits--)
         {
@@ -167,7 +169,8 @@ public class FiscalPrinter
             case "L":
                 return 0;
             case "\a":
-                long cents = data[0] + (data[1] << 8) + (data[2] << 16) + ((long)data[3] << 24);
+                // the total in cents as four raw bytes after the code byte, least significant first
+                long cents = frame[1] + (frame[2] << 8) + (frame[3] << 16) + ((long)frame[4] << 24);
                 return End(cents / 100m, 0, 0);
             case "$e":
             {

@@ -85,8 +85,8 @@ public class FiscalizationServiceTests
         var invoice = new Invoice
         {
             DocumentCode = "FV/1/2024",
-            Lines = new() { Line("Usługa", 1, 10.00m, "zw.") },
-            Total = 10.00m,
+            Lines = new() { Line("Usługa", 1, 12.34m, "zw.") },
+            Total = 12.34m, // its cents, 0x04D2, reach the printer as the bytes D2 04 00 00
             Nip = "5250001009",
             InvoiceHeaderData = new() { IssuerLines = six, BuyerLines = six, DueDate = "2024-05-06", PaymentForm = PaymentFormEnum.card },
         };
@@ -98,7 +98,7 @@ public class FiscalizationServiceTests
         Assert.Equal("Firma Sp. z o.o.", printed.Buyer[0]);
         Assert.Equal("5250001009", printed.Nip);
         Assert.Equal('E', printed.Lines.Single().Ptu);
-        Assert.Equal(10.00m, printed.Total);
+        Assert.Equal(12.34m, printed.Total);
     }
 
     [Fact]

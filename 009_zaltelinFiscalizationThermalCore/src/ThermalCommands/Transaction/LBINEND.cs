@@ -1,4 +1,5 @@
 using System;
+using zaltelin.Fiscalization.Thermal.Core.Helpers;
 
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction
 {
@@ -24,9 +25,9 @@ namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction
             byte b2 = (byte)((totalCents >> 16) & 0xFF);
             byte b3 = (byte)((totalCents >> 24) & 0xFF);
 
-            // Each byte becomes a char 0..255. The checksum is computed after MazoviaEncoding, so
-            // these chars pass through that encoding.
-            RawData = CommCode + ((char)b0).ToString() + ((char)b1).ToString() + ((char)b2).ToString() + ((char)b3).ToString();
+            // Each byte becomes the char that MazoviaEncoding, used for the checksum and on the
+            // link, turns back into that same byte, so the four bytes reach the printer unchanged.
+            RawData = CommCode + new MazoviaEncoding().GetString(new[] { b0, b1, b2, b3 });
         }
     }
 }
