@@ -1,3 +1,4 @@
+using System.Globalization;
 using Stubs.ThermalPrinter;
 using zaltelin.Fiscalization.Thermal.Core.Exceptions;
 using zaltelin.Fiscalization.Thermal.Core.Helpers;
@@ -39,6 +40,20 @@ public class FiscalizationServiceTests
         Assert.Equal(9.00m, printed.Total);
         Assert.Equal(9.00m, printed.Payments[(int)PaymentFormEnum.card]);
         Assert.False(printer.InTransaction);
+    }
+
+    [Fact]
+    public void PrintReceipt_under_a_Polish_culture_sends_amounts_with_a_point()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+        try { Assert.Equal("42", service.PrintReceipt(Receipt(9.00m, Line("Chleb", 2, 3.50m, "23,00"), Line("Woda", 1, 2.00m, "zw.")))); }
+        finally { CultureInfo.CurrentCulture = culture; }
+
+        var printed = Assert.Single(printer.Printed);
+        Assert.Equal(new[] { 3.50m, 2.00m }, printed.Lines.Select(l => l.Price));
+        Assert.Equal(9.00m, printed.Total);
+        Assert.Equal(9.00m, printed.Payments[(int)PaymentFormEnum.card]);
     }
 
     [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using zaltelin.Fiscalization.Thermal.Core.Helpers;
 
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands
@@ -93,7 +94,7 @@ namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands
             if (linie == null)
                 return result;
             foreach (KeyValuePair<TKey, TElement> keyValuePair in (IEnumerable<KeyValuePair<TKey, TElement>>)linie)
-                result = result + (object)keyValuePair.Value + CR.ToString();
+                result = result + Convert.ToString(keyValuePair.Value, CultureInfo.InvariantCulture) + CR.ToString();
             return result;
         }
 
@@ -113,7 +114,7 @@ namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands
             if (num == null)
                 return str;
             foreach (KeyValuePair<TKey, TElement> keyValuePair in (IEnumerable<KeyValuePair<TKey, TElement>>)num)
-                str = str + (object)keyValuePair.Value + NS;
+                str = str + Convert.ToString(keyValuePair.Value, CultureInfo.InvariantCulture) + NS;
             return str;
         }
 

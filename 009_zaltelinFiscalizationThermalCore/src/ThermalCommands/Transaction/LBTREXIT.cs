@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction;
 
@@ -24,8 +25,8 @@ internal class LBTREXIT : ThermalCommandBase
         this.Pz = 1;
         this.Pr = 0;
         this.Pc = 0;
-        // Amounts are decimal and use current-culture formatting, each closed by "/".
-        this.RawData = this.Pz.ToString() + ThermalCommandBase.PS + this.Pr.ToString() + ThermalCommandBase.PS + this.Pc.ToString() + ThermalCommandBase.PS + Px.ToString() + ThermalCommandBase.PS + this.CommCode + code + CR.ToString() + payment.ToString() + NS + total.ToString() + NS + discount.ToString() + NS;
+        // Amounts are decimal, written with a point whatever the culture, each closed by "/".
+        this.RawData = this.Pz.ToString() + ThermalCommandBase.PS + this.Pr.ToString() + ThermalCommandBase.PS + this.Pc.ToString() + ThermalCommandBase.PS + Px.ToString() + ThermalCommandBase.PS + this.CommCode + code + CR.ToString() + payment.ToString(CultureInfo.InvariantCulture) + NS + total.ToString(CultureInfo.InvariantCulture) + NS + discount.ToString(CultureInfo.InvariantCulture) + NS;
         // lines must not be null; Count is read directly.
         if (lines.Count == 0)
             return;

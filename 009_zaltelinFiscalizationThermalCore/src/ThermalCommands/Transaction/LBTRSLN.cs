@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using zaltelin.Fiscalization.Thermal.Core.Helpers;
 
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction;
@@ -47,12 +48,12 @@ public class LBTRSLN: ThermalCommandBase
         this.brutto = Math.Round(price * quantity, 2, MidpointRounding.AwayFromZero);
         if (Po == 16)
             this.opis_rabatu = discount_description;
-        // The quantity is preceded by a space. Decimals use current-culture formatting.
-        this.RawData = Pi.ToString() + ThermalCommandBase.PS + Pr.ToString() + ThermalCommandBase.PS + Po.ToString() + (string.IsNullOrEmpty(product_description) ? "" : ThermalCommandBase.PS + "1") + this.CommCode + name + CR.ToString() + " " + quantity.ToString() + CR.ToString() + ptu.ToString() + NS + price.ToString() + NS + this.brutto.ToString() + NS;
+        // The quantity is preceded by a space. Decimals carry a point whatever the culture.
+        this.RawData = Pi.ToString() + ThermalCommandBase.PS + Pr.ToString() + ThermalCommandBase.PS + Po.ToString() + (string.IsNullOrEmpty(product_description) ? "" : ThermalCommandBase.PS + "1") + this.CommCode + name + CR.ToString() + " " + quantity.ToString(CultureInfo.InvariantCulture) + CR.ToString() + ptu.ToString() + NS + price.ToString(CultureInfo.InvariantCulture) + NS + this.brutto.ToString(CultureInfo.InvariantCulture) + NS;
         // Any positive Po adds the discount amount. Po 16 additionally adds its description, so
         // these two checks must stay in this order.
         if (Po > 0)
-            this.RawData = this.RawData + discount.ToString() + NS;
+            this.RawData = this.RawData + discount.ToString(CultureInfo.InvariantCulture) + NS;
         if (Po == 16)
             this.RawData = this.RawData + discount_description + CR.ToString();
         // The ";1" flag and the trailing description depend on the same test, so they stay

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Text;
 
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction;
@@ -112,12 +113,12 @@ internal class LBTRXEND1 : ThermalCommandBase
         // values send an empty line.
         if (Pxs > 0)
             stringBuilder.Append(this.opis_rabatu).Append(CR);
-        // decimals are appended with current-culture formatting.
-        stringBuilder.Append(total).Append(NS).Append(this.dsp).Append(NS).Append(discount).Append(NS).Append(payment).Append(NS);
+        // decimals are appended with a point whatever the culture.
+        stringBuilder.Append(total.ToString(CultureInfo.InvariantCulture)).Append(NS).Append(this.dsp.ToString(CultureInfo.InvariantCulture)).Append(NS).Append(discount.ToString(CultureInfo.InvariantCulture)).Append(NS).Append(payment.ToString(CultureInfo.InvariantCulture)).Append(NS);
         if (this.Pfn > 0)
             stringBuilder.Append(this.GetNum<int, decimal>((IDictionary<int, decimal>)paymentform_amount));
         // Change sits after the payment form amounts and before the deposit amounts.
-        stringBuilder.Append(this.reszta).Append(NS);
+        stringBuilder.Append(this.reszta.ToString(CultureInfo.InvariantCulture)).Append(NS);
         if (Pkb > 0)
             stringBuilder.Append(this.GetNum<int, decimal>((IDictionary<int, decimal>)coll_deposit_amount));
         if (Pkz > 0)
