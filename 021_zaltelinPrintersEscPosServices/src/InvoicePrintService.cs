@@ -59,6 +59,8 @@ namespace zaltelin.Printers.EscPos.Services
                     DocumentInBytes = TextCenterAlignInBytes(DocumentInBytes, "POTWIERDZENIE TRANSAKCJI");
                     DocumentInBytes = TextCenterAlignInBytes(DocumentInBytes, "DO FAKTURY NR. " + documentNumber);
                     DocumentInBytes = TextCenterAlignInBytes(DocumentInBytes, "- DOKUMENT JESZCZE NIE JEST W KSeF");
+                    DocumentInBytes = SetFontSizeNormal(DocumentInBytes);
+                    DocumentInBytes = SetFontTypeNormal(DocumentInBytes);
                 }
                 else
                 {

@@ -110,6 +110,7 @@ public class PrintServiceTests
         var lines = Lines(service.DocumentInBytes, Encoding.GetEncoding(852));
         AssertInOrder(lines, "POTWIERDZENIE TRANSAKCJI", "DO FAKTURY NR. FV/1/2024", "- DOKUMENT JESZCZE NIE JEST W", "KSeF", "Data sprzedazy: 01-02-2024");
         Assert.DoesNotContain(Row("FAKTURA VAT", "FV/1/2024"), lines);
+        Assert.True(Holds(service.DocumentInBytes, Ascii("KSeF\n").Concat(new byte[] { 0x1D, (byte)'!', 0, 0x1B, (byte)'E', 0 }).ToArray()));
         Assert.True(Holds(service.DocumentInBytes, new byte[] { 0x1D, (byte)'(', (byte)'k', 3, 0, 49, 81, 48, 0x1B, (byte)'a', 1 }.Concat(Ascii("OFFLINE\n")).ToArray()));
     }
 
