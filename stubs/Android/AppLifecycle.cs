@@ -77,7 +77,9 @@ namespace Android.App
 		public Resources.Theme Theme => theme ??= new Resources.Theme ();
 
 		/// <summary>Inflates the layout of that id from the app's resources and shows it.</summary>
-		public virtual void SetContentView (int layoutResID) => contentView = LayoutInflater.Inflate (this, layoutResID);
+		public virtual void SetContentView (int layoutResID) => SetContentView (LayoutInflater.Inflate (this, layoutResID));
+
+		public virtual void SetContentView (View view) => contentView = view;
 
 		public T FindViewById<T> (int id) where T : View => contentView?.FindViewById<T> (id);
 

@@ -343,8 +343,11 @@ namespace Android.OS
 
 namespace Android.Util
 {
+	/// <summary>The attributes of a view's element in its layout file.</summary>
 	public interface IAttributeSet : IJavaObject
 	{
+		/// <summary>The attribute's value as written, or null when the element has none.</summary>
+		string GetAttributeValue (string namespaceURI, string name);
 	}
 }
 

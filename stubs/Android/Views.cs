@@ -1,11 +1,13 @@
 // Stand-in for the Android platform: views and widgets (Android.Views, Android.Widget,
 // Android.Text) as the app's screens and bindings use them. Views keep their text, visibility,
 // enabled state and children; Click fires on PerformClick; FindViewById finds the view of that id
-// in the tree; LayoutInflater builds the tree from a layout file of the app's Resources folder.
+// in the tree; LayoutInflater builds the tree from a layout file of the app's Resources folder,
+// creating a view named by its full class name with its (Context, IAttributeSet) constructor.
 using System.Xml.Linq;
 using Android.Content;
 using Android.Content.Res;
 using Android.Runtime;
+using Android.Util;
 
 namespace Android.Views
 {
@@ -85,25 +87,33 @@ namespace Android.Views
 		internal override View Find (int id) => base.Find (id) ?? children.Select (c => c.Find (id)).FirstOrDefault (v => v != null);
 	}
 
-	/// <summary>Builds the views of a layout file: element names are Android.Widget/Android.Views classes or full class names.</summary>
+	/// <summary>
+	/// Builds the views of a layout file: element names are Android.Widget/Android.Views classes or
+	/// full class names. A view with a (Context, IAttributeSet) constructor gets its element's
+	/// attributes there; viewCreated sees each view with its attributes once its children are in,
+	/// as a layout inflater's factory does.
+	/// </summary>
 	public static class LayoutInflater
 	{
 		const string android = "http://schemas.android.com/apk/res/android";
 
-		public static View Inflate (Context context, int layoutResId)
+		public static View Inflate (Context context, int layoutResId, Action<View, IAttributeSet> viewCreated = null)
 		{
 			var resources = Resources.Instance;
 			var (_, name) = resources.NameOf (layoutResId);
-			return Create (context, resources, XDocument.Load (Path.Combine (resources.Folder, "layout", name + ".xml")).Root);
+			return Create (context, resources, XDocument.Load (Path.Combine (resources.Folder, "layout", name + ".xml")).Root, viewCreated);
 		}
 
-		static View Create (Context context, Resources resources, XElement element)
+		static View Create (Context context, Resources resources, XElement element, Action<View, IAttributeSet> viewCreated)
 		{
 			var name = element.Name.LocalName;
 			var type = (name.Contains ('.') ? new [] { name } : new [] { "Android.Widget." + name, "Android.Views." + name })
 				.Select (n => AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (n, false, true)).FirstOrDefault (t => t != null))
 				.FirstOrDefault (t => t != null) ?? throw new InvalidOperationException ($"Binary XML file: Error inflating class {name}");
-			var view = (View) Activator.CreateInstance (type, context);
+			var attrs = new XmlAttributeSet (element);
+			var view = (View) (type.GetConstructor ([typeof (Context), typeof (IAttributeSet)]) is { } withAttrs
+				? withAttrs.Invoke ([context, attrs])
+				: Activator.CreateInstance (type, context));
 			var id = (string) element.Attribute (XName.Get ("id", android));
 			if (id != null)
 				view.Id = resources.GetIdentifier (id.Substring (id.IndexOf ('/') + 1), "id", null);
@@ -114,8 +124,18 @@ namespace Android.Views
 			if (text != null && view is Android.Widget.TextView textView)
 				textView.Text = text.StartsWith ("@string/") ? resources.GetString (resources.GetIdentifier (text.Substring (8), "string", null)) : text;
 			foreach (var child in element.Elements ())
-				((ViewGroup) view).AddView (Create (context, resources, child));
+				((ViewGroup) view).AddView (Create (context, resources, child, viewCreated));
+			viewCreated?.Invoke (view, attrs);
 			return view;
+		}
+
+		sealed class XmlAttributeSet : Java.Lang.Object, IAttributeSet
+		{
+			readonly XElement element;
+
+			public XmlAttributeSet (XElement element) { this.element = element; }
+
+			public string GetAttributeValue (string namespaceURI, string name) => (string) element.Attribute (XName.Get (name, namespaceURI ?? ""));
 		}
 	}
 }
