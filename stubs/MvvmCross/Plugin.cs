@@ -1,4 +1,5 @@
-// Stands in for MvvmCross's plug-in loading: IMvxPlugin, [MvxPlugin], IMvxPluginManager.
+// Stands in for MvvmCross's plug-in loading: IMvxPlugin, [MvxPlugin], IMvxPluginManager (which
+// knows the plug-ins it loaded).
 using MvvmCross.IoC;
 
 namespace MvvmCross.Plugin
@@ -17,6 +18,9 @@ namespace MvvmCross.Plugin
     {
         /// <summary>Builds the plug-in and calls its Load once; later calls for the same type do nothing.</summary>
         void EnsurePluginLoaded<TPlugin>() where TPlugin : IMvxPlugin;
+
+        /// <summary>The plug-ins loaded so far.</summary>
+        IEnumerable<Type> LoadedPlugins { get; }
     }
 
     public class MvxPluginManager : IMvxPluginManager
@@ -37,6 +41,11 @@ namespace MvvmCross.Plugin
                     return;
             }
             ((IMvxPlugin)provider.IoCConstruct(typeof(TPlugin))).Load(provider);
+        }
+
+        public IEnumerable<Type> LoadedPlugins
+        {
+            get { lock (loaded) return loaded.ToList(); }
         }
     }
 }
