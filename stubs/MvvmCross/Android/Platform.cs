@@ -1,7 +1,8 @@
 // Stands in for MvvmCross's Android platform: the setup (MvxAndroidSetup), the application that
-// runs it (MvxAndroidApplication), the activities (MvxActivity, MvxStartActivity), the presenter
-// that turns a view-model request into an intent for the view of the same name
-// (MvxAndroidViewPresenter, CreateIntentForRequest), and the view-model loader of a started view.
+// runs it (MvxAndroidApplication), the activities (MvxActivity, whose layout binds to its view
+// model, and MvxStartActivity), the presenter that turns a view-model request into an intent for
+// the view of the same name (MvxAndroidViewPresenter, CreateIntentForRequest), and the view-model
+// loader of a started view.
 using System.Collections.Concurrent;
 using System.Reflection;
 using Android.App;
@@ -9,8 +10,10 @@ using Android.Content;
 using Android.OS;
 using Microsoft.Extensions.Logging;
 using MvvmCross.Binding.Bindings.Target.Construction;
+using MvvmCross.Converters;
 using MvvmCross.IoC;
 using MvvmCross.Navigation;
+using MvvmCross.Platforms.Android.Binding.BindingContext;
 using MvvmCross.Platforms.Android.Presenters;
 using MvvmCross.Platforms.Android.Views;
 using MvvmCross.Plugin;
@@ -35,7 +38,8 @@ namespace MvvmCross.Platforms.Android.Core
 
         /// <summary>
         /// Runs the start in MvvmCross's order: container, first-chance registrations, logging,
-        /// plug-ins, the core app, presenter and navigation, binding targets, the app's Initialize.
+        /// plug-ins, the core app, presenter and navigation, binding targets, value converters (by
+        /// name from the app's, the core's and the loaded plug-ins' assemblies), the app's Initialize.
         /// </summary>
         public virtual void Initialize()
         {
@@ -60,6 +64,10 @@ namespace MvvmCross.Platforms.Android.Core
             var registry = new MvxTargetBindingFactoryRegistry();
             ioc.RegisterSingleton<IMvxTargetBindingFactoryRegistry>(registry);
             FillTargetFactories(registry);
+
+            var converters = new MvxValueConverterRegistry();
+            converters.Fill(new[] { GetType().Assembly, app.GetType().Assembly }.Concat(pluginManager.LoadedPlugins.Select(p => p.Assembly)));
+            ioc.RegisterSingleton(converters);
 
             app.Initialize();
             InitializeLastChance(ioc);
@@ -121,10 +129,28 @@ namespace MvvmCross.Platforms.Android.Views
         }
     }
 
-    /// <summary>An activity bound to a view model: it takes the one of its intent and tells it its lifecycle.</summary>
+    /// <summary>
+    /// An activity bound to a view model: it takes the one of its intent, tells it its lifecycle and
+    /// shows its layouts with their views bound to it.
+    /// </summary>
     public abstract class MvxActivity : AndroidX.Activity.ComponentActivity, IMvxAndroidView
     {
-        public IMvxViewModel ViewModel { get; set; }
+        private IMvxViewModel viewModel;
+
+        protected MvxActivity()
+        {
+            BindingContext = new MvxAndroidBindingContext(this);
+        }
+
+        public MvxAndroidBindingContext BindingContext { get; }
+
+        public IMvxViewModel ViewModel
+        {
+            get => viewModel;
+            set => BindingContext.DataContext = viewModel = value;
+        }
+
+        public override void SetContentView(int layoutResID) => SetContentView(BindingContext.BindingInflate(layoutResID));
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -155,6 +181,7 @@ namespace MvvmCross.Platforms.Android.Views
         protected override void OnDestroy()
         {
             ViewModel?.ViewDestroy(IsFinishing);
+            BindingContext.ClearAllBindings();
             base.OnDestroy();
         }
     }
