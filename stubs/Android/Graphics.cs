@@ -1,5 +1,6 @@
 // Stand-in for the Android platform: Android.Graphics as the printer plug-in draws its barcodes
-// and QR codes (a bitmap that keeps its ARGB pixels, Color, Matrix with a rotation).
+// and QR codes (a bitmap that keeps its ARGB pixels, Color, Matrix with a rotation), and the
+// colours the app's converters give.
 using Android.Runtime;
 using Java.Interop;
 
@@ -67,6 +68,10 @@ namespace Android.Graphics
 		public static Color Black => new Color (unchecked ((int) 0xFF000000));
 
 		public static Color White => new Color (unchecked ((int) 0xFFFFFFFF));
+
+		public static Color Red => new Color (unchecked ((int) 0xFFFF0000));
+
+		public static Color Transparent => new Color (0);
 
 		public static explicit operator int (Color color) => color.argb;
 	}
