@@ -1,0 +1,276 @@
+// Stand-in for the MobileHandel web API, the back office that part 007's repositories call at
+// api/{controller}/{member} (arguments in the query, a document as the JSON body). Serves on
+// 127.0.0.1, from mobilehandel-data.json, the users' sessions, settings, permissions and
+// synchronization types, the product categories, the products with their VAT rates, barcodes and
+// stock per warehouse, and the price lists; keeps what the app sends (plans, documents, logs) and
+// answers from it: ids, statuses and the validation messages of part 006's rules. Every route but
+// OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
+using System.Collections.Concurrent;
+using System.ComponentModel.DataAnnotations;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using zaltelin.WebAPI.Interface.MobileHandel.Enums;
+using zaltelin.WebAPI.Interface.MobileHandel.ViewModels;
+
+namespace Stubs.MobileHandelServer
+{
+    public sealed class MobileHandelServer : IDisposable
+    {
+        private const string Calendars = "AddNewCalendar";
+
+        // The documents whose part 006 class has validation rules, by the route that takes them.
+        private static readonly Dictionary<string, Type> validated = new()
+        {
+            ["AddNewAction"] = typeof(MHAction), ["AddNewOrder"] = typeof(MHOrder), ["AddNewReciptWithWarnings"] = typeof(MHRecipt),
+            ["AddNewInvoiceWithWarnings"] = typeof(MHInvoiceIssue), ["AddNewPayment"] = typeof(MHPaymentIssue),
+            ["AddNewExceptionLog"] = typeof(MHMobileExceptionLog), ["SendLogs"] = typeof(MHLogFile)
+        };
+
+        // Routes that answer whether the document was taken, not with the document.
+        private static readonly HashSet<string> acknowledged = new() { "AddNewDocumentPrintInfo", "AddNewMobileInformation", "AddNewMobilePaymentHistory", "SendLogs", "SendDefaultSettingsForMerchant", "SetVehicleSelection" };
+
+        private readonly HttpListener listener = new HttpListener();
+        private readonly JObject data;
+        private readonly ConcurrentDictionary<string, JObject> sessions = new();
+        private readonly Dictionary<string, List<(int User, JObject Document)>> received = new();
+        private int lastTaskId;
+
+        /// <summary>
+        /// Serves the data file beside the server, or the one given; users log in with their
+        /// "login" and "password".
+        /// </summary>
+        public MobileHandelServer(int port = 0, string dataFile = null)
+        {
+            data = JObject.Parse(File.ReadAllText(dataFile ?? Path.Combine(AppContext.BaseDirectory, "mobilehandel-data.json")));
+            if (port == 0)
+            {
+                var probe = new TcpListener(IPAddress.Loopback, 0);
+                probe.Start();
+                port = ((IPEndPoint)probe.LocalEndpoint).Port;
+                probe.Stop();
+            }
+            BaseUrl = $"http://127.0.0.1:{port}/";
+            listener.Prefixes.Add(BaseUrl);
+            listener.Start();
+            _ = Task.Run(Serve);
+        }
+
+        public string BaseUrl { get; }
+
+        /// <summary>Each request as "GET api/Controller/Member?query", in the order they came.</summary>
+        public ConcurrentQueue<string> Requests { get; } = new();
+
+        /// <summary>What a route kept, with the ids and status the server gave it.</summary>
+        public List<JObject> Received(string route)
+        {
+            lock (received)
+                return received.TryGetValue(route, out var list) ? list.Select(d => d.Document).ToList() : new List<JObject>();
+        }
+
+        /// <summary>The back office's decision on a plan that was sent, as a manager takes it.</summary>
+        public void SetCalendarStatus(Guid calendarGuid, MH_RouteStatus status)
+        {
+            lock (received)
+                foreach (var calendar in Received(Calendars).Where(c => (Guid)c["CalendarGuid"] == calendarGuid))
+                    calendar["Status"] = (int)status;
+        }
+
+        public void Dispose() => listener.Close();
+
+        private async Task Serve()
+        {
+            while (listener.IsListening)
+            {
+                HttpListenerContext context;
+                try { context = await listener.GetContextAsync(); }
+                catch (Exception) { return; }
+                var request = context.Request;
+                string body;
+                using (var reader = new StreamReader(request.InputStream, Encoding.UTF8))
+                    body = await reader.ReadToEndAsync();
+                Requests.Enqueue($"{request.HttpMethod} {request.Url.PathAndQuery.TrimStart('/')}");
+                int status;
+                object answer;
+                try { (status, answer) = Answer(request, body); }
+                catch (KeyNotFoundException ex) { (status, answer) = (404, ex.Message); }
+                catch (Exception ex) when (ex is JsonException or FormatException or ArgumentException) { (status, answer) = (400, ex.Message); }
+                var bytes = Encoding.UTF8.GetBytes(status == 200 ? JsonConvert.SerializeObject(answer) : (string)answer);
+                context.Response.StatusCode = status;
+                context.Response.ContentType = (status == 200 ? "application/json" : "text/plain") + "; charset=utf-8";
+                await context.Response.OutputStream.WriteAsync(bytes);
+                context.Response.Close();
+            }
+        }
+
+        private (int, object) Answer(HttpListenerRequest request, string body)
+        {
+            var parts = request.Url.AbsolutePath.Trim('/').Split('/');
+            if (parts.Length != 3 || parts[0] != "api")
+                return (404, "Nieznany adres " + request.Url.AbsolutePath);
+            var (controller, member, query) = (parts[1], parts[2], request.QueryString);
+            if (controller == "Licence")
+                return (403, "Brak licencji dla tego urządzenia.");
+            if (member == "OpenNewSession")
+                return OpenSession(JObject.Parse(body));
+            var sessionGuid = request.Headers["SessionGuid"];
+            if (sessionGuid == null || !sessions.TryGetValue(sessionGuid, out var user))
+                return (401, "Brak aktywnej sesji.");
+            int Int(string name) => int.Parse(query[name] ?? throw new ArgumentException($"Brak parametru {name}."));
+            return (request.HttpMethod, member) switch
+            {
+                ("GET", "PingMe") => (200, DateTime.Now),
+                ("POST", "CloseSession") => (200, sessions.TryRemove(sessionGuid, out _) ? sessionGuid : null),
+                ("GET", "GetSettings") => (200, Settings(user)),
+                ("GET", "GetPermissions") => (200, user["permissions"] ?? new JArray()),
+                ("GET", "GetSynchronizationTypes") => (200, SynchronizationTypes(user)),
+                ("GET", "GetProductCategories") => (200, data["productCategories"]),
+                ("GET", "GetProductsCount") => (200, Products().Count),
+                ("GET", "GetProducts") => (200, Page(Products(), Int("startIndex"), Int("count"))),
+                ("GET", "GetProduct") => (200, Products().FirstOrDefault(p => (int)p["Id"] == Int("productId")) ?? throw new KeyNotFoundException($"Nie znaleziono towaru {Int("productId")}.")),
+                ("GET", "GetProductBarCodesCount") => (200, BarCodes().Count),
+                ("GET", "GetProductBarCodes") => (200, Page(BarCodes(), Int("startIndex"), Int("count"))),
+                ("GET", "GetPricesLists") => (200, data["priceLists"].Select(l => new JObject { ["Id"] = l["id"], ["Code"] = l["code"], ["Name"] = l["name"], ["Type"] = l["type"] })),
+                ("GET", "GetPriceListProductCount") => (200, PriceListProducts(Int("priceListId")).Count),
+                ("GET", "GetPriceListProducts") => (200, Page(PriceListProducts(Int("priceListId")), Int("startIndex"), Int("count"))),
+                ("POST", Calendars) => AddCalendar(user, body),
+                ("GET", "GetCurrentCalendar") => (200, CurrentCalendar(user)),
+                ("POST", _) => Keep(user, member, body),
+                _ => (404, $"Nieznana metoda {request.HttpMethod} {controller}/{member}.")
+            };
+        }
+
+        private (int, object) OpenSession(JObject login)
+        {
+            var user = data["users"].OfType<JObject>().FirstOrDefault(u => (string)u["login"] == (string)login["login"] && (string)u["password"] == (string)login["password"]);
+            if (user == null)
+                return (401, "Nieprawidłowy login lub hasło.");
+            var sessionGuid = Guid.NewGuid().ToString();
+            sessions[sessionGuid] = user;
+            return (200, sessionGuid);
+        }
+
+        private JObject Settings(JObject user) => new JObject
+        {
+            ["Merchant"] = new JObject { ["Id"] = user["id"], ["Login"] = user["login"], ["Name"] = user["name"], ["Surname"] = user["surname"], ["Email"] = user["email"] },
+            ["Company"] = data["company"],
+            ["Configuration"] = user["configuration"]
+        };
+
+        private static JArray SynchronizationTypes(JObject user) => new JArray(user["synchronizationTypes"].Select(t => new JObject
+        {
+            ["Id"] = t["id"], ["Code"] = t["code"], ["UserId"] = user["id"], ["Status"] = t["status"] ?? 0,
+            ["Parameters"] = new JArray(t["parameters"].Select(p => new JObject { ["SynchronizationTypeId"] = t["id"], ["Type"] = p }))
+        }));
+
+        // Products as the app takes them: the VAT rate of their code, the first barcode, and the stock
+        // of each warehouse, less what is reserved there for trade.
+        private List<JObject> Products() => data["products"].Select(p => new JObject
+        {
+            ["Id"] = p["id"], ["Code"] = p["code"], ["Name"] = p["name"], ["FiscalizationName"] = p["name"], ["Unit"] = p["unit"], ["Active"] = true,
+            ["ProductCategoryId"] = p["categoryId"], ["BaseProductPrice"] = p["basePrice"], ["VatCode"] = p["vatCode"],
+            ["Vat"] = Find("vatRates", "code", p["vatCode"])["rate"], ["BarCode"] = p["barCodes"]?.FirstOrDefault()?["barCode"],
+            ["WarehousesQuantities"] = new JArray((p["stock"] ?? new JArray()).Select(s =>
+            {
+                var warehouse = Find("warehouses", "id", s["warehouseId"]);
+                return new JObject
+                {
+                    ["Id"] = (int)p["id"] * 1000 + (int)warehouse["id"], ["ProductId"] = p["id"], ["WarehouseId"] = warehouse["id"],
+                    ["WarehouseCode"] = warehouse["code"], ["WarehouseName"] = warehouse["name"], ["WarehouseQuantity"] = s["quantity"],
+                    ["HandelQuantity"] = (decimal)s["quantity"] - ((decimal?)s["reserved"] ?? 0)
+                };
+            }))
+        }).ToList();
+
+        private List<JObject> BarCodes() => data["products"]
+            .SelectMany(p => p["barCodes"] ?? new JArray(), (p, b) => new JObject { ["ProductId"] = p["id"], ["BarCode"] = b["barCode"], ["UnitName"] = b["unit"] ?? p["unit"], ["UnitConverter"] = b["converter"] ?? 1 })
+            .Select((b, i) => { b["Id"] = i + 1; return b; }).ToList();
+
+        private List<JObject> PriceListProducts(int priceListId)
+        {
+            var list = data["priceLists"].FirstOrDefault(l => (int)l["id"] == priceListId) ?? throw new KeyNotFoundException($"Nie znaleziono cennika {priceListId}.");
+            return list["prices"].GroupBy(p => (int)p["productId"]).Select(prices =>
+            {
+                var product = Find("products", "id", prices.Key);
+                return new JObject
+                {
+                    ["Id"] = prices.Key, ["Code"] = product["code"], ["Name"] = product["name"], ["Type"] = (int)MH_PriceListElementType.Product,
+                    ["Prices"] = new JArray(prices.Select(p => new JObject { ["PriceType"] = p["priceType"], ["PriceKind"] = p["priceKind"], ["Value"] = p["value"], ["Currency"] = list["currency"] }))
+                };
+            }).ToList();
+        }
+
+        private JToken Find(string collection, string key, JToken value)
+            => data[collection].FirstOrDefault(x => x[key]?.ToString() == value?.ToString()) ?? throw new KeyNotFoundException($"Brak {collection} {value} w danych serwera.");
+
+        private static List<JObject> Page(List<JObject> items, int startIndex, int count) => items.Skip(startIndex).Take(count).ToList();
+
+        // A plan is taken when part 006's rules pass for it and its tasks, and its contractors and
+        // warehouses are known; it then waits for the back office's decision. A plan sent again under
+        // the same guid replaces the one sent before and keeps its id.
+        private (int, object) AddCalendar(JObject user, string body)
+        {
+            var calendar = JsonConvert.DeserializeObject<MHCalendar>(body) ?? throw new ArgumentException("Brak planu.");
+            var tasks = calendar.Tasks ?? new List<MHTask>();
+            var errors = Validate(calendar).Concat(tasks.SelectMany(Validate))
+                .Concat(tasks.Where(t => t.ContractorId > 0 && !Has("contractors", t.ContractorId)).Select(t => $"Nie znaleziono kontrahenta o identyfikatorze {t.ContractorId}."))
+                .Concat(tasks.Where(t => t.WarehouseId > 0 && !Has("warehouses", t.WarehouseId)).Select(t => $"Nie znaleziono magazynu o identyfikatorze {t.WarehouseId}."))
+                .ToList();
+            if (errors.Count > 0)
+                return (400, string.Join(Environment.NewLine, errors));
+            lock (received)
+            {
+                if (!received.TryGetValue(Calendars, out var calendars))
+                    received[Calendars] = calendars = new();
+                var previous = calendars.FindIndex(c => (Guid)c.Document["CalendarGuid"] == calendar.CalendarGuid);
+                calendar.Id = previous >= 0 ? (int)calendars[previous].Document["Id"] : calendars.Count + 1;
+                calendar.Status = MH_RouteStatus.NotConsidered;
+                foreach (var task in tasks)
+                {
+                    task.Id = ++lastTaskId;
+                    task.CalendarId = calendar.Id;
+                }
+                if (previous >= 0)
+                    calendars.RemoveAt(previous);
+                calendars.Add(((int)user["id"], JObject.FromObject(calendar)));
+            }
+            return (200, calendar);
+        }
+
+        private JObject CurrentCalendar(JObject user)
+        {
+            lock (received)
+                return received.GetValueOrDefault(Calendars)?.Where(c => c.User == (int)user["id"] && (int)c.Document["Status"] == (int)MH_RouteStatus.Accepted)
+                    .Select(c => c.Document).LastOrDefault();
+        }
+
+        // Any other document: checked by its rules when part 006 has them, kept by route under the
+        // next id when it came without one, and answered with itself or with true.
+        private (int, object) Keep(JObject user, string route, string body)
+        {
+            var document = JToken.Parse(string.IsNullOrEmpty(body) ? "null" : body);
+            if (validated.TryGetValue(route, out var type) && document.ToObject(type) is { } typed && Validate(typed).ToList() is { Count: > 0 } errors)
+                return (400, string.Join(Environment.NewLine, errors));
+            lock (received)
+            {
+                if (!received.TryGetValue(route, out var list))
+                    received[route] = list = new();
+                if (document is JObject withId && withId["Id"]?.Type == JTokenType.Integer && (int)withId["Id"] == 0)
+                    withId["Id"] = list.Count + 1;
+                list.Add(((int)user["id"], document as JObject ?? new JObject { ["Value"] = document }));
+            }
+            return (200, acknowledged.Contains(route) ? true : document);
+        }
+
+        private bool Has(string collection, int id) => data[collection].Any(x => (int)x["id"] == id);
+
+        private static IEnumerable<string> Validate(object document)
+        {
+            var results = new List<ValidationResult>();
+            Validator.TryValidateObject(document, new ValidationContext(document), results, true);
+            return results.Select(r => $"{string.Join(", ", r.MemberNames)}: {r.ErrorMessage}");
+        }
+    }
+}
