@@ -3,8 +3,10 @@ using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Mappers;
 using MobileHandel.Core.Interfaces.MessageBus;
+using MobileHandel.Core.Interfaces.Repositories;
 using MobileHandel.Core.Mappers;
 using MobileHandel.Core.MessageBus;
+using MobileHandel.Core.Repositories;
 using MobileHandel.Core.Services;
 using MobileHandel.Core.ViewModels.Scheduler;
 using MvvmCross;
@@ -14,8 +16,8 @@ using MvvmCross.ViewModels;
 namespace MobileHandel.Core
 {
     /// <summary>
-    /// The app's core: loads the messenger, registers the core services (each built on first use)
-    /// and opens with the week plan.
+    /// The app's core: loads the messenger, registers the core services (each built on first use),
+    /// the web API's repositories among them, and opens with the week plan.
     /// </summary>
     public class App : MvxApplication
     {
@@ -35,6 +37,17 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<ITaskDataAdapter, TaskDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ICalendarMapper, CalendarMapper>();
             ioc.LazyConstructAndRegisterSingleton<ICalendarService, CalendarService>();
+            ioc.LazyConstructAndRegisterSingleton<IHttpResponseService, HttpResponseService>();
+            ioc.LazyConstructAndRegisterSingleton<IMobileHandelRepository, MobileHandelRepository>();
+            ioc.LazyConstructAndRegisterSingleton<IMobileUsersRepository, MobileUsersRepository>();
+            ioc.LazyConstructAndRegisterSingleton<IMobileHandelSyncRepository, MobileHandelSyncRepository>();
+            ioc.LazyConstructAndRegisterSingleton<IContractorRepository, ContractorRepository>();
+            ioc.LazyConstructAndRegisterSingleton<IMobileHandelWarehouseDocumentRepository, MobileHandelWarehouseDocumentRepository>();
+            ioc.LazyConstructAndRegisterSingleton<IMobileHandelPdfRepository, MobileHandelPdfRepository>();
+            ioc.LazyConstructAndRegisterSingleton<IMobileHandelPictureRepository, MobileHandelPictureRepository>();
+            ioc.LazyConstructAndRegisterSingleton<IMobileHandelLogsRepository, MobileHandelLogsRepository>();
+            ioc.LazyConstructAndRegisterSingleton<IMobileHandelVerificationRepository, MobileHandelVerificationRepository>();
+            ioc.LazyConstructAndRegisterSingleton<ILicenceRepository, LicenceRepository>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }
