@@ -80,7 +80,7 @@ namespace MobileHandel.Core.DataAdapters
                 realm.Write(() =>
                 {
                     if (model.Id == 0)
-                        model.Id = realm.All<K>().Select(m => m.Id).DefaultIfEmpty(0).Max() + 1;
+                        model.Id = NextId<K>(realm);
                     realm.Add(model, update: true);
                 });
                 return model;
@@ -97,6 +97,9 @@ namespace MobileHandel.Core.DataAdapters
             => Run(() => { models.ForEach(m => InsertOrReplace(m, true, recursive, runInTransaction)); return true; });
 
         public OperationState InsertOrReplaceWithChildren(List<T> models, bool recursive = false, bool runInTransaction = true) => InsertOrReplaceWithChildren<T>(models, recursive, runInTransaction);
+
+        /// <summary>The Id after the highest stored one of that type (ids below 1 aside).</summary>
+        protected static int NextId<K>(Realm realm) where K : BaseModel => Math.Max(0, realm.All<K>().Select(m => m.Id).DefaultIfEmpty(0).Max()) + 1;
 
         protected static OperationState<R> Run<R>(Func<R> action)
         {

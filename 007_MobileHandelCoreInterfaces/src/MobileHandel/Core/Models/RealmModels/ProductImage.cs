@@ -2,5 +2,6 @@ namespace MobileHandel.Core.Models.RealmModels
 {
     public class ProductImage : BaseModel
     {
+        public int ProductId { get; set; }
     }
 }
