@@ -3,11 +3,15 @@ using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Mappers;
 using MobileHandel.Core.Interfaces.MessageBus;
+using MobileHandel.Core.Interfaces.Providers;
 using MobileHandel.Core.Interfaces.Repositories;
+using MobileHandel.Core.Interfaces.Synchronization;
 using MobileHandel.Core.Mappers;
 using MobileHandel.Core.MessageBus;
+using MobileHandel.Core.Providers;
 using MobileHandel.Core.Repositories;
 using MobileHandel.Core.Services;
+using MobileHandel.Core.Synchronization;
 using MobileHandel.Core.ViewModels.Scheduler;
 using MvvmCross;
 using MvvmCross.Plugin;
@@ -17,7 +21,8 @@ namespace MobileHandel.Core
 {
     /// <summary>
     /// The app's core: loads the messenger, registers the core services (each built on first use),
-    /// the web API's repositories among them, and opens with the week plan.
+    /// the web API's repositories and the synchronization among them, and opens with the week
+    /// plan.
     /// </summary>
     public class App : MvxApplication
     {
@@ -48,6 +53,29 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IMobileHandelLogsRepository, MobileHandelLogsRepository>();
             ioc.LazyConstructAndRegisterSingleton<IMobileHandelVerificationRepository, MobileHandelVerificationRepository>();
             ioc.LazyConstructAndRegisterSingleton<ILicenceRepository, LicenceRepository>();
+            ioc.LazyConstructAndRegisterSingleton<IProductMapper, ProductMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IProductCategoryMapper, ProductCategoryMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IProductBarCodeMapper, ProductBarCodeMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IWarehousesQuantitiesMapper, WarehousesQuantitiesMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IPriceListMapper, PriceListMapper>();
+            ioc.LazyConstructAndRegisterSingleton<ISynchronizationParameterMapper, SynchronizationParameterMapper>();
+            ioc.LazyConstructAndRegisterSingleton<ISynchronizationTypeMapper, SynchronizationTypeMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IProductDataAdapter, ProductDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IProductCategoryDataAdapter, ProductCategoryDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IProductBarCodeDataAdapter, ProductBarCodeDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IQuantityInWarehouseDataAdapter, QuantityInWarehouseDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IPriceListDataAdapter, PriceListDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<ISyncTypeDataAdapter, SyncTypeDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<ISyncTypeProvider, SyncTypeProvider>();
+            ioc.LazyConstructAndRegisterSingleton<ISyncStatusService, SyncStatusService>();
+            ioc.LazyConstructAndRegisterSingleton<IProductSyncService, ProductSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<IPriceListSyncService, PriceListSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<IProductBarCodeSyncService, ProductBarCodeSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<ICalendarSyncService, CalendarSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<ISettingSyncService, SettingSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<IUserSynchronizationTypeSyncService, UserSynchronizationTypeSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<ISynchronizationTypeService, SynchronizationTypeService>();
+            ioc.LazyConstructAndRegisterSingleton<ISynchronizationService, SynchronizationService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }
