@@ -1,9 +1,10 @@
 namespace MobileHandel.Core.Interfaces
 {
-    /// <summary>
-    /// Queues the background synchronisation of the stored documents with the server.
-    /// </summary>
     public interface IBackgroundWorkManager
     {
+        /// <summary>
+        /// Queues the background synchronisation of the stored documents with the server.
+        /// </summary>
+        void StartMainWorkers();
     }
 }
