@@ -5,6 +5,7 @@ using MobileHandel.Core.Interfaces.Mappers;
 using MobileHandel.Core.Interfaces.MessageBus;
 using MobileHandel.Core.Interfaces.Providers;
 using MobileHandel.Core.Interfaces.Repositories;
+using MobileHandel.Core.Interfaces.Services;
 using MobileHandel.Core.Interfaces.Synchronization;
 using MobileHandel.Core.Mappers;
 using MobileHandel.Core.MessageBus;
@@ -21,8 +22,8 @@ namespace MobileHandel.Core
 {
     /// <summary>
     /// The app's core: loads the messenger, registers the core services (each built on first use),
-    /// the web API's repositories and the synchronization among them, and opens with the week
-    /// plan.
+    /// the web API's repositories, the synchronization and the services the background workers
+    /// send with among them, and opens with the week plan.
     /// </summary>
     public class App : MvxApplication
     {
@@ -76,6 +77,18 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IUserSynchronizationTypeSyncService, UserSynchronizationTypeSyncService>();
             ioc.LazyConstructAndRegisterSingleton<ISynchronizationTypeService, SynchronizationTypeService>();
             ioc.LazyConstructAndRegisterSingleton<ISynchronizationService, SynchronizationService>();
+            ioc.LazyConstructAndRegisterSingleton<ILogMapper, LogMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IExceptionLogService, ExceptionLogService>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentPrintInfoDataAdapter, DocumentPrintInfoDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentPrintInfoMapper, DocumentPrintInfoMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentPrintInfoService, DocumentPrintInfoService>();
+            ioc.LazyConstructAndRegisterSingleton<IFastSaleDocumentDataAdapter, FastSaleDocumentDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IFastSalePositionMapper, FastSalePositionMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IFastSaleDocumentMapper, FastSaleDocumentMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IFastSaleService, FastSaleService>();
+            ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsDataAdapter, DefaultSettingsDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsMapper, DefaultSettingsMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsService, DefaultSettingsService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

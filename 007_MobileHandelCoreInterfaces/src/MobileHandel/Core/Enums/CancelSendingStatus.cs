@@ -2,6 +2,8 @@ namespace MobileHandel.Core.Enums
 {
     public enum CancelSendingStatus
     {
-
+        Canceled,
+        AlreadySent,
+        NotFound
     }
 }
