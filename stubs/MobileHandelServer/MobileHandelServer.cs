@@ -123,6 +123,8 @@ namespace Stubs.MobileHandelServer
             {
                 ("GET", "PingMe") => (200, DateTime.Now),
                 ("POST", "CloseSession") => (200, sessions.TryRemove(sessionGuid, out _) ? sessionGuid : null),
+                ("POST", "AddNewInvoiceWithWarnings") => KeepWithWarnings(user, member, body, query["invoiceGuid"], "FV"),
+                ("POST", "FiscalizeInvoice") => Fiscalize(Int("invoiceId"), query["invoiceNo"]),
                 ("GET", "GetSettings") => (200, Settings(user)),
                 ("GET", "GetPermissions") => (200, user["permissions"] ?? new JArray()),
                 ("GET", "GetSynchronizationTypes") => (200, SynchronizationTypes(user)),
@@ -140,6 +142,43 @@ namespace Stubs.MobileHandelServer
                 ("POST", _) => Keep(user, member, body),
                 _ => (404, $"Nieznana metoda {request.HttpMethod} {controller}/{member}.")
             };
+        }
+
+        // A sale document taken with warnings: kept as any other, numbered, and answered with its id,
+        // number and gross sum; each position asking for more than the product's stock for trade in
+        // all warehouses is taken but warned about.
+        private (int, object) KeepWithWarnings(JObject user, string route, string body, string guid, string prefix)
+        {
+            var (status, answer) = Keep(user, route, body);
+            if (status != 200)
+                return (status, answer);
+            var document = (JObject)answer;
+            int id;
+            lock (received)
+                id = received[route].Count;
+            document["Id"] = id;
+            document["Code"] = $"{prefix}/{id}/{DateTime.Now:yyyy}";
+            var stock = Products().ToDictionary(p => (int)p["Id"], p => (Name: (string)p["Name"], Quantity: p["WarehousesQuantities"].Sum(w => (decimal)w["HandelQuantity"])));
+            var warnings = (document["Positions"] ?? new JArray())
+                .Where(p => stock.TryGetValue((int)p["Id"], out var s) && (decimal)p["Quantity"] > s.Quantity)
+                .Select(p => $"Ilość towaru {stock[(int)p["Id"]].Name} ({(decimal)p["Quantity"]}) przekracza stan handlowy ({stock[(int)p["Id"]].Quantity}).").ToList();
+            return (200, new MHResult<MHOrderData>
+            {
+                Success = true,
+                Message = string.Join(Environment.NewLine, warnings),
+                Value = new MHOrderData { Id = id, HMGuid = Guid.TryParse(guid, out var g) ? g : Guid.Empty, Code = (string)document["Code"], IssueDate = (DateTime)document["IssueDate"], GrossValue = (decimal)document["GrossSum"], TraderName = (string)user["name"], TraderSurname = (string)user["surname"] }
+            });
+        }
+
+        // The back office records that an invoice it holds was printed on a fiscal printer.
+        private (int, object) Fiscalize(int invoiceId, string invoiceNo)
+        {
+            lock (received)
+            {
+                var invoice = Received("AddNewInvoiceWithWarnings").FirstOrDefault(i => (int)i["Id"] == invoiceId) ?? throw new KeyNotFoundException($"Nie znaleziono faktury {invoiceId}.");
+                invoice["FiscalizedNo"] = invoiceNo;
+            }
+            return (200, true);
         }
 
         private (int, object) OpenSession(JObject login)
