@@ -51,6 +51,8 @@ namespace Acr.UserDialogs
         Task<PromptResult> PromptAsync(string message, string title = null, string okText = null, string cancelText = null, string text = null, InputType inputType = InputType.Default);
         /// <summary>Runs the action of the chosen option (an option, the cancel or the destructive one).</summary>
         IDisposable ActionSheet(ActionSheetConfig config);
+        void ShowLoading(string title = null);
+        void HideLoading();
     }
 
     public static class UserDialogs
@@ -92,6 +94,12 @@ namespace Acr.UserDialogs
             var answer = (string)UserDialogs.NextAnswer(text ?? "");
             Write("Prompt", title, message, answer == null ? "Cancel" : $"\"{answer}\"");
             return Task.FromResult(new PromptResult(answer != null, answer ?? ""));
+        }
+
+        public void ShowLoading(string title = null) => Write("Loading", title, null, null);
+
+        public void HideLoading()
+        {
         }
 
         public IDisposable ActionSheet(ActionSheetConfig config)

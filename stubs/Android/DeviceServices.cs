@@ -25,7 +25,7 @@ namespace Android
 		}
 	}
 
-	public static class Resource
+	public static partial class Resource
 	{
 		public static class Drawable
 		{
@@ -429,7 +429,7 @@ namespace Java.Lang
 		public void Start () => new System.Threading.Thread (Run) { IsBackground = true }.Start ();
 	}
 
-	public sealed class String : Object
+	public sealed partial class String : Object
 	{
 		readonly string value;
 
@@ -448,7 +448,7 @@ namespace Android.Graphics
 	}
 
 	/// <summary>The stand-in's bitmaps are stored as their size and ARGB pixels; other data does not decode.</summary>
-	public static class BitmapFactory
+	public static partial class BitmapFactory
 	{
 		public static Bitmap DecodeByteArray (byte [] data, int offset, int length)
 		{

@@ -73,6 +73,8 @@ namespace Android.Graphics
 
 		public static Color Transparent => new Color (0);
 
+		public static Color LightGray => new Color (unchecked ((int) 0xFFD3D3D3));
+
 		public static explicit operator int (Color color) => color.argb;
 	}
 

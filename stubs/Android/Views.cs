@@ -14,7 +14,7 @@ namespace Android.Views
 	public enum ViewStates { Visible = 0, Gone = 8 }
 
 	[Flags]
-	public enum SoftInput { StateHidden = 2, AdjustResize = 16 }
+	public enum SoftInput { StateHidden = 2, AdjustResize = 16, AdjustPan = 32 }
 
 	public enum Keycode { Unknown = 0, Back = 4, Enter = 66 }
 
@@ -62,7 +62,7 @@ namespace Android.Views
 	}
 
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
-	public class ViewGroup : View
+	public partial class ViewGroup : View
 	{
 		readonly List<View> children = new ();
 
@@ -89,13 +89,27 @@ namespace Android.Views
 
 	/// <summary>
 	/// Builds the views of a layout file: element names are Android.Widget/Android.Views classes or
-	/// full class names. A view with a (Context, IAttributeSet) constructor gets its element's
+	/// full class names (a Java name's leading "com." left out). A view with a (Context, IAttributeSet) constructor gets its element's
 	/// attributes there; viewCreated sees each view with its attributes once its children are in,
 	/// as a layout inflater's factory does.
 	/// </summary>
-	public static class LayoutInflater
+	public class LayoutInflater
 	{
 		const string android = "http://schemas.android.com/apk/res/android";
+
+		readonly Context context;
+
+		LayoutInflater (Context context) { this.context = context; }
+
+		public static LayoutInflater From (Context context) => new LayoutInflater (context);
+
+		public View Inflate (int resource, ViewGroup root, bool attachToRoot = false)
+		{
+			var view = Inflate (context, resource);
+			if (root != null && attachToRoot)
+				root.AddView (view);
+			return view;
+		}
 
 		public static View Inflate (Context context, int layoutResId, Action<View, IAttributeSet> viewCreated = null)
 		{
@@ -107,7 +121,7 @@ namespace Android.Views
 		static View Create (Context context, Resources resources, XElement element, Action<View, IAttributeSet> viewCreated)
 		{
 			var name = element.Name.LocalName;
-			var type = (name.Contains ('.') ? new [] { name } : new [] { "Android.Widget." + name, "Android.Views." + name })
+			var type = (name.Contains ('.') ? new [] { name, name.StartsWith ("com.") ? name.Substring (4) : name } : new [] { "Android.Widget." + name, "Android.Views." + name })
 				.Select (n => AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (n, false, true)).FirstOrDefault (t => t != null))
 				.FirstOrDefault (t => t != null) ?? throw new InvalidOperationException ($"Binary XML file: Error inflating class {name}");
 			var attrs = new XmlAttributeSet (element);
@@ -179,7 +193,7 @@ namespace Android.Widget
 		public void SmoothScrollToPosition (int position) => SetSelection (position);
 	}
 
-	public class TextView : View
+	public partial class TextView : View
 	{
 		string text = "";
 
@@ -189,7 +203,7 @@ namespace Android.Widget
 		{
 			get => text;
 			set {
-				text = value ?? "";
+				text = Filter (value ?? "");
 				TextChanged?.Invoke (this, new TextChangedEventArgs (text));
 				AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs ());
 			}

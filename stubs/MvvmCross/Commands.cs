@@ -14,6 +14,7 @@ namespace MvvmCross.Commands
 
     public interface IMvxAsyncCommand : IMvxCommand
     {
+        Task ExecuteAsync(object parameter = null);
     }
 
     public abstract class MvxCommandBase

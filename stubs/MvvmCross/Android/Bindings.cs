@@ -560,6 +560,25 @@ namespace MvvmCross.Platforms.Android.Binding.Views
 
         public ICommand ItemClick { get => rows.ItemClick; set => rows.ItemClick = value; }
     }
+
+    /// <summary>A picker over its items source; like Android's, it selects the first item once it has items.</summary>
+    public class MvxSpinner : global::Android.Widget.Spinner
+    {
+        private System.Collections.IEnumerable itemsSource;
+
+        public MvxSpinner(Context context) : base(context) { }
+
+        public System.Collections.IEnumerable ItemsSource
+        {
+            get => itemsSource;
+            set
+            {
+                itemsSource = value;
+                if (SelectedItemPosition < 0 && value?.GetEnumerator().MoveNext() == true)
+                    SetSelection(0);
+            }
+        }
+    }
 }
 
 namespace MvvmCross.DroidX.RecyclerView

@@ -133,7 +133,7 @@ namespace MvvmCross.Platforms.Android.Views
     /// An activity bound to a view model: it takes the one of its intent, tells it its lifecycle and
     /// shows its layouts with their views bound to it.
     /// </summary>
-    public abstract class MvxActivity : AndroidX.Activity.ComponentActivity, IMvxAndroidView
+    public abstract class MvxActivity : AndroidX.AppCompat.App.AppCompatActivity, IMvxAndroidView
     {
         private IMvxViewModel viewModel;
 

@@ -1,0 +1,638 @@
+// Stand-in for the Android platform: lists, pickers, dialogs and input filters as the app's order
+// screens use them (AndroidX RecyclerView with its layout managers, Spinner and ArrayAdapter,
+// AlertDialog, ImageView, the options menu and toolbar, Material tabs, Handler and Looper, Java
+// strings and Android.Text's input filters). A RecyclerView lays out every item of its adapter as
+// a child view, made and bound by the adapter, whenever the adapter is set or its data changes.
+// Text set on a TextView passes through its input filters, as Android's setText does.
+using Android.Content;
+using Android.Runtime;
+using Android.Views;
+
+namespace Java.Lang
+{
+	public interface ICharSequence : IEnumerable<char>, IJavaObject
+	{
+		int Length ();
+	}
+
+	public sealed partial class String : ICharSequence
+	{
+		public String (string value) { this.value = value ?? ""; }
+
+		public IEnumerator<char> GetEnumerator () => value.GetEnumerator ();
+
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator () => value.GetEnumerator ();
+	}
+}
+
+namespace Android.Text
+{
+	public interface ISpanned : Java.Lang.ICharSequence
+	{
+	}
+
+	public interface IInputFilter : IJavaObject
+	{
+		/// <summary>The text to put in place of source[start..end) within dest at dstart..dend; null keeps it.</summary>
+		Java.Lang.ICharSequence FilterFormatted (Java.Lang.ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend);
+	}
+
+	public sealed class SpannedString : Java.Lang.Object, ISpanned
+	{
+		readonly string value;
+
+		public SpannedString (string value) { this.value = value ?? ""; }
+
+		public int Length () => value.Length;
+
+		public IEnumerator<char> GetEnumerator () => value.GetEnumerator ();
+
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator () => value.GetEnumerator ();
+
+		public override string ToString () => value;
+	}
+}
+
+namespace Android.OS
+{
+	public sealed partial class Bundle
+	{
+		readonly Dictionary<string, string> strings = new ();
+
+		public void PutString (string key, string value) => strings [key] = value;
+
+		public string GetString (string key) => strings.TryGetValue (key, out var value) ? value : null;
+	}
+
+	public sealed class Looper : Java.Lang.Object
+	{
+		public static Looper MainLooper { get; } = new Looper ();
+	}
+
+	/// <summary>Runs what is posted to it at once, on the caller's thread.</summary>
+	public class Handler : Java.Lang.Object
+	{
+		public Handler (Looper looper) { }
+
+		public bool Post (Action action)
+		{
+			action ();
+			return true;
+		}
+	}
+}
+
+namespace Android.Views
+{
+	public interface IMenuItem : IJavaObject
+	{
+		int ItemId { get; }
+		IMenuItem SetTitle (string title);
+	}
+
+	public interface IMenu : IJavaObject
+	{
+		IMenuItem FindItem (int id);
+	}
+
+	/// <summary>Reads the items of a menu resource into the menu.</summary>
+	public class MenuInflater : Java.Lang.Object
+	{
+		public void Inflate (int menuRes, IMenu menu) => ((Menu) menu).Load (menuRes);
+	}
+
+	public class Menu : Java.Lang.Object, IMenu
+	{
+		readonly List<MenuItem> items = new ();
+
+		internal void Load (int menuRes)
+		{
+			var resources = Android.Content.Res.Resources.Instance;
+			var (_, name) = resources.NameOf (menuRes);
+			var document = System.Xml.Linq.XDocument.Load (Path.Combine (resources.Folder, "menu", name + ".xml"));
+			foreach (var item in document.Descendants ("item")) {
+				var id = (string) item.Attribute (System.Xml.Linq.XName.Get ("id", "http://schemas.android.com/apk/res/android"));
+				items.Add (new MenuItem (resources.GetIdentifier (id.Substring (id.IndexOf ('/') + 1), "id", null)));
+			}
+		}
+
+		public IMenuItem FindItem (int id) => items.FirstOrDefault (i => i.ItemId == id);
+	}
+
+	public class MenuItem : Java.Lang.Object, IMenuItem
+	{
+		public MenuItem (int itemId) { ItemId = itemId; }
+
+		public int ItemId { get; }
+
+		public string Title { get; private set; }
+
+		public IMenuItem SetTitle (string title)
+		{
+			Title = title;
+			return this;
+		}
+	}
+
+	public partial class View
+	{
+		public void SetPadding (int left, int top, int right, int bottom) { }
+	}
+}
+
+namespace Android.Views.InputMethods
+{
+	public enum ImeAction { None = 1, Search = 3, Done = 6 }
+}
+
+namespace Android.App
+{
+	public partial class Activity
+	{
+		readonly MenuInflater menuInflater = new ();
+
+		public MenuInflater MenuInflater => menuInflater;
+
+		public virtual bool OnCreateOptionsMenu (IMenu menu) => true;
+
+		public virtual bool OnPrepareOptionsMenu (IMenu menu) => true;
+
+		public virtual bool OnOptionsItemSelected (IMenuItem item) => false;
+
+		protected virtual void OnSaveInstanceState (Android.OS.Bundle outState) { }
+
+		public string GetString (int resId) => Android.Content.Res.Resources.Instance.GetString (resId);
+
+		public View FindViewById (int id) => FindViewById<View> (id);
+	}
+
+	/// <summary>A dialog over the activity with the view set on it; Show and Dismiss only mark it shown.</summary>
+	public class AlertDialog : Java.Lang.Object
+	{
+		internal View View { get; set; }
+
+		public bool IsShowing { get; private set; }
+
+		public void Show () => IsShowing = true;
+
+		public void Dismiss () => IsShowing = false;
+
+		public View FindViewById (int id) => View?.FindViewById<View> (id);
+
+		public class Builder : Java.Lang.Object
+		{
+			readonly AlertDialog dialog = new ();
+
+			public Builder (Context context) { }
+
+			public Builder SetView (View view)
+			{
+				dialog.View = view;
+				return this;
+			}
+
+			public Builder SetNegativeButton (int textId, EventHandler<DialogClickEventArgs> handler) => this;
+
+			public Builder SetAdapter (Android.Widget.IListAdapter adapter, EventHandler<DialogClickEventArgs> handler) => this;
+
+			public AlertDialog Create () => dialog;
+		}
+	}
+
+	public class DialogClickEventArgs : EventArgs
+	{
+		public DialogClickEventArgs (int which) { Which = which; }
+		public int Which { get; }
+	}
+}
+
+namespace Android.Widget
+{
+	using Android.Text;
+
+	public partial class TextView
+	{
+		IInputFilter [] filters = Array.Empty<IInputFilter> ();
+
+		public void SetFilters (IInputFilter [] filters) => this.filters = filters ?? Array.Empty<IInputFilter> ();
+
+		/// <summary>The text after the filters, as setText applies them to the whole new text.</summary>
+		string Filter (string value)
+		{
+			foreach (var filter in filters) {
+				var replaced = filter.FilterFormatted (new Java.Lang.String (value), 0, value.Length, new SpannedString (""), 0, 0);
+				if (replaced != null)
+					value = replaced.ToString ();
+			}
+			return value;
+		}
+
+		public event EventHandler<EditorActionEventArgs> EditorAction;
+
+		/// <summary>The keyboard's action key (search, done) pressed in the field.</summary>
+		public bool OnEditorAction (Android.Views.InputMethods.ImeAction actionId)
+		{
+			var args = new EditorActionEventArgs (actionId);
+			EditorAction?.Invoke (this, args);
+			return args.Handled;
+		}
+
+		public class EditorActionEventArgs : EventArgs
+		{
+			public EditorActionEventArgs (Android.Views.InputMethods.ImeAction actionId) { ActionId = actionId; }
+			public Android.Views.InputMethods.ImeAction ActionId { get; }
+			public bool Handled { get; set; }
+		}
+	}
+
+	public class RelativeLayout : ViewGroup
+	{
+		public RelativeLayout (Context context) : base (context) { }
+	}
+
+	public class TableRow : LinearLayout
+	{
+		public TableRow (Context context) : base (context) { }
+
+		public new class LayoutParams : ViewGroup.LayoutParams
+		{
+			public LayoutParams (int width, int height, float initWeight) : base (width, height) { }
+		}
+	}
+
+	public class ImageView : View
+	{
+		public ImageView (Context context) : base (context) { }
+
+		public Android.Graphics.Bitmap Bitmap { get; private set; }
+
+		public int ImageResource { get; private set; }
+
+		public void SetImageBitmap (Android.Graphics.Bitmap bitmap) => Bitmap = bitmap;
+
+		public void SetImageResource (int resId) => ImageResource = resId;
+	}
+
+	public class ImageButton : ImageView
+	{
+		public ImageButton (Context context) : base (context) { }
+	}
+
+	public interface IListAdapter : IJavaObject
+	{
+		int Count { get; }
+	}
+
+	public class ArrayAdapter : Java.Lang.Object, IListAdapter
+	{
+		protected readonly List<object> items;
+
+		public ArrayAdapter (Context context, int resource, IEnumerable<object> objects) { items = objects.ToList (); }
+
+		public int Count => items.Count;
+
+		/// <summary>The items are the texts of the string-array resource.</summary>
+		public static ArrayAdapter CreateFromResource (Context context, int textArrayResId, int textViewResId)
+			=> new ArrayAdapter (context, textViewResId, Android.Content.Res.Resources.Instance.GetStringArray (textArrayResId));
+	}
+
+	public class ArrayAdapter<T> : ArrayAdapter
+	{
+		public ArrayAdapter (Context context, int resource, IList<T> objects) : base (context, resource, objects.Cast<object> ()) { }
+
+		public void SetDropDownViewResource (int resource) { }
+	}
+
+	public abstract class AdapterView : ViewGroup
+	{
+		protected AdapterView (Context context) : base (context) { }
+
+		public class ItemSelectedEventArgs : EventArgs
+		{
+			public ItemSelectedEventArgs (int position) { Position = position; }
+			public int Position { get; }
+		}
+	}
+
+	/// <summary>
+	/// A picker: selecting a position raises ItemSelected, as the user's choice does. A selection
+	/// made before anyone listens reaches the first listener, as Android tells it at the next
+	/// layout.
+	/// </summary>
+	public class Spinner : AdapterView
+	{
+		EventHandler<ItemSelectedEventArgs> itemSelected;
+		bool selectionPending;
+
+		public Spinner (Context context) : base (context) { }
+
+		public IListAdapter Adapter { get; set; }
+
+		public int SelectedItemPosition { get; private set; } = -1;
+
+		public event EventHandler<ItemSelectedEventArgs> ItemSelected
+		{
+			add {
+				itemSelected += value;
+				if (selectionPending) {
+					selectionPending = false;
+					value (this, new ItemSelectedEventArgs (SelectedItemPosition));
+				}
+			}
+			remove => itemSelected -= value;
+		}
+
+		public void SetSelection (int position)
+		{
+			SelectedItemPosition = position;
+			selectionPending = itemSelected == null;
+			itemSelected?.Invoke (this, new ItemSelectedEventArgs (position));
+		}
+	}
+}
+
+namespace Android.Views
+{
+	public partial class ViewGroup
+	{
+		public class LayoutParams : Java.Lang.Object
+		{
+			public const int WrapContent = -2;
+			public const int MatchParent = -1;
+
+			public LayoutParams (int width, int height) { }
+		}
+	}
+
+	public partial class View
+	{
+		public ViewGroup.LayoutParams LayoutParameters { get; set; }
+	}
+}
+
+namespace AndroidX.RecyclerView.Widget
+{
+	using Android.Widget;
+
+	/// <summary>Shows every item of its adapter: each is made by OnCreateViewHolder, bound by OnBindViewHolder and added as a child.</summary>
+	public class RecyclerView : ViewGroup
+	{
+		Adapter adapter;
+		readonly List<OnScrollListener> scrollListeners = new ();
+
+		public RecyclerView (Context context) : base (context) { }
+
+		public LayoutManager GetLayoutManager () => layoutManager;
+
+		LayoutManager layoutManager;
+
+		public void SetLayoutManager (LayoutManager layout)
+		{
+			layoutManager = layout;
+			layout.recyclerView = this;
+		}
+
+		public Adapter GetAdapter () => adapter;
+
+		public void SetAdapter (Adapter adapter)
+		{
+			this.adapter?.views.Remove (this);
+			this.adapter = adapter;
+			adapter?.views.Add (this);
+			Layout ();
+		}
+
+		public void AddOnScrollListener (OnScrollListener listener) => scrollListeners.Add (listener);
+
+		public void ScrollToPosition (int position) => SmoothScrollToPosition (position);
+
+		/// <summary>Scrolls to the position; a listener hears of the scroll.</summary>
+		public void SmoothScrollToPosition (int position)
+		{
+			if (layoutManager != null)
+				layoutManager.LastVisible = Math.Min (Math.Max (position, 0), (adapter?.ItemCount ?? 0) - 1);
+			scrollListeners.ToList ().ForEach (l => l.OnScrolled (this, 0, 1));
+		}
+
+		internal void Layout ()
+		{
+			RemoveAllViews ();
+			if (adapter == null)
+				return;
+			for (int i = 0; i < adapter.ItemCount; i++) {
+				var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
+				holder.Position = i;
+				AddView (holder.ItemView);
+				adapter.OnBindViewHolder (holder, i);
+			}
+		}
+
+		public abstract class Adapter : Java.Lang.Object
+		{
+			internal readonly List<RecyclerView> views = new ();
+
+			public abstract int ItemCount { get; }
+
+			public virtual long GetItemId (int position) => position;
+
+			public virtual int GetItemViewType (int position) => 0;
+
+			public abstract ViewHolder OnCreateViewHolder (ViewGroup parent, int viewType);
+
+			public abstract void OnBindViewHolder (ViewHolder holder, int position);
+
+			public void NotifyDataSetChanged () => views.ToList ().ForEach (v => v.Layout ());
+
+			public void NotifyItemChanged (int position) => NotifyDataSetChanged ();
+
+			public void NotifyItemRemoved (int position) => NotifyDataSetChanged ();
+		}
+
+		public abstract class ViewHolder : Java.Lang.Object
+		{
+			protected ViewHolder (View itemView) { ItemView = itemView; }
+
+			public View ItemView { get; }
+
+			internal int Position { get; set; } = -1;
+
+			public int BindingAdapterPosition => Position;
+
+			public int AdapterPosition => Position;
+		}
+
+		public abstract class LayoutManager : Java.Lang.Object
+		{
+			internal RecyclerView recyclerView;
+
+			internal int LastVisible { get; set; }
+
+			public int ItemCount => recyclerView?.adapter?.ItemCount ?? 0;
+		}
+
+		public abstract class OnScrollListener : Java.Lang.Object
+		{
+			public virtual void OnScrolled (RecyclerView recyclerView, int dx, int dy) { }
+		}
+	}
+
+	public class LinearLayoutManager : RecyclerView.LayoutManager
+	{
+		public LinearLayoutManager (Context context) { }
+
+		public int FindLastVisibleItemPosition () => LastVisible;
+	}
+
+	public class GridLayoutManager : LinearLayoutManager
+	{
+		public GridLayoutManager (Context context, int spanCount) : base (context) { SpanCount = spanCount; }
+
+		public int SpanCount { get; }
+	}
+}
+
+namespace AndroidX.AppCompat.Widget
+{
+	public class Toolbar : Android.Views.ViewGroup
+	{
+		public Toolbar (Context context) : base (context) { }
+	}
+}
+
+namespace Google.Android.Material.Tabs
+{
+	/// <summary>Tabs added in code; selecting one raises TabSelected.</summary>
+	public class TabLayout : global::Android.Widget.LinearLayout
+	{
+		readonly List<Tab> tabs = new ();
+
+		public TabLayout (Context context) : base (context) { }
+
+		public int TabCount => tabs.Count;
+
+		public Tab NewTab () => new Tab ();
+
+		public void AddTab (Tab tab, int position)
+		{
+			tab.Position = position;
+			tabs.Insert (position, tab);
+		}
+
+		public Tab GetTabAt (int index) => tabs [index];
+
+		public event EventHandler<TabSelectedEventArgs> TabSelected;
+
+		public void SelectTab (Tab tab) => TabSelected?.Invoke (this, new TabSelectedEventArgs (tab));
+
+		public class Tab : Java.Lang.Object
+		{
+			public int Position { get; internal set; }
+
+			public string Text { get; private set; }
+
+			public Tab SetText (string text)
+			{
+				Text = text;
+				return this;
+			}
+		}
+
+		public class TabSelectedEventArgs : EventArgs
+		{
+			public TabSelectedEventArgs (Tab tab) { Tab = tab; }
+			public Tab Tab { get; }
+		}
+	}
+}
+
+namespace Android.Content.Res
+{
+	public partial class Resources
+	{
+		/// <summary>The items of a string-array of the values files.</summary>
+		public string [] GetStringArray (int id)
+		{
+			var (_, name) = NameOf (id);
+			return Directory.GetFiles (Path.Combine (Folder, "values"), "*.xml")
+				.SelectMany (f => System.Xml.Linq.XDocument.Load (f).Root.Elements ("string-array"))
+				.First (e => (string) e.Attribute ("name") == name).Elements ("item").Select (e => e.Value).ToArray ();
+		}
+	}
+}
+
+namespace AndroidX.AppCompat.App
+{
+	public class AppCompatActivity : AndroidX.Activity.ComponentActivity
+	{
+		public void SetSupportActionBar (AndroidX.AppCompat.Widget.Toolbar toolbar) { }
+	}
+}
+
+namespace Java.Lang
+{
+	public sealed class StringBuilder : Object, ICharSequence
+	{
+		readonly System.Text.StringBuilder value = new ();
+
+		public StringBuilder Append (string s)
+		{
+			value.Append (s);
+			return this;
+		}
+
+		public StringBuilder Insert (int offset, string s)
+		{
+			value.Insert (offset, s);
+			return this;
+		}
+
+		public int Length () => value.Length;
+
+		public IEnumerator<char> GetEnumerator () => value.ToString ().GetEnumerator ();
+
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator () => GetEnumerator ();
+
+		public override string ToString () => value.ToString ();
+	}
+}
+
+namespace Android
+{
+	public static partial class Resource
+	{
+		/// <summary>The framework's list row layouts.</summary>
+		public static class Layout
+		{
+			public const int SimpleListItem1 = 0x01090003;
+			public const int SimpleSpinnerDropDownItem = 0x01090009;
+			public const int SimpleDropDownItem1Line = 0x0109000a;
+		}
+	}
+}
+
+namespace Android.Util
+{
+	/// <summary>The system log: entries go to the console's error stream.</summary>
+	public static class Log
+	{
+		public static int Error (string tag, string msg)
+		{
+			Console.Error.WriteLine ($"E/{tag}: {msg}");
+			return 0;
+		}
+	}
+}
+
+namespace Android.Graphics
+{
+	public static partial class BitmapFactory
+	{
+		public class Options : Java.Lang.Object
+		{
+			public bool InJustDecodeBounds { get; set; }
+			public Bitmap.Config InPreferredConfig { get; set; }
+		}
+
+		public static Bitmap DecodeByteArray (byte [] data, int offset, int length, Options opts) => DecodeByteArray (data, offset, length);
+	}
+}
