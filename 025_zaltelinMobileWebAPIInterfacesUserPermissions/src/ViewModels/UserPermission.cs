@@ -6,5 +6,11 @@ namespace zaltelin.Mobile.WebAPI.Interfaces.UserPermissions.ViewModels
     /// </summary>
     public class UserPermission
     {
+        /// <summary>The permission's name, as the permissions service names its flag.</summary>
+        public string Code { get; set; }
+
+        public bool Value { get; set; }
+
+        public string Description { get; set; }
     }
 }

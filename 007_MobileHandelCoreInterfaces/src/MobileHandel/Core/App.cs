@@ -76,6 +76,17 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IUserSynchronizationTypeSyncService, UserSynchronizationTypeSyncService>();
             ioc.LazyConstructAndRegisterSingleton<ISynchronizationTypeService, SynchronizationTypeService>();
             ioc.LazyConstructAndRegisterSingleton<ISynchronizationService, SynchronizationService>();
+            ioc.LazyConstructAndRegisterSingleton<IPermissionsService, PermissionsService>();
+            ioc.LazyConstructAndRegisterSingleton<IPositionValueService, PositionValueService>();
+            ioc.LazyConstructAndRegisterSingleton<IQuantityService, QuantityService>();
+            ioc.LazyConstructAndRegisterSingleton<IDeliveryService, DeliveryService>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentQuantityVerificationService, DocumentQuantityVerificationService>();
+            ioc.LazyConstructAndRegisterSingleton<IProductService, ProductService>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderProductQuantityMapper, OrderProductQuantityMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IMarketingActionDataAdapter, MarketingActionDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IPriceBelowMinimumReasonDataAdapter, PriceBelowMinimumReasonDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderDataAdapter, OrderDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderService, OrderService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

@@ -2,5 +2,10 @@ namespace MobileHandel.Core.Enums
 {
     public enum DocumentType
     {
+        Empty,
+        Order,
+        Invoice,
+        Recipt,
+        ShippingDocument
     }
 }

@@ -5,6 +5,11 @@ namespace MobileHandel.Core.Models.Menus
     /// </summary>
     public class SpinnerItem
     {
+        public int Id { get; set; }
+
+        public string Name { get; set; }
+
+        public override string ToString() => Name;
     }
 
     /// <summary>

@@ -2,5 +2,10 @@ namespace MobileHandel.Core.Models.ObjectModels
 {
     public class BaseContractorModel : BaseModel
     {
+        public string Name { get; set; }
+        public string Nip { get; set; }
+
+        /// <summary>The contractor these data are of: itself, or one made of them.</summary>
+        public Contractor GetContractor() => this as Contractor ?? new Contractor { Id = Id, Name = Name, Nip = Nip };
     }
 }

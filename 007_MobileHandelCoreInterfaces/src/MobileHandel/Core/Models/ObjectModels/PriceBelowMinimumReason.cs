@@ -1,6 +1,10 @@
 namespace MobileHandel.Core.Models.ObjectModels
 {
+    /// <summary>A reason that a price may be set below the product's minimum.</summary>
     public class PriceBelowMinimumReason : BaseModel
     {
+        public string Code { get; set; }
+        public string Name { get; set; }
+        public bool Active { get; set; }
     }
 }

@@ -1,3 +1,7 @@
+using MobileHandel.Core.Models.ObjectModels;
+using Realms;
+using zaltelin.WebAPI.Interface.MobileHandel.Enums;
+
 namespace MobileHandel.Core.Models.RealmModels
 {
     /// <summary>A product as synchronized: Quantity is its stock for trade over all warehouses.</summary>
@@ -24,5 +28,16 @@ namespace MobileHandel.Core.Models.RealmModels
         public decimal BaseProductPrice { get; set; }
 
         public decimal Quantity { get; set; }
+
+        public MH_ProductType Type { get; set; }
+
+        /// <summary>Decimal places of the product's quantities; none takes the settings'.</summary>
+        public int? QuantityRound { get; set; }
+
+        /// <summary>The product's stock in each warehouse, kept apart in the store.</summary>
+        public List<QuantityInWarehouse> WarehousesQuantities => Realm.GetInstance(RealmConfiguration.DefaultConfiguration).All<QuantityInWarehouse>().Where(q => q.ProductId == Id).ToList();
+
+        /// <summary>The product's deliveries, kept apart in the store.</summary>
+        public List<ProductDelivery> ProductDeliveries => Realm.GetInstance(RealmConfiguration.DefaultConfiguration).All<ProductDelivery>().Where(d => d.ProductId == Id).ToList();
     }
 }

@@ -14,5 +14,7 @@ namespace MobileHandel.Core.Models.RealmModels
         public decimal WarehouseQuantity { get; set; }
 
         public decimal HandelQuantity { get; set; }
+        /// <summary>The order in which orders take stock from the warehouses.</summary>
+        public int WarehouseValidity { get; set; }
     }
 }

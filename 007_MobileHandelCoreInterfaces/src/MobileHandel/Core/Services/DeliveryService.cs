@@ -1,0 +1,36 @@
+using MobileHandel.Core.Interfaces;
+using MobileHandel.Core.Models.RealmModels;
+using zaltelin.WebAPI.Interface.MobileHandel.Enums;
+
+namespace MobileHandel.Core.Services
+{
+    /// <summary>
+    /// When orders reserve by delivery, takes each position's quantity from the product's
+    /// deliveries in their order, each up to its stock; chosen deliveries stay unless forced.
+    /// </summary>
+    public class DeliveryService : IDeliveryService
+    {
+        private readonly IPreferencesService preferencesService;
+
+        public DeliveryService(IPreferencesService preferencesService)
+        {
+            this.preferencesService = preferencesService;
+        }
+
+        public void SetDeliveries(ICollection<OrderItem> orderItems, bool force = false)
+        {
+            if (preferencesService.OrderReservationType != MH_DocumentReservationType.IndicationDelivery && preferencesService.OrderReservationType != MH_DocumentReservationType.IndicationDeliveryManual)
+                return;
+            foreach (var item in orderItems.Where(i => i.ProductDeliveries != null && (force || i.SelectedDeliveries == null || i.SelectedDeliveries.Count == 0)))
+            {
+                var remaining = item.Quantity;
+                foreach (var delivery in item.ProductDeliveries)
+                {
+                    delivery.Quantity = Math.Min(Math.Max(delivery.Stock, 0m), remaining);
+                    remaining -= delivery.Quantity;
+                }
+                item.SelectedDeliveries = item.ProductDeliveries.Where(d => d.Quantity > 0m).ToList();
+            }
+        }
+    }
+}

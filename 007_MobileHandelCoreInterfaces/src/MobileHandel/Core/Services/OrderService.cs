@@ -1,0 +1,200 @@
+using MobileHandel.Core.Enums;
+using MobileHandel.Core.Interfaces;
+using MobileHandel.Core.Interfaces.DataAdapters;
+using MobileHandel.Core.Interfaces.Mappers;
+using MobileHandel.Core.Interfaces.Repositories;
+using MobileHandel.Core.Models;
+using MobileHandel.Core.Models.ObjectModels;
+using MobileHandel.Core.Models.RealmModels;
+using MvvmCross;
+using Lantevan = zaltelin.Mobile.Printers.Lantevan.Core.Models;
+using Printers = zaltelin.Printers.Core.Models;
+
+namespace MobileHandel.Core.Services
+{
+    /// <summary>
+    /// Orders with the back office: a stored order is sent (AddNewOrder) and takes the number and
+    /// id that come back, confirmed, or the error, staying to send; orders are made into the
+    /// printers' order models. Invoices, receipts and warehouse documents made from an order and
+    /// the back office's PDFs come with those documents' screens: until then they make nothing.
+    /// </summary>
+    public class OrderService : IOrderService
+    {
+        private readonly IOrderDataAdapter orderDataAdapter;
+        private readonly IPreferencesService preferencesService;
+
+        public OrderService(IOrderDataAdapter orderDataAdapter, IPreferencesService preferencesService)
+        {
+            this.orderDataAdapter = orderDataAdapter;
+            this.preferencesService = preferencesService;
+        }
+
+        private IMobileHandelRepository Repository => Mvx.IoCProvider.Resolve<IMobileHandelRepository>();
+        private IOrderMapper OrderMapper => Mvx.IoCProvider.Resolve<IOrderMapper>();
+
+        public Task<OperationState<List<int>>> SendOrder(Order order) => Task.Run(() => Send(order));
+
+        /// <summary>An order with a product on two paid positions is not sent.</summary>
+        public Task<OperationState<List<int>>> CheckThenSendOrder(Order order)
+        {
+            if (order.Positions.Where(p => !p.IsGratis).GroupBy(p => p.ProductId).Any(g => g.Count() > 1))
+                return Task.FromResult(new OperationState<List<int>> { IsCorrect = false, Message = "Duplicated product", Model = new List<int>() });
+            return SendOrder(order);
+        }
+
+        private OperationState<List<int>> Send(Order order)
+        {
+            var result = new OperationState<List<int>> { Model = new List<int>() };
+            try
+            {
+                order.DocumentStatus = DocumentStatus.Sending;
+                var response = Repository.AddNewOrder(OrderMapper.Map(order), order.ActionGuid, order.HMGuid.ToString());
+                if (response.IsSucceed && response.Value != null)
+                {
+                    order.HMId = response.Value.Id;
+                    order.Number = response.Value.Code;
+                    order.DocumentStatus = DocumentStatus.Confirmed;
+                    order.SendingErrorMsg = null;
+                    result.Model.Add(response.Value.Id);
+                }
+                else
+                {
+                    order.DocumentStatus = DocumentStatus.Error;
+                    order.SendingErrorMsg = response.Error?.Message ?? response.StatusCode.ToString();
+                }
+            }
+            catch (Exception ex)
+            {
+                order.DocumentStatus = DocumentStatus.Error;
+                order.SendingErrorMsg = ex.Message;
+            }
+            orderDataAdapter.InsertOrUpdateOrderLight(order);
+            result.IsCorrect = order.DocumentStatus == DocumentStatus.Confirmed;
+            result.Message = order.SendingErrorMsg;
+            return result;
+        }
+
+        /// <summary>Sends the orders named (all still to send when sendAll) and gives them back as they stand.</summary>
+        public List<Order> SendOrder(List<int> orderIds, bool sendAll)
+        {
+            var orders = sendAll ? orderDataAdapter.GetAllOrdersToSend().Model ?? new List<Order>()
+                : orderIds.Select(id => orderDataAdapter.GetOrder(id).Model).Where(o => o != null).ToList();
+            orders.ForEach(o => Send(o));
+            return orders;
+        }
+
+        public bool CanAddDocumentToQueue(int documentId, int contractorId, out string message)
+        {
+            message = null;
+            var order = orderDataAdapter.GetOrder(documentId).Model;
+            if (order == null || order.DocumentStatus == DocumentStatus.Confirmed)
+            {
+                message = "Zamówienie zostało już wysłane";
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>An order not sent yet is simply not sent; one sent cannot be called back.</summary>
+        public Task<bool> CancelSending(int orderId)
+        {
+            var order = orderDataAdapter.GetOrder(orderId).Model;
+            if (order == null || order.DocumentStatus == DocumentStatus.Confirmed)
+                return Task.FromResult(false);
+            order.DocumentStatus = DocumentStatus.Canceled;
+            return Task.FromResult(orderDataAdapter.InsertOrUpdateOrderLight(order).IsCorrect);
+        }
+
+        public Task<bool> CancelOrder(int orderId, CancelOrderType cancelOrderType) => CancelSending(orderId);
+
+        public Task<(bool success, string message)> DownloadOrderPdf(int orderId, string code, DocumentReportPrint documentReportPrint, List<DocumentReportPrintParameter> parameters)
+            => Task.FromResult((false, "Brak wydruku PDF zamówienia"));
+
+        public Task<int> CreateInvoiceForOrder(int id) => Task.FromResult(0);
+
+        public Task SyncOrdersByHMFId(int id) => Task.CompletedTask;
+
+        public Task<int> CreateInvoiceForCalendarOrder(Order order) => Task.FromResult(0);
+
+        public Task<int> CreateReciptForCalendarOrder(Order order) => Task.FromResult(0);
+
+        public Task<WarehouseDocumentModel> CreateWarehouseOutDocumentForCalendarOrder(TaskModel task) => Task.FromResult<WarehouseDocumentModel>(null);
+
+        public Task UpdateAllRelatedInvoices(int hMOrderId) => Task.CompletedTask;
+
+        public Task UpdateAllRelatedRecipt(int hMOrderId) => Task.CompletedTask;
+
+        public Printers.OrderModel CreateOrderToPrint(int orderId)
+        {
+            var order = orderDataAdapter.GetOrder(orderId).Model;
+            var company = orderDataAdapter.GetAll<Company>().Model?.FirstOrDefault() ?? new Company();
+            return new Printers.OrderModel
+            {
+                Id = order.Id,
+                Code = order.Number,
+                HeaderText = preferencesService.OrderPrintoutHeader,
+                AdditionalDescription = preferencesService.OrderPrintoutDescription,
+                SaleDate = order.IssueDate,
+                IssuedDate = order.IssueDate,
+                Company = new Printers.CompanyModel { Name = company.Name, Address = company.Address, PostCode = company.PostCode, City = company.City, NIP = company.NIP, BdoNumber = company.BdoNumber },
+                Contractor = new Printers.ContractorModel { Name = order.Customer?.Name, NIP = order.Customer?.Nip },
+                IsGross = order.ShowGrossPrices,
+                Positions = order.Positions.Select(p => new Printers.PositionModel
+                {
+                    Product = new Printers.ProductModel { Name = p.PositionName ?? p.ProductName, Vat = p.Vat, VatCode = p.Product?.VatCode ?? $"{p.Vat:0.##}%" },
+                    Quantity = p.Quantity,
+                    Unit = p.Unit,
+                    NetPrice = p.PriceNet,
+                    GrossPrice = p.PriceGross,
+                    NetValue = p.ValueNet,
+                    VatValue = p.ValueVat,
+                    GrossValue = p.ValueGross
+                }).ToList(),
+                NetValue = order.NetValue,
+                VatValue = order.VatValue,
+                GrossValue = order.GrossValue,
+                Currency = "PLN",
+                PaymentForm = order.PaymentForm?.Name,
+                PaymentDate = order.PaymentDate
+            };
+        }
+
+        public List<Printers.OrderModel> CreateOrderToPrint(List<int> orderIds) => orderIds.Select(CreateOrderToPrint).ToList();
+
+        public Lantevan.OrderModel CreateOrderToPrintLantevan(int orderId)
+        {
+            var order = CreateOrderToPrint(orderId);
+            return new Lantevan.OrderModel
+            {
+                Id = order.Id,
+                Code = order.Code,
+                HeaderText = order.HeaderText,
+                SaleDate = order.SaleDate,
+                IssuedDate = order.IssuedDate,
+                Company = new Lantevan.Models.CompanyModel { Name = order.Company.Name, Address = order.Company.Address, PostCode = order.Company.PostCode, City = order.Company.City, NIP = order.Company.NIP, BdoNumber = order.Company.BdoNumber },
+                Contractor = new Lantevan.ContractorModel { Name = order.Contractor.Name, NIP = order.Contractor.NIP },
+                IsGross = order.IsGross,
+                Positions = order.Positions.Select(p => new Lantevan.Models.OrderPosition
+                {
+                    Product = new Lantevan.Models.ProductModel { Name = p.Product.Name, Vat = p.Product.Vat, VatCode = p.Product.VatCode },
+                    Quantity = p.Quantity,
+                    Unit = p.Unit,
+                    NetPrice = p.NetPrice,
+                    GrossPrice = p.GrossPrice,
+                    NetValue = p.NetValue,
+                    VatValue = p.VatValue,
+                    GrossValue = p.GrossValue
+                }).ToList(),
+                NetValue = order.NetValue,
+                VatValue = order.VatValue,
+                GrossValue = order.GrossValue,
+                Currency = order.Currency,
+                PaymentForm = order.PaymentForm,
+                PaymentDate = order.PaymentDate,
+                AdditionalDescription = order.AdditionalDescription
+            };
+        }
+
+        public List<Lantevan.OrderModel> CreateOrderToPrintLantevan(List<int> orderIds) => orderIds.Select(CreateOrderToPrintLantevan).ToList();
+    }
+}

@@ -1,0 +1,72 @@
+using MobileHandel.Core.Enums;
+using MobileHandel.Core.Interfaces;
+using MobileHandel.Core.Interfaces.DataAdapters;
+using MobileHandel.Core.Models.Messages;
+using MobileHandel.Core.Models.ObjectModels;
+using MobileHandel.Core.Models.RealmModels;
+using MvvmCross;
+using MvvmCross.Commands;
+using MvvmCross.Plugin.Messenger;
+using MvvmCross.ViewModels;
+
+namespace MobileHandel.Core.ViewModels.Orders
+{
+    /// <summary>
+    /// The last step of an order: visit type, payment form and date, then Save stores it (not yet
+    /// sent) and sends it to the back office; Print prints the stored order.
+    /// </summary>
+    public class OrderPaymentViewModel : BaseViewModel, IMvxViewModel<Order>
+    {
+        private PaymentForm selectedPaymentForm;
+        private DateTime paymentDate;
+
+        public Order Order { get; private set; }
+        public List<PaymentForm> PaymentForms { get; private set; }
+        public PaymentForm SelectedPaymentForm
+        {
+            get => selectedPaymentForm;
+            set
+            {
+                if (SetProperty(ref selectedPaymentForm, value) && value != null)
+                    PaymentDate = Order.IssueDate.AddDays(value.Days);
+            }
+        }
+        public DateTime PaymentDate { get => paymentDate; set => SetProperty(ref paymentDate, value); }
+        public string Comment { get => Order.Comment; set => Order.Comment = value; }
+
+        public IMvxAsyncCommand SaveCommand => new MvxAsyncCommand(Save);
+        public IMvxAsyncCommand PrintCommand => new MvxAsyncCommand(() => PrintingService.PrintOrderAsync(Order));
+        public IMvxAsyncCommand ButtonBackCommand => new MvxAsyncCommand(() => NavigationService.Close(this));
+
+        public IOrderDataAdapter OrderDataAdapter => Mvx.IoCProvider.Resolve<IOrderDataAdapter>();
+        public IOrderService OrderService => Mvx.IoCProvider.Resolve<IOrderService>();
+        public IPrintingService PrintingService => Mvx.IoCProvider.Resolve<IPrintingService>();
+
+        public void Prepare(Order parameter)
+        {
+            Order = parameter;
+            PaymentForms = OrderDataAdapter.GetAll<PaymentForm>().Model ?? new List<PaymentForm>();
+            selectedPaymentForm = PaymentForms.FirstOrDefault(f => f.Id == Order.PaymentForm?.Id) ?? PaymentForms.FirstOrDefault();
+            paymentDate = Order.PaymentDate == default ? Order.IssueDate : Order.PaymentDate;
+        }
+
+        /// <summary>Stores the order as not sent, then sends it; an order that fails to send stays stored with the error.</summary>
+        private async Task Save()
+        {
+            Order.PaymentForm = SelectedPaymentForm;
+            Order.PaymentDate = PaymentDate;
+            Order.DocumentStatus = DocumentStatus.NotSent;
+            var saved = OrderDataAdapter.InsertOrReplaceOrder(Order);
+            if (!saved.IsCorrect)
+            {
+                DialogService.MessageDialog(saved.Message);
+                return;
+            }
+            Mvx.IoCProvider.Resolve<IMvxMessenger>().Publish(new OrderUpdateMessage(this));
+            var sent = await OrderService.SendOrder(Order);
+            if (!sent.IsCorrect)
+                DialogService.MessageDialog(ResourceService.GetString("orderSavedNotSent") + Environment.NewLine + sent.Message);
+            await NavigationService.Close(this);
+        }
+    }
+}
