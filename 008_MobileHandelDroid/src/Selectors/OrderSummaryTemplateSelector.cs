@@ -1,13 +1,10 @@
 using Google.Android.Material.TextField;
 using MobileHandel.Core.Enums;
-using MobileHandel.Core.Localization;
 using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.PresentationModels;
 using MobileHandel.Droid.Helpers;
 using MobileHandel.Droid.Utils;
-using MobileHandel.Droid.Views.Controls;
 using MvvmCross.DroidX.RecyclerView.ItemTemplates;
-using MvvmCross.Logging;
 
 namespace MobileHandel.Droid.Selectors;
 

@@ -103,7 +103,7 @@ namespace MobileHandel.Droid.Views.Orders
             {
                 this.ViewModel.OnProductPick += OkButton_Click;
                 this.ViewModel.OnProductPickSpec += AddFilteredProducts;
-                DateTime? lastSyncDate = synchronizationTypeService.GetLastSyncDate(SynchronizationParameters.Product);
+                DateTime? lastSyncDate = synchronizationTypeService.GetLastSyncDate(SynchronizationParameters.Products);
                 if (lastSyncDate != null)
                 {
                     lastSyncDateTextView.Text = ((DateTime) lastSyncDate).ToString(dateTimeFormatProvider.DateWithHoursAndMinutesFormat);
@@ -524,11 +524,11 @@ namespace MobileHandel.Droid.Views.Orders
             // filled yet.
             if (ViewModel.Options.PassedOrderItems != null)
             {
-                if (ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.QuantityInWarehouse || ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.EditedQuantityInWarehouse)
+                if (ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.Qunatity || ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.QuantityManual)
                 {
                     removeQuantitiesFromWarehouses(list);
                 }
-                if (ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.Delivery || ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.CountigFromDelivery)
+                if (ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.IndicationDelivery || ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.IndicationDeliveryManual)
                 {
                     removeFromDeliveries(list);
                 }
@@ -538,14 +538,14 @@ namespace MobileHandel.Droid.Views.Orders
             // therefore return fewer than the requested count while more rows still exist.
             if (ViewModel.PreferencesService.OnlyInStock)
             {
-                list.RemoveAll(x => x.Product.WarehouseQuantity <= 0 && x.Product.Type == MH_ProductType.Good);
+                list.RemoveAll(x => x.Product.Quantity <= 0 && x.Product.Type == MH_ProductType.Article);
             }
             return list;
         }
 
         private void findAllDeliveries(List<OrderItem> items)
         {
-            if (ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.Delivery && ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.CountigFromDelivery)
+            if (ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.IndicationDelivery && ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.IndicationDeliveryManual)
             {
                 return;
             }
@@ -559,19 +559,19 @@ namespace MobileHandel.Droid.Views.Orders
 
         private void findAllWarehouseQuantities(List<OrderItem> items)
         {
-            if (ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.QuantityInWarehouse && ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.EditedQuantityInWarehouse)
+            if (ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.Qunatity && ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.QuantityManual)
             {
                 return;
             }
 
             foreach (var orderItemModel in items)
             {
-                if (ViewModel.PreferencesService.TypeOfOrderReservation == MH_ReservationCreate.AllDescending)
+                if (ViewModel.PreferencesService.TypeOfOrderReservation == MH_ReservationCreate.ReservationByWarehouseHierarchy)
                 {
                     var warehousesQuantity = orderItemModel.Product.WarehousesQuantities.OrderBy(x => x.WarehouseValidity).ToList();
                     orderItemModel.WarehousesQuantities = ViewModel.ProductQuantityMapper.Map(warehousesQuantity.ToList());
                 }
-                else if (ViewModel.PreferencesService.TypeOfOrderReservation == MH_ReservationCreate.OwnWarehouse)
+                else if (ViewModel.PreferencesService.TypeOfOrderReservation == MH_ReservationCreate.ReservationByDefaultWarehouse)
                 {
                     var warehousesQuantity = orderItemModel.Product.WarehousesQuantities.Where(x => x.WarehouseId == ViewModel.PreferencesService.DefaultWarehouseId).ToList();
                     orderItemModel.WarehousesQuantities = ViewModel.ProductQuantityMapper.Map(warehousesQuantity);
@@ -646,12 +646,12 @@ namespace MobileHandel.Droid.Views.Orders
                         // The mapped warehouse quantities are rebuilt after the subtraction. This
                         // must come after the loop above, or the list would show stock from before
                         // the deduction.
-                        if (ViewModel.PreferencesService.TypeOfOrderReservation == MH_ReservationCreate.AllDescending)
+                        if (ViewModel.PreferencesService.TypeOfOrderReservation == MH_ReservationCreate.ReservationByWarehouseHierarchy)
                         {
                             var warehousesQuantity = productItemModel.Product.WarehousesQuantities.OrderBy(x => x.WarehouseValidity).ToList();
                             productItemModel.WarehousesQuantities = ViewModel.ProductQuantityMapper.Map(warehousesQuantity.ToList());
                         }
-                        else if (ViewModel.PreferencesService.TypeOfOrderReservation == MH_ReservationCreate.OwnWarehouse)
+                        else if (ViewModel.PreferencesService.TypeOfOrderReservation == MH_ReservationCreate.ReservationByDefaultWarehouse)
                         {
                             var warehousesQuantity = productItemModel.Product.WarehousesQuantities.Where(x => x.WarehouseId == ViewModel.PreferencesService.DefaultWarehouseId).ToList();
                             productItemModel.WarehousesQuantities = ViewModel.ProductQuantityMapper.Map(warehousesQuantity);
@@ -694,7 +694,7 @@ namespace MobileHandel.Droid.Views.Orders
                 ViewModel.ProductList = await getProducts(lastSearchedWord, 0, visibleThreshold, selectedCategory?.Id ?? 0);
             }
             setupAdapter(ViewModel.ProductList);
-            DateTime? lastSyncDate = synchronizationTypeService.GetLastSyncDate(SynchronizationParameters.Product);
+            DateTime? lastSyncDate = synchronizationTypeService.GetLastSyncDate(SynchronizationParameters.Products);
             if (lastSyncDate != null)
             {
                 lastSyncDateTextView.Text = ((DateTime) lastSyncDate).ToString(dateTimeFormatProvider.DateWithHoursAndMinutesFormat);
@@ -854,7 +854,7 @@ namespace MobileHandel.Droid.Views.Orders
             }
             else
             {
-                if (type == MH_ProductType.Good)
+                if (type == MH_ProductType.Article)
                 {
                     imageView.SetImageResource(Resource.Drawable.no_image_big);
                 }
@@ -918,7 +918,7 @@ namespace MobileHandel.Droid.Views.Orders
             List<GridItem> items = new List<GridItem>();
             if (ViewModel.Options.AdapterMode == AdapterModes.Positions)
             {
-                if (ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.Delivery || ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.CountigFromDelivery)
+                if (ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.IndicationDelivery || ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.IndicationDeliveryManual)
                 {
                     items.Add(new GridItem { Id = 1, Title = ViewModel.ResourceService.GetString("selectDelivery"), ClickAction = () => SelectDeliveryDocuments(orderItem) });
                 }
@@ -926,7 +926,7 @@ namespace MobileHandel.Droid.Views.Orders
 
             if (ViewModel.Options.AdapterMode == AdapterModes.Positions)
             {
-                if (ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.QuantityInWarehouse || ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.EditedQuantityInWarehouse)
+                if (ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.Qunatity || ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.QuantityManual)
                 {
                     items.Add(new GridItem { Id = 5, Title = ViewModel.ResourceService.GetString("selectWarhouseQuantity"), ClickAction = () => SelectQuantitiesDocuments(orderItem) });
                 }

@@ -7,7 +7,6 @@ using Android.Content;
 using Android.Graphics;
 using Android.OS;
 using Android.Text;
-using Android.Text.Method;
 using Android.Views;
 using Android.Widget;
 
@@ -35,7 +34,6 @@ using System.Text.RegularExpressions;
 using ZXing;
 
 using MobileHandel.Droid.Adapters;
-using MobileHandel.Droid.Dialogs;
 using MobileHandel.Droid.Helpers;
 using MobileHandel.Droid.Interfaces;
 using MobileHandel.Droid.Utils;
@@ -241,7 +239,7 @@ namespace MobileHandel.Droid.Views.Orders
                         // The default price may be stored as net or gross, and only that side is
                         // filled in here. The recalculation below is told which side is the
                         // source, so it can derive the other side from it.
-                        bool isGross = priceToSet.PriceKind == MH_PriceKind.GROSS;
+                        bool isGross = priceToSet.PriceKind == MH_PriceKind.Gross;
                         if (isGross)
                         {
                             oi.ProductPriceGross = priceToSet.Value;
@@ -350,7 +348,7 @@ namespace MobileHandel.Droid.Views.Orders
                         }
                         else
                         {
-                            bool isGross = priceToSet.PriceKind == MH_PriceKind.GROSS;
+                            bool isGross = priceToSet.PriceKind == MH_PriceKind.Gross;
                             if (isGross)
                             {
                                 oi.ProductPriceGross = priceToSet.Value;
@@ -419,7 +417,7 @@ namespace MobileHandel.Droid.Views.Orders
         {
             // Deliveries are only mapped when reservation is by weight or by warehouse; the other
             // modes use the warehouse quantities below.
-            if (ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.WAGA && ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.MAGAZYN)
+            if (ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.IndicationDelivery && ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.IndicationDeliveryManual)
                 return;
 
 
@@ -436,12 +434,12 @@ namespace MobileHandel.Droid.Views.Orders
         /// </summary>
         private void findAllWarehouseQuantities()
         {
-            if (ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.ILOSC && ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.WAGA_ILOSC)
+            if (ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.Qunatity && ViewModel.PreferencesService.OrderReservationType != MH_DocumentReservationType.QuantityManual)
                 return;
 
             foreach (OrderItem oi in ViewModel.SelectedProductsList)
             {
-                if (ViewModel.PreferencesService.TypeOfOrderReservation == MH_ReservationCreate.MORETHANONE)
+                if (ViewModel.PreferencesService.TypeOfOrderReservation == MH_ReservationCreate.ReservationByWarehouseHierarchy)
                 {
                     var warehouseQuanties = oi.Product.WarehousesQuantities;
 
@@ -461,7 +459,7 @@ namespace MobileHandel.Droid.Views.Orders
                         }
                     }
                 }
-                else if (ViewModel.PreferencesService.TypeOfOrderReservation == MH_ReservationCreate.ONEWAREHOUSE)
+                else if (ViewModel.PreferencesService.TypeOfOrderReservation == MH_ReservationCreate.ReservationByDefaultWarehouse)
                 {
                     // In single-warehouse mode, only the default warehouse is kept. If the product
                     // has no stock row there, the list is empty and no selection is restored.
@@ -512,12 +510,12 @@ namespace MobileHandel.Droid.Views.Orders
             {
                 // A null image with a product type other than PRODUCT or SERVICE leaves whatever
                 // image the reused dialog showed before.
-                if (type == MH_ProductType.PRODUCT)
+                if (type == MH_ProductType.Article)
                 {
                     imageView.SetImageResource(Resource.Drawable.placeholder_product);
                 }
 
-                if (type == MH_ProductType.SERVICE)
+                if (type == MH_ProductType.Service)
                 {
                     imageView.SetImageResource(Resource.Drawable.placeholder_service);
                 }
@@ -645,7 +643,7 @@ namespace MobileHandel.Droid.Views.Orders
             if (!orderItem.IsGratis && ViewModel.PermissionsService.IsCanAddGratisOrder && orderItem.Quantity > 0m)
                 items.Add(new GridItem { Id = 6, Title = ViewModel.ResourceService.GetString("addFreebies"), ClickAction = async () => await ViewModel.AddFreebies(orderItem) });
 
-            if (ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.WAGA || ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.MAGAZYN)
+            if (ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.IndicationDelivery || ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.IndicationDeliveryManual)
             {
 
                 // A gratis line added by a marketing action with a non-zero base quantity gets no
@@ -658,7 +656,7 @@ namespace MobileHandel.Droid.Views.Orders
                 }
             }
 
-            if (ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.ILOSC || ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.WAGA_ILOSC)
+            if (ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.Qunatity || ViewModel.PreferencesService.OrderReservationType == MH_DocumentReservationType.QuantityManual)
             {
                 // The same rule applies to warehouse quantities: gratis lines from a marketing
                 // action with a base quantity are left out.
@@ -680,7 +678,7 @@ namespace MobileHandel.Droid.Views.Orders
 
         private void GoToProductDetails(OrderItem orderItem)
         {
-            ViewModel.NavigationService.Navigate<ProductDetailsViewModel, ProductParameter>(new ProductParameter { ProductId = orderItem.ProductId, DocumentType = DocumentType.ORDER });
+            ViewModel.NavigationService.Navigate<ProductDetailsViewModel, ProductParameter>(new ProductParameter { ProductId = orderItem.ProductId, DocumentType = DocumentType.Order });
         }
         #endregion
 
