@@ -87,6 +87,10 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IPriceBelowMinimumReasonDataAdapter, PriceBelowMinimumReasonDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IOrderDataAdapter, OrderDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IOrderService, OrderService>();
+            ioc.LazyConstructAndRegisterSingleton<IColorProvider, ColorProvider>();
+            ioc.LazyConstructAndRegisterSingleton<IDateTimeFormatProvider, DateTimeFormatProvider>();
+            ioc.LazyConstructAndRegisterSingleton<INumberFormatProvider, NumberFormatProvider>();
+            ioc.LazyConstructAndRegisterSingleton<IQuantityFormatService, QuantityFormatService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

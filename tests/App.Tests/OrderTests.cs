@@ -1,0 +1,100 @@
+using System.Globalization;
+using Android.App;
+using Android.Widget;
+using AndroidX.RecyclerView.Widget;
+using AppStart;
+using MobileHandel.Core.Enums;
+using MobileHandel.Core.Interfaces;
+using MobileHandel.Core.Interfaces.DataAdapters;
+using MobileHandel.Core.Models.ObjectModels;
+using MobileHandel.Core.Models.Parameters;
+using MobileHandel.Core.Models.RealmModels;
+using MobileHandel.Core.ViewModels.Orders;
+using MobileHandel.Droid;
+using MvvmCross;
+using MvvmCross.Platforms.Android.Views;
+using Realms;
+using zaltelin.WebAPI.Interface.MobileHandel.Enums;
+
+namespace App.Tests
+{
+    /// <summary>
+    /// Orders taken on the order screens, opened as the contractor's visit opens them: products
+    /// picked into the order, its totals, its payment and saving.
+    /// </summary>
+    public class OrderTests
+    {
+        private List<Activity> screens;
+
+        public OrderTests()
+        {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
+        }
+
+        private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
+
+        private Activity Screen => screens.Last(s => !s.IsFinishing);
+
+        private T View<T>(int id) where T : Android.Views.View => Screen.FindViewById<T>(id);
+
+        /// <summary>
+        /// A synchronized device: a bread at 5% VAT and a butter at 23% on the wholesale price list
+        /// (net prices), a shop that buys on that list, and a transfer payment form.
+        /// </summary>
+        private void StartWithProductsAndContractor()
+        {
+            screens = AndroidStart.Run(null, TextWriter.Null);
+            var store = Get<IOrderDataAdapter>();
+            store.InsertOrReplace(new Product { Id = 1, Code = "CHL-ZYT", Name = "Chleb żytni", Unit = "szt", Vat = 5m, Active = true, Quantity = 100m });
+            store.InsertOrReplace(new Product { Id = 2, Code = "MAS-EKS", Name = "Masło ekstra", Unit = "szt", Vat = 23m, Active = true, Quantity = 50m });
+            store.InsertOrReplace(new Price { Id = 1, ProductId = 1, PriceListId = 2, PriceType = MH_PriceType.PriceB, PriceKind = MH_PriceKind.Net, Value = 4.60m });
+            store.InsertOrReplace(new Price { Id = 2, ProductId = 2, PriceListId = 2, PriceType = MH_PriceType.PriceB, PriceKind = MH_PriceKind.Net, Value = 6.49m });
+            store.InsertOrReplace(new Contractor { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452", PriceListId = 2, PriceType = MH_PriceType.PriceB, PaymentDays = 14 });
+            store.InsertOrReplace(new PaymentForm { Id = 3, Name = "Przelew", Days = 14 });
+        }
+
+        /// <summary>Opens a new order for the contractor, as his visit does, and picks the quantities into it on the product list.</summary>
+        private OrderSelectedPoductsViewModel PickIntoNewOrder(params string[] quantities)
+        {
+            Get<INavigationService>().Navigate<OrderSelectedPoductsViewModel, OrderParameter>(new OrderParameter { ContractorId = 2 });
+            var positions = (OrderSelectedPoductsViewModel)((MvxActivity)Screen).ViewModel;
+            View<Button>(Resource.Id.addProductsButton).PerformClick();
+            Assert.Equal("OrderPoductsView", Screen.GetType().Name);
+            var list = View<RecyclerView>(Resource.Id.productList);
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 2, TimeSpan.FromSeconds(10)));
+            for (int i = 0; i < quantities.Length; i++)
+                list.GetChildAt(i).FindViewById<EditText>(Resource.Id.productQuantity).Text = quantities[i];
+            View<Button>(Resource.Id.btnOk).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderSelectedPoductsView", TimeSpan.FromSeconds(10)));
+            return positions;
+        }
+
+        [Fact]
+        public void AnOrderPickedWithTwoProductsForAContractorIsSavedWithItsTotals()
+        {
+            StartWithProductsAndContractor();
+
+            var positions = PickIntoNewOrder("3", "2");
+
+            Assert.True(SpinWait.SpinUntil(() => positions.SelectedProductsList.Count == 2, TimeSpan.FromSeconds(10)));
+            Assert.Equal(new[] { 13.80m, 12.98m }, positions.SelectedProductsList.Select(p => p.ValueNet));
+            Assert.Equal((26.78m, 3.68m, 30.46m), (positions.NetValue, positions.VatValue, positions.GrossValue));
+            View<Button>(Resource.Id.nextButton).PerformClick();
+            Assert.Equal("OrderSummaryView", Screen.GetType().Name);
+            Assert.Equal("30,46", View<TextView>(Resource.Id.summaryGrossValue).Text);
+            View<Button>(Resource.Id.summaryNextButton).PerformClick();
+            var payment = Screen;
+            Assert.Equal("OrderPaymentView", payment.GetType().Name);
+            View<EditText>(Resource.Id.commentEditText).Text = "Dostawa rano";
+            View<Button>(Resource.Id.saveOrderButton).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => payment.IsFinishing, TimeSpan.FromSeconds(10)));
+            var order = Assert.Single(Get<IOrderDataAdapter>().GetAll().Model);
+            Assert.Equal((2, "Sklep Spożywczy Zakątek", "Przelew", DateTime.Today.AddDays(14), "Dostawa rano"), (order.ContractorId, order.Customer.Name, order.PaymentForm.Name, order.PaymentDate, order.Comment));
+            Assert.Equal((26.78m, 3.68m, 30.46m), (order.NetValue, order.VatValue, order.GrossValue));
+            Assert.Equal(new[] { ("Chleb żytni", 3m, 4.60m, 5m), ("Masło ekstra", 2m, 6.49m, 23m) }, order.Positions.Select(p => (p.PositionName, p.Quantity, p.PriceNet, p.Vat)));
+            Assert.Equal(DocumentStatus.Error, order.DocumentStatus);
+        }
+    }
+}
