@@ -3,7 +3,7 @@
 // 127.0.0.1, from mobilehandel-data.json, the users' sessions, settings, permissions and
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
 // stock per warehouse, and the price lists; keeps what the app sends (plans, documents, logs) and
-// answers from it: ids, statuses and the validation messages of part 006's rules. Every route but
+// answers from it: ids, order numbers, statuses and the validation messages of part 006's rules. Every route but
 // OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
@@ -136,6 +136,7 @@ namespace Stubs.MobileHandelServer
                 ("GET", "GetPriceListProductCount") => (200, PriceListProducts(Int("priceListId")).Count),
                 ("GET", "GetPriceListProducts") => (200, Page(PriceListProducts(Int("priceListId")), Int("startIndex"), Int("count"))),
                 ("POST", Calendars) => AddCalendar(user, body),
+                ("POST", "AddNewOrder") => AddOrder(user, body, query["orderGuid"]),
                 ("GET", "GetCurrentCalendar") => (200, CurrentCalendar(user)),
                 ("POST", _) => Keep(user, member, body),
                 _ => (404, $"Nieznana metoda {request.HttpMethod} {controller}/{member}.")
@@ -262,6 +263,21 @@ namespace Stubs.MobileHandelServer
                 list.Add(((int)user["id"], document as JObject ?? new JObject { ["Value"] = document }));
             }
             return (200, acknowledged.Contains(route) ? true : document);
+        }
+
+        /// <summary>Keeps a valid order and answers with the number it gets: ZAM/n/year, n counting the orders taken.</summary>
+        private (int, object) AddOrder(JObject user, string body, string orderGuid)
+        {
+            var (status, answer) = Keep(user, "AddNewOrder", body);
+            if (status != 200)
+                return (status, answer);
+            var order = (JObject)answer;
+            int id;
+            lock (received)
+                id = received["AddNewOrder"].Count;
+            order["Id"] = id;
+            order["Code"] = $"ZAM/{id}/{(DateTime)order["IssueDate"]:yyyy}";
+            return (200, new JObject { ["Id"] = id, ["HMGuid"] = orderGuid, ["Code"] = order["Code"], ["IssueDate"] = order["IssueDate"], ["GrossValue"] = order["GrossSum"], ["Positions"] = new JArray() });
         }
 
         private bool Has(string collection, int id) => data[collection].Any(x => (int)x["id"] == id);

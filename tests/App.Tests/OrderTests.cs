@@ -2,18 +2,22 @@ using System.Globalization;
 using Android.App;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
+using AndroidX.Work;
 using AppStart;
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
+using MobileHandel.Core.Interfaces.Repositories;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.Parameters;
 using MobileHandel.Core.Models.RealmModels;
 using MobileHandel.Core.ViewModels.Orders;
 using MobileHandel.Droid;
+using MobileHandel.Droid.Workers;
 using MvvmCross;
 using MvvmCross.Platforms.Android.Views;
 using Realms;
+using Stubs.MobileHandelServer;
 using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 
 namespace App.Tests
@@ -22,8 +26,9 @@ namespace App.Tests
     /// Orders taken on the order screens, opened as the contractor's visit opens them: products
     /// picked into the order, its totals, its payment and saving.
     /// </summary>
-    public class OrderTests
+    public class OrderTests : IDisposable
     {
+        private readonly MobileHandelServer server = new MobileHandelServer();
         private List<Activity> screens;
 
         public OrderTests()
@@ -31,6 +36,8 @@ namespace App.Tests
             CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
             RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
         }
+
+        public void Dispose() => server.Dispose();
 
         private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
 
@@ -95,6 +102,32 @@ namespace App.Tests
             Assert.Equal((26.78m, 3.68m, 30.46m), (order.NetValue, order.VatValue, order.GrossValue));
             Assert.Equal(new[] { ("Chleb żytni", 3m, 4.60m, 5m), ("Masło ekstra", 2m, 6.49m, 23m) }, order.Positions.Select(p => (p.PositionName, p.Quantity, p.PriceNet, p.Vat)));
             Assert.Equal(DocumentStatus.Error, order.DocumentStatus);
+        }
+
+        [Fact]
+        public void AStoredOrderIsSentInTheBackgroundAndTakesTheNumberThatCameBack()
+        {
+            StartWithProductsAndContractor();
+            var positions = PickIntoNewOrder("3", "2");
+            Assert.True(SpinWait.SpinUntil(() => positions.SelectedProductsList.Count == 2, TimeSpan.FromSeconds(10)));
+            View<Button>(Resource.Id.nextButton).PerformClick();
+            View<Button>(Resource.Id.summaryNextButton).PerformClick();
+            View<Button>(Resource.Id.saveOrderButton).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Get<IOrderDataAdapter>().GetAllOrdersToSend().Model.Count == 1, TimeSpan.FromSeconds(10)));
+            Get<IPreferencesService>().WebServiceUrl = server.BaseUrl;
+            Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
+            Get<IPreferencesService>().IsLogged = true;
+
+            WorkManager.GetInstance(Screen).BeginUniqueWork(nameof(OrderWorker), ExistingWorkPolicy.Keep, OneTimeWorkRequest.Builder.From<OrderWorker>().Build()).Enqueue();
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IOrderDataAdapter>().GetAll().Model.Single().DocumentStatus == DocumentStatus.Confirmed, TimeSpan.FromSeconds(10)));
+            var order = Get<IOrderDataAdapter>().GetAll().Model.Single();
+            Assert.Equal($"ZAM/1/{DateTime.Today:yyyy}", order.Number);
+            Assert.Equal(1, order.HMId);
+            var received = Assert.Single(server.Received("AddNewOrder"));
+            Assert.Equal((2, 3, 30.46m), ((int)received["Buyer"]["Id"], (int)received["PaymentFormId"], (decimal)received["GrossSum"]));
+            Assert.Equal(new[] { ("Chleb żytni", 3m, 4.60m), ("Masło ekstra", 2m, 6.49m) }, received["Positions"].Select(p => ((string)p["Name"], (decimal)p["Quantity"], (decimal)p["Price"])));
+            Assert.Empty(Get<IOrderDataAdapter>().GetAllOrdersToSend().Model);
         }
     }
 }

@@ -86,6 +86,8 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IMarketingActionDataAdapter, MarketingActionDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IPriceBelowMinimumReasonDataAdapter, PriceBelowMinimumReasonDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IOrderDataAdapter, OrderDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderItemMapper, OrderItemMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderMapper, OrderMapper>();
             ioc.LazyConstructAndRegisterSingleton<IOrderService, OrderService>();
             ioc.LazyConstructAndRegisterSingleton<IColorProvider, ColorProvider>();
             ioc.LazyConstructAndRegisterSingleton<IDateTimeFormatProvider, DateTimeFormatProvider>();
