@@ -89,6 +89,23 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsDataAdapter, DefaultSettingsDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsMapper, DefaultSettingsMapper>();
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsService, DefaultSettingsService>();
+            ioc.LazyConstructAndRegisterSingleton<IPermissionsService, PermissionsService>();
+            ioc.LazyConstructAndRegisterSingleton<IPositionValueService, PositionValueService>();
+            ioc.LazyConstructAndRegisterSingleton<IQuantityService, QuantityService>();
+            ioc.LazyConstructAndRegisterSingleton<IDeliveryService, DeliveryService>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentQuantityVerificationService, DocumentQuantityVerificationService>();
+            ioc.LazyConstructAndRegisterSingleton<IProductService, ProductService>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderProductQuantityMapper, OrderProductQuantityMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IMarketingActionDataAdapter, MarketingActionDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IPriceBelowMinimumReasonDataAdapter, PriceBelowMinimumReasonDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderDataAdapter, OrderDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderItemMapper, OrderItemMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderMapper, OrderMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderService, OrderService>();
+            ioc.LazyConstructAndRegisterSingleton<IColorProvider, ColorProvider>();
+            ioc.LazyConstructAndRegisterSingleton<IDateTimeFormatProvider, DateTimeFormatProvider>();
+            ioc.LazyConstructAndRegisterSingleton<INumberFormatProvider, NumberFormatProvider>();
+            ioc.LazyConstructAndRegisterSingleton<IQuantityFormatService, QuantityFormatService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }
