@@ -20,6 +20,7 @@ namespace Stubs.MobileHandelServer
     public sealed class MobileHandelServer : IDisposable
     {
         private const string Calendars = "AddNewCalendar";
+        private const string WarehouseOuts = "AddWarehouseOutToOrder";
 
         // The documents whose part 006 class has validation rules, by the route that takes them.
         private static readonly Dictionary<string, Type> validated = new()
@@ -122,6 +123,11 @@ namespace Stubs.MobileHandelServer
             return (request.HttpMethod, member) switch
             {
                 ("GET", "PingMe") => (200, DateTime.Now),
+                ("GET", "CanCancelOrder") => (200, CancelRefusal(Int("hmId")) == null),
+                ("POST", "CancelOrder") => CancelOrder(Int("hmId")),
+                ("POST", "DownloadDocumentPdf") => (200, OrderPdf(Int("idDocument"))),
+                ("GET", "GetWarehouseOutPositionsByOrderId") => (200, WarehouseOutPositions(Int("orderId"))),
+                ("POST", "AddWarehouseOutToOrder") => AddWarehouseOut(user, Int("orderId"), body),
                 ("POST", "CloseSession") => (200, sessions.TryRemove(sessionGuid, out _) ? sessionGuid : null),
                 ("GET", "GetSettings") => (200, Settings(user)),
                 ("GET", "GetPermissions") => (200, user["permissions"] ?? new JArray()),
@@ -244,6 +250,101 @@ namespace Stubs.MobileHandelServer
             lock (received)
                 return received.GetValueOrDefault(Calendars)?.Where(c => c.User == (int)user["id"] && (int)c.Document["Status"] == (int)MH_RouteStatus.Accepted)
                     .Select(c => c.Document).LastOrDefault();
+        }
+
+        private JObject Order(int hmId)
+        {
+            lock (received)
+                return received.GetValueOrDefault("AddNewOrder")?.Select(o => o.Document).FirstOrDefault(o => (int?)o["Id"] == hmId)
+                    ?? throw new KeyNotFoundException($"Nie znaleziono zamówienia {hmId}.");
+        }
+
+        // An order can be cancelled until it is cancelled or its goods have left the warehouse.
+        private string CancelRefusal(int hmId)
+        {
+            var order = Order(hmId);
+            if ((bool?)order["Canceled"] == true)
+                return $"Zamówienie {order["Code"]} jest już anulowane.";
+            lock (received)
+                if (received.GetValueOrDefault(WarehouseOuts)?.Any(w => (int)w.Document["OrderId"] == hmId) == true)
+                    return $"Do zamówienia {order["Code"]} wydano już towar z magazynu.";
+            return null;
+        }
+
+        private (int, object) CancelOrder(int hmId)
+        {
+            if (CancelRefusal(hmId) is { } refusal)
+                return (400, refusal);
+            var order = Order(hmId);
+            order["Canceled"] = true;
+            return (200, new JObject { ["Id"] = hmId, ["Code"] = order["Code"], ["IssueDate"] = order["IssueDate"], ["GrossValue"] = order["GrossSum"], ["Canceled"] = true, ["Positions"] = new JArray() });
+        }
+
+        // The order's printout as a one-page PDF: its number, date, buyer and positions, one a line.
+        private byte[] OrderPdf(int hmId)
+        {
+            var order = Order(hmId);
+            var lines = new List<string> { $"Zamowienie {order["Code"]}", $"Data: {(DateTime)order["IssueDate"]:yyyy-MM-dd}", $"Nabywca: {order["Buyer"]?["Name"]}" };
+            lines.AddRange((order["Positions"] ?? new JArray()).Select(p => $"{p["No"]}. {p["Code"]} {p["Name"]} {p["Quantity"]} {p["UnitOfMeasurement"]} {p["Value"]}"));
+            lines.Add($"Razem brutto: {order["GrossSum"]}");
+            var text = string.Join(" T* ", lines.Select(l => "(" + new string(l.Select(c => c < 128 ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj"));
+            var content = $"BT /F1 11 Tf 14 TL 40 800 Td {text} ET";
+            var objects = new[]
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
+                $"<< /Length {content.Length} >>\nstream\n{content}\nendstream", "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>"
+            };
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append($"{i + 1} 0 obj\n{objects[i]}\nendobj\n");
+            }
+            var xref = pdf.Length;
+            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
+            offsets.ForEach(o => pdf.Append($"{o:D10} 00000 n \n"));
+            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
+        }
+
+        // What is left to issue of each position: ordered less already issued, product found by code.
+        private JArray WarehouseOutPositions(int hmId)
+        {
+            var order = Order(hmId);
+            List<JToken> issued;
+            lock (received)
+                issued = received.GetValueOrDefault(WarehouseOuts)?.Where(w => (int)w.Document["OrderId"] == hmId).SelectMany(w => w.Document["Positions"]).ToList() ?? new();
+            return new JArray((order["Positions"] ?? new JArray()).Select((p, i) =>
+            {
+                var product = Find("products", "code", p["Code"]);
+                var left = (decimal)p["Quantity"] - issued.Where(w => (string)w["ProductCode"] == (string)p["Code"]).Sum(w => (decimal)w["Quantity"]);
+                return new JObject
+                {
+                    ["Id"] = i + 1, ["ProductId"] = product["id"], ["ProductCode"] = p["Code"], ["ProductName"] = p["Name"], ["Unit"] = p["UnitOfMeasurement"], ["EnteredUnit"] = p["UnitOfMeasurement"],
+                    ["Quantity"] = left, ["EnteredQuantity"] = left, ["ReservationQuantity"] = p["Quantity"], ["AvailableQuantity"] = left
+                };
+            }).Where(p => (decimal)p["Quantity"] > 0));
+        }
+
+        // A warehouse out document for the order: each position no more than is left to issue; its number WZ/n/year.
+        private (int, object) AddWarehouseOut(JObject user, int hmId, string body)
+        {
+            var left = WarehouseOutPositions(hmId);
+            var positions = JArray.Parse(body);
+            var errors = positions.Where(p => (decimal)p["Quantity"] <= 0 || (decimal)p["Quantity"] > (left.FirstOrDefault(l => (string)l["ProductCode"] == (string)p["ProductCode"])?["Quantity"]?.Value<decimal>() ?? 0))
+                .Select(p => $"Nie można wydać {p["Quantity"]} {p["Unit"]} towaru {p["ProductCode"]}.").ToList();
+            if (positions.Count == 0 || errors.Count > 0)
+                return (400, errors.Count > 0 ? string.Join(Environment.NewLine, errors) : "Brak pozycji do wydania.");
+            lock (received)
+            {
+                if (!received.TryGetValue(WarehouseOuts, out var list))
+                    received[WarehouseOuts] = list = new();
+                var code = $"WZ/{list.Count + 1}/{DateTime.Today:yyyy}";
+                list.Add(((int)user["id"], new JObject { ["Id"] = list.Count + 1, ["Code"] = code, ["OrderId"] = hmId, ["Positions"] = positions }));
+                return (200, code);
+            }
         }
 
         // Any other document: checked by its rules when part 006 has them, kept by route under the
