@@ -77,18 +77,6 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IUserSynchronizationTypeSyncService, UserSynchronizationTypeSyncService>();
             ioc.LazyConstructAndRegisterSingleton<ISynchronizationTypeService, SynchronizationTypeService>();
             ioc.LazyConstructAndRegisterSingleton<ISynchronizationService, SynchronizationService>();
-            ioc.LazyConstructAndRegisterSingleton<ILogMapper, LogMapper>();
-            ioc.LazyConstructAndRegisterSingleton<IExceptionLogService, ExceptionLogService>();
-            ioc.LazyConstructAndRegisterSingleton<IDocumentPrintInfoDataAdapter, DocumentPrintInfoDataAdapter>();
-            ioc.LazyConstructAndRegisterSingleton<IDocumentPrintInfoMapper, DocumentPrintInfoMapper>();
-            ioc.LazyConstructAndRegisterSingleton<IDocumentPrintInfoService, DocumentPrintInfoService>();
-            ioc.LazyConstructAndRegisterSingleton<IFastSaleDocumentDataAdapter, FastSaleDocumentDataAdapter>();
-            ioc.LazyConstructAndRegisterSingleton<IFastSalePositionMapper, FastSalePositionMapper>();
-            ioc.LazyConstructAndRegisterSingleton<IFastSaleDocumentMapper, FastSaleDocumentMapper>();
-            ioc.LazyConstructAndRegisterSingleton<IFastSaleService, FastSaleService>();
-            ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsDataAdapter, DefaultSettingsDataAdapter>();
-            ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsMapper, DefaultSettingsMapper>();
-            ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsService, DefaultSettingsService>();
             ioc.LazyConstructAndRegisterSingleton<IPermissionsService, PermissionsService>();
             ioc.LazyConstructAndRegisterSingleton<IPositionValueService, PositionValueService>();
             ioc.LazyConstructAndRegisterSingleton<IQuantityService, QuantityService>();
@@ -106,6 +94,18 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IDateTimeFormatProvider, DateTimeFormatProvider>();
             ioc.LazyConstructAndRegisterSingleton<INumberFormatProvider, NumberFormatProvider>();
             ioc.LazyConstructAndRegisterSingleton<IQuantityFormatService, QuantityFormatService>();
+            ioc.LazyConstructAndRegisterSingleton<ILogMapper, LogMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IExceptionLogService, ExceptionLogService>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentPrintInfoDataAdapter, DocumentPrintInfoDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentPrintInfoMapper, DocumentPrintInfoMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentPrintInfoService, DocumentPrintInfoService>();
+            ioc.LazyConstructAndRegisterSingleton<IFastSaleDocumentDataAdapter, FastSaleDocumentDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IFastSalePositionMapper, FastSalePositionMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IFastSaleDocumentMapper, FastSaleDocumentMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IFastSaleService, FastSaleService>();
+            ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsDataAdapter, DefaultSettingsDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsMapper, DefaultSettingsMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsService, DefaultSettingsService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }
