@@ -106,6 +106,13 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsDataAdapter, DefaultSettingsDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsMapper, DefaultSettingsMapper>();
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsService, DefaultSettingsService>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceDataAdapter, InvoiceDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoicePositionMapper, InvoicePositionMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceMapper, InvoiceMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceProductQuantityMapper, InvoiceProductQuantityMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceUpdateBus, InvoiceUpdateBus>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceService, InvoiceService>();
+            ioc.LazyConstructAndRegisterSingleton<IPrintingService, PrintingService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

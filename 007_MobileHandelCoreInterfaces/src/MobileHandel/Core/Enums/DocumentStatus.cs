@@ -8,6 +8,12 @@ namespace MobileHandel.Core.Enums
         Confirmed,
         Error,
         Canceled,
-        AnyEqual
+        AnyEqual,
+        /// <summary>Saved on the device, not handed on for sending.</summary>
+        Created,
+        /// <summary>Waiting for the background worker to send it.</summary>
+        ToSend,
+        SendingOK,
+        SendingError
     }
 }
