@@ -53,6 +53,8 @@ namespace Acr.UserDialogs
         IDisposable ActionSheet(ActionSheetConfig config);
         void ShowLoading(string title = null);
         void HideLoading();
+        /// <summary>Shows the loading dialog until the returned handle is disposed.</summary>
+        IDisposable Loading(string title = null, Action onCancel = null, string cancelText = null, bool show = true);
     }
 
     public static class UserDialogs
@@ -100,6 +102,13 @@ namespace Acr.UserDialogs
 
         public void HideLoading()
         {
+        }
+
+        public IDisposable Loading(string title = null, Action onCancel = null, string cancelText = null, bool show = true)
+        {
+            if (show)
+                ShowLoading(title);
+            return new Closed();
         }
 
         public IDisposable ActionSheet(ActionSheetConfig config)

@@ -100,5 +100,18 @@ namespace MvvmCross.ViewModels
 
     public class MvxObservableCollection<T> : ObservableCollection<T>
     {
+        public MvxObservableCollection()
+        {
+        }
+
+        public MvxObservableCollection(IEnumerable<T> items) : base(items)
+        {
+        }
+
+        public void AddRange(IEnumerable<T> items)
+        {
+            foreach (var item in items)
+                Add(item);
+        }
     }
 }

@@ -8,7 +8,7 @@ namespace MobileHandel.Core.Interfaces.MessageBus;
 /// </summary>
 public interface IInvoiceUpdateBus
 {
-    MvxSubscriptionToken Register(Action<InvoiceUpdateMessage> action);
+    MvxSubscriptionToken Register<TMessage>(Action<TMessage> action) where TMessage : InvoiceUpdateMessage;
 
     void SendMessage(InvoiceUpdateMessage message);
 

@@ -113,6 +113,7 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IInvoiceUpdateBus, InvoiceUpdateBus>();
             ioc.LazyConstructAndRegisterSingleton<IInvoiceService, InvoiceService>();
             ioc.LazyConstructAndRegisterSingleton<IPrintingService, PrintingService>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentFilterDataAdapter, DocumentFilterDataAdapter>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

@@ -14,7 +14,7 @@ namespace MobileHandel.Core.MessageBus
             this.messenger = messenger;
         }
 
-        public MvxSubscriptionToken Register(Action<InvoiceUpdateMessage> action) => messenger.Subscribe(action);
+        public MvxSubscriptionToken Register<TMessage>(Action<TMessage> action) where TMessage : InvoiceUpdateMessage => messenger.Subscribe(action);
 
         public void SendMessage(InvoiceUpdateMessage message) => messenger.Publish(message);
 

@@ -6,6 +6,16 @@ namespace MobileHandel.Core.Models
     /// </summary>
     public class GridItem
     {
+        public GridItem()
+        {
+        }
+
+        public GridItem(int id, string title)
+        {
+            Id = id;
+            Title = title;
+        }
+
         public int Id { get; set; }
 
         public string Title { get; set; }

@@ -1,0 +1,170 @@
+using System.Globalization;
+using Acr.UserDialogs;
+using Android.App;
+using Android.Bluetooth;
+using AndroidX.RecyclerView.Widget;
+using AndroidX.Work;
+using AppStart;
+using MobileHandel.Core.Enums;
+using MobileHandel.Core.Interfaces;
+using MobileHandel.Core.Interfaces.DataAdapters;
+using MobileHandel.Core.Interfaces.Repositories;
+using MobileHandel.Core.Models.ObjectModels;
+using MobileHandel.Core.Models.RealmModels;
+using MobileHandel.Core.ViewModels.Invoices;
+using MobileHandel.Droid;
+using MobileHandel.Droid.Workers;
+using MvvmCross;
+using Realms;
+using Stubs.MobileHandelServer;
+using Stubs.ThermalPrinter;
+
+namespace App.Tests
+{
+    /// <summary>
+    /// Invoices for a contractor: sent to the back office, then on the invoice list (opened as the
+    /// main menu opens it) printed, copied, removed and fiscalized on the fiscal printer the
+    /// settings name.
+    /// </summary>
+    public class InvoiceTests : IDisposable
+    {
+        private const string FiscalPrinterMac = "00:12:6F:AA:03:04";
+        private readonly MobileHandelServer server = new MobileHandelServer();
+        private readonly StringWriter console = new StringWriter();
+        private readonly TextWriter standardOutput = Console.Out;
+        private List<Activity> screens;
+
+        private class BluetoothFiscalPrinter : FiscalPrinter, IPairedDevice
+        {
+            public BluetoothFiscalPrinter(int lastDocumentNumber) : base(lastDocumentNumber) { }
+        }
+
+        public InvoiceTests()
+        {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
+            UserDialogs.Answers.Clear();
+            Console.SetOut(console);
+        }
+
+        public void Dispose()
+        {
+            Console.SetOut(standardOutput);
+            server.Dispose();
+        }
+
+        private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
+
+        private Activity Screen => screens.Last(s => !s.IsFinishing);
+
+        /// <summary>The app started and logged in to the web API stand-in, with the shop and its payment form stored.</summary>
+        private void StartLoggedIn()
+        {
+            screens = AndroidStart.Run(null, TextWriter.Null);
+            Get<IPreferencesService>().WebServiceUrl = server.BaseUrl;
+            Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
+            Get<IPreferencesService>().IsLogged = true;
+            Get<IInvoiceDataAdapter>().InsertOrReplace(new Contractor { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452", PriceListId = 2, PaymentDays = 14 });
+        }
+
+        /// <summary>A fiscal invoice for the shop, 3 breads at 5% and 2 butters at the given rate, waiting for the worker to send it.</summary>
+        private Invoice StoreInvoiceToSend(decimal butterVat = 23m)
+        {
+            var invoice = new Invoice
+            {
+                IssueDate = DateTime.Today, SaleDate = DateTime.Today, PaymentDate = DateTime.Today.AddDays(14), ContractorId = 2,
+                Customer = new Buyer { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452" },
+                PaymentForm = new PaymentForm { Id = 3, Name = "Przelew", Days = 14 }, ShowGrossPrices = true,
+                SchemaDocumentType = new SchemaDocumentTypeModel { Id = 1, Name = "FV", IsFiscal = true },
+                NetValue = 26.79m, VatValue = 3.68m, GrossValue = 30.47m, DocumentStatus = DocumentStatus.ToSend,
+                Positions = new List<InvoicePosition>
+                {
+                    new InvoicePosition { ProductId = 1, ProductCode = "CHL-ZYT-500", PositionName = "Chleb żytni 500 g", Unit = "szt", Quantity = 3m, Vat = 5m,
+                        PriceGross = 4.83m, ProductPriceGross = 4.83m, ValueGross = 14.49m, ValueNet = 13.80m, ValueVat = 0.69m },
+                    new InvoicePosition { ProductId = 2, ProductCode = "MAS-EKS", PositionName = "Masło ekstra", Unit = "szt", Quantity = 2m, Vat = butterVat,
+                        PriceGross = 7.99m, ProductPriceGross = 7.99m, ValueGross = 15.98m, ValueNet = 12.99m, ValueVat = 2.99m }
+                }
+            };
+            Get<IInvoiceDataAdapter>().InsertOrReplaceInvoice(invoice);
+            return invoice;
+        }
+
+        private void RunInvoiceWorker(Invoice invoice)
+        {
+            WorkManager.GetInstance(Screen).BeginUniqueWork(nameof(InvoiceWorker), ExistingWorkPolicy.Keep, OneTimeWorkRequest.Builder.From<InvoiceWorker>().Build()).Enqueue();
+            Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentStatus == DocumentStatus.SendingOK, TimeSpan.FromSeconds(10)));
+        }
+
+        /// <summary>Opens the invoice list and picks the action on its first row.</summary>
+        private void OnFirstInvoice(string action)
+        {
+            Get<INavigationService>().Navigate<InvoicesViewModel>();
+            Assert.Equal("InvoicesView", Screen.GetType().Name);
+            var list = Screen.FindViewById<RecyclerView>(Resource.Id.invoices_view_list);
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount > 0, TimeSpan.FromSeconds(10)));
+            UserDialogs.Answers.Enqueue(action);
+            list.GetChildAt(0).PerformClick();
+        }
+
+        private BluetoothFiscalPrinter ThermalPrinterInSettings()
+        {
+            var printer = new BluetoothFiscalPrinter(41);
+            BluetoothAdapter.Pair(FiscalPrinterMac, printer);
+            Get<IPreferencesService>().PrinterFiscalAddress = FiscalPrinterMac;
+            Get<IPreferencesService>().PrinterFiscalCommunication = PrinterFiscalCommunication.PosnetThermal;
+            return printer;
+        }
+
+        [Fact]
+        public void AnInvoiceToSendIsSentInTheBackgroundWithItsTotalsAndTakesTheNumberThatCameBack()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend();
+
+            RunInvoiceWorker(invoice);
+
+            var received = Assert.Single(server.Received("AddNewInvoiceWithWarnings"));
+            Assert.Equal((2, 3, 26.79m, 30.47m), ((int)received["Buyer"]["Id"], (int)received["PaymentFormId"], (decimal)received["NetSum"], (decimal)received["GrossSum"]));
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m, 4.83m, 14.49m), ("Masło ekstra", 2m, 7.99m, 15.98m) },
+                received["Positions"].Select(p => ((string)p["Name"], (decimal)p["Quantity"], (decimal)p["Price"], (decimal)p["Value"])));
+            var stored = Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model;
+            Assert.Equal(($"FV/1/{DateTime.Today:yyyy}", 1, 30.47m), (stored.Code, stored.HMId, stored.LeftToPay));
+        }
+
+        [Fact]
+        public void AnInvoiceSentIsFiscalizedOnThePosnetThermalPrinterAndReportedToTheBackOffice()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend();
+            RunInvoiceWorker(invoice);
+            var printer = ThermalPrinterInSettings();
+
+            OnFirstInvoice("Fiskalizuj");
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus == DocumentFiscalizationStatus.Sent, TimeSpan.FromSeconds(20)));
+            var receipt = Assert.Single(printer.Printed);
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m, 4.83m, 'C'), ("Masło ekstra", 2m, 7.99m, 'A') }, receipt.Lines.Select(l => (l.Name, l.Quantity, l.Price, l.Ptu)));
+            Assert.Equal((30.47m, "7751001452"), (receipt.Total, receipt.Nip));
+            Assert.Equal(30.47m, receipt.Payments.Values.Sum());
+            Assert.Equal("42", (string)Assert.Single(server.Received("AddNewInvoiceWithWarnings"))["FiscalizedNo"]);
+            Assert.Equal("42", Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.FiscalNumber);
+        }
+
+        [Fact]
+        public void AVatRateThePrinterDoesNotHoldIsRefusedWithTheDriversErrorAndNothingIsReported()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend(butterVat: 7m);
+            RunInvoiceWorker(invoice);
+            var printer = ThermalPrinterInSettings();
+
+            OnFirstInvoice("Fiskalizuj");
+
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("[Alert]"), TimeSpan.FromSeconds(20)));
+            Assert.Contains("Pozycja 2 posiada ustawioną stawkę PTU produktu niedostępną na wybranej drukarce.", console.ToString());
+            Assert.Empty(printer.Printed);
+            Assert.Null(Assert.Single(server.Received("AddNewInvoiceWithWarnings"))["FiscalizedNo"]);
+            Assert.Equal(DocumentFiscalizationStatus.NotFiscalized, Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus);
+        }
+    }
+}
