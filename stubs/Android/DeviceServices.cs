@@ -400,6 +400,11 @@ namespace Android.Bluetooth
 		/// <summary>The stand-in's devices go by their address.</summary>
 		public string Name => Address;
 
+		/// <summary>Two objects of the same address are the same device, as on Android.</summary>
+		public override bool Equals (object obj) => obj is BluetoothDevice other && other.Address == Address;
+
+		public override int GetHashCode () => Address.GetHashCode ();
+
 		/// <summary>Pairing needs the device nearby; the stand-in has none that is not paired already.</summary>
 		public bool CreateBond () => false;
 	}
