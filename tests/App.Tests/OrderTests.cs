@@ -17,6 +17,8 @@ using MobileHandel.Droid.Workers;
 using MvvmCross;
 using MvvmCross.Platforms.Android.Views;
 using Realms;
+using Stubs.EscPosPrinter;
+using Stubs.LantevanPrinter;
 using Stubs.MobileHandelServer;
 using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 
@@ -128,6 +130,32 @@ namespace App.Tests
             Assert.Equal((2, 3, 30.46m), ((int)received["Buyer"]["Id"], (int)received["PaymentFormId"], (decimal)received["GrossSum"]));
             Assert.Equal(new[] { ("Chleb żytni", 3m, 4.60m), ("Masło ekstra", 2m, 6.49m) }, received["Positions"].Select(p => ((string)p["Name"], (decimal)p["Quantity"], (decimal)p["Price"])));
             Assert.Empty(Get<IOrderDataAdapter>().GetAllOrdersToSend().Model);
+        }
+    
+        [Theory]
+        [InlineData(PrinterType.Bluetooth)]
+        [InlineData(PrinterType.Lantevan)]
+        public void AnOrderIsPrintedOnThePrinterTheSettingsName(PrinterType printerType)
+        {
+            var escPos = EscPosPrinter.Pair("00:11:22:33:44:55");
+            var terminal = LantevanPrinter.Install();
+            StartWithProductsAndContractor();
+            Get<IOrderDataAdapter>().InsertOrReplace(new Company { Id = 1, Name = "Hurtownia Zbożex", Address = "ul. Magazynowa 7", PostCode = "05-800", City = "Pruszków", NIP = "5261040828" });
+            (Get<IPreferencesService>().PrinterType, Get<IPreferencesService>().PrinterMobileAddress, Get<IPreferencesService>().PrinterWidth) = (printerType, "00:11:22:33:44:55", 80);
+            var positions = PickIntoNewOrder("3", "2");
+            Assert.True(SpinWait.SpinUntil(() => positions.SelectedProductsList.Count == 2, TimeSpan.FromSeconds(10)));
+            View<Button>(Resource.Id.nextButton).PerformClick();
+            View<Button>(Resource.Id.summaryNextButton).PerformClick();
+
+            View<Button>(Resource.Id.printOrderButton).PerformClick();
+
+            Func<List<string>> printed = printerType == PrinterType.Bluetooth ? () => escPos.Lines : () => terminal.Printouts.Count == 0 ? new List<string>() : terminal.Lines(0);
+            Assert.True(SpinWait.SpinUntil(() => printed().Any(l => System.Text.RegularExpressions.Regex.IsMatch(l, "brutto.*30[.,]46")), TimeSpan.FromSeconds(10)), string.Join(Environment.NewLine, printed()));
+            Assert.Contains(printed(), l => l.Contains("Chleb żytni"));
+            Assert.Contains(printed(), l => l.Contains("Masło ekstra"));
+            Assert.Contains(printed(), l => l.Contains("Sklep Spożywczy Zakątek"));
+            Assert.Equal(printerType == PrinterType.Bluetooth, escPos.Received.Length > 0);
+            Assert.Single(Get<IOrderDataAdapter>().GetAll().Model);
         }
     }
 }

@@ -90,6 +90,7 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IOrderItemMapper, OrderItemMapper>();
             ioc.LazyConstructAndRegisterSingleton<IOrderMapper, OrderMapper>();
             ioc.LazyConstructAndRegisterSingleton<IOrderService, OrderService>();
+            ioc.LazyConstructAndRegisterSingleton<IPrintingService, PrintingService>();
             ioc.LazyConstructAndRegisterSingleton<IColorProvider, ColorProvider>();
             ioc.LazyConstructAndRegisterSingleton<IDateTimeFormatProvider, DateTimeFormatProvider>();
             ioc.LazyConstructAndRegisterSingleton<INumberFormatProvider, NumberFormatProvider>();

@@ -138,6 +138,7 @@ namespace MobileHandel.Core.Services
                 IssuedDate = order.IssueDate,
                 Company = new Printers.CompanyModel { Name = company.Name, Address = company.Address, PostCode = company.PostCode, City = company.City, NIP = company.NIP, BdoNumber = company.BdoNumber },
                 Contractor = new Printers.ContractorModel { Name = order.Customer?.Name, NIP = order.Customer?.Nip },
+                Recipient = new Printers.ContractorModel { Name = order.Customer?.Name, NIP = order.Customer?.Nip },
                 IsGross = order.ShowGrossPrices,
                 Positions = order.Positions.Select(p => new Printers.PositionModel
                 {
@@ -173,6 +174,7 @@ namespace MobileHandel.Core.Services
                 IssuedDate = order.IssuedDate,
                 Company = new Lantevan.Models.CompanyModel { Name = order.Company.Name, Address = order.Company.Address, PostCode = order.Company.PostCode, City = order.Company.City, NIP = order.Company.NIP, BdoNumber = order.Company.BdoNumber },
                 Contractor = new Lantevan.ContractorModel { Name = order.Contractor.Name, NIP = order.Contractor.NIP },
+                Recipient = new Lantevan.ContractorModel { Name = order.Recipient.Name, NIP = order.Recipient.NIP },
                 IsGross = order.IsGross,
                 Positions = order.Positions.Select(p => new Lantevan.Models.OrderPosition
                 {

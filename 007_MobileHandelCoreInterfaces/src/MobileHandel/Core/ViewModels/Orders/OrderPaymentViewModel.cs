@@ -13,7 +13,7 @@ namespace MobileHandel.Core.ViewModels.Orders
 {
     /// <summary>
     /// The last step of an order: visit type, payment form and date, then Save stores it (not yet
-    /// sent) and sends it to the back office; Print prints the stored order.
+    /// sent) and sends it to the back office; Print stores it as it stands and prints it.
     /// </summary>
     public class OrderPaymentViewModel : BaseViewModel, IMvxViewModel<Order>
     {
@@ -35,7 +35,7 @@ namespace MobileHandel.Core.ViewModels.Orders
         public string Comment { get => Order.Comment; set => Order.Comment = value; }
 
         public IMvxAsyncCommand SaveCommand => new MvxAsyncCommand(Save);
-        public IMvxAsyncCommand PrintCommand => new MvxAsyncCommand(() => PrintingService.PrintOrderAsync(Order));
+        public IMvxAsyncCommand PrintCommand => new MvxAsyncCommand(Print);
         public IMvxAsyncCommand ButtonBackCommand => new MvxAsyncCommand(() => NavigationService.Close(this));
 
         public IOrderDataAdapter OrderDataAdapter => Mvx.IoCProvider.Resolve<IOrderDataAdapter>();
@@ -50,8 +50,8 @@ namespace MobileHandel.Core.ViewModels.Orders
             paymentDate = Order.PaymentDate == default ? Order.IssueDate : Order.PaymentDate;
         }
 
-        /// <summary>Stores the order as not sent, then sends it; an order that fails to send stays stored with the error.</summary>
-        private async Task Save()
+        /// <summary>Stores the order as not sent; false (and the reason shown) when it could not be stored.</summary>
+        private bool Store()
         {
             Order.PaymentForm = SelectedPaymentForm;
             Order.PaymentDate = PaymentDate;
@@ -60,9 +60,23 @@ namespace MobileHandel.Core.ViewModels.Orders
             if (!saved.IsCorrect)
             {
                 DialogService.MessageDialog(saved.Message);
-                return;
+                return false;
             }
             Mvx.IoCProvider.Resolve<IMvxMessenger>().Publish(new OrderUpdateMessage(this));
+            return true;
+        }
+
+        private async Task Print()
+        {
+            if (Store())
+                await PrintingService.PrintOrderAsync(Order);
+        }
+
+        /// <summary>Stores the order, then sends it; an order that fails to send stays stored with the error.</summary>
+        private async Task Save()
+        {
+            if (!Store())
+                return;
             var sent = await OrderService.SendOrder(Order);
             if (!sent.IsCorrect)
                 DialogService.MessageDialog(ResourceService.GetString("orderSavedNotSent") + Environment.NewLine + sent.Message);
