@@ -71,7 +71,7 @@ namespace App.Tests
             View<Button>(Resource.Id.addProductsButton).PerformClick();
             Assert.Equal("OrderPoductsView", Screen.GetType().Name);
             var list = View<RecyclerView>(Resource.Id.productList);
-            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 2, TimeSpan.FromSeconds(10)));
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == Get<IOrderDataAdapter>().GetAll<Product>().Model.Count, TimeSpan.FromSeconds(10)));
             for (int i = 0; i < quantities.Length; i++)
                 list.GetChildAt(i).FindViewById<EditText>(Resource.Id.productQuantity).Text = quantities[i];
             View<Button>(Resource.Id.btnOk).PerformClick();
@@ -156,6 +156,59 @@ namespace App.Tests
             Assert.Contains(printed(), l => l.Contains("Sklep Spożywczy Zakątek"));
             Assert.Equal(printerType == PrinterType.Bluetooth, escPos.Received.Length > 0);
             Assert.Single(Get<IOrderDataAdapter>().GetAll().Model);
+        }
+    
+        /// <summary>
+        /// A discount is taken off each unit price, rounded to grosze (halves away from zero); VAT
+        /// is worked out on each rate's net sum, not summed over positions (23% of 11.68 + 0.95 is
+        /// 2.90, where the positions' own VAT would make 2.91); clearing the discount gives the
+        /// list prices back.
+        /// </summary>
+        [Fact]
+        public void TheTotalsTakeTheDiscountOffEachPriceAndTheVatOfEachRatesSum()
+        {
+            StartWithProductsAndContractor();
+            Get<IOrderDataAdapter>().InsertOrReplace(new Product { Id = 3, Code = "SER-TOP", Name = "Ser topiony", Unit = "szt", Vat = 23m, Active = true, Quantity = 10m });
+            Get<IOrderDataAdapter>().InsertOrReplace(new Price { Id = 3, ProductId = 3, PriceListId = 2, PriceType = MH_PriceType.PriceB, PriceKind = MH_PriceKind.Net, Value = 1.05m });
+            var positions = PickIntoNewOrder("3", "2", "1");
+            Assert.True(SpinWait.SpinUntil(() => positions.SelectedProductsList.Count == 3, TimeSpan.FromSeconds(10)));
+
+            View<EditText>(Resource.Id.discountEditText).Text = "10";
+            View<Button>(Resource.Id.discountButton).PerformClick();
+
+            Assert.Equal(new[] { 4.14m, 5.84m, 0.95m }, positions.SelectedProductsList.Select(p => p.PriceNet));
+            Assert.Equal((25.05m, 3.52m, 28.57m), (positions.NetValue, positions.VatValue, positions.GrossValue));
+
+            View<EditText>(Resource.Id.discountEditText).Text = "0";
+            View<Button>(Resource.Id.discountButton).PerformClick();
+
+            Assert.Equal((27.83m, 3.92m, 31.75m), (positions.NetValue, positions.VatValue, positions.GrossValue));
+        }
+
+        /// <summary>
+        /// A quantity with more decimals than the product takes, and an order discount of 100% or
+        /// more, do not get into their fields.
+        /// </summary>
+        [Fact]
+        public void EntriesPastTheirFieldsLimitsAreRejected()
+        {
+            StartWithProductsAndContractor();
+            Get<INavigationService>().Navigate<OrderSelectedPoductsViewModel, OrderParameter>(new OrderParameter { ContractorId = 2 });
+            var positions = (OrderSelectedPoductsViewModel)((MvxActivity)Screen).ViewModel;
+
+            View<EditText>(Resource.Id.discountEditText).Text = "100";
+            Assert.Equal("", View<EditText>(Resource.Id.discountEditText).Text);
+            View<Button>(Resource.Id.addProductsButton).PerformClick();
+            var list = View<RecyclerView>(Resource.Id.productList);
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 2, TimeSpan.FromSeconds(10)));
+            var quantity = list.GetChildAt(0).FindViewById<EditText>(Resource.Id.productQuantity);
+            quantity.Text = "2,5";
+            Assert.Equal("", quantity.Text);
+            Assert.False(list.GetChildAt(0).FindViewById<CheckBox>(Resource.Id.productCheck).Checked);
+            View<Button>(Resource.Id.btnOk).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderSelectedPoductsView", TimeSpan.FromSeconds(10)));
+            Assert.Empty(positions.SelectedProductsList);
         }
     }
 }
