@@ -90,6 +90,7 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IOrderItemMapper, OrderItemMapper>();
             ioc.LazyConstructAndRegisterSingleton<IOrderMapper, OrderMapper>();
             ioc.LazyConstructAndRegisterSingleton<IOrderService, OrderService>();
+            ioc.LazyConstructAndRegisterSingleton<IPrintingService, PrintingService>();
             ioc.LazyConstructAndRegisterSingleton<IColorProvider, ColorProvider>();
             ioc.LazyConstructAndRegisterSingleton<IDateTimeFormatProvider, DateTimeFormatProvider>();
             ioc.LazyConstructAndRegisterSingleton<INumberFormatProvider, NumberFormatProvider>();
@@ -112,7 +113,6 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IInvoiceProductQuantityMapper, InvoiceProductQuantityMapper>();
             ioc.LazyConstructAndRegisterSingleton<IInvoiceUpdateBus, InvoiceUpdateBus>();
             ioc.LazyConstructAndRegisterSingleton<IInvoiceService, InvoiceService>();
-            ioc.LazyConstructAndRegisterSingleton<IPrintingService, PrintingService>();
             ioc.LazyConstructAndRegisterSingleton<IDocumentFilterDataAdapter, DocumentFilterDataAdapter>();
 
             RegisterAppStart<CalendarWeekViewModel>();

@@ -1,6 +1,6 @@
 namespace MobileHandel.Core.Enums
 {
-    /// <summary>The printer that documents are printed on: ESC/POS over Bluetooth, or the Lantevan terminal's own printer.</summary>
+    /// <summary>The printer documents go to: a Bluetooth ESC/POS printer, or the Lantevan terminal's own.</summary>
     public enum PrinterType
     {
         Bluetooth,

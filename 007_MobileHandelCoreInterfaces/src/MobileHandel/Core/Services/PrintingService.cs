@@ -4,79 +4,105 @@ using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.RealmModels;
 using MvvmCross;
-
+using zaltelin.Mobile.Printers.Lantevan.Core.Interfaces;
 using zaltelin.Printers.Core.Interfaces;
 
 namespace MobileHandel.Core.Services
 {
     /// <summary>
-    /// Prints documents on the printer the settings name (PrinterType): ESC/POS on the Bluetooth
-    /// printer at PrinterMobileAddress, or the Lantevan terminal's own printer. With no Bluetooth
-    /// printer set, AskForDefaultPrinterEvent asks for one; a failure is shown. Payments and
-    /// warehouse documents are printed from their own screens.
+    /// Prints stored documents on the printer the settings name: the Lantevan terminal's printer,
+    /// or the Bluetooth ESC/POS printer at the settings' address (none set: the app is asked to
+    /// choose one). A failure is shown to the user. Payments and warehouse documents print from
+    /// their own screens' services, which come with those screens.
     /// </summary>
     public class PrintingService : IPrintingService, IPrintStatusListener
     {
         private readonly IPreferencesService preferencesService;
+        private readonly IOrderService orderService;
         private readonly IDialogService dialogService;
 
-        public PrintingService(IPreferencesService preferencesService, IDialogService dialogService)
+        public PrintingService(IPreferencesService preferencesService, IOrderService orderService, IDialogService dialogService)
         {
             this.preferencesService = preferencesService;
+            this.orderService = orderService;
             this.dialogService = dialogService;
         }
 
         public event AskForDeafault AskForDefaultPrinterEvent;
 
-        private IInvoiceService InvoiceService => Mvx.IoCProvider.Resolve<IInvoiceService>();
-        private IOrderService OrderService => Mvx.IoCProvider.Resolve<IOrderService>();
-
         public Task PrintOrderAsync(Order document, bool showWaitForm = true) => PrintOrdersAsync(new List<Order> { document }, showWaitForm);
 
-        public Task PrintOrdersAsync(List<Order> documents, bool showWaitForm = true)
-            => Print(documents.Select(d => OrderService.CreateOrderToPrint(d.Id)).ToList(), documents.Select(d => (zaltelin.Mobile.Printers.Lantevan.Core.Interfaces.IPrintableDocument)OrderService.CreateOrderToPrintLantevan(d.Id)).ToList());
+        public async Task PrintOrdersAsync(List<Order> documents, bool showWaitForm = true)
+        {
+            var ids = documents.Select(d => d.Id).ToList();
+            if (preferencesService.PrinterType == PrinterType.Lantevan)
+            {
+                await PrintOnTerminal(orderService.CreateOrderToPrintLantevan(ids));
+                return;
+            }
+            await PrintOnBluetooth(orderService.CreateOrderToPrint(ids));
+        }
 
         public Task PrintInvoiceAsync(Invoice document, List<TakePayment> related = default, bool showWaitForm = true) => PrintInvoicesAsync(new List<Invoice> { document }, showWaitForm);
 
-        public Task PrintInvoicesAsync(List<Invoice> documents, bool showWaitForm = true)
-            => Print(documents.Select(InvoiceService.CreateInvoiceToPrint).ToList(), documents.Select(d => (zaltelin.Mobile.Printers.Lantevan.Core.Interfaces.IPrintableDocument)InvoiceService.CreateInvoiceToPrintLantevan(d)).ToList());
-
         public Task PrintPaymentAsync(TakePayment document, List<Invoice> related = default, bool showWaitForm = true) => Task.CompletedTask;
+
+        public async Task PrintInvoicesAsync(List<Invoice> documents, bool showWaitForm = true)
+        {
+            var invoiceService = Mvx.IoCProvider.Resolve<IInvoiceService>();
+            if (preferencesService.PrinterType == PrinterType.Lantevan)
+            {
+                await PrintOnTerminal(documents.Select(invoiceService.CreateInvoiceToPrintLantevan).ToList());
+                return;
+            }
+            await PrintOnBluetooth(documents.Select(invoiceService.CreateInvoiceToPrint).ToList());
+        }
 
         public Task PrintPaymentsAsync(List<TakePayment> documents, bool showWaitForm = true) => Task.CompletedTask;
 
         public Task PrintWarehouseDocumentsAsync(List<IdCodeNameModel> documents, bool showWaitForm = true) => Task.CompletedTask;
 
-        private async Task Print<T>(List<T> escPos, List<zaltelin.Mobile.Printers.Lantevan.Core.Interfaces.IPrintableDocument> lantevan) where T : IPrintableDocument
+        private async Task PrintOnTerminal<T>(List<T> models) where T : zaltelin.Mobile.Printers.Lantevan.Core.Interfaces.IPrintableDocument
         {
-            if (preferencesService.PrinterType == PrinterType.Lantevan)
-            {
-                var printer = Mvx.IoCProvider.Resolve<zaltelin.Mobile.Printers.Lantevan.Core.Interfaces.IJalreraPrinterService>();
-                var opened = await printer.Initialize();
-                if (!opened.Succeed)
-                {
-                    await dialogService.MessageDialogAsync(opened.Message);
-                    return;
-                }
-                foreach (var document in lantevan)
-                {
-                    var printed = await printer.PrintDocument(document);
-                    if (!printed.Succeed)
-                        await dialogService.MessageDialogAsync(printed.Message);
-                }
-                await printer.Close();
-                return;
-            }
-            if (string.IsNullOrEmpty(preferencesService.PrinterMobileAddress))
+            var printer = Mvx.IoCProvider.Resolve<IJalreraPrinterService>();
+            var response = await printer.Initialize();
+            foreach (var model in models.TakeWhile(_ => response.Succeed))
+                response = await printer.PrintDocument(model);
+            await printer.Close();
+            if (!response.Succeed)
+                dialogService.MessageDialog(response.Message);
+        }
+
+        private async Task PrintOnBluetooth<T>(List<T> models) where T : zaltelin.Printers.Core.Interfaces.IPrintableDocument
+        {
+            var address = preferencesService.PrinterMobileAddress;
+            if (string.IsNullOrEmpty(address))
             {
                 AskForDefaultPrinterEvent?.Invoke();
                 return;
             }
-            await Mvx.IoCProvider.Resolve<IPrintingDirectlyService>().SendDocumentsToPrinter(escPos, preferencesService.PrinterMobileAddress, this);
+            var printer = Mvx.IoCProvider.Resolve<IPrintingDirectlyService>();
+            try
+            {
+                await Task.Run(() => printer.Initialize(address));
+                await printer.SendDocumentsToPrinter(models, address, this);
+            }
+            catch (Exception ex)
+            {
+                dialogService.MessageDialog(ex.Message);
+            }
+            finally
+            {
+                printer.Close();
+            }
         }
 
-        public Task OnSuccess<T>(List<T> model) where T : IPrintableDocument => Task.CompletedTask;
+        public Task OnSuccess<T>(List<T> model) where T : zaltelin.Printers.Core.Interfaces.IPrintableDocument => Task.CompletedTask;
 
-        public Task OnFailure<T>(List<T> model, string msg) where T : IPrintableDocument => dialogService.MessageDialogAsync(msg);
+        public Task OnFailure<T>(List<T> model, string msg) where T : zaltelin.Printers.Core.Interfaces.IPrintableDocument
+        {
+            dialogService.MessageDialog(msg);
+            return Task.CompletedTask;
+        }
     }
 }
