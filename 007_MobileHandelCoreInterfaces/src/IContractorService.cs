@@ -7,5 +7,8 @@ namespace MobileHandel.Core.Interfaces
         /// gives one contractor's result and message.
         /// </summary>
         List<(int contractorId, bool isSuccess, string message)> SendContractors(int? contractorId, bool sendAll);
+
+        /// <summary>Sends one contractor made or changed on the device; the model is its back-office id.</summary>
+        Task<MobileHandel.Core.Models.OperationState<int>> SendContractor(MobileHandel.Core.Models.ObjectModels.BaseContractorModel contractor);
     }
 }

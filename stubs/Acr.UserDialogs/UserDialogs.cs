@@ -53,6 +53,8 @@ namespace Acr.UserDialogs
         IDisposable ActionSheet(ActionSheetConfig config);
         void ShowLoading(string title = null);
         void HideLoading();
+        /// <summary>Shows the loading dialog until the result is disposed.</summary>
+        IDisposable Loading(string title = null);
     }
 
     public static class UserDialogs
@@ -100,6 +102,21 @@ namespace Acr.UserDialogs
 
         public void HideLoading()
         {
+        }
+
+        public IDisposable Loading(string title = null)
+        {
+            ShowLoading(title);
+            return new Hide(this);
+        }
+
+        private sealed class Hide : IDisposable
+        {
+            private readonly ConsoleUserDialogs dialogs;
+
+            public Hide(ConsoleUserDialogs dialogs) => this.dialogs = dialogs;
+
+            public void Dispose() => dialogs.HideLoading();
         }
 
         public IDisposable ActionSheet(ActionSheetConfig config)

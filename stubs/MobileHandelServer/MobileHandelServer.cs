@@ -126,8 +126,6 @@ namespace Stubs.MobileHandelServer
                 ("GET", "CanCancelOrder") => (200, CancelRefusal(Int("hmId")) == null),
                 ("POST", "CancelOrder") => CancelOrder(Int("hmId")),
                 ("POST", "DownloadDocumentPdf") => (200, OrderPdf(Int("idDocument"))),
-                ("GET", "GetWarehouseOutPositionsByOrderId") => (200, WarehouseOutPositions(Int("orderId"))),
-                ("POST", "AddWarehouseOutToOrder") => AddWarehouseOut(user, Int("orderId"), body),
                 ("POST", "CloseSession") => (200, sessions.TryRemove(sessionGuid, out _) ? sessionGuid : null),
                 ("GET", "GetSettings") => (200, Settings(user)),
                 ("GET", "GetPermissions") => (200, user["permissions"] ?? new JArray()),
@@ -308,44 +306,6 @@ namespace Stubs.MobileHandelServer
             offsets.ForEach(o => pdf.Append($"{o:D10} 00000 n \n"));
             pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF");
             return Encoding.ASCII.GetBytes(pdf.ToString());
-        }
-
-        // What is left to issue of each position: ordered less already issued, product found by code.
-        private JArray WarehouseOutPositions(int hmId)
-        {
-            var order = Order(hmId);
-            List<JToken> issued;
-            lock (received)
-                issued = received.GetValueOrDefault(WarehouseOuts)?.Where(w => (int)w.Document["OrderId"] == hmId).SelectMany(w => w.Document["Positions"]).ToList() ?? new();
-            return new JArray((order["Positions"] ?? new JArray()).Select((p, i) =>
-            {
-                var product = Find("products", "code", p["Code"]);
-                var left = (decimal)p["Quantity"] - issued.Where(w => (string)w["ProductCode"] == (string)p["Code"]).Sum(w => (decimal)w["Quantity"]);
-                return new JObject
-                {
-                    ["Id"] = i + 1, ["ProductId"] = product["id"], ["ProductCode"] = p["Code"], ["ProductName"] = p["Name"], ["Unit"] = p["UnitOfMeasurement"], ["EnteredUnit"] = p["UnitOfMeasurement"],
-                    ["Quantity"] = left, ["EnteredQuantity"] = left, ["ReservationQuantity"] = p["Quantity"], ["AvailableQuantity"] = left
-                };
-            }).Where(p => (decimal)p["Quantity"] > 0));
-        }
-
-        // A warehouse out document for the order: each position no more than is left to issue; its number WZ/n/year.
-        private (int, object) AddWarehouseOut(JObject user, int hmId, string body)
-        {
-            var left = WarehouseOutPositions(hmId);
-            var positions = JArray.Parse(body);
-            var errors = positions.Where(p => (decimal)p["Quantity"] <= 0 || (decimal)p["Quantity"] > (left.FirstOrDefault(l => (string)l["ProductCode"] == (string)p["ProductCode"])?["Quantity"]?.Value<decimal>() ?? 0))
-                .Select(p => $"Nie można wydać {p["Quantity"]} {p["Unit"]} towaru {p["ProductCode"]}.").ToList();
-            if (positions.Count == 0 || errors.Count > 0)
-                return (400, errors.Count > 0 ? string.Join(Environment.NewLine, errors) : "Brak pozycji do wydania.");
-            lock (received)
-            {
-                if (!received.TryGetValue(WarehouseOuts, out var list))
-                    received[WarehouseOuts] = list = new();
-                var code = $"WZ/{list.Count + 1}/{DateTime.Today:yyyy}";
-                list.Add(((int)user["id"], new JObject { ["Id"] = list.Count + 1, ["Code"] = code, ["OrderId"] = hmId, ["Positions"] = positions }));
-                return (200, code);
-            }
         }
 
         // Any other document: checked by its rules when part 006 has them, kept by route under the

@@ -37,6 +37,7 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<INavigationService, NavigationService>();
             ioc.LazyConstructAndRegisterSingleton<IDevicePermissionService, DevicePermissionService>();
             ioc.LazyConstructAndRegisterSingleton<IKeyPressedBus, KeyPressedBus>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderUpdateBus, OrderUpdateBus>();
             ioc.LazyConstructAndRegisterSingleton<IExceptionLogDataAdapter, ExceptionLogDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ITaskMapper, TaskMapper>();
             ioc.LazyConstructAndRegisterSingleton<ICalendarDataAdapter, CalendarDataAdapter>();
@@ -106,6 +107,10 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsDataAdapter, DefaultSettingsDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsMapper, DefaultSettingsMapper>();
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsService, DefaultSettingsService>();
+
+            ioc.LazyConstructAndRegisterSingleton<IDocumentFilterDataAdapter, DocumentFilterDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDimensionDataAdapter, DimensionDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentRelationsDataAdapter, DocumentRelationsDataAdapter>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

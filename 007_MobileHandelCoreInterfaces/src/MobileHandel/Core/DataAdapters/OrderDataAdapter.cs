@@ -64,16 +64,21 @@ namespace MobileHandel.Core.DataAdapters
         [Obsolete]
         public OperationState<DocumentsArchiveSummary> GetOrdersSums(DocumentFilterModel DocumentFilter) => GetOrdersSums(null, DocumentFilter);
 
-        public OperationState<DocumentsArchiveSummary> GetOrdersSums(string lastSearchedWord, DocumentFilterModel DocumentFilter) => Run(() => new DocumentsArchiveSummary());
+        /// <summary>The totals of the orders the archive lists for the word and filter, cancelled ones left out.</summary>
+        public OperationState<DocumentsArchiveSummary> GetOrdersSums(string lastSearchedWord, DocumentFilterModel DocumentFilter) => Run(() =>
+        {
+            var orders = Search(lastSearchedWord, DocumentFilter).Where(o => o.DocumentStatus != DocumentStatus.Canceled).ToList();
+            return new DocumentsArchiveSummary { SumNet = orders.Sum(o => o.NetValue), SumVat = orders.Sum(o => o.VatValue), SumGross = orders.Sum(o => o.GrossValue), OrderCount = orders.Count };
+        });
 
         [Obsolete]
         public OperationState<List<Order>> GetAllOrders(int startIndex, int count, string lastSearchedWord, DocumentFilterModel DocumentFilter)
-            => Run(() => Search(lastSearchedWord).OrderByDescending(o => o.IssueDate).Skip(startIndex).Take(count).ToList());
+            => Run(() => Search(lastSearchedWord, DocumentFilter).OrderByDescending(o => o.IssueDate).Skip(startIndex).Take(count).ToList());
 
         [Obsolete]
         public OperationState<List<Order>> GetAllOrders(int startIndex, int count, DocumentFilterModel DocumentFilter) => GetAllOrders(startIndex, count, null, DocumentFilter);
 
-        public OperationState<int> GetAllOrdersCount(string lastSearchedWord, DocumentFilterModel DocumentFilter) => Run(() => Search(lastSearchedWord).Count());
+        public OperationState<int> GetAllOrdersCount(string lastSearchedWord, DocumentFilterModel DocumentFilter) => Run(() => Search(lastSearchedWord, DocumentFilter).Count());
 
         [Obsolete]
         public OperationState<int> GetAllOrdersCount(DocumentFilterModel DocumentFilter) => GetAllOrdersCount(null, DocumentFilter);
@@ -201,10 +206,12 @@ namespace MobileHandel.Core.DataAdapters
             return true;
         });
 
-        private IQueryable<Order> Search(string word)
+        /// <summary>The orders with the word in the number or the customer's name that pass the filter.</summary>
+        private IQueryable<Order> Search(string word, DocumentFilterModel filter = null)
         {
             var phrase = CreateSearchPhase(word);
-            return Realm.All<Order>().Where(o => phrase == "" || (o.Number ?? "").ToLower().Contains(phrase) || (o.Customer != null && (o.Customer.Name ?? "").ToLower().Contains(phrase)));
+            return Realm.All<Order>().Where(o => (phrase == "" || (o.Number ?? "").ToLower().Contains(phrase) || (o.Customer != null && (o.Customer.Name ?? "").ToLower().Contains(phrase)))
+                && (filter == null || filter.Matches(o.IssueDate, o.Customer != null ? o.Customer.Name : null)));
         }
     }
 }

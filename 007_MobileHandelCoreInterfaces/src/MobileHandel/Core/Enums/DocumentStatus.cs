@@ -8,6 +8,12 @@ namespace MobileHandel.Core.Enums
         Confirmed,
         Error,
         Canceled,
-        AnyEqual
+        AnyEqual,
+
+        // The order archive reads the same states under these names.
+        InvoiceGenerated = NotSent,
+        Sended = Confirmed,
+        SendingError = Error,
+        CancelledSent = Canceled
     }
 }

@@ -2,5 +2,7 @@ namespace MobileHandel.Core.Enums
 {
     public enum SchemaDocumentTypeMarker
     {
+        Default,
+        Other
     }
 }

@@ -6,6 +6,17 @@ namespace MobileHandel.Core.Models
     /// </summary>
     public class GridItem
     {
+        public GridItem()
+        {
+        }
+
+        public GridItem(int id, string title, Action clickAction = null)
+        {
+            Id = id;
+            Title = title;
+            ClickAction = clickAction;
+        }
+
         public int Id { get; set; }
 
         public string Title { get; set; }

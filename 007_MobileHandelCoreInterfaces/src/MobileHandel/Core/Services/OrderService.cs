@@ -2,11 +2,14 @@ using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Mappers;
+using MobileHandel.Core.Interfaces.MessageBus;
 using MobileHandel.Core.Interfaces.Repositories;
 using MobileHandel.Core.Models;
+using MobileHandel.Core.Models.Messages;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.RealmModels;
 using MvvmCross;
+using zaltelin.WebAPI.Interface.MobileHandel.ViewModels;
 using Lantevan = zaltelin.Mobile.Printers.Lantevan.Core.Models;
 using Printers = zaltelin.Printers.Core.Models;
 
@@ -15,8 +18,9 @@ namespace MobileHandel.Core.Services
     /// <summary>
     /// Orders with the back office: a stored order is sent (AddNewOrder) and takes the number and
     /// id that come back, confirmed, or the error, staying to send; orders are made into the
-    /// printers' order models. Invoices, receipts and warehouse documents made from an order and
-    /// the back office's PDFs come with those documents' screens: until then they make nothing.
+    /// printers' order models; a sent order is cancelled on the back office and its PDF printout
+    /// downloaded. Invoices, receipts and warehouse documents made from an order come with those
+    /// documents' screens: until then they make nothing.
     /// </summary>
     public class OrderService : IOrderService
     {
@@ -31,6 +35,8 @@ namespace MobileHandel.Core.Services
 
         private IMobileHandelRepository Repository => Mvx.IoCProvider.Resolve<IMobileHandelRepository>();
         private IOrderMapper OrderMapper => Mvx.IoCProvider.Resolve<IOrderMapper>();
+        private IDialogService DialogService => Mvx.IoCProvider.Resolve<IDialogService>();
+        private IResourceService ResourceService => Mvx.IoCProvider.Resolve<IResourceService>();
 
         public Task<OperationState<List<int>>> SendOrder(Order order) => Task.Run(() => Send(order));
 
@@ -69,6 +75,8 @@ namespace MobileHandel.Core.Services
                 order.SendingErrorMsg = ex.Message;
             }
             orderDataAdapter.InsertOrUpdateOrderLight(order);
+            if (Mvx.IoCProvider.TryResolve<IOrderUpdateBus>(out var orderUpdateBus))
+                orderUpdateBus.SendMessage(new OrderUpdateMessage(this, order.Id));
             result.IsCorrect = order.DocumentStatus == DocumentStatus.Confirmed;
             result.Message = order.SendingErrorMsg;
             return result;
@@ -95,20 +103,49 @@ namespace MobileHandel.Core.Services
             return true;
         }
 
-        /// <summary>An order not sent yet is simply not sent; one sent cannot be called back.</summary>
+        /// <summary>An order waiting to be sent goes back to the stored ones; one sent cannot be called back.</summary>
         public Task<bool> CancelSending(int orderId)
         {
             var order = orderDataAdapter.GetOrder(orderId).Model;
-            if (order == null || order.DocumentStatus == DocumentStatus.Confirmed)
+            if (order == null || order.DocumentStatus == DocumentStatus.Confirmed || order.DocumentStatus == DocumentStatus.Canceled)
                 return Task.FromResult(false);
-            order.DocumentStatus = DocumentStatus.Canceled;
+            order.DocumentStatus = DocumentStatus.NotSent;
+            order.IsSending = false;
             return Task.FromResult(orderDataAdapter.InsertOrUpdateOrderLight(order).IsCorrect);
         }
 
-        public Task<bool> CancelOrder(int orderId, CancelOrderType cancelOrderType) => CancelSending(orderId);
+        /// <summary>
+        /// Cancels a sent order on the back office when it says the order can be cancelled; the
+        /// stored order is then cancelled too. A refusal is shown with the back office's reason.
+        /// </summary>
+        public async Task<bool> CancelOrder(int orderId, CancelOrderType cancelOrderType)
+        {
+            var order = orderDataAdapter.GetOrder(orderId).Model;
+            if (order == null || order.HMId == 0)
+                return false;
+            var canCancel = await Repository.CanCancelOrder(order.HMId);
+            var cancelled = canCancel.IsSucceed && canCancel.Value ? await Repository.CancelOrder(order.HMId) : null;
+            if (cancelled?.IsSucceed != true || cancelled.Value?.Canceled != true)
+            {
+                await DialogService.MessageDialogAsync(cancelled?.Error?.Message ?? canCancel.Error?.Message ?? ResourceService.GetString("orderCantBeCanceled"), "OK");
+                return false;
+            }
+            order.DocumentStatus = DocumentStatus.Canceled;
+            return orderDataAdapter.InsertOrUpdateOrderLight(order).IsCorrect;
+        }
 
-        public Task<(bool success, string message)> DownloadOrderPdf(int orderId, string code, DocumentReportPrint documentReportPrint, List<DocumentReportPrintParameter> parameters)
-            => Task.FromResult((false, "Brak wydruku PDF zamówienia"));
+        /// <summary>The back office's printout of a sent order, saved as a PDF named after its number.</summary>
+        public async Task<(bool success, string message)> DownloadOrderPdf(int orderId, string code, DocumentReportPrint documentReportPrint, List<DocumentReportPrintParameter> parameters)
+        {
+            var order = orderDataAdapter.GetOrder(orderId).Model;
+            if (order == null || order.HMId == 0)
+                return (false, ResourceService.GetString("orderNotSent"));
+            var pdf = await Mvx.IoCProvider.Resolve<IMobileHandelPdfRepository>().DownloadDocumentPdf(order.HMId, documentReportPrint == null ? null : new MHDocumentReportPrint { Id = documentReportPrint.Id, Name = documentReportPrint.Name });
+            if (!pdf.IsSucceed || pdf.Value == null)
+                return (false, pdf.Error?.Message ?? pdf.StatusCode.ToString());
+            var fileName = string.Concat((code ?? order.HMId.ToString()).Select(c => Path.GetInvalidFileNameChars().Contains(c) || c == '/' ? '_' : c)) + ".pdf";
+            return await Mvx.IoCProvider.Resolve<IDownloadPdfService>().SavePdfDocument(pdf.Value, fileName) ? (true, fileName) : (false, ResourceService.GetString("pdfNotSaved"));
+        }
 
         public Task<int> CreateInvoiceForOrder(int id) => Task.FromResult(0);
 

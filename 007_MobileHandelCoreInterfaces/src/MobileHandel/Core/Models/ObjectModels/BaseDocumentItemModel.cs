@@ -40,5 +40,7 @@ namespace MobileHandel.Core.Models.ObjectModels
         public bool IsManualAddedGratis { get; set; }
         public MarketingAction MarketingAction { get; set; }
         public int? PriceBelowMinimumReasonId { get; set; }
+
+        public BaseDocumentItemModel MemberwiseCopy() => (BaseDocumentItemModel)MemberwiseClone();
     }
 }

@@ -1,0 +1,11 @@
+namespace MobileHandel.Core.Enums
+{
+    /// <summary>Where a contractor or delivery address made on the device stands with the back office.</summary>
+    public enum ContractorSendStatus
+    {
+        SendCompleted,
+        New,
+        Sending,
+        Failed
+    }
+}

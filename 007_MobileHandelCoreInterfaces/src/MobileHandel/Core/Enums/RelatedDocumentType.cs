@@ -1,0 +1,11 @@
+namespace MobileHandel.Core.Enums
+{
+    /// <summary>The kind of document on either side of a document relation (the back office's MH_DocumentType).</summary>
+    public enum RelatedDocumentType
+    {
+        Order,
+        Invoice,
+        FiscalDocument,
+        WarehouseDocument
+    }
+}
