@@ -108,7 +108,16 @@ namespace Acr.UserDialogs
         {
             if (show)
                 ShowLoading(title);
-            return new Closed();
+            return new Hide(this);
+        }
+
+        private sealed class Hide : IDisposable
+        {
+            private readonly ConsoleUserDialogs dialogs;
+
+            public Hide(ConsoleUserDialogs dialogs) => this.dialogs = dialogs;
+
+            public void Dispose() => dialogs.HideLoading();
         }
 
         public IDisposable ActionSheet(ActionSheetConfig config)

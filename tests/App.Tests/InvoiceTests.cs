@@ -160,8 +160,7 @@ namespace App.Tests
 
             OnFirstInvoice("Fiskalizuj");
 
-            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("[Alert]"), TimeSpan.FromSeconds(20)));
-            Assert.Contains("Pozycja 2 posiada ustawioną stawkę PTU produktu niedostępną na wybranej drukarce.", console.ToString());
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("Pozycja 2 posiada ustawioną stawkę PTU produktu niedostępną na wybranej drukarce."), TimeSpan.FromSeconds(20)), console.ToString());
             Assert.Empty(printer.Printed);
             Assert.Null(Assert.Single(server.Received("AddNewInvoiceWithWarnings"))["FiscalizedNo"]);
             Assert.Equal(DocumentFiscalizationStatus.NotFiscalized, Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus);

@@ -336,33 +336,41 @@ namespace MvvmCross.Binding.BindingContext
         private static PropertyInfo Property(object owner, string name)
             => owner.GetType().GetProperties().FirstOrDefault(p => p.Name == name) ?? throw new MissingMemberException(owner.GetType().FullName, name);
 
+        // Properties may change on several threads at once; the path is followed again by one at a time.
         private void Observe()
         {
-            Dispose();
-            var value = root;
-            for (var i = 0; i < names.Length && value != null; i++)
+            lock (observed)
             {
-                if (value is INotifyPropertyChanged notifying)
+                Dispose();
+                var value = root;
+                for (var i = 0; i < names.Length && value != null; i++)
                 {
-                    notifying.PropertyChanged += OnPropertyChanged;
-                    observed.Add((notifying, names[i]));
+                    if (value is INotifyPropertyChanged notifying)
+                    {
+                        notifying.PropertyChanged += OnPropertyChanged;
+                        observed.Add((notifying, names[i]));
+                    }
+                    value = Property(value, names[i]).GetValue(value);
                 }
-                value = Property(value, names[i]).GetValue(value);
             }
         }
 
         private void OnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (!observed.Any(o => o.Owner == sender && (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == o.Name)))
-                return;
+            lock (observed)
+                if (!observed.Any(o => o.Owner == sender && (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == o.Name)))
+                    return;
             Observe();
             changed();
         }
 
         public void Dispose()
         {
-            observed.ForEach(o => o.Owner.PropertyChanged -= OnPropertyChanged);
-            observed.Clear();
+            lock (observed)
+            {
+                observed.ForEach(o => o.Owner.PropertyChanged -= OnPropertyChanged);
+                observed.Clear();
+            }
         }
     }
 

@@ -37,6 +37,7 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<INavigationService, NavigationService>();
             ioc.LazyConstructAndRegisterSingleton<IDevicePermissionService, DevicePermissionService>();
             ioc.LazyConstructAndRegisterSingleton<IKeyPressedBus, KeyPressedBus>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderUpdateBus, OrderUpdateBus>();
             ioc.LazyConstructAndRegisterSingleton<IExceptionLogDataAdapter, ExceptionLogDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ITaskMapper, TaskMapper>();
             ioc.LazyConstructAndRegisterSingleton<ICalendarDataAdapter, CalendarDataAdapter>();
@@ -114,6 +115,9 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IInvoiceUpdateBus, InvoiceUpdateBus>();
             ioc.LazyConstructAndRegisterSingleton<IInvoiceService, InvoiceService>();
             ioc.LazyConstructAndRegisterSingleton<IDocumentFilterDataAdapter, DocumentFilterDataAdapter>();
+
+            ioc.LazyConstructAndRegisterSingleton<IDimensionDataAdapter, DimensionDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentRelationsDataAdapter, DocumentRelationsDataAdapter>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

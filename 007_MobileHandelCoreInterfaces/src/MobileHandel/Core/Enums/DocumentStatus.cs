@@ -9,11 +9,16 @@ namespace MobileHandel.Core.Enums
         Error,
         Canceled,
         AnyEqual,
+
+        // The order archive reads the same states under these names.
+        InvoiceGenerated = NotSent,
+        Sended = Confirmed,
+        SendingError = Error,
+        CancelledSent = Canceled,
         /// <summary>Saved on the device, not handed on for sending.</summary>
-        Created,
+        Created = AnyEqual + 1,
         /// <summary>Waiting for the background worker to send it.</summary>
         ToSend,
-        SendingOK,
-        SendingError
+        SendingOK = Confirmed
     }
 }

@@ -1,12 +1,13 @@
 namespace MobileHandel.Core.Enums
 {
-    /// <summary>Why sending a document failed: the back office refused it, could not be reached, or the session has expired.</summary>
+    /// <summary>Why sending a document failed: the back office rejected it, could not be reached, or the session has expired.</summary>
     public enum SendingErrorType
     {
         None,
-        Refused,
+        Rejected,
+        ExpiredSession,
         Connection,
-        SessionExpired,
-        Unauthorized
+        Unauthorized,
+        SessionExpired = ExpiredSession
     }
 }

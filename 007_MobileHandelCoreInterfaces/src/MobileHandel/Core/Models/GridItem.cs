@@ -10,10 +10,11 @@ namespace MobileHandel.Core.Models
         {
         }
 
-        public GridItem(int id, string title)
+        public GridItem(int id, string title, Action clickAction = null)
         {
             Id = id;
             Title = title;
+            ClickAction = clickAction;
         }
 
         public int Id { get; set; }

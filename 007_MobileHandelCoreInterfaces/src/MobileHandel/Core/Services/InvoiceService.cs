@@ -89,7 +89,7 @@ namespace MobileHandel.Core.Services
                 {
                     invoice.DocumentStatus = DocumentStatus.SendingError;
                     invoice.SendingErrorType = response.StatusCode == System.Net.HttpStatusCode.Unauthorized ? SendingErrorType.SessionExpired
-                        : response.StatusCode == 0 ? SendingErrorType.Connection : SendingErrorType.Refused;
+                        : response.StatusCode == 0 ? SendingErrorType.Connection : SendingErrorType.Rejected;
                     invoice.SendingErrorMsg = message = response.Error?.Message ?? response.Value.Message ?? response.StatusCode.ToString();
                 }
             }
