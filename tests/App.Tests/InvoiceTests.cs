@@ -16,6 +16,8 @@ using MobileHandel.Droid;
 using MobileHandel.Droid.Workers;
 using MvvmCross;
 using Realms;
+using Stubs.EscPosPrinter;
+using Stubs.LantevanPrinter;
 using Stubs.MobileHandelServer;
 using Stubs.ThermalPrinter;
 
@@ -95,14 +97,16 @@ namespace App.Tests
             Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentStatus == DocumentStatus.SendingOK, TimeSpan.FromSeconds(10)));
         }
 
-        /// <summary>Opens the invoice list and picks the action on its first row.</summary>
-        private void OnFirstInvoice(string action)
+        /// <summary>Opens the invoice list and picks the action on its first row, answering the dialogs that follow.</summary>
+        private void OnFirstInvoice(string action, params object[] answers)
         {
             Get<INavigationService>().Navigate<InvoicesViewModel>();
             Assert.Equal("InvoicesView", Screen.GetType().Name);
             var list = Screen.FindViewById<RecyclerView>(Resource.Id.invoices_view_list);
             Assert.True(SpinWait.SpinUntil(() => list.ChildCount > 0, TimeSpan.FromSeconds(10)));
             UserDialogs.Answers.Enqueue(action);
+            foreach (var answer in answers)
+                UserDialogs.Answers.Enqueue(answer);
             list.GetChildAt(0).PerformClick();
         }
 
@@ -164,6 +168,55 @@ namespace App.Tests
             Assert.Empty(printer.Printed);
             Assert.Null(Assert.Single(server.Received("AddNewInvoiceWithWarnings"))["FiscalizedNo"]);
             Assert.Equal(DocumentFiscalizationStatus.NotFiscalized, Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus);
+        }
+
+        [Theory]
+        [InlineData(PrinterType.Bluetooth)]
+        [InlineData(PrinterType.Lantevan)]
+        public void AnInvoiceSentIsPrintedFromTheListOnThePrinterTheSettingsName(PrinterType printerType)
+        {
+            var escPos = EscPosPrinter.Pair("00:11:22:33:44:56");
+            var terminal = LantevanPrinter.Install();
+            StartLoggedIn();
+            (Get<IPreferencesService>().PrinterType, Get<IPreferencesService>().PrinterMobileAddress, Get<IPreferencesService>().PrinterWidth) = (printerType, "00:11:22:33:44:56", 80);
+            RunInvoiceWorker(StoreInvoiceToSend());
+
+            OnFirstInvoice("Drukuj fakturę", true);
+
+            Func<List<string>> printed = printerType == PrinterType.Bluetooth ? () => escPos.Lines : () => terminal.Printouts.Count == 0 ? new List<string>() : terminal.Lines(0);
+            Assert.True(SpinWait.SpinUntil(() => printed().Any(l => l.Contains($"FV/1/{DateTime.Today:yyyy}")) && printed().Any(l => l.Contains("Masło ekstra")), TimeSpan.FromSeconds(10)), string.Join(Environment.NewLine, printed()));
+            Assert.Contains(printed(), l => l.Contains("Chleb żytni 500 g"));
+            Assert.Contains(printed(), l => l.Contains("Sklep Spożywczy Zakątek"));
+            Assert.Equal(printerType == PrinterType.Bluetooth, escPos.Received.Length > 0);
+        }
+
+        [Fact]
+        public void AnInvoiceSavedButNotSentIsRemovedFromTheListWithItsPositionsAfterConfirming()
+        {
+            StartLoggedIn();
+            var saved = StoreInvoiceToSend();
+            Get<IInvoiceService>().CancelSending(saved.Id).Wait();
+
+            OnFirstInvoice("Usuń", true);
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetAll().Model.Count == 0, TimeSpan.FromSeconds(10)));
+            Assert.Empty(Get<IInvoiceDataAdapter>().GetAll<InvoicePosition>().Model);
+        }
+
+        [Fact]
+        public void AnInvoiceSentAgainThatTheBackOfficeWarnsAboutIsTakenAndTheWarningShown()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend();
+            invoice.Positions[0].Quantity = 200m;
+            invoice.DocumentStatus = DocumentStatus.SendingError;
+            Get<IInvoiceDataAdapter>().InsertOrReplaceInvoice(invoice);
+
+            OnFirstInvoice("Wyślij ponownie");
+
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("Ilość towaru Chleb żytni 500 g (200) przekracza stan handlowy (150)."), TimeSpan.FromSeconds(10)), console.ToString());
+            Assert.Equal(DocumentStatus.SendingOK, Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentStatus);
+            Assert.Single(server.Received("AddNewInvoiceWithWarnings"));
         }
     }
 }
