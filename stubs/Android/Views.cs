@@ -2,7 +2,8 @@
 // Android.Text) as the app's screens and bindings use them. Views keep their text, visibility,
 // enabled state and children; Click fires on PerformClick; FindViewById finds the view of that id
 // in the tree; LayoutInflater builds the tree from a layout file of the app's Resources folder,
-// creating a view named by its full class name with its (Context, IAttributeSet) constructor.
+// creating a view named by its full class name (a Java one without its "com.") with its (Context,
+// IAttributeSet) constructor.
 using System.Xml.Linq;
 using Android.Content;
 using Android.Content.Res;
@@ -14,7 +15,7 @@ namespace Android.Views
 	public enum ViewStates { Visible = 0, Gone = 8 }
 
 	[Flags]
-	public enum SoftInput { StateHidden = 2, AdjustResize = 16 }
+	public enum SoftInput { StateHidden = 2, AdjustResize = 16, AdjustPan = 32 }
 
 	public enum Keycode { Unknown = 0, Back = 4, Enter = 66 }
 
@@ -93,7 +94,7 @@ namespace Android.Views
 	/// attributes there; viewCreated sees each view with its attributes once its children are in,
 	/// as a layout inflater's factory does.
 	/// </summary>
-	public static class LayoutInflater
+	public class LayoutInflater
 	{
 		const string android = "http://schemas.android.com/apk/res/android";
 
@@ -107,6 +108,9 @@ namespace Android.Views
 		static View Create (Context context, Resources resources, XElement element, Action<View, IAttributeSet> viewCreated)
 		{
 			var name = element.Name.LocalName;
+			// A bound Java library's class: its C# namespace is its package without "com." (com.google.android.material.tabs.TabLayout).
+			if (name.StartsWith ("com."))
+				name = name.Substring (4);
 			var type = (name.Contains ('.') ? new [] { name } : new [] { "Android.Widget." + name, "Android.Views." + name })
 				.Select (n => AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (n, false, true)).FirstOrDefault (t => t != null))
 				.FirstOrDefault (t => t != null) ?? throw new InvalidOperationException ($"Binary XML file: Error inflating class {name}");

@@ -1,11 +1,12 @@
 // Stands in for MvvmCross's commands: IMvxCommand (plain and with a parameter), IMvxAsyncCommand,
-// MvxCommand, MvxAsyncCommand.
+// MvxCommand (plain and with a parameter), MvxAsyncCommand.
 using System.Windows.Input;
 
 namespace MvvmCross.Commands
 {
     public interface IMvxCommand : ICommand
     {
+        void Execute();
     }
 
     public interface IMvxCommand<T> : IMvxCommand
@@ -44,6 +45,21 @@ namespace MvvmCross.Commands
         }
 
         public void Execute(object parameter) => Execute();
+    }
+
+    /// <summary>Runs an action with the parameter it is executed with (the tapped row's item, for a list's ItemClick).</summary>
+    public class MvxCommand<T> : MvxCommandBase, IMvxCommand<T>
+    {
+        private readonly Action<T> execute;
+
+        public MvxCommand(Action<T> execute)
+        {
+            this.execute = execute;
+        }
+
+        public bool CanExecute(object parameter) => true;
+        public void Execute(object parameter) => execute((T)parameter);
+        public void Execute() => Execute(default(T));
     }
 
     /// <summary>
@@ -96,5 +112,6 @@ namespace MvvmCross.Commands
         public bool CanExecute(object parameter) => CanExecute();
         public Task ExecuteAsync(object parameter = null) => CanExecute() ? Run(execute) : Task.CompletedTask;
         public void Execute(object parameter) => ExecuteAsync(parameter);
+        public void Execute() => Execute(null);
     }
 }

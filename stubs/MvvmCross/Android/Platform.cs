@@ -293,6 +293,11 @@ namespace MvvmCross.Platforms.Android.Presenters
 
         public virtual Task<bool> Show(MvxViewModelRequest request)
         {
+            // A fragment's view model is shown in its host activity, an activity's by starting it.
+            lock (shown)
+                if (Views.Fragments.MvxTabLayoutPresenter.TryShow(request, androidViewAssemblies, shown.Select(w => w.TryGetTarget(out var a) ? a : null).Where(a => a != null)
+                    .Append(Microsoft.Maui.ApplicationModel.Platform.CurrentActivity as Activity).Where(a => a != null).ToList()))
+                    return Task.FromResult(true);
             var intent = CreateIntentForRequest(request);
             CurrentContext.StartActivity(intent);
             if (Microsoft.Maui.ApplicationModel.Platform.CurrentActivity is Activity activity)
