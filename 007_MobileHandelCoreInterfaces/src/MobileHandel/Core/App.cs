@@ -4,6 +4,7 @@ using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Mappers;
 using MobileHandel.Core.Interfaces.MessageBus;
 using MobileHandel.Core.Interfaces.Repositories;
+using MobileHandel.Core.Interfaces.Services;
 using MobileHandel.Core.Mappers;
 using MobileHandel.Core.MessageBus;
 using MobileHandel.Core.Repositories;
@@ -17,7 +18,7 @@ namespace MobileHandel.Core
 {
     /// <summary>
     /// The app's core: loads the messenger, registers the core services (each built on first use),
-    /// the web API's repositories among them, and opens with the week plan.
+    /// the web API's repositories among them, and those of the warehouse documents and the vehicle selection, and opens with the week plan.
     /// </summary>
     public class App : MvxApplication
     {
@@ -48,6 +49,22 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IMobileHandelLogsRepository, MobileHandelLogsRepository>();
             ioc.LazyConstructAndRegisterSingleton<IMobileHandelVerificationRepository, MobileHandelVerificationRepository>();
             ioc.LazyConstructAndRegisterSingleton<ILicenceRepository, LicenceRepository>();
+            ioc.LazyConstructAndRegisterSingleton<IVehicleDataAdapter, VehicleDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<ISelectedVehicleDataAdapter, SelectedVehicleDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IWaybillDataAdapter, WaybillDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IWaybillPositionDataAdapter, WaybillPositionDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentDataAdapter, WarehouseDocumentDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IVehicleMapper, VehicleMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentMapper, WarehouseDocumentMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IWarehouseInPresentationMapper, WarehouseInPresentationMapper>();
+            ioc.LazyConstructAndRegisterSingleton<ILoadingPresentationMapper, WarehouseInPresentationMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IUnloadingPresentationMapper, WarehouseInPresentationMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IWaybillMobileService, WaybillMobileService>();
+            ioc.LazyConstructAndRegisterSingleton<IVehicleSelectionService, VehicleSelectionService>();
+            ioc.LazyConstructAndRegisterSingleton<ILoadingInitializationService, LoadingInitializationService>();
+            ioc.LazyConstructAndRegisterSingleton<IUnloadingInitializationService, UnloadingInitializationService>();
+            ioc.LazyConstructAndRegisterSingleton<IWarehouseInInitializationService, WarehouseInInitializationService>();
+            ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentService, WarehouseDocumentService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

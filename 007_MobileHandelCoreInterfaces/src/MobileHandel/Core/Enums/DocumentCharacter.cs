@@ -1,6 +1,9 @@
 namespace MobileHandel.Core.Enums
 {
+    /// <summary>Which way the goods of a warehouse document go: onto the vehicles, or off them.</summary>
     public enum DocumentCharacter
     {
+        Loading,
+        Unloading
     }
 }

@@ -1,6 +1,28 @@
+using MobileHandel.Core.Models.ObjectModels;
+
 namespace MobileHandel.Core.Models
 {
+    /// <summary>A warehouse document of the back office as it is printed.</summary>
     public class WarehouseDocumentToPrint
     {
+        public int Id { get; set; }
+
+        public string DocumentCode { get; set; }
+
+        public DateTime IssuedDate { get; set; }
+
+        public DateTime OperationDate { get; set; }
+
+        public string IssuePersonName { get; set; }
+
+        public string IssuePersonSurname { get; set; }
+
+        public string WarehouseCode { get; set; }
+
+        public string WarehouseName { get; set; }
+
+        public string RecipientName { get; set; }
+
+        public List<WarehouseDocumentItem> Positions { get; set; } = new List<WarehouseDocumentItem>();
     }
 }

@@ -1,6 +1,7 @@
 namespace MobileHandel.Core.Models.Parameters
 {
-    public class LoadingFlowContext
+    /// <summary>A loading's flow: onto a vehicle's warehouse, from the waybill's loading warehouse.</summary>
+    public class LoadingFlowContext : WarehouseInFlowContext
     {
     }
 }

@@ -1,6 +1,6 @@
 namespace MobileHandel.Core.Models.PresentationModels
 {
-    public class LoadingDocumentPresentationModel
+    public class LoadingDocumentPresentationModel : WarehouseDocumentInPresentationModel
     {
     }
 }

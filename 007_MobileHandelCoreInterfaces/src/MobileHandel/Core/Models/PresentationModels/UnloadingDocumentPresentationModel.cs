@@ -1,6 +1,6 @@
 namespace MobileHandel.Core.Models.PresentationModels
 {
-    public class UnloadingDocumentPresentationModel
+    public class UnloadingDocumentPresentationModel : WarehouseDocumentInPresentationModel
     {
     }
 }

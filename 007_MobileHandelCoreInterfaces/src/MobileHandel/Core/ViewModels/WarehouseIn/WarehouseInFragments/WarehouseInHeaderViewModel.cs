@@ -1,0 +1,6 @@
+namespace MobileHandel.Core.ViewModels.WarehouseIn.WarehouseInFragments
+{
+    public class WarehouseInHeaderViewModel : WarehouseDocumentTabViewModel
+    {
+    }
+}
