@@ -1,0 +1,8 @@
+// Namespaces that the warehouse screens import and that hold nothing they use: the app's adapters,
+// controls and selectors of its views (their classes come into the build with the screens that
+// use them), and two of MvvmCross's whose members no screen calls.
+namespace MobileHandel.Droid.Views.Adapters { }
+namespace MobileHandel.Droid.Views.Controls { }
+namespace MobileHandel.Droid.Selectors { }
+namespace MvvmCross.Base { }
+namespace MvvmCross.Binding.Binders { }
