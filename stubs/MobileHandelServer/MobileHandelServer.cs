@@ -2,9 +2,10 @@
 // api/{controller}/{member} (arguments in the query, a document as the JSON body). Serves on
 // 127.0.0.1, from mobilehandel-data.json, the users' sessions, settings, permissions and
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
-// stock per warehouse, and the price lists; keeps what the app sends (plans, documents, logs) and
-// answers from it: ids, statuses and the validation messages of part 006's rules. Every route but
-// OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
+// stock per warehouse, the price lists and the orders; keeps what the app sends (plans, documents,
+// warehouse documents, logs) and answers from it: ids, statuses, process results, the positions
+// and the printouts of an order's warehouse-out, and the validation messages of part 006's rules.
+// Every route but OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
 using System.Net;
@@ -20,6 +21,7 @@ namespace Stubs.MobileHandelServer
     public sealed class MobileHandelServer : IDisposable
     {
         private const string Calendars = "AddNewCalendar";
+        private const string WarehouseOuts = "AddWarehouseOutToOrder";
 
         // The documents whose part 006 class has validation rules, by the route that takes them.
         private static readonly Dictionary<string, Type> validated = new()
@@ -137,6 +139,11 @@ namespace Stubs.MobileHandelServer
                 ("GET", "GetPriceListProducts") => (200, Page(PriceListProducts(Int("priceListId")), Int("startIndex"), Int("count"))),
                 ("POST", Calendars) => AddCalendar(user, body),
                 ("GET", "GetCurrentCalendar") => (200, CurrentCalendar(user)),
+                ("POST", "AddWarehouseIn" or "AddWarehouseMoveMinus") => AddWarehouseDocument(user, member, body),
+                ("GET", "GetWarehouseOutPositionsByOrderId") => (200, WarehouseOutPositions(Int("orderId"))),
+                ("POST", WarehouseOuts) => AddWarehouseOut(user, Int("orderId"), body),
+                ("GET", "GetWarehouseOutDocumentPresentation") => (200, Received(WarehouseOuts).Where(d => (int)d["OrderId"] == Int("documentId")).Select(d => new MHIdCodeName { Id = (int)d["Id"], Code = (string)d["DocumentCode"] })),
+                ("POST", "GetWarehouseOutDocumentToPrint") => (200, JArray.Parse(body).Select(id => Received(WarehouseOuts).FirstOrDefault(d => (int)d["Id"] == (int)id) ?? throw new KeyNotFoundException($"Nie znaleziono dokumentu {id}."))),
                 ("POST", _) => Keep(user, member, body),
                 _ => (404, $"Nieznana metoda {request.HttpMethod} {controller}/{member}.")
             };
@@ -262,6 +269,68 @@ namespace Stubs.MobileHandelServer
                 list.Add(((int)user["id"], document as JObject ?? new JObject { ["Value"] = document }));
             }
             return (200, acknowledged.Contains(route) ? true : document);
+        }
+
+        // A warehouse receipt or move is taken when it has positions and its warehouses are known; the
+        // answer is the process result with the id it was kept under.
+        private (int, object) AddWarehouseDocument(JObject user, string route, string body)
+        {
+            var document = JsonConvert.DeserializeObject<MHWarehouseDocumentIn>(body) ?? throw new ArgumentException("Brak dokumentu.");
+            if (document.Positions == null || document.Positions.Count == 0)
+                return (400, "Dokument nie zawiera pozycji.");
+            var unknown = document.Positions.Select(p => p.TargetWarehouseId ?? document.WarehouseId).Append(document.WarehouseId).FirstOrDefault(id => !Has("warehouses", id));
+            if (unknown != 0 || !Has("warehouses", document.WarehouseId))
+                return (400, $"Nie znaleziono magazynu o identyfikatorze {(unknown != 0 ? unknown : document.WarehouseId)}.");
+            var (_, kept) = Keep(user, route, body);
+            var result = new MHWarehouseDocumentProcessResult();
+            result.DocumentIds.Add((int)((JObject)kept)["Id"]);
+            return (200, result);
+        }
+
+        // The positions of an order as a warehouse-out offers them: ordered quantities, and the stock
+        // of the order's warehouse as available.
+        private List<MHWarehouseDocumentPosition> WarehouseOutPositions(int orderId)
+        {
+            var order = Find("orders", "id", orderId);
+            var warehouse = Find("warehouses", "id", order["warehouseId"]);
+            return order["items"].Select((item, i) =>
+            {
+                var product = Find("products", "id", item["productId"]);
+                return new MHWarehouseDocumentPosition
+                {
+                    Id = i + 1, ProductId = (int)product["id"], ProductCode = (string)product["code"], ProductName = (string)product["name"], Unit = (string)product["unit"],
+                    Quantity = (decimal)item["quantity"], AvailableQuantity = (decimal?)product["stock"]?.FirstOrDefault(s => (int)s["warehouseId"] == (int)warehouse["id"])?["quantity"] ?? 0,
+                    SourceWarehouseId = (int)warehouse["id"], SourceWarehouseCode = (string)warehouse["code"], SourceWarehouseName = (string)warehouse["name"]
+                };
+            }).ToList();
+        }
+
+        // A warehouse-out for an order is taken when it gives out something, no more of a product than
+        // is available; it is kept as the order's warehouse document and answered with its number.
+        private (int, object) AddWarehouseOut(JObject user, int orderId, string body)
+        {
+            var positions = JsonConvert.DeserializeObject<List<MHWarehouseDocumentPosition>>(body) ?? new List<MHWarehouseDocumentPosition>();
+            var offered = WarehouseOutPositions(orderId);
+            if (positions.Count == 0)
+                return (400, "Dokument nie zawiera pozycji.");
+            if (positions.FirstOrDefault(p => p.Quantity > (offered.FirstOrDefault(o => o.ProductId == p.ProductId)?.AvailableQuantity ?? 0)) is { } tooMuch)
+                return (400, $"Niewystarczająca ilość towaru {tooMuch.ProductCode}.");
+            var order = Find("orders", "id", orderId);
+            var warehouse = Find("warehouses", "id", order["warehouseId"]);
+            var contractor = Find("contractors", "id", order["contractorId"]);
+            int id;
+            lock (received)
+                id = received.GetValueOrDefault(WarehouseOuts)?.Count + 1 ?? 1;
+            var document = new MHWarehouseDocument
+            {
+                Id = id, DocumentCode = $"WZ/{id}/{DateTime.Today.Year}", IssuedDate = DateTime.Now, OperationDate = DateTime.Today,
+                IssuePersonName = (string)user["name"], IssuePersonSurname = (string)user["surname"], WarehouseCode = (string)warehouse["code"], WarehouseName = (string)warehouse["name"],
+                Recipient = new MHContractor { Id = (int)contractor["id"], Name = (string)contractor["name"] }, Positions = positions
+            };
+            var kept = JObject.FromObject(document);
+            kept["OrderId"] = orderId;
+            Keep(user, WarehouseOuts, kept.ToString());
+            return (200, document.DocumentCode);
         }
 
         private bool Has(string collection, int id) => data[collection].Any(x => (int)x["id"] == id);
