@@ -3,12 +3,16 @@ using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Mappers;
 using MobileHandel.Core.Interfaces.MessageBus;
+using MobileHandel.Core.Interfaces.Providers;
 using MobileHandel.Core.Interfaces.Repositories;
 using MobileHandel.Core.Interfaces.Services;
+using MobileHandel.Core.Interfaces.Synchronization;
 using MobileHandel.Core.Mappers;
 using MobileHandel.Core.MessageBus;
+using MobileHandel.Core.Providers;
 using MobileHandel.Core.Repositories;
 using MobileHandel.Core.Services;
+using MobileHandel.Core.Synchronization;
 using MobileHandel.Core.ViewModels.Scheduler;
 using MvvmCross;
 using MvvmCross.Plugin;
@@ -18,7 +22,9 @@ namespace MobileHandel.Core
 {
     /// <summary>
     /// The app's core: loads the messenger, registers the core services (each built on first use),
-    /// the web API's repositories among them, and those of the warehouse documents and the vehicle selection, and opens with the week plan.
+    /// the web API's repositories, the synchronization, the services the background workers
+    /// send with, and those of the warehouse documents and the vehicle selection among them, and
+    /// opens with the week plan.
     /// </summary>
     public class App : MvxApplication
     {
@@ -49,6 +55,41 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IMobileHandelLogsRepository, MobileHandelLogsRepository>();
             ioc.LazyConstructAndRegisterSingleton<IMobileHandelVerificationRepository, MobileHandelVerificationRepository>();
             ioc.LazyConstructAndRegisterSingleton<ILicenceRepository, LicenceRepository>();
+            ioc.LazyConstructAndRegisterSingleton<IProductMapper, ProductMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IProductCategoryMapper, ProductCategoryMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IProductBarCodeMapper, ProductBarCodeMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IWarehousesQuantitiesMapper, WarehousesQuantitiesMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IPriceListMapper, PriceListMapper>();
+            ioc.LazyConstructAndRegisterSingleton<ISynchronizationParameterMapper, SynchronizationParameterMapper>();
+            ioc.LazyConstructAndRegisterSingleton<ISynchronizationTypeMapper, SynchronizationTypeMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IProductDataAdapter, ProductDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IProductCategoryDataAdapter, ProductCategoryDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IProductBarCodeDataAdapter, ProductBarCodeDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IQuantityInWarehouseDataAdapter, QuantityInWarehouseDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IPriceListDataAdapter, PriceListDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<ISyncTypeDataAdapter, SyncTypeDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<ISyncTypeProvider, SyncTypeProvider>();
+            ioc.LazyConstructAndRegisterSingleton<ISyncStatusService, SyncStatusService>();
+            ioc.LazyConstructAndRegisterSingleton<IProductSyncService, ProductSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<IPriceListSyncService, PriceListSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<IProductBarCodeSyncService, ProductBarCodeSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<ICalendarSyncService, CalendarSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<ISettingSyncService, SettingSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<IUserSynchronizationTypeSyncService, UserSynchronizationTypeSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<ISynchronizationTypeService, SynchronizationTypeService>();
+            ioc.LazyConstructAndRegisterSingleton<ISynchronizationService, SynchronizationService>();
+            ioc.LazyConstructAndRegisterSingleton<ILogMapper, LogMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IExceptionLogService, ExceptionLogService>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentPrintInfoDataAdapter, DocumentPrintInfoDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentPrintInfoMapper, DocumentPrintInfoMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentPrintInfoService, DocumentPrintInfoService>();
+            ioc.LazyConstructAndRegisterSingleton<IFastSaleDocumentDataAdapter, FastSaleDocumentDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IFastSalePositionMapper, FastSalePositionMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IFastSaleDocumentMapper, FastSaleDocumentMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IFastSaleService, FastSaleService>();
+            ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsDataAdapter, DefaultSettingsDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsMapper, DefaultSettingsMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsService, DefaultSettingsService>();
             ioc.LazyConstructAndRegisterSingleton<IVehicleDataAdapter, VehicleDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ISelectedVehicleDataAdapter, SelectedVehicleDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IWaybillDataAdapter, WaybillDataAdapter>();
