@@ -93,7 +93,6 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IVehicleDataAdapter, VehicleDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ISelectedVehicleDataAdapter, SelectedVehicleDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IWaybillDataAdapter, WaybillDataAdapter>();
-            ioc.LazyConstructAndRegisterSingleton<IWaybillPositionDataAdapter, WaybillPositionDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentDataAdapter, WarehouseDocumentDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IVehicleMapper, VehicleMapper>();
             ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentMapper, WarehouseDocumentMapper>();
