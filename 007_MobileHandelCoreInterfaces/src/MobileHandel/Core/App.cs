@@ -22,8 +22,9 @@ namespace MobileHandel.Core
 {
     /// <summary>
     /// The app's core: loads the messenger, registers the core services (each built on first use),
-    /// the web API's repositories, the synchronization and the services the background workers
-    /// send with among them, and opens with the week plan.
+    /// the web API's repositories, the synchronization, the services the background workers
+    /// send with, and those of the warehouse documents and the vehicle selection among them, and
+    /// opens with the week plan.
     /// </summary>
     public class App : MvxApplication
     {
@@ -118,6 +119,21 @@ namespace MobileHandel.Core
 
             ioc.LazyConstructAndRegisterSingleton<IDimensionDataAdapter, DimensionDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IDocumentRelationsDataAdapter, DocumentRelationsDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IVehicleDataAdapter, VehicleDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<ISelectedVehicleDataAdapter, SelectedVehicleDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IWaybillDataAdapter, WaybillDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentDataAdapter, WarehouseDocumentDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IVehicleMapper, VehicleMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentMapper, WarehouseDocumentMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IWarehouseInPresentationMapper, WarehouseInPresentationMapper>();
+            ioc.LazyConstructAndRegisterSingleton<ILoadingPresentationMapper, WarehouseInPresentationMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IUnloadingPresentationMapper, WarehouseInPresentationMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IWaybillMobileService, WaybillMobileService>();
+            ioc.LazyConstructAndRegisterSingleton<IVehicleSelectionService, VehicleSelectionService>();
+            ioc.LazyConstructAndRegisterSingleton<ILoadingInitializationService, LoadingInitializationService>();
+            ioc.LazyConstructAndRegisterSingleton<IUnloadingInitializationService, UnloadingInitializationService>();
+            ioc.LazyConstructAndRegisterSingleton<IWarehouseInInitializationService, WarehouseInInitializationService>();
+            ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentService, WarehouseDocumentService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }
