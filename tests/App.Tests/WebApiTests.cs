@@ -19,9 +19,6 @@ using Newtonsoft.Json.Linq;
 using Realms;
 using Stubs.MobileHandelServer;
 
-// The app's start sets one container and one store for the process, so its tests run one at a time.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace App.Tests
 {
     public class WebApiTests : IDisposable
