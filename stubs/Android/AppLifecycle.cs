@@ -83,6 +83,8 @@ namespace Android.App
 
 		public T FindViewById<T> (int id) where T : View => contentView?.FindViewById<T> (id);
 
+		public View FindViewById (int id) => FindViewById<View> (id);
+
 		/// <summary>One thread plays the UI thread here: the action runs at once.</summary>
 		public void RunOnUiThread (Action action) => action ();
 

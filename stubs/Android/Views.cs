@@ -14,7 +14,7 @@ namespace Android.Views
 	public enum ViewStates { Visible = 0, Gone = 8 }
 
 	[Flags]
-	public enum SoftInput { StateHidden = 2, AdjustResize = 16 }
+	public enum SoftInput { StateHidden = 2, StateAlwaysHidden = 3, AdjustResize = 16, AdjustPan = 32 }
 
 	public enum Keycode { Unknown = 0, Back = 4, Enter = 66 }
 
@@ -55,6 +55,8 @@ namespace Android.Views
 		public void SetBackgroundColor (Android.Graphics.Color color) => BackgroundColor = (int) color;
 
 		public bool RequestFocus () => IsFocused = Focusable || Enabled;
+
+		public void ClearFocus () => IsFocused = false;
 
 		public T FindViewById<T> (int id) where T : View => Find (id) as T;
 

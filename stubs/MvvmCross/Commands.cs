@@ -1,5 +1,5 @@
 // Stands in for MvvmCross's commands: IMvxCommand (plain and with a parameter), IMvxAsyncCommand,
-// MvxCommand, MvxAsyncCommand.
+// MvxCommand (plain and with a parameter), MvxAsyncCommand.
 using System.Windows.Input;
 
 namespace MvvmCross.Commands
@@ -44,6 +44,20 @@ namespace MvvmCross.Commands
         }
 
         public void Execute(object parameter) => Execute();
+    }
+
+    /// <summary>Runs its action with the command's parameter (a list's tapped item).</summary>
+    public class MvxCommand<T> : MvxCommandBase, IMvxCommand<T>
+    {
+        private readonly Action<T> execute;
+
+        public MvxCommand(Action<T> execute)
+        {
+            this.execute = execute;
+        }
+
+        public bool CanExecute(object parameter) => true;
+        public void Execute(object parameter) => execute((T)parameter);
     }
 
     /// <summary>

@@ -4,7 +4,7 @@
 // Mode=OneWay|TwoWay. Targets are the custom ones of the target-binding registry
 // (MvxTargetBindingFactoryRegistry, MvxCustomBindingFactory), Click (runs a command), and otherwise
 // the view's property or Set method of that name; values follow INotifyPropertyChanged, and an
-// EditText's Text and a compound button's Checked write back what the user changes. Also the target
+// EditText's Text, a search view's Query and a compound button's Checked write back what the user changes. Also the target
 // binding base classes for Android views, the list views (MvxListView, MvxRecyclerView: one row per
 // item from local:MvxItemTemplate) and the Visibility and Color plug-ins.
 using System.Collections;
@@ -373,7 +373,9 @@ namespace MvvmCross.Binding.BindingContext
         {
             if (Mvx.IoCProvider.Resolve<IMvxTargetBindingFactoryRegistry>().TryCreateBinding(target, name, out var custom))
                 return custom;
-            var binding = name == "Click" && target is View view ? new MvxViewClickBinding(view) : (IMvxTargetBinding)new MvxPropertyTargetBinding(target, name);
+            var binding = name == "Click" && target is View view ? new MvxViewClickBinding(view)
+                : name == "Query" && target is SearchView search ? new MvxSearchViewQueryTargetBinding(search)
+                : (IMvxTargetBinding)new MvxPropertyTargetBinding(target, name);
             binding.SubscribeToEvents();
             return binding;
         }
@@ -402,6 +404,28 @@ namespace MvvmCross.Binding.BindingContext
         {
             if (isDisposing && Target is View view)
                 view.Click -= OnClick;
+        }
+    }
+
+    /// <summary>A search view's query, two-way: what the user types goes to the source.</summary>
+    internal sealed class MvxSearchViewQueryTargetBinding : MvxTargetBinding
+    {
+        public MvxSearchViewQueryTargetBinding(SearchView target) : base(target) { }
+
+        public override Type TargetValueType => typeof(string);
+
+        public override MvxBindingMode DefaultMode => MvxBindingMode.TwoWay;
+
+        public override void SetValue(object value) => ((SearchView)Target).SetQuery(value as string, false);
+
+        public override void SubscribeToEvents() => ((SearchView)Target).QueryTextChange += OnQueryTextChange;
+
+        private void OnQueryTextChange(object sender, SearchView.QueryTextChangeEventArgs e) => FireValueChanged(e.NewText);
+
+        protected override void Dispose(bool isDisposing)
+        {
+            if (isDisposing)
+                ((SearchView)Target).QueryTextChange -= OnQueryTextChange;
         }
     }
 
