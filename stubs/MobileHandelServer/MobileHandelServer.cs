@@ -3,7 +3,8 @@
 // 127.0.0.1, from mobilehandel-data.json, the users' sessions, settings, permissions and
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
 // stock per warehouse, and the price lists; keeps what the app sends (plans, documents, logs) and
-// answers from it: ids, statuses and the validation messages of part 006's rules. Every route but
+// answers from it: ids, statuses, a receipt's number and the validation messages of part 006's rules;
+// checks a receipt's quantities against the stock per warehouse. Every route but
 // OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
@@ -137,6 +138,8 @@ namespace Stubs.MobileHandelServer
                 ("GET", "GetPriceListProducts") => (200, Page(PriceListProducts(Int("priceListId")), Int("startIndex"), Int("count"))),
                 ("POST", Calendars) => AddCalendar(user, body),
                 ("GET", "GetCurrentCalendar") => (200, CurrentCalendar(user)),
+                ("POST", "AddNewReciptWithWarnings") => AddRecipt(user, body, query["reciptGuid"]),
+                ("POST", "VerifyDocumentQuantitiesRecipt") => (200, VerifyQuantities(JsonConvert.DeserializeObject<List<MHReciptPosition>>(body), Enum.Parse<MH_DocumentQuantityVerification>(query["quantityVerification"] ?? "None"))),
                 ("POST", _) => Keep(user, member, body),
                 _ => (404, $"Nieznana metoda {request.HttpMethod} {controller}/{member}.")
             };
@@ -262,6 +265,45 @@ namespace Stubs.MobileHandelServer
                 list.Add(((int)user["id"], document as JObject ?? new JObject { ["Value"] = document }));
             }
             return (200, acknowledged.Contains(route) ? true : document);
+        }
+
+        // A receipt is kept as any document is; the back office answers with the number and id it gave it.
+        private (int, object) AddRecipt(JObject user, string body, string reciptGuid)
+        {
+            var (status, answer) = Keep(user, "AddNewReciptWithWarnings", body);
+            if (status != 200)
+                return (status, answer);
+            var recipt = (JObject)answer;
+            var id = Received("AddNewReciptWithWarnings").Count;
+            recipt["Id"] = id;
+            var issued = (DateTime)recipt["IssueDate"];
+            var data = new MHOrderData { Id = id, HMGuid = Guid.Parse(reciptGuid), Code = $"PA/{id}/{issued.Year}", IssueDate = issued, GrossValue = (decimal)recipt["GrossSum"] };
+            recipt["ReciptNo"] = data.Code;
+            return (200, new MHResult<MHOrderData> { Success = true, Value = data });
+        }
+
+        // What the positions take from each warehouse (the ones they name, or all of the product's
+        // together) against its stock: the whole stock, or what is free for trade; one message for
+        // each that is short.
+        private List<MHMessageDelivery> VerifyQuantities(List<MHReciptPosition> positions, MH_DocumentQuantityVerification verification)
+        {
+            var messages = new List<MHMessageDelivery>();
+            if (verification == MH_DocumentQuantityVerification.None)
+                return messages;
+            foreach (var position in positions)
+            {
+                var stock = Products().FirstOrDefault(p => (int)p["Id"] == position.Id)?["WarehousesQuantities"].ToList() ?? new List<JToken>();
+                decimal Available(IEnumerable<JToken> warehouses) => warehouses.Sum(w => (decimal)w[verification == MH_DocumentQuantityVerification.HandelQuantity ? "HandelQuantity" : "WarehouseQuantity"]);
+                var taken = position.QuantitativeReservation?.Count > 0
+                    ? position.QuantitativeReservation.Select(r => (r.WarehouseId, r.Quantity, Available: Available(stock.Where(w => (int)w["WarehouseId"] == r.WarehouseId))))
+                    : new[] { (WarehouseId: 0, position.Quantity, Available: Available(stock)) };
+                messages.AddRange(taken.Where(t => t.Quantity > t.Available).Select(t => new MHMessageDelivery
+                {
+                    ProductId = position.Id, ProductCode = position.Code, WarehouseId = t.WarehouseId, Quantity = t.Quantity, MaxQuantity = t.Available,
+                    Message = $"Towar {position.Code}: ilość {t.Quantity:0.###} przekracza dostępną {t.Available:0.###}" + (t.WarehouseId > 0 ? $" w magazynie {Find("warehouses", "id", t.WarehouseId)["code"]}." : ".")
+                }));
+            }
+            return messages;
         }
 
         private bool Has(string collection, int id) => data[collection].Any(x => (int)x["id"] == id);
