@@ -76,6 +76,11 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IUserSynchronizationTypeSyncService, UserSynchronizationTypeSyncService>();
             ioc.LazyConstructAndRegisterSingleton<ISynchronizationTypeService, SynchronizationTypeService>();
             ioc.LazyConstructAndRegisterSingleton<ISynchronizationService, SynchronizationService>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptDataAdapter, ReciptDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptProductQuantityMapper, ReciptProductQuantityMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptItemMapper, ReciptItemMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptMapper, ReciptMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptService, ReciptService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

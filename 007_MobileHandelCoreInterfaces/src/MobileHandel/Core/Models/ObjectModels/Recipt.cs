@@ -1,6 +1,34 @@
+using MobileHandel.Core.Enums;
+using MobileHandel.Core.Models.RealmModels;
+
 namespace MobileHandel.Core.Models.ObjectModels
 {
+    /// <summary>
+    /// A receipt: sold to a contractor (at a visit, its task) from the chosen warehouses or
+    /// deliveries, with its positions, totals and payment; the back office gives it its number and
+    /// id when it is sent.
+    /// </summary>
     public class Recipt : BaseDocumentModel
     {
+        public Guid HMGuid { get; set; } = Guid.NewGuid();
+        public int HMId { get; set; }
+        public string Number { get; set; }
+        public DateTime IssueDate { get; set; }
+        public DateTime PaymentDate { get; set; }
+        public int ContractorId { get; set; }
+        public string ContractorName { get; set; }
+        public string ContractorNip { get; set; }
+        public int TaskId { get; set; }
+        public int PaymentFormId { get; set; }
+        public bool ShowGrossPrices { get; set; }
+        public string Comment { get; set; }
+        public decimal NetValue { get; set; }
+        public decimal VatValue { get; set; }
+        public decimal GrossValue { get; set; }
+        /// <summary>What the buyer paid; the rest is left to pay.</summary>
+        public decimal Paid { get; set; }
+        public DocumentStatus DocumentStatus { get; set; }
+        public string SendingErrorMsg { get; set; }
+        public List<ReciptItem> Items { get; set; } = new List<ReciptItem>();
     }
 }
