@@ -30,6 +30,8 @@ namespace AndroidX.ViewPager.Widget
 
 		public ViewPager (Context context) : base (context) { }
 
+		public ViewPager (Context context, Android.Util.IAttributeSet attrs) : base (context) { }
+
 		public int OffscreenPageLimit { get; set; } = 1;
 
 		public int CurrentItem

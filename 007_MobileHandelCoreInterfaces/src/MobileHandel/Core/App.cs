@@ -134,6 +134,11 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IUnloadingInitializationService, UnloadingInitializationService>();
             ioc.LazyConstructAndRegisterSingleton<IWarehouseInInitializationService, WarehouseInInitializationService>();
             ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentService, WarehouseDocumentService>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptDataAdapter, ReciptDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptProductQuantityMapper, ReciptProductQuantityMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptItemMapper, ReciptItemMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptMapper, ReciptMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptService, ReciptService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }
