@@ -21,14 +21,35 @@ namespace Android.App
 
 		protected virtual void OnResume () { }
 
+		/// <summary>The activities started and not finished, the one on top last.</summary>
+		internal static readonly List<Activity> BackStack = new ();
+
 		internal void Launch (Intent intent)
 		{
+			lock (BackStack)
+				BackStack.Add (this);
 			Intent = intent;
 			OnCreate (null);
 			Application.Dispatch (this, c => c.OnActivityCreated (this, null));
 			Microsoft.Maui.ApplicationModel.Platform.CurrentActivity = this;
 			OnResume ();
 			Application.Dispatch (this, c => c.OnActivityResumed (this));
+		}
+
+		/// <summary>The activity below a finished one on top comes back to the screen and resumes.</summary>
+		internal void Uncover ()
+		{
+			Activity below;
+			lock (BackStack) {
+				var onTop = BackStack.LastOrDefault () == this;
+				BackStack.Remove (this);
+				below = onTop ? BackStack.LastOrDefault (a => !a.IsFinishing) : null;
+			}
+			if (below == null)
+				return;
+			Microsoft.Maui.ApplicationModel.Platform.CurrentActivity = below;
+			below.OnResume ();
+			Application.Dispatch (below, c => c.OnActivityResumed (below));
 		}
 	}
 

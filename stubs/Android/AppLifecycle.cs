@@ -97,6 +97,7 @@ namespace Android.App
 			OnStop ();
 			OnDestroy ();
 			Application.Dispatch (this, c => c.OnActivityDestroyed (this));
+			Uncover ();
 		}
 
 		protected virtual void OnPause () { }

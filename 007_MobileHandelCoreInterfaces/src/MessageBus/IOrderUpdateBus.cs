@@ -10,6 +10,8 @@ public interface IOrderUpdateBus
 {
     MvxSubscriptionToken Register(Action<OrderUpdateMessage> action);
 
+    MvxSubscriptionToken Register<TMessage>(Action<TMessage> action) where TMessage : OrderUpdateMessage;
+
     void SendMessage(OrderUpdateMessage message);
 
     void Unregister(MvxSubscriptionToken token);

@@ -351,18 +351,25 @@ namespace MvvmCross.Binding.BindingContext
             }
         }
 
+        // Changes raised on other threads are taken one at a time, as the UI thread takes them.
         private void OnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (!observed.Any(o => o.Owner == sender && (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == o.Name)))
-                return;
-            Observe();
-            changed();
+            lock (observed)
+            {
+                if (!observed.Any(o => o.Owner == sender && (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == o.Name)))
+                    return;
+                Observe();
+                changed();
+            }
         }
 
         public void Dispose()
         {
-            observed.ForEach(o => o.Owner.PropertyChanged -= OnPropertyChanged);
-            observed.Clear();
+            lock (observed)
+            {
+                observed.ForEach(o => o.Owner.PropertyChanged -= OnPropertyChanged);
+                observed.Clear();
+            }
         }
     }
 

@@ -16,6 +16,8 @@ namespace MobileHandel.Core.MessageBus
 
         public MvxSubscriptionToken Register(Action<OrderUpdateMessage> action) => messenger.Subscribe(action);
 
+        public MvxSubscriptionToken Register<TMessage>(Action<TMessage> action) where TMessage : OrderUpdateMessage => messenger.Subscribe(action);
+
         public void SendMessage(OrderUpdateMessage message) => messenger.Publish(message);
 
         public void Unregister(MvxSubscriptionToken token) => messenger.Unsubscribe<OrderUpdateMessage>(token);

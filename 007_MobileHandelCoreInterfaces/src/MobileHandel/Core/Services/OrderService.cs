@@ -2,10 +2,8 @@ using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Mappers;
-using MobileHandel.Core.Interfaces.MessageBus;
 using MobileHandel.Core.Interfaces.Repositories;
 using MobileHandel.Core.Models;
-using MobileHandel.Core.Models.Messages;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.RealmModels;
 using MvvmCross;
@@ -75,8 +73,6 @@ namespace MobileHandel.Core.Services
                 order.SendingErrorMsg = ex.Message;
             }
             orderDataAdapter.InsertOrUpdateOrderLight(order);
-            if (Mvx.IoCProvider.TryResolve<IOrderUpdateBus>(out var orderUpdateBus))
-                orderUpdateBus.SendMessage(new OrderUpdateMessage(this, order.Id));
             result.IsCorrect = order.DocumentStatus == DocumentStatus.Confirmed;
             result.Message = order.SendingErrorMsg;
             return result;

@@ -51,6 +51,7 @@ namespace MobileHandel.Core.Models.RealmModels
         public int CustomerId => ContractorId;
         public int BuyerId => ContractorId;
         public Buyer Buyer => Customer;
+        public PaymentForm PickedPaymentForm { get => PaymentForm; set => PaymentForm = value; }
         public decimal NetSumWithDiscount => NetValue;
         public decimal VatSumWithDiscount => VatValue;
         public decimal GrossSumWithDiscount => GrossValue;

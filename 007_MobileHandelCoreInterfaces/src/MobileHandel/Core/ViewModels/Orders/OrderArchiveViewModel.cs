@@ -118,6 +118,12 @@ namespace MobileHandel.Core.ViewModels.Orders
                 await DialogService.MessageDialogAsync(ResourceService.GetString("invoiceForOrderNotCreated"), "OK");
         }
 
+        /// <summary>The warehouse out for a sent order is issued on the warehouse-out screen, which is not in the build yet.</summary>
+        public Task CreateWarehouseOutDocument(Order order) => DialogService.MessageDialogAsync(ResourceService.GetString("functionalityNotAvailable"), "OK");
+
+        /// <summary>The order's warehouse documents are printed by the warehouse screens' service, which is not in the build yet.</summary>
+        public Task PrintWarehouseDocument(int orderHmId) => DialogService.MessageDialogAsync(ResourceService.GetString("functionalityNotAvailable"), "OK");
+
         public void LogOff_SessionExpired(string message)
         {
             PreferencesService.IsLogged = false;
