@@ -112,7 +112,7 @@ namespace Realms
         }
 
         /// <summary>
-        /// Stores the object and the RealmObjects it refers to. An object whose primary key is
+        /// Stores the object and the RealmObjects its stored (settable) properties refer to. An object whose primary key is
         /// already stored replaces the stored one when update is set, otherwise it is refused.
         /// </summary>
         public T Add<T>(T obj, bool update = false) where T : RealmObject
@@ -196,7 +196,7 @@ namespace Realms
             }
             list.Add(obj);
             obj.IsManaged = true;
-            foreach (var property in type.GetProperties().Where(p => p.CanRead && p.GetIndexParameters().Length == 0))
+            foreach (var property in type.GetProperties().Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0))
             {
                 var related = property.GetValue(obj);
                 if (related is RealmObject single)
