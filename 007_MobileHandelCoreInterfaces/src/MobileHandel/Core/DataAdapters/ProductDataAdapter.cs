@@ -10,7 +10,7 @@ namespace MobileHandel.Core.DataAdapters
     /// <summary>
     /// The synchronized products. The lists hold the active products of a category (0: any), in
     /// stock for trade when asked (in the named warehouses, when named), whose code or name holds
-    /// the search phrase, by name.
+    /// the search phrase (and whose code and name hold the filter's), by name.
     /// </summary>
     public class ProductDataAdapter : RealmDataAdapter<Product>, IProductDataAdapter
     {
@@ -50,16 +50,16 @@ namespace MobileHandel.Core.DataAdapters
             });
 
         public OperationState<List<Product>> GetProductsForWarehouseMoveDocuments(int fromIndex, int count, int categoryId, int warehouseId, bool onlyOnStock, ProductFilterModel productFilter, string searchPhase = null, IEnumerable<int> warehouseIds = null)
-            => Run(() => Query(categoryId, onlyOnStock, searchPhase, (warehouseIds ?? Enumerable.Empty<int>()).Append(warehouseId)).Skip(fromIndex).Take(count).ToList());
+            => Run(() => Query(categoryId, onlyOnStock, searchPhase, (warehouseIds ?? Enumerable.Empty<int>()).Append(warehouseId), productFilter).Skip(fromIndex).Take(count).ToList());
 
         public OperationState<List<Product>> GetProductsForWarehouseInDocuments(int fromIndex, int count, int categoryId, MH_ReservationCreate reservation, bool onlyOnStock, ProductFilterModel productFilter, string searchPhase = null, IEnumerable<int> warehouseIds = null)
-            => Run(() => Query(categoryId, onlyOnStock, searchPhase, warehouseIds).Skip(fromIndex).Take(count).ToList());
+            => Run(() => Query(categoryId, onlyOnStock, searchPhase, warehouseIds, productFilter).Skip(fromIndex).Take(count).ToList());
 
         public OperationState<List<Product>> GetProducts(int fromIndex, int count, int categoryId, MH_ReservationCreate reservation, bool onlyOnStock, ProductFilterModel productFilter, string searchPhase = null)
-            => Run(() => Query(categoryId, onlyOnStock, searchPhase, null).Skip(fromIndex).Take(count).ToList());
+            => Run(() => Query(categoryId, onlyOnStock, searchPhase, null, productFilter).Skip(fromIndex).Take(count).ToList());
 
         public OperationState<List<Product>> GetProducts(int categoryId, MH_ReservationCreate reservation, bool onlyOnStock, ProductFilterModel productFilter, string searchPhase = null)
-            => Run(() => Query(categoryId, onlyOnStock, searchPhase, null).ToList());
+            => Run(() => Query(categoryId, onlyOnStock, searchPhase, null, productFilter).ToList());
 
         public OperationState<List<Product>> GetByBarCode(string barCode)
             => Run(() =>
@@ -71,13 +71,15 @@ namespace MobileHandel.Core.DataAdapters
         public OperationState<List<int>> CheckIsProductAvaliable(IEnumerable<int> productIds)
             => Run(() => Realm.All<Product>().Where(p => productIds.Contains(p.Id) && p.Quantity > 0).Select(p => p.Id).ToList());
 
-        private List<Product> Query(int categoryId, bool onlyOnStock, string searchPhase, IEnumerable<int> warehouseIds)
+        private List<Product> Query(int categoryId, bool onlyOnStock, string searchPhase, IEnumerable<int> warehouseIds, ProductFilterModel productFilter = null)
         {
             var phrase = CreateSearchPhase(searchPhase);
+            var (code, name) = (CreateSearchPhase(productFilter?.Code), CreateSearchPhase(productFilter?.Name));
             var warehouses = warehouseIds?.ToHashSet();
             var inStock = Realm.All<QuantityInWarehouse>().Where(q => q.HandelQuantity > 0 && (warehouses == null || warehouses.Contains(q.WarehouseId))).Select(q => q.ProductId).ToHashSet();
             return Realm.All<Product>().Where(p => p.Active && (categoryId == 0 || p.CategoryId == categoryId) && (!onlyOnStock || inStock.Contains(p.Id))
-                    && ((p.Code ?? "").ToLowerInvariant().Contains(phrase) || (p.Name ?? "").ToLowerInvariant().Contains(phrase)))
+                    && ((p.Code ?? "").ToLowerInvariant().Contains(phrase) || (p.Name ?? "").ToLowerInvariant().Contains(phrase))
+                    && (p.Code ?? "").ToLowerInvariant().Contains(code) && (p.Name ?? "").ToLowerInvariant().Contains(name))
                 .OrderBy(p => p.Name).ToList();
         }
     }

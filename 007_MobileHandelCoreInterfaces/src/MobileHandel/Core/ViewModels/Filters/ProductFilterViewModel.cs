@@ -29,7 +29,7 @@ namespace MobileHandel.Core.ViewModels.Filters
 
         public void Prepare(ProductFilterModel parameter)
         {
-            Filter = new ProductFilterModel { Code = parameter?.Code, Name = parameter?.Name, OnlyWithPrice = parameter?.OnlyWithPrice ?? false };
+            Filter = new ProductFilterModel { Code = parameter?.Code, Name = parameter?.Name };
         }
     }
 }
