@@ -132,7 +132,7 @@ namespace App.Tests
 
             Pick(list.GetChildAt(0), "Anuluj dokument");
 
-            Assert.True(SpinWait.SpinUntil(() => server.Requests.Count(r => r.Contains("/CanCancelOrder?")) == 1, TimeSpan.FromSeconds(10)));
+            Assert.True(SpinWait.SpinUntil(() => server.Requests.Count(r => r.Contains("/CanCancelOrder?")) == 1, TimeSpan.FromSeconds(10)), string.Join(Environment.NewLine, server.Requests));
             Assert.Single(server.Requests, r => r.Contains("/CancelOrder?"));
             Assert.Equal(DocumentStatus.Sended, Get<IOrderDataAdapter>().GetAll().Model.Single().DocumentStatus);
             Assert.Equal("Wysłane", Text(list.GetChildAt(0), Resource.Id.orderStatus));
