@@ -70,8 +70,14 @@ namespace App.Tests
             Get<INavigationService>().Navigate<OrderArchiveViewModel>();
             Assert.Equal("OrderArchiveView", Screen.GetType().Name);
             var list = View<RecyclerView>(Resource.Id.list);
-            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == rows, TimeSpan.FromSeconds(10)), $"{list.ChildCount} rows");
+            WaitForRows(list, rows);
             return list;
+        }
+
+        // Each row is added to the list, then bound to its order.
+        private static void WaitForRows(RecyclerView list, int rows)
+        {
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == rows && Enumerable.Range(0, rows).All(i => !string.IsNullOrEmpty(Text(list.GetChildAt(i), Resource.Id.orderStatus))), TimeSpan.FromSeconds(10)), $"{list.ChildCount} rows");
         }
 
         // Null while the list lays its rows out again.
@@ -101,7 +107,7 @@ namespace App.Tests
             View<Button>(Resource.Id.filterApply).PerformClick();
 
             Assert.Same(archive, Screen);
-            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 2, TimeSpan.FromSeconds(10)), $"{list.ChildCount} rows");
+            WaitForRows(list, 2);
             Assert.Equal(new[] { "Delikatesy Ania", "Piekarnia Kłos" }, Enumerable.Range(0, 2).Select(i => Text(list.GetChildAt(i), Resource.Id.orderCustomer)));
             Assert.Equal("2", View<TextView>(Resource.Id.numberOfDocuments).Text);
             Assert.Equal("50", View<TextView>(Resource.Id.sumGross).Text);
@@ -176,7 +182,7 @@ namespace App.Tests
             View<Button>(Resource.Id.filterApply).PerformClick();
 
             Assert.True(filter.IsFinishing);
-            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 1, TimeSpan.FromSeconds(10)), $"{list.ChildCount} rows");
+            WaitForRows(list, 1);
             Assert.Equal("Piekarnia Kłos", Text(list.GetChildAt(0), Resource.Id.orderCustomer));
             Screen.Finish();
             var reopened = OpenArchive(1);

@@ -115,7 +115,8 @@ namespace App.Tests
             View<Button>(Resource.Id.nextButton).PerformClick();
             View<Button>(Resource.Id.summaryNextButton).PerformClick();
             View<Button>(Resource.Id.saveOrderButton).PerformClick();
-            Assert.True(SpinWait.SpinUntil(() => Get<IOrderDataAdapter>().GetAllOrdersToSend().Model.Count == 1, TimeSpan.FromSeconds(10)));
+            // The payment screen's own sending has failed offline before the server comes in.
+            Assert.True(SpinWait.SpinUntil(() => Get<IOrderDataAdapter>().GetAllOrdersToSend().Model.SingleOrDefault()?.DocumentStatus == DocumentStatus.Error, TimeSpan.FromSeconds(10)));
             Get<IPreferencesService>().WebServiceUrl = server.BaseUrl;
             Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
             Get<IPreferencesService>().IsLogged = true;
