@@ -14,6 +14,7 @@ using MobileHandel.Core.ViewModels.Orders;
 using MobileHandel.Droid;
 using MvvmCross;
 using Realms;
+using Stubs.LantevanPrinter;
 using Stubs.MobileHandelServer;
 
 namespace App.Tests
@@ -187,6 +188,29 @@ namespace App.Tests
             Screen.Finish();
             var reopened = OpenArchive(1);
             Assert.Equal("Piekarnia Kłos", Text(reopened.GetChildAt(0), Resource.Id.orderCustomer));
+        }
+        [Fact]
+        public void AnOrderDeliveredFromTheArchiveSendsItsWarehouseOutWithTheQuantitiesGiven()
+        {
+            LantevanPrinter.Install();
+            var order = NewOrder("Sklep Spożywczy Zakątek", DateTime.Today, 20m);
+            (order.HMId, order.Number, order.DocumentStatus) = (7, "ZAM/7/2026", DocumentStatus.Sended);
+            Start((order, false));
+            var list = OpenArchive(1);
+
+            Pick(list.GetChildAt(0), "Wydaj towar (WZ)");
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "WarehouseOutCreateView", TimeSpan.FromSeconds(10)));
+            var positions = View<ListView>(Resource.Id.warehouseOutPositions);
+            Assert.True(SpinWait.SpinUntil(() => positions.ChildCount == 2, TimeSpan.FromSeconds(10)));
+            positions.GetChildAt(0).FindViewById<EditText>(Resource.Id.warehouseOutQuantity).Text = "10";
+            positions.GetChildAt(1).FindViewById<EditText>(Resource.Id.warehouseOutQuantity).Text = "24";
+            View<Button>(Resource.Id.warehouseOutSave).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => server.Received("AddWarehouseOutToOrder").Count == 1, TimeSpan.FromSeconds(10)));
+            var sent = server.Received("AddWarehouseOutToOrder").Single();
+            Assert.Equal(7, (int)sent["OrderId"]);
+            Assert.Equal(new[] { (1, 10m), (3, 24m) }, sent["Positions"].Select(p => ((int)p["ProductId"], (decimal)p["Quantity"])));
         }
     }
 }

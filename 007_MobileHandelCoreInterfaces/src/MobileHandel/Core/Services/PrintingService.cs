@@ -51,7 +51,16 @@ namespace MobileHandel.Core.Services
 
         public Task PrintPaymentsAsync(List<TakePayment> documents, bool showWaitForm = true) => Task.CompletedTask;
 
-        public Task PrintWarehouseDocumentsAsync(List<IdCodeNameModel> documents, bool showWaitForm = true) => Task.CompletedTask;
+        public async Task PrintWarehouseDocumentsAsync(List<IdCodeNameModel> documents, bool showWaitForm = true)
+        {
+            var warehouseDocuments = Mvx.IoCProvider.Resolve<IWarehouseDocumentService>();
+            if (preferencesService.PrinterType == PrinterType.Lantevan)
+            {
+                await PrintOnTerminal(warehouseDocuments.CreateWarehouseDocumentToPrintLantevan(documents));
+                return;
+            }
+            await PrintOnBluetooth(warehouseDocuments.CreateWarehouseDocumentToPrint(documents));
+        }
 
         private async Task PrintOnTerminal<T>(List<T> models) where T : zaltelin.Mobile.Printers.Lantevan.Core.Interfaces.IPrintableDocument
         {

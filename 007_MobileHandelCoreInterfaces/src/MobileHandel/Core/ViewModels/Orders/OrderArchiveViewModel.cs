@@ -5,6 +5,7 @@ using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.MessageBus;
 using MobileHandel.Core.Models.Filters;
 using MobileHandel.Core.Models.RealmModels;
+using MobileHandel.Core.ViewModels.WarehouseOut;
 using MvvmCross;
 using MvvmCross.ViewModels;
 
@@ -14,7 +15,8 @@ namespace MobileHandel.Core.ViewModels.Orders
     /// The archive of the stored and sent orders: pages of them by the search word and the
     /// document filter (kept per user), their totals, and the actions its view offers on an order:
     /// send, cancel sending, cancel on the back office, print or download the PDF, the warehouse
-    /// out, the invoice, editing and copying (both open the order's payment step).
+    /// out (on the warehouse-out screen) and its printout, the invoice, editing and copying (both
+    /// open the order's payment step).
     /// </summary>
     public class OrderArchiveViewModel : BaseViewModel
     {
@@ -118,11 +120,20 @@ namespace MobileHandel.Core.ViewModels.Orders
                 await DialogService.MessageDialogAsync(ResourceService.GetString("invoiceForOrderNotCreated"), "OK");
         }
 
-        /// <summary>The warehouse out for a sent order is issued on the warehouse-out screen, which is not in the build yet.</summary>
-        public Task CreateWarehouseOutDocument(Order order) => DialogService.MessageDialogAsync(ResourceService.GetString("functionalityNotAvailable"), "OK");
+        /// <summary>Goods of a sent order are issued on the warehouse-out screen, opened with the order's back-office id.</summary>
+        public Task CreateWarehouseOutDocument(Order order) => NavigationService.Navigate<WarehouseOutCreateViewModel, int>(order.HMId);
 
-        /// <summary>The order's warehouse documents are printed by the warehouse screens' service, which is not in the build yet.</summary>
-        public Task PrintWarehouseDocument(int orderHmId) => DialogService.MessageDialogAsync(ResourceService.GetString("functionalityNotAvailable"), "OK");
+        /// <summary>Prints the warehouse documents the back office holds for the order.</summary>
+        public async Task PrintWarehouseDocument(int orderHmId)
+        {
+            var documents = Mvx.IoCProvider.Resolve<IWarehouseDocumentService>().GetWarehouseDocumentLightModels(orderHmId, MarkerType.Order);
+            if (documents.Count == 0)
+            {
+                await DialogService.MessageDialogAsync(ResourceService.GetString("noWarehouseDocuments"), "OK");
+                return;
+            }
+            await PrintingService.PrintWarehouseDocumentsAsync(documents);
+        }
 
         public void LogOff_SessionExpired(string message)
         {
