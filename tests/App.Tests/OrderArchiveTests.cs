@@ -212,5 +212,30 @@ namespace App.Tests
             Assert.Equal(7, (int)sent["OrderId"]);
             Assert.Equal(new[] { (1, 10m), (3, 24m) }, sent["Positions"].Select(p => ((int)p["ProductId"], (decimal)p["Quantity"])));
         }
+        [Fact]
+        public void TheDetailsOfASentOrderShowItsPositionsAndItsOwnFieldsTab()
+        {
+            var order = NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m);
+            Start((order, true));
+            Get<IDimensionDataAdapter>().InserOrReplaceAndRemoveUnusedDimensionForDocument(new List<DimensionExtended>
+            {
+                new DimensionExtended { DocumentGuid = order.HMGuid, DimensionNo = 1, Type = DimensionType.Text, DimensionName = "Uwagi dostawy", Value = "Brama od podwórza" },
+                new DimensionExtended { DocumentGuid = order.HMGuid, DimensionNo = 2, Type = DimensionType.CheckBox, DimensionName = "Paleta zwrotna", Value = "Tak" }
+            }, order.HMGuid);
+            var list = OpenArchive(1);
+
+            Pick(list.GetChildAt(0), "Szczegóły");
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderDetailsView", TimeSpan.FromSeconds(10)));
+            Assert.Equal(($"ZAM/1/{DateTime.Today:yyyy}", "Piekarnia Kłos"), (View<TextView>(Resource.Id.orderDetailsNumber).Text, View<TextView>(Resource.Id.orderDetailsCustomer).Text));
+            Assert.Equal("Chleb żytni", View<ListView>(Resource.Id.orderDetailsPositions).GetChildAt(0).FindViewById<TextView>(Resource.Id.orderDetailsPositionName).Text);
+            var tabs = View<Google.Android.Material.Tabs.TabLayout>(Resource.Id.paramsTabLayout);
+            Assert.True(SpinWait.SpinUntil(() => tabs.TabCount == 1, TimeSpan.FromSeconds(10)));
+            Assert.Equal("Pola własne", tabs.GetTabAt(0).Text);
+            var fields = View<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>(Resource.Id.orderDimensions);
+            Assert.Equal(2, fields.ChildCount);
+            Assert.Equal(("Uwagi dostawy", "Brama od podwórza"), (Text(fields.GetChildAt(0), Resource.Id.dimensionName), Text(fields.GetChildAt(0), Resource.Id.dimensionValue)));
+            Assert.Equal("Tak", fields.GetChildAt(1).FindViewById<CheckBox>(Resource.Id.dimensionChecked).Text);
+        }
     }
 }

@@ -510,9 +510,16 @@ namespace MvvmCross.Platforms.Android.Binding.Views
             var template = attrs?.GetAttributeValue(MvxAndroidBindingContext.ResAuto, "MvxItemTemplate");
             if (template != null)
                 TemplateId = list.Context.Resources.GetIdentifier(template[(template.IndexOf('/') + 1)..], "layout", null);
+            var selector = attrs?.GetAttributeValue(MvxAndroidBindingContext.ResAuto, "MvxTemplateSelector");
+            if (selector != null)
+                TemplateSelector = (MvvmCross.DroidX.RecyclerView.ItemTemplates.IMvxTemplateSelector)Activator.CreateInstance(
+                    Type.GetType(selector, true) ?? throw new TypeLoadException(selector));
         }
 
         public int TemplateId { get; set; }
+
+        /// <summary>Picks each row's layout by its item (local:MvxTemplateSelector="Namespace.Type,Assembly"); the item template serves when there is none.</summary>
+        public MvvmCross.DroidX.RecyclerView.ItemTemplates.IMvxTemplateSelector TemplateSelector { get; set; }
 
         public ICommand ItemClick { get; set; }
 
@@ -540,7 +547,7 @@ namespace MvvmCross.Platforms.Android.Binding.Views
             foreach (var item in itemsSource ?? Array.Empty<object>())
             {
                 var row = new MvxAndroidBindingContext(list.Context, item);
-                var view = row.BindingInflate(TemplateId);
+                var view = row.BindingInflate(TemplateSelector == null ? TemplateId : TemplateSelector.GetItemLayoutId(TemplateSelector.GetItemViewType(item)));
                 view.Click += (sender, e) =>
                 {
                     if (ItemClick?.CanExecute(item) == true)
@@ -601,9 +608,36 @@ namespace MvvmCross.DroidX.RecyclerView
 
         public int ItemTemplateId { get => rows.TemplateId; set => rows.TemplateId = value; }
 
+        public MvvmCross.DroidX.RecyclerView.ItemTemplates.IMvxTemplateSelector ItemTemplateSelector { get => rows.TemplateSelector; set => rows.TemplateSelector = value; }
+
         public IEnumerable ItemsSource { get => rows.ItemsSource; set => rows.ItemsSource = value; }
 
         public ICommand ItemClick { get => rows.ItemClick; set => rows.ItemClick = value; }
+    }
+}
+
+namespace MvvmCross.DroidX.RecyclerView.ItemTemplates
+{
+    /// <summary>Picks a row's view type for its item, and the layout of a view type.</summary>
+    public interface IMvxTemplateSelector
+    {
+        int ItemTemplateId { get; set; }
+
+        int GetItemViewType(object forItemObject);
+
+        int GetItemLayoutId(int fromViewType);
+    }
+
+    /// <summary>A template selector over items of one type; items of another type are taken as null.</summary>
+    public abstract class MvxTemplateSelector<TItem> : IMvxTemplateSelector where TItem : class
+    {
+        public int ItemTemplateId { get; set; }
+
+        public int GetItemViewType(object forItemObject) => SelectItemViewType(forItemObject as TItem);
+
+        public abstract int GetItemLayoutId(int fromViewType);
+
+        protected abstract int SelectItemViewType(TItem forItemObject);
     }
 }
 
