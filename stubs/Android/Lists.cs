@@ -137,6 +137,8 @@ namespace Android.Views
 	public partial class View
 	{
 		public void SetPadding (int left, int top, int right, int bottom) { }
+
+		public void ClearFocus () { }
 	}
 }
 
@@ -374,7 +376,7 @@ namespace AndroidX.RecyclerView.Widget
 {
 	using Android.Widget;
 
-	/// <summary>Shows every item of its adapter: each is made by OnCreateViewHolder, bound by OnBindViewHolder and added as a child.</summary>
+	/// <summary>Shows every item of its adapter: each is made by OnCreateViewHolder, bound by OnBindViewHolder, then added as a child.</summary>
 	public class RecyclerView : ViewGroup
 	{
 		Adapter adapter;
@@ -422,8 +424,8 @@ namespace AndroidX.RecyclerView.Widget
 			for (int i = 0; i < adapter.ItemCount; i++) {
 				var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
 				holder.Position = i;
-				AddView (holder.ItemView);
 				adapter.OnBindViewHolder (holder, i);
+				AddView (holder.ItemView);
 			}
 		}
 
