@@ -12,6 +12,7 @@ using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.Parameters;
 using MobileHandel.Core.Models.RealmModels;
 using MobileHandel.Core.ViewModels.Orders;
+using Acr.UserDialogs;
 using MobileHandel.Droid;
 using MobileHandel.Droid.Workers;
 using MvvmCross;
@@ -114,8 +115,10 @@ namespace App.Tests
             Assert.True(SpinWait.SpinUntil(() => positions.SelectedProductsList.Count == 2, TimeSpan.FromSeconds(10)));
             View<Button>(Resource.Id.nextButton).PerformClick();
             View<Button>(Resource.Id.summaryNextButton).PerformClick();
+            var payment = Screen;
             View<Button>(Resource.Id.saveOrderButton).PerformClick();
-            Assert.True(SpinWait.SpinUntil(() => Get<IOrderDataAdapter>().GetAllOrdersToSend().Model.Count == 1, TimeSpan.FromSeconds(10)));
+            Assert.True(SpinWait.SpinUntil(() => payment.IsFinishing, TimeSpan.FromSeconds(10)));
+            Assert.Single(Get<IOrderDataAdapter>().GetAllOrdersToSend().Model);
             Get<IPreferencesService>().WebServiceUrl = server.BaseUrl;
             Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
             Get<IPreferencesService>().IsLogged = true;
@@ -209,6 +212,44 @@ namespace App.Tests
 
             Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderSelectedPoductsView", TimeSpan.FromSeconds(10)));
             Assert.Empty(positions.SelectedProductsList);
+        }
+    
+        [Fact]
+        public void TheProductBrowserListsTheProductsAndTheFilterScreenNarrowsThem()
+        {
+            StartWithProductsAndContractor();
+            Get<INavigationService>().Navigate<ProductsViewModel>();
+            var list = View<RecyclerView>(Resource.Id.productsList);
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 2, TimeSpan.FromSeconds(10)));
+            Assert.Equal(new[] { "Chleb żytni", "Masło ekstra" }, Enumerable.Range(0, 2).Select(i => list.GetChildAt(i).FindViewById<TextView>(Resource.Id.product_in_list_name).Text));
+
+            View<ImageView>(Resource.Id.searchOptionButton).PerformClick();
+            Assert.Equal("ProductFilterView", Screen.GetType().Name);
+            View<EditText>(Resource.Id.filterName).Text = "masło";
+            View<Button>(Resource.Id.filterApply).PerformClick();
+
+            Assert.Equal("ProductsView", Screen.GetType().Name);
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 1, TimeSpan.FromSeconds(10)));
+            Assert.Equal("Masło ekstra", list.GetChildAt(0).FindViewById<TextView>(Resource.Id.product_in_list_name).Text);
+        }
+
+        [Fact]
+        public void AProductsDetailsShowItsPriceOfEachSalePriceType()
+        {
+            StartWithProductsAndContractor();
+            Get<IOrderDataAdapter>().InsertOrReplace(new Price { Id = 4, ProductId = 1, PriceListId = 1, PriceType = MH_PriceType.PriceA, PriceKind = MH_PriceKind.Gross, Value = 5.49m });
+            Get<INavigationService>().Navigate<ProductsViewModel>();
+            var list = View<RecyclerView>(Resource.Id.productsList);
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 2, TimeSpan.FromSeconds(10)));
+
+            UserDialogs.Answers.Enqueue("Szczegóły");
+            list.GetChildAt(0).PerformClick();
+
+            Assert.Equal("ProductDetailsView", Screen.GetType().Name);
+            Assert.Equal("Chleb żytni", View<TextView>(Resource.Id.productDetailsName).Text);
+            var prices = View<RecyclerView>(Resource.Id.salePricesList);
+            Assert.Equal(new[] { ("Cena A", "5,49 brutto"), ("Cena B", "4,60 netto") }, Enumerable.Range(0, prices.ChildCount).Select(i => prices.GetChildAt(i))
+                .Select(row => (row.FindViewById<TextView>(Resource.Id.salePriceTypeName).Text, row.FindViewById<TextView>(Resource.Id.salePriceTypeValue).Text)));
         }
     }
 }

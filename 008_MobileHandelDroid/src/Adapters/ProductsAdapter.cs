@@ -240,18 +240,18 @@ public class ProductsAdapter : RecyclerView.Adapter {
         {
             // Only goods have a stock figure; services and any other type show "--" followed by
             // the unit.
-            if (product.Type == MH_ProductType.goods)
+            if (product.Type == MH_ProductType.Article)
             {
                 // The preference picks which figure is shown as stock, the warehouse quantity or
                 // the handel quantity, both formatted per product.
-                if (preferencesService.TypeOfQuantities == MH_QuantityType.quantityOnWarrehouse)
+                if (preferencesService.TypeOfQuantities == MH_QuantityType.WarehouseQuantities)
                 {
                     mHolder.Stock.Text = product.WarehouseQuantity.ToString(QuantityFormatService.GetFormat(product))
                                        + " " + product.Unit;
                 }
                 else
                 {
-                    mHolder.Stock.Text = product.HandelQuantity.ToString(QuantityFormatService.GetFormat(product))
+                    mHolder.Stock.Text = product.Quantity.ToString(QuantityFormatService.GetFormat(product))
                                        + " " + product.Unit;
                 }
             }
@@ -290,11 +290,11 @@ public class ProductsAdapter : RecyclerView.Adapter {
                         // A product of any type other than goods or service with no picture gets
                         // no new image here, so a recycled view can still show the previous row's
                         // picture.
-                        if (product.Type == MH_ProductType.goods)
+                        if (product.Type == MH_ProductType.Article)
                         {
                             mHolder.Image.SetImageResource(Resource.Drawable.ic_product);
                         }
-                        else if (product.Type == MH_ProductType.service)
+                        else if (product.Type == MH_ProductType.Service)
                         {
                             mHolder.Image.SetImageResource(Resource.Drawable.ic_service);
                         }
@@ -343,7 +343,7 @@ public class ProductsAdapter : RecyclerView.Adapter {
     {
         switch (preferencesService.EvidenceUnit)
         {
-            case MH_EvidenceUnit.additionalUnitFirst:
+            case MH_EvidenceUnit.AdditionalUnit1:
 
                 if (product.ConversionAdditionalFirst != 0)
                 {
@@ -354,7 +354,7 @@ public class ProductsAdapter : RecyclerView.Adapter {
                 }
 
                 break;
-            case MH_EvidenceUnit.additionalUnitSecond:
+            case MH_EvidenceUnit.AdditionalUnit2:
 
                 if (product.ConversionAdditionalSecond != 0)
                 {
@@ -372,7 +372,7 @@ public class ProductsAdapter : RecyclerView.Adapter {
                 }
 
                 break;
-            case MH_EvidenceUnit.mainUnit:
+            case MH_EvidenceUnit.Default:
             default:
                 break;
         }

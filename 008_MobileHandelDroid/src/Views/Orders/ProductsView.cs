@@ -25,7 +25,6 @@ using MobileHandel.Core.Interfaces.Providers;
 using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.Filters;
 using MobileHandel.Core.Models.Menus;
-using MobileHandel.Core.Models.Notifications;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.Parameters;
 using MobileHandel.Core.Models.RealmModels;
@@ -526,11 +525,11 @@ namespace MobileHandel.Droid.Views.Orders
             }
             else
             {
-                if (type == MH_ProductType.Typ_Towar)
+                if (type == MH_ProductType.Article)
                 {
                     imageView.SetImageResource(Resource.Drawable.tile_no_image);
                 }
-                if (type == MH_ProductType.Typ_Usluga)
+                if (type == MH_ProductType.Service)
                 {
                     imageView.SetImageResource(Resource.Drawable.tile_no_image_service);
                 }

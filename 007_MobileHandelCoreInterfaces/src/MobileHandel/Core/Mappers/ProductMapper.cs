@@ -20,7 +20,20 @@ namespace MobileHandel.Core.Mappers
             BarCode = product.BarCode,
             CategoryId = product.ProductCategoryId ?? 0,
             BaseProductPrice = product.BaseProductPrice,
-            Quantity = product.WarehousesQuantities?.Sum(q => q.HandelQuantity) ?? 0
+            Quantity = product.WarehousesQuantities?.Sum(q => q.HandelQuantity) ?? 0,
+            Type = product.Type,
+            QuantityRound = product.QuantityRound,
+            UnitAdditionalFirst = product.UnitAdditionalFirst,
+            UnitAdditionalSecond = product.UnitAdditionalSecond,
+            MHUnit = product.MHUnit,
+            ConversionAdditionalFirst = product.ConversionAdditionalFirst,
+            ConversionAdditionalSecond = product.ConversionAdditionalSecond,
+            ConversionMHUnit = product.ConversionMHUnit,
+            Dim01 = product.Dim01,
+            Dim02 = product.Dim02,
+            Dim03 = product.Dim03,
+            Dim04 = product.Dim04,
+            Dim05 = product.Dim05
         };
 
         public List<Product> Map(List<MHProduct> modelsList) => modelsList?.Select(Map).ToList();

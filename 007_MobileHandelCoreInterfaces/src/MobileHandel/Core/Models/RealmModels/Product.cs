@@ -35,6 +35,42 @@ namespace MobileHandel.Core.Models.RealmModels
         /// <summary>Decimal places of the product's quantities; none takes the settings'.</summary>
         public int? QuantityRound { get; set; }
 
+        /// <summary>The additional units and the back office's unit, each with how many of the product's unit it holds.</summary>
+        public string UnitAdditionalFirst { get; set; }
+
+        public string UnitAdditionalSecond { get; set; }
+
+        public string MHUnit { get; set; }
+
+        public decimal ConversionAdditionalFirst { get; set; }
+
+        public decimal ConversionAdditionalSecond { get; set; }
+
+        public decimal ConversionMHUnit { get; set; }
+
+        /// <summary>The unit the lists show the product in (the settings' evidence unit) and its conversion.</summary>
+        public string SelectedUnit { get; set; }
+
+        public decimal SelectedConversionMHUnit { get; set; }
+
+        public string Dim01 { get; set; }
+
+        public string Dim02 { get; set; }
+
+        public string Dim03 { get; set; }
+
+        public string Dim04 { get; set; }
+
+        public string Dim05 { get; set; }
+
+        /// <summary>The product's picture and its thumbnail, as the pictures come.</summary>
+        public byte[] Picture { get; set; }
+
+        public byte[] PictureScaled { get; set; }
+
+        /// <summary>All the product's stock in the warehouses, not only what is free for trade.</summary>
+        public decimal WarehouseQuantity => WarehousesQuantities.Sum(q => q.WarehouseQuantity);
+
         /// <summary>The product's stock in each warehouse, kept apart in the store.</summary>
         public List<QuantityInWarehouse> WarehousesQuantities => Realm.GetInstance(RealmConfiguration.DefaultConfiguration).All<QuantityInWarehouse>().Where(q => q.ProductId == Id).ToList();
 

@@ -1,0 +1,9 @@
+namespace MobileHandel.Core.Helpers
+{
+    /// <summary>Fixed limits of the app's documents.</summary>
+    public static class StaticConfiguration
+    {
+        /// <summary>The largest price or quantity a document position takes (the back office keeps amounts as decimal(9,2)).</summary>
+        public const decimal MaxDocumentPositionValue = 9999999.99m;
+    }
+}
