@@ -6,7 +6,8 @@
 // the view's property or Set method of that name; values follow INotifyPropertyChanged, and an
 // EditText's Text and a compound button's Checked write back what the user changes. Also the target
 // binding base classes for Android views, the list views (MvxListView, MvxRecyclerView: one row per
-// item from local:MvxItemTemplate) and the Visibility and Color plug-ins.
+// item from local:MvxItemTemplate, or from the layout a local:MvxTemplateSelector picks for the item)
+// and the Visibility and Color plug-ins.
 using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -503,9 +504,15 @@ namespace MvvmCross.Platforms.Android.Binding.Views
             var template = attrs?.GetAttributeValue(MvxAndroidBindingContext.ResAuto, "MvxItemTemplate");
             if (template != null)
                 TemplateId = list.Context.Resources.GetIdentifier(template[(template.IndexOf('/') + 1)..], "layout", null);
+            var selector = attrs?.GetAttributeValue(MvxAndroidBindingContext.ResAuto, "MvxTemplateSelector");
+            if (selector != null)
+                TemplateSelector = (MvvmCross.DroidX.RecyclerView.ItemTemplates.IMvxTemplateSelector)Activator.CreateInstance(Type.GetType(selector, true));
         }
 
         public int TemplateId { get; set; }
+
+        /// <summary>Picks each row's layout by its item (local:MvxTemplateSelector="Type, Assembly"); none: the item template.</summary>
+        public MvvmCross.DroidX.RecyclerView.ItemTemplates.IMvxTemplateSelector TemplateSelector { get; set; }
 
         public ICommand ItemClick { get; set; }
 
@@ -533,7 +540,7 @@ namespace MvvmCross.Platforms.Android.Binding.Views
             foreach (var item in itemsSource ?? Array.Empty<object>())
             {
                 var row = new MvxAndroidBindingContext(list.Context, item);
-                var view = row.BindingInflate(TemplateId);
+                var view = row.BindingInflate(TemplateSelector == null ? TemplateId : TemplateSelector.GetItemLayoutId(TemplateSelector.GetItemViewType(item)));
                 view.Click += (sender, e) =>
                 {
                     if (ItemClick?.CanExecute(item) == true)
@@ -597,6 +604,28 @@ namespace MvvmCross.DroidX.RecyclerView
         public IEnumerable ItemsSource { get => rows.ItemsSource; set => rows.ItemsSource = value; }
 
         public ICommand ItemClick { get => rows.ItemClick; set => rows.ItemClick = value; }
+    }
+}
+
+namespace MvvmCross.DroidX.RecyclerView.ItemTemplates
+{
+    public interface IMvxTemplateSelector
+    {
+        int ItemTemplateId { get; set; }
+        int GetItemViewType(object forItemObject);
+        int GetItemLayoutId(int fromViewType);
+    }
+
+    /// <summary>A row's view type from its item, and the layout of a view type.</summary>
+    public abstract class MvxTemplateSelector<TItem> : IMvxTemplateSelector where TItem : class
+    {
+        public int ItemTemplateId { get; set; }
+
+        public int GetItemViewType(object forItemObject) => SelectItemViewType(forItemObject as TItem);
+
+        public abstract int GetItemLayoutId(int fromViewType);
+
+        protected abstract int SelectItemViewType(TItem forItemObject);
     }
 }
 
