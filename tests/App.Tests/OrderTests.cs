@@ -93,6 +93,8 @@ namespace App.Tests
             View<Button>(Resource.Id.nextButton).PerformClick();
             Assert.Equal("OrderSummaryView", Screen.GetType().Name);
             Assert.Equal("30,46", View<TextView>(Resource.Id.summaryGrossValue).Text);
+            var rows = View<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>(Resource.Id.summaryItemsList);
+            Assert.Equal(new[] { "VAT 23%", null, "VAT 5%", null }, Enumerable.Range(0, rows.ChildCount).Select(i => rows.GetChildAt(i).FindViewById<TextView>(Resource.Id.summaryHeaderName)?.Text));
             View<Button>(Resource.Id.summaryNextButton).PerformClick();
             var payment = Screen;
             Assert.Equal("OrderPaymentView", payment.GetType().Name);
