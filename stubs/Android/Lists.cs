@@ -37,6 +37,32 @@ namespace Android.Text
 		Java.Lang.ICharSequence FilterFormatted (Java.Lang.ICharSequence source, int start, int end, ISpanned dest, int dstart, int dend);
 	}
 
+	public interface ITextWatcher : IJavaObject
+	{
+		void AfterTextChanged (IEditable s);
+		void BeforeTextChanged (Java.Lang.ICharSequence s, int start, int count, int after);
+		void OnTextChanged (Java.Lang.ICharSequence s, int start, int before, int count);
+	}
+
+	public interface IEditable : Java.Lang.ICharSequence
+	{
+	}
+
+	public sealed class SpannableStringBuilder : Java.Lang.Object, IEditable
+	{
+		readonly string value;
+
+		public SpannableStringBuilder (string value) { this.value = value ?? ""; }
+
+		public int Length () => value.Length;
+
+		public IEnumerator<char> GetEnumerator () => value.GetEnumerator ();
+
+		System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator () => value.GetEnumerator ();
+
+		public override string ToString () => value;
+	}
+
 	public sealed class SpannedString : Java.Lang.Object, ISpanned
 	{
 		readonly string value;
@@ -136,6 +162,8 @@ namespace Android.Views
 
 	public partial class View
 	{
+		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
 		public void SetPadding (int left, int top, int right, int bottom) { }
 
 		public void ClearFocus () { }
@@ -216,6 +244,19 @@ namespace Android.Widget
 	{
 		IInputFilter [] filters = Array.Empty<IInputFilter> ();
 
+		protected TextView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		/// <summary>Before the text changes, with the text as it was.</summary>
+		public event EventHandler<TextChangedEventArgs> BeforeTextChanged;
+
+		/// <summary>The watcher hears of each change: before (the old text), on (the new text) and after it.</summary>
+		public void AddTextChangedListener (ITextWatcher watcher)
+		{
+			BeforeTextChanged += (s, e) => watcher.BeforeTextChanged (new Java.Lang.String (e.Text), 0, e.Text.Length, 0);
+			TextChanged += (s, e) => watcher.OnTextChanged (new Java.Lang.String (e.Text), 0, 0, e.Text.Length);
+			AfterTextChanged += (s, e) => watcher.AfterTextChanged (new SpannableStringBuilder (Text));
+		}
+
 		public void SetFilters (IInputFilter [] filters) => this.filters = filters ?? Array.Empty<IInputFilter> ();
 
 		/// <summary>The text after the filters, as setText applies them to the whole new text.</summary>
@@ -245,6 +286,22 @@ namespace Android.Widget
 			public Android.Views.InputMethods.ImeAction ActionId { get; }
 			public bool Handled { get; set; }
 		}
+	}
+
+	public partial class EditText
+	{
+		public EditText (Context context, Android.Util.IAttributeSet attrs) : this (context) { }
+
+		public EditText (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : this (context) { }
+
+		public EditText (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr, int defStyleRes) : this (context) { }
+
+		protected EditText (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { Focusable = true; }
+
+		/// <summary>Where the cursor stands: the end of the text unless set.</summary>
+		public int SelectionEnd { get; private set; } = -1;
+
+		public void SetSelection (int index) => SelectionEnd = index;
 	}
 
 	public class RelativeLayout : ViewGroup
@@ -636,5 +693,14 @@ namespace Android.Graphics
 		}
 
 		public static Bitmap DecodeByteArray (byte [] data, int offset, int length, Options opts) => DecodeByteArray (data, offset, length);
+	}
+}
+
+namespace Java.Lang
+{
+	public static class ICharSequenceExtensions
+	{
+		/// <summary>The characters from start up to end, as a string.</summary>
+		public static string SubSequence (this ICharSequence text, int start, int end) => text.ToString ().Substring (start, end - start);
 	}
 }

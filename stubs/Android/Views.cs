@@ -203,6 +203,7 @@ namespace Android.Widget
 		{
 			get => text;
 			set {
+				BeforeTextChanged?.Invoke (this, new TextChangedEventArgs (text));
 				text = Filter (value ?? "");
 				TextChanged?.Invoke (this, new TextChangedEventArgs (text));
 				AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs ());
@@ -222,7 +223,7 @@ namespace Android.Widget
 		public void SetTextColor (Android.Graphics.Color color) => CurrentTextColor = (int) color;
 	}
 
-	public class EditText : TextView
+	public partial class EditText : TextView
 	{
 		public EditText (Context context) : base (context) { Focusable = true; }
 	}
