@@ -4,7 +4,6 @@ using System.Globalization;
 using System.Linq;
 using Android.Content;
 using Android.Graphics;
-using Android.Text;
 using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
@@ -13,9 +12,9 @@ using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.Providers;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.RealmModels;
+using MobileHandel.Droid.Controls;
 using MobileHandel.Droid.Helpers;
 using MobileHandel.Droid.Interfaces;
-using MobileHandel.Droid.Utils;
 using MvvmCross;
 using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 
@@ -25,8 +24,8 @@ namespace MobileHandel.Droid.Adapters
     /// The rows of an order's products: name and code, unit price (net or gross as the document
     /// shows), quantity and discount fields, value. In the product picker (Positions, Shipment)
     /// a row with a quantity is checked; on the order (Order) a change of quantity or discount
-    /// recomputes the position and tells the screen. Quantities take the product's decimals,
-    /// discounts stay under 100%.
+    /// recomputes the position and tells the screen. Quantities take the product's decimals
+    /// (QuantityZaltelinEditText), discounts stay under 100% (DiscountEditText).
     /// </summary>
     public class OrderProductsAdapter : RecyclerView.Adapter
     {
@@ -77,9 +76,8 @@ namespace MobileHandel.Droid.Adapters
             row.Price.Text = (showGrossPrices ? item.ProductPriceGross : item.ProductPriceNet).ToString("N2", CultureInfo.CurrentCulture);
             row.Value.Text = (showGrossPrices ? item.ValueGross : item.ValueNet).ToString("N2", CultureInfo.CurrentCulture);
             row.Gratis.Visibility = item.IsGratis ? ViewStates.Visible : ViewStates.Gone;
-            row.Quantity.SetFilters(new IInputFilter[] { new QuantityRoundingFilter(0m, 999999m, item.Product?.QuantityRound ?? preferencesService.QuantityRound) });
+            row.Quantity.Precision = item.Product?.QuantityRound ?? preferencesService.QuantityRound;
             row.Quantity.Text = item.Quantity == 0m ? string.Empty : item.Quantity.ToString("0.####", CultureInfo.CurrentCulture);
-            row.Discount.SetFilters(new IInputFilter[] { new MinMaxRoundingFilter(0m, 99.99m, 2) });
             row.Discount.Text = item.Discount == 0m ? string.Empty : item.Discount.ToString("0.##", CultureInfo.CurrentCulture);
             row.Discount.Visibility = isDiscountVisible && adapterMode == AdapterModes.Order ? ViewStates.Visible : ViewStates.Gone;
             row.Check.Visibility = adapterMode == AdapterModes.Order ? ViewStates.Gone : ViewStates.Visible;
@@ -181,8 +179,8 @@ namespace MobileHandel.Droid.Adapters
                 Name = itemView.FindViewById<TextView>(Resource.Id.productName);
                 Code = itemView.FindViewById<TextView>(Resource.Id.productCode);
                 Price = itemView.FindViewById<TextView>(Resource.Id.productPrice);
-                Quantity = itemView.FindViewById<EditText>(Resource.Id.productQuantity);
-                Discount = itemView.FindViewById<EditText>(Resource.Id.productDiscount);
+                Quantity = itemView.FindViewById<QuantityZaltelinEditText>(Resource.Id.productQuantity);
+                Discount = itemView.FindViewById<DiscountEditText>(Resource.Id.productDiscount);
                 Value = itemView.FindViewById<TextView>(Resource.Id.productValue);
                 Check = itemView.FindViewById<CheckBox>(Resource.Id.productCheck);
                 Gratis = itemView.FindViewById<TextView>(Resource.Id.productGratis);
@@ -194,8 +192,8 @@ namespace MobileHandel.Droid.Adapters
             public TextView Name { get; }
             public TextView Code { get; }
             public TextView Price { get; }
-            public EditText Quantity { get; }
-            public EditText Discount { get; }
+            public QuantityZaltelinEditText Quantity { get; }
+            public DiscountEditText Discount { get; }
             public TextView Value { get; }
             public CheckBox Check { get; }
             public TextView Gratis { get; }
