@@ -253,5 +253,35 @@ namespace App.Tests
             Assert.Equal(new[] { ("Cena A", "5,49 brutto"), ("Cena B", "4,60 netto") }, Enumerable.Range(0, prices.ChildCount).Select(i => prices.GetChildAt(i))
                 .Select(row => (row.FindViewById<TextView>(Resource.Id.salePriceTypeName).Text, row.FindViewById<TextView>(Resource.Id.salePriceTypeValue).Text)));
         }
+    
+        [Fact]
+        public void APositionsQuantityIsTakenFromTheWarehousesInTheirOrderAndCanBeSplitByHand()
+        {
+            StartWithProductsAndContractor();
+            (Get<IPreferencesService>().OrderReservationType, Get<IPreferencesService>().TypeOfOrderReservation) = (MH_DocumentReservationType.QuantityManual, MH_ReservationCreate.ReservationByWarehouseHierarchy);
+            Get<IOrderDataAdapter>().InsertOrReplace(new QuantityInWarehouse { Id = 1, ProductId = 1, WarehouseId = 1, WarehouseName = "Magazyn główny", HandelQuantity = 2m, WarehouseValidity = 1 });
+            Get<IOrderDataAdapter>().InsertOrReplace(new QuantityInWarehouse { Id = 2, ProductId = 1, WarehouseId = 2, WarehouseName = "Magazyn Kraków", HandelQuantity = 10m, WarehouseValidity = 2 });
+
+            var positions = PickIntoNewOrder("3");
+
+            Assert.True(SpinWait.SpinUntil(() => positions.SelectedProductsList.Count == 1, TimeSpan.FromSeconds(10)));
+            var bread = positions.SelectedProductsList.Single();
+            Assert.Equal(new[] { (1, 2m), (2, 1m) }, bread.SelectedWarehousesQuantities.Select(w => (w.WarehouseId, w.Quantity)));
+            UserDialogs.Answers.Enqueue("Wybierz ilości z magazynów");
+            View<RecyclerView>(Resource.Id.list).GetChildAt(0).FindViewById<TextView>(Resource.Id.productName).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderWarehouseQuantitySelectView", TimeSpan.FromSeconds(10)));
+            var warehouses = View<RecyclerView>(Resource.Id.productsMiniatureList);
+            Assert.Equal(new[] { "2", "1" }, Enumerable.Range(0, 2).Select(i => warehouses.GetChildAt(i).FindViewById<EditText>(Resource.Id.warehouseQuantity).Text));
+            warehouses.GetChildAt(0).FindViewById<EditText>(Resource.Id.warehouseQuantity).Text = "0";
+            warehouses.GetChildAt(1).FindViewById<EditText>(Resource.Id.warehouseQuantity).Text = "12";
+            Assert.Equal("", warehouses.GetChildAt(1).FindViewById<EditText>(Resource.Id.warehouseQuantity).Text);
+            warehouses.GetChildAt(1).FindViewById<EditText>(Resource.Id.warehouseQuantity).Text = "4";
+            View<Button>(Resource.Id.saveWarehouseQuantities).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderSelectedPoductsView", TimeSpan.FromSeconds(10)));
+            Assert.Equal(4m, bread.Quantity);
+            Assert.Equal(new[] { (2, 4m) }, bread.SelectedWarehousesQuantities.Select(w => (w.WarehouseId, w.Quantity)));
+            Assert.Equal(18.40m, positions.NetValue);
+        }
     }
 }

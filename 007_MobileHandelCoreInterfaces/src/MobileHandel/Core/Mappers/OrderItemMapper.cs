@@ -7,10 +7,17 @@ namespace MobileHandel.Core.Mappers
     /// <summary>
     /// Order positions to and from the web API: a position goes with its unit price after the
     /// discount (net or gross, as the order is kept), its list price and value; freebies added by
-    /// hand go as free positions.
+    /// hand go as free positions; the quantities taken from warehouses go as its reservations.
     /// </summary>
     public class OrderItemMapper : IOrderItemMapper
     {
+        private readonly IOrderProductQuantityMapper quantityMapper;
+
+        public OrderItemMapper(IOrderProductQuantityMapper quantityMapper)
+        {
+            this.quantityMapper = quantityMapper;
+        }
+
         public OrderItem Map(MHOrderPosition orderPosition) => new OrderItem
         {
             Id = orderPosition.Id,
@@ -44,7 +51,8 @@ namespace MobileHandel.Core.Mappers
             Price = isGross ? position.PriceGross : position.PriceNet,
             PriceWithoutDiscount = isGross ? position.ProductPriceGross : position.ProductPriceNet,
             Value = isGross ? position.ValueGross : position.ValueNet,
-            PriceBelowMinimumReasonId = position.PriceBelowMinimumReasonId ?? 0
+            PriceBelowMinimumReasonId = position.PriceBelowMinimumReasonId ?? 0,
+            QuantitativeReservation = position.SelectedWarehousesQuantities == null ? null : quantityMapper.Map(position.SelectedWarehousesQuantities)
         };
 
         /// <summary>The positions numbered from 1 in their order.</summary>
