@@ -6,7 +6,8 @@
 // the view's property or Set method of that name; values follow INotifyPropertyChanged, and an
 // EditText's Text and a compound button's Checked write back what the user changes. Also the target
 // binding base classes for Android views, the list views (MvxListView, MvxRecyclerView: one row per
-// item from local:MvxItemTemplate) and the Visibility and Color plug-ins.
+// item from local:MvxItemTemplate, or from the layout a local:MvxTemplateSelector picks for the item)
+// and the Visibility and Color plug-ins.
 using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -512,13 +513,12 @@ namespace MvvmCross.Platforms.Android.Binding.Views
                 TemplateId = list.Context.Resources.GetIdentifier(template[(template.IndexOf('/') + 1)..], "layout", null);
             var selector = attrs?.GetAttributeValue(MvxAndroidBindingContext.ResAuto, "MvxTemplateSelector");
             if (selector != null)
-                TemplateSelector = (MvvmCross.DroidX.RecyclerView.ItemTemplates.IMvxTemplateSelector)Activator.CreateInstance(
-                    Type.GetType(selector, true) ?? throw new TypeLoadException(selector));
+                TemplateSelector = (MvvmCross.DroidX.RecyclerView.ItemTemplates.IMvxTemplateSelector)Activator.CreateInstance(Type.GetType(selector, true));
         }
 
         public int TemplateId { get; set; }
 
-        /// <summary>Picks each row's layout by its item (local:MvxTemplateSelector="Namespace.Type,Assembly"); the item template serves when there is none.</summary>
+        /// <summary>Picks each row's layout by its item (local:MvxTemplateSelector="Type, Assembly"); none: the item template.</summary>
         public MvvmCross.DroidX.RecyclerView.ItemTemplates.IMvxTemplateSelector TemplateSelector { get; set; }
 
         public ICommand ItemClick { get; set; }
@@ -618,17 +618,14 @@ namespace MvvmCross.DroidX.RecyclerView
 
 namespace MvvmCross.DroidX.RecyclerView.ItemTemplates
 {
-    /// <summary>Picks a row's view type for its item, and the layout of a view type.</summary>
     public interface IMvxTemplateSelector
     {
         int ItemTemplateId { get; set; }
-
         int GetItemViewType(object forItemObject);
-
         int GetItemLayoutId(int fromViewType);
     }
 
-    /// <summary>A template selector over items of one type; items of another type are taken as null.</summary>
+    /// <summary>A row's view type from its item, and the layout of a view type.</summary>
     public abstract class MvxTemplateSelector<TItem> : IMvxTemplateSelector where TItem : class
     {
         public int ItemTemplateId { get; set; }
