@@ -1,7 +1,7 @@
 // Stand-in for the Android platform: fragments and paged screens as the warehouse screens use them
-// (AndroidX Fragment, ViewPager, CardView, the floating action button and bottom sheet; RecyclerView
-// and the Material tabs are in Lists.cs). A ViewPager keeps every page as a child and shows the
-// current one.
+// (AndroidX Fragment, ViewPager, CardView, the floating action button and bottom sheet; the
+// RecyclerView and Material tabs are in Lists.cs). A ViewPager keeps every page as a child and
+// shows the current one.
 using Android.Content;
 using Android.OS;
 using Android.Views;

@@ -29,6 +29,9 @@ namespace MobileHandel.Core.ViewModels.Orders
         {
             DocumentItem = parameter;
             ProductWarehouses = parameter.WarehousesQuantities ?? new List<OrderProductQuantityItem>();
+            // The positions' screen reads the warehouses again when it comes back; each keeps the quantity taken from it.
+            foreach (var warehouse in ProductWarehouses)
+                warehouse.Quantity = parameter.SelectedWarehousesQuantities?.FirstOrDefault(w => w.WarehouseId == warehouse.WarehouseId)?.Quantity ?? warehouse.Quantity;
             QuantityInAllWarehouses = ProductWarehouses.Sum(x => x.Quantity);
             StockInAllWarehouses = ProductWarehouses.Sum(x => x.HandelQuantity);
         }
