@@ -145,7 +145,7 @@ namespace App.Tests
             var escPos = EscPosPrinter.Pair("00:11:22:33:44:55");
             var terminal = LantevanPrinter.Install();
             StartWithProductsAndContractor();
-            Get<IOrderDataAdapter>().InsertOrReplace(new Company { Id = 1, Name = "Hurtownia Zbożex", Address = "ul. Magazynowa 7", PostCode = "05-800", City = "Pruszków", NIP = "5261040828" });
+            Get<IPreferencesService>().CompanyJson = "{\"Name\":\"Hurtownia Zbożex\",\"Address\":\"ul. Magazynowa 7\",\"PostCode\":\"05-800\",\"City\":\"Pruszków\",\"NIP\":\"5261040828\"}";
             (Get<IPreferencesService>().PrinterType, Get<IPreferencesService>().PrinterMobileAddress, Get<IPreferencesService>().PrinterWidth) = (printerType, "00:11:22:33:44:55", 80);
             var positions = PickIntoNewOrder("3", "2");
             Assert.True(SpinWait.SpinUntil(() => positions.SelectedProductsList.Count == 2, TimeSpan.FromSeconds(10)));
@@ -159,6 +159,7 @@ namespace App.Tests
             Assert.Contains(printed(), l => l.Contains("Chleb żytni"));
             Assert.Contains(printed(), l => l.Contains("Masło ekstra"));
             Assert.Contains(printed(), l => l.Contains("Sklep Spożywczy Zakątek"));
+            Assert.Contains(printed(), l => l.Contains("Hurtownia Zbożex"));
             Assert.Equal(printerType == PrinterType.Bluetooth, escPos.Received.Length > 0);
             Assert.Single(Get<IOrderDataAdapter>().GetAll().Model);
         }
@@ -282,6 +283,18 @@ namespace App.Tests
             Assert.Equal(4m, bread.Quantity);
             Assert.Equal(new[] { (2, 4m) }, bread.SelectedWarehousesQuantities.Select(w => (w.WarehouseId, w.Quantity)));
             Assert.Equal(18.40m, positions.NetValue);
+        }
+    
+        [Fact]
+        public void TheSettingsBringTheUsersPermissions()
+        {
+            StartWithProductsAndContractor();
+            Get<IPreferencesService>().WebServiceUrl = server.BaseUrl;
+            Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
+
+            Assert.True(Get<MobileHandel.Core.Interfaces.Synchronization.ISettingSyncService>().Synchronize().IsSuccess);
+
+            Assert.Equal((true, false), (Get<IPermissionsService>().IsCanCreateOrder, Get<IPermissionsService>().IsCanChangePriceList));
         }
     }
 }

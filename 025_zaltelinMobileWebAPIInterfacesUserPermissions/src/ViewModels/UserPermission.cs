@@ -6,10 +6,10 @@ namespace zaltelin.Mobile.WebAPI.Interfaces.UserPermissions.ViewModels
     /// </summary>
     public class UserPermission
     {
-        /// <summary>The permission's name, as the permissions service names its flag.</summary>
+        /// <summary>The permission's name (CreateOrder: the flag IsCanCreateOrder).</summary>
         public string Code { get; set; }
 
-        public bool Value { get; set; }
+        public bool Allowed { get; set; }
 
         public string Description { get; set; }
     }

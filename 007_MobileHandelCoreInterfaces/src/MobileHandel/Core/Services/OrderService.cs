@@ -7,6 +7,7 @@ using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.RealmModels;
 using MvvmCross;
+using Newtonsoft.Json;
 using Lantevan = zaltelin.Mobile.Printers.Lantevan.Core.Models;
 using Printers = zaltelin.Printers.Core.Models;
 
@@ -15,7 +16,7 @@ namespace MobileHandel.Core.Services
     /// <summary>
     /// Orders with the back office: a stored order is sent (AddNewOrder) and takes the number and
     /// id that come back, confirmed, or the error, staying to send; orders are made into the
-    /// printers' order models. Invoices, receipts and warehouse documents made from an order and
+    /// printers' order models, the seller being the company the settings brought. Invoices, receipts and warehouse documents made from an order and
     /// the back office's PDFs come with those documents' screens: until then they make nothing.
     /// </summary>
     public class OrderService : IOrderService
@@ -127,7 +128,7 @@ namespace MobileHandel.Core.Services
         public Printers.OrderModel CreateOrderToPrint(int orderId)
         {
             var order = orderDataAdapter.GetOrder(orderId).Model;
-            var company = orderDataAdapter.GetAll<Company>().Model?.FirstOrDefault() ?? new Company();
+            var company = JsonConvert.DeserializeObject<Company>(preferencesService.CompanyJson ?? string.Empty) ?? new Company();
             return new Printers.OrderModel
             {
                 Id = order.Id,

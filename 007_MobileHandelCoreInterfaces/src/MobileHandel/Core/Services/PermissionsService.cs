@@ -5,9 +5,8 @@ using zaltelin.Mobile.WebAPI.Interfaces.UserPermissions.ViewModels;
 namespace MobileHandel.Core.Services
 {
     /// <summary>
-    /// The logged-in user's permissions: each flag and its description are set from the
-    /// permission of the same name (the description's name ends in Description); a permission
-    /// not sent stays refused.
+    /// The logged-in user's permissions: each flag (IsCan + the permission's code) and its
+    /// description are set from the permission of that code; a permission not sent stays refused.
     /// </summary>
     public class PermissionsService : IPermissionsService
     {
@@ -113,8 +112,8 @@ namespace MobileHandel.Core.Services
         {
             foreach (var permission in permissions ?? new List<UserPermission>())
             {
-                GetType().GetProperty(permission.Code ?? string.Empty)?.SetValue(this, permission.Value);
-                GetType().GetProperty(permission.Code + "Description")?.SetValue(this, permission.Description);
+                GetType().GetProperty("IsCan" + permission.Code)?.SetValue(this, permission.Allowed);
+                GetType().GetProperty("IsCan" + permission.Code + "Description")?.SetValue(this, permission.Description);
             }
         }
     }

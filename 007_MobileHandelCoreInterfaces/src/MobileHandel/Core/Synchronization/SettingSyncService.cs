@@ -7,16 +7,18 @@ using Newtonsoft.Json;
 
 namespace MobileHandel.Core.Synchronization
 {
-    /// <summary>The user's, the company's and the day's settings from the back office into the preferences.</summary>
+    /// <summary>The user's, the company's and the day's settings and the user's permissions from the back office into the preferences.</summary>
     public class SettingSyncService : SyncService, ISettingSyncService
     {
         private readonly IMobileHandelSyncRepository repository;
         private readonly IPreferencesService preferences;
+        private readonly IPermissionsService permissionsService;
 
-        public SettingSyncService(ISyncStatusService statusService, IMobileHandelSyncRepository repository, IPreferencesService preferences) : base(statusService)
+        public SettingSyncService(ISyncStatusService statusService, IMobileHandelSyncRepository repository, IPreferencesService preferences, IPermissionsService permissionsService) : base(statusService)
         {
             this.repository = repository;
             this.preferences = preferences;
+            this.permissionsService = permissionsService;
         }
 
         public SyncStatus Synchronize() => Run(SynchronizationParameters.Settings, status =>
@@ -52,6 +54,10 @@ namespace MobileHandel.Core.Synchronization
             preferences.IsDayOpened = result.Value.IsDayOpened;
             preferences.CalendarDayOpened = result.Value.IsDayOpened ? result.Value.CalendarDayOpened : null;
             preferences.LicenceKeyExpirationDate = result.Value.LicenceKeyExpirationDate;
+            var permissions = repository.GetPermissions();
+            StatusService.SetIsNotSuccessIfNeeded(status, permissions, nameof(repository.GetPermissions));
+            if (permissions.IsSucceed)
+                permissionsService.SetPermissions(permissions.Value);
         });
     }
 }
