@@ -81,7 +81,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void AnOrderPickedWithTwoProductsForAContractorIsSavedWithItsTotals()
+        public void AnOrderPickedWithTwoProductsForAContractorIsSavedWithItsTotalsAndItsScreensClose()
         {
             StartWithProductsAndContractor();
 
@@ -102,6 +102,7 @@ namespace App.Tests
             View<Button>(Resource.Id.saveOrderButton).PerformClick();
 
             Assert.True(SpinWait.SpinUntil(() => payment.IsFinishing, TimeSpan.FromSeconds(10)));
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "CalendarWeekView", TimeSpan.FromSeconds(10)));
             var order = Assert.Single(Get<IOrderDataAdapter>().GetAll().Model);
             Assert.Equal((2, "Sklep Spożywczy Zakątek", "Przelew", DateTime.Today.AddDays(14), "Dostawa rano"), (order.ContractorId, order.Customer.Name, order.PaymentForm.Name, order.PaymentDate, order.Comment));
             Assert.Equal((26.78m, 3.68m, 30.46m), (order.NetValue, order.VatValue, order.GrossValue));

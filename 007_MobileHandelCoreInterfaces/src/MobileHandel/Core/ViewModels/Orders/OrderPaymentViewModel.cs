@@ -1,6 +1,7 @@
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
+using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.Messages;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.RealmModels;
@@ -13,12 +14,15 @@ namespace MobileHandel.Core.ViewModels.Orders
 {
     /// <summary>
     /// The last step of an order: visit type, payment form and date, then Save stores it (not yet
-    /// sent) and sends it to the back office; Print stores it as it stands and prints it.
+    /// sent) and sends it to the back office, closing with true (the order's screens close after
+    /// it); Print stores it as it stands and prints it.
     /// </summary>
-    public class OrderPaymentViewModel : BaseViewModel, IMvxViewModel<Order>
+    public class OrderPaymentViewModel : BaseViewModel, IMvxViewModel<Order, StructParameter<bool>>, IMvxViewModelResult<StructParameter<bool>>
     {
         private PaymentForm selectedPaymentForm;
         private DateTime paymentDate;
+
+        public TaskCompletionSource<object> CloseCompletionSource { get; set; }
 
         public Order Order { get; private set; }
         public List<PaymentForm> PaymentForms { get; private set; }
@@ -80,7 +84,7 @@ namespace MobileHandel.Core.ViewModels.Orders
             var sent = await OrderService.SendOrder(Order);
             if (!sent.IsCorrect)
                 DialogService.MessageDialog(ResourceService.GetString("orderSavedNotSent") + Environment.NewLine + sent.Message);
-            await NavigationService.Close(this);
+            await NavigationService.Close(this, new StructParameter<bool>(true));
         }
     }
 }

@@ -3,6 +3,7 @@ using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Mappers;
 using MobileHandel.Core.Interfaces.Providers;
+using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.Parameters;
 using MobileHandel.Core.Models.RealmModels;
@@ -15,7 +16,7 @@ namespace MobileHandel.Core.ViewModels.Orders
     /// <summary>
     /// The positions of an order being built: a stored order opened by its id, or a new one for
     /// the contractor. Products are added through the product picker; the totals are summed per
-    /// VAT rate; Next goes on to the summary.
+    /// VAT rate; Next goes on to the summary, and the screen closes once the order is saved.
     /// </summary>
     public class OrderSelectedPoductsViewModel : BaseViewModel, IMvxViewModel<OrderParameter>
     {
@@ -182,7 +183,9 @@ namespace MobileHandel.Core.ViewModels.Orders
                 return;
             }
             SumTotalPrices();
-            await NavigationService.Navigate<OrderSummaryViewModel, Order>(Order);
+            var saved = await NavigationService.Navigate<OrderSummaryViewModel, Order, StructParameter<bool>>(Order);
+            if (saved?.Value == true)
+                await NavigationService.Close(this);
         }
     }
 }

@@ -1,3 +1,5 @@
+using MobileHandel.Core.Interfaces;
+using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.PresentationModels;
 using MobileHandel.Core.Models.RealmModels;
 using MvvmCross.Commands;
@@ -9,9 +11,11 @@ namespace MobileHandel.Core.ViewModels.Orders
     /// The order before payment: its positions under a header per VAT rate (the items tab) and
     /// its customer, totals and comment (the details tab). Next goes on to the payment.
     /// </summary>
-    public class OrderSummaryViewModel : BaseViewModel, IMvxViewModel<Order>
+    public class OrderSummaryViewModel : BaseViewModel, IMvxViewModel<Order, StructParameter<bool>>, IMvxViewModelResult<StructParameter<bool>>
     {
         private bool visibleBasic = true;
+
+        public TaskCompletionSource<object> CloseCompletionSource { get; set; }
 
         public Order Order { get; private set; }
         public List<OrderSummaryRowModel> Rows { get; private set; }
@@ -27,7 +31,15 @@ namespace MobileHandel.Core.ViewModels.Orders
         }
         public bool VisibleDetails => !VisibleBasic;
 
-        public IMvxAsyncCommand NextCommand => new MvxAsyncCommand(() => NavigationService.Navigate<OrderPaymentViewModel, Order>(Order));
+        public IMvxAsyncCommand NextCommand => new MvxAsyncCommand(Next);
+
+        /// <summary>Goes on to the payment; an order saved there closes the summary too, with true.</summary>
+        private async Task Next()
+        {
+            var saved = await NavigationService.Navigate<OrderPaymentViewModel, Order, StructParameter<bool>>(Order);
+            if (saved?.Value == true)
+                await NavigationService.Close(this, saved);
+        }
 
         public void Prepare(Order parameter)
         {
