@@ -401,7 +401,7 @@ namespace Android.Widget
 			remove => itemSelected -= value;
 		}
 
-		public void SetSelection (int position)
+		public virtual void SetSelection (int position)
 		{
 			SelectedItemPosition = position;
 			selectionPending = itemSelected == null;

@@ -4,10 +4,10 @@
 // Mode=OneWay|TwoWay. Targets are the custom ones of the target-binding registry
 // (MvxTargetBindingFactoryRegistry, MvxCustomBindingFactory), Click (runs a command), and otherwise
 // the view's property or Set method of that name; values follow INotifyPropertyChanged, and an
-// EditText's Text and a compound button's Checked write back what the user changes. Also the target
-// binding base classes for Android views, the list views (MvxListView, MvxRecyclerView: one row per
-// item from local:MvxItemTemplate, or from the layout a local:MvxTemplateSelector picks for the item)
-// and the Visibility and Color plug-ins.
+// EditText's Text, a compound button's Checked and an MvxSpinner's SelectedItem write back what the
+// user changes. Also the target binding base classes for Android views, the list views
+// (MvxListView, MvxRecyclerView: one row per item from local:MvxItemTemplate, or from the layout a
+// local:MvxTemplateSelector picks for the item), MvxSpinner and the Visibility and Color plug-ins.
 using System.Collections;
 using System.Collections.Specialized;
 using System.ComponentModel;
@@ -419,7 +419,7 @@ namespace MvvmCross.Binding.BindingContext
             setter = property == null ? target.GetType().GetMethods().FirstOrDefault(m => m.Name == "Set" + name && m.GetParameters().Length == 1) : null;
             if (property == null && setter == null)
                 throw new MissingMemberException(target.GetType().FullName, name);
-            edited = (target is EditText && name == "Text") || (target is CompoundButton && name == "Checked");
+            edited = (target is EditText && name == "Text") || (target is CompoundButton && name == "Checked") || (target is MvvmCross.Platforms.Android.Binding.Views.MvxSpinner && name == "SelectedItem");
         }
 
         public override Type TargetValueType => property?.PropertyType ?? setter.GetParameters()[0].ParameterType;
@@ -440,9 +440,13 @@ namespace MvvmCross.Binding.BindingContext
                 return;
             if (Target is EditText text)
                 text.TextChanged += OnTextChanged;
+            else if (Target is MvvmCross.Platforms.Android.Binding.Views.MvxSpinner spinner)
+                spinner.SelectedItemChanged += OnSelectedItemChanged;
             else
                 ((CompoundButton)Target).CheckedChange += OnCheckedChange;
         }
+
+        private void OnSelectedItemChanged(object sender, EventArgs e) => FireValueChanged(((MvvmCross.Platforms.Android.Binding.Views.MvxSpinner)sender).SelectedItem);
 
         private void OnTextChanged(object sender, global::Android.Text.TextChangedEventArgs e) => FireValueChanged(e.Text);
 
@@ -456,6 +460,8 @@ namespace MvvmCross.Binding.BindingContext
                 text.TextChanged -= OnTextChanged;
             else if (Target is CompoundButton button)
                 button.CheckedChange -= OnCheckedChange;
+            else if (Target is MvvmCross.Platforms.Android.Binding.Views.MvxSpinner spinner)
+                spinner.SelectedItemChanged -= OnSelectedItemChanged;
         }
     }
 }
@@ -568,12 +574,34 @@ namespace MvvmCross.Platforms.Android.Binding.Views
         public ICommand ItemClick { get => rows.ItemClick; set => rows.ItemClick = value; }
     }
 
-    /// <summary>A picker over its items source; like Android's, it selects the first item once it has items.</summary>
+    /// <summary>
+    /// A picker over its items source; like Android's, it selects the first item once it has
+    /// items. Its SelectedItem follows the selection and binds both ways.
+    /// </summary>
     public class MvxSpinner : global::Android.Widget.Spinner
     {
         private System.Collections.IEnumerable itemsSource;
 
         public MvxSpinner(Context context) : base(context) { }
+
+        public object SelectedItem
+        {
+            get => itemsSource?.Cast<object>().ElementAtOrDefault(SelectedItemPosition);
+            set
+            {
+                var index = itemsSource?.Cast<object>().ToList().IndexOf(value) ?? -1;
+                if (index >= 0 && index != SelectedItemPosition)
+                    SetSelection(index);
+            }
+        }
+
+        public event EventHandler SelectedItemChanged;
+
+        public override void SetSelection(int position)
+        {
+            base.SetSelection(position);
+            SelectedItemChanged?.Invoke(this, EventArgs.Empty);
+        }
 
         public System.Collections.IEnumerable ItemsSource
         {
