@@ -50,7 +50,7 @@ namespace App.Tests
 
         /// <summary>
         /// A synchronized device: a bread at 5% VAT and a butter at 23% on the wholesale price list
-        /// (net prices), a shop that buys on that list, and a transfer payment form.
+        /// (net prices), a shop that buys on that list and pays by transfer, and the payment forms.
         /// </summary>
         private void StartWithProductsAndContractor()
         {
@@ -60,7 +60,8 @@ namespace App.Tests
             store.InsertOrReplace(new Product { Id = 2, Code = "MAS-EKS", Name = "Masło ekstra", Unit = "szt", Vat = 23m, Active = true, Quantity = 50m });
             store.InsertOrReplace(new Price { Id = 1, ProductId = 1, PriceListId = 2, PriceType = MH_PriceType.PriceB, PriceKind = MH_PriceKind.Net, Value = 4.60m });
             store.InsertOrReplace(new Price { Id = 2, ProductId = 2, PriceListId = 2, PriceType = MH_PriceType.PriceB, PriceKind = MH_PriceKind.Net, Value = 6.49m });
-            store.InsertOrReplace(new Contractor { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452", PriceListId = 2, PriceType = MH_PriceType.PriceB, PaymentDays = 14 });
+            store.InsertOrReplace(new Contractor { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452", PriceListId = 2, PriceType = MH_PriceType.PriceB, PaymentDays = 14, PaymentFormId = 3 });
+            store.InsertOrReplace(new PaymentForm { Id = 1, Name = "Gotówka", Days = 0 });
             store.InsertOrReplace(new PaymentForm { Id = 3, Name = "Przelew", Days = 14 });
         }
 
@@ -98,6 +99,11 @@ namespace App.Tests
             View<Button>(Resource.Id.summaryNextButton).PerformClick();
             var payment = Screen;
             Assert.Equal("OrderPaymentView", payment.GetType().Name);
+            var forms = View<MvvmCross.Platforms.Android.Binding.Views.MvxSpinner>(Resource.Id.paymentFormSpinner);
+            Assert.Equal("Przelew", forms.SelectedItem.ToString());
+            forms.SetSelection(0);
+            Assert.Equal(DateTime.Today.ToString(), View<TextView>(Resource.Id.paymentDateText).Text);
+            forms.SetSelection(1);
             View<EditText>(Resource.Id.commentEditText).Text = "Dostawa rano";
             View<Button>(Resource.Id.saveOrderButton).PerformClick();
 

@@ -5,5 +5,7 @@ namespace MobileHandel.Core.Models.ObjectModels
     {
         public string Name { get; set; }
         public int Days { get; set; }
+
+        public override string ToString() => Name;
     }
 }

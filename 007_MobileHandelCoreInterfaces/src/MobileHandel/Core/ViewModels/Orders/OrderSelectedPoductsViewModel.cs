@@ -69,6 +69,7 @@ namespace MobileHandel.Core.ViewModels.Orders
                     Customer = new Buyer { Id = contractor.Id, Name = contractor.Name, Nip = contractor.Nip },
                     PriceType = contractor.PriceType == default ? PreferencesService.DefaultPriceTypeForDocuments : contractor.PriceType,
                     PriceListId = contractor.PriceListId,
+                    PaymentForm = contractor.PaymentFormId == null ? null : OrderDataAdapter.Find<PaymentForm>(contractor.PaymentFormId.Value).Model,
                     PaymentDate = DateTime.Today.AddDays(contractor.PaymentDays),
                     DocumentStatus = DocumentStatus.NotSent
                 };
