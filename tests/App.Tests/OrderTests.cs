@@ -50,7 +50,7 @@ namespace App.Tests
 
         /// <summary>
         /// A synchronized device: a bread at 5% VAT and a butter at 23% on the wholesale price list
-        /// (net prices), a shop that buys on that list, and a transfer payment form.
+        /// (net prices), a shop that buys on that list and pays by transfer, and the payment forms.
         /// </summary>
         private void StartWithProductsAndContractor()
         {
@@ -60,7 +60,8 @@ namespace App.Tests
             store.InsertOrReplace(new Product { Id = 2, Code = "MAS-EKS", Name = "Masło ekstra", Unit = "szt", Vat = 23m, Active = true, Quantity = 50m });
             store.InsertOrReplace(new Price { Id = 1, ProductId = 1, PriceListId = 2, PriceType = MH_PriceType.PriceB, PriceKind = MH_PriceKind.Net, Value = 4.60m });
             store.InsertOrReplace(new Price { Id = 2, ProductId = 2, PriceListId = 2, PriceType = MH_PriceType.PriceB, PriceKind = MH_PriceKind.Net, Value = 6.49m });
-            store.InsertOrReplace(new Contractor { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452", PriceListId = 2, PriceType = MH_PriceType.PriceB, PaymentDays = 14 });
+            store.InsertOrReplace(new Contractor { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452", PriceListId = 2, PriceType = MH_PriceType.PriceB, PaymentDays = 14, PaymentFormId = 3 });
+            store.InsertOrReplace(new PaymentForm { Id = 1, Name = "Gotówka", Days = 0 });
             store.InsertOrReplace(new PaymentForm { Id = 3, Name = "Przelew", Days = 14 });
         }
 
@@ -81,7 +82,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void AnOrderPickedWithTwoProductsForAContractorIsSavedWithItsTotals()
+        public void AnOrderPickedWithTwoProductsForAContractorIsSavedWithItsTotalsAndItsScreensClose()
         {
             StartWithProductsAndContractor();
 
@@ -98,10 +99,16 @@ namespace App.Tests
             View<Button>(Resource.Id.summaryNextButton).PerformClick();
             var payment = Screen;
             Assert.Equal("OrderPaymentView", payment.GetType().Name);
+            var forms = View<MvvmCross.Platforms.Android.Binding.Views.MvxSpinner>(Resource.Id.paymentFormSpinner);
+            Assert.Equal("Przelew", forms.SelectedItem.ToString());
+            forms.SetSelection(0);
+            Assert.Equal(DateTime.Today.ToString(), View<TextView>(Resource.Id.paymentDateText).Text);
+            forms.SetSelection(1);
             View<EditText>(Resource.Id.commentEditText).Text = "Dostawa rano";
             View<Button>(Resource.Id.saveOrderButton).PerformClick();
 
             Assert.True(SpinWait.SpinUntil(() => payment.IsFinishing, TimeSpan.FromSeconds(10)));
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "CalendarWeekView", TimeSpan.FromSeconds(10)));
             var order = Assert.Single(Get<IOrderDataAdapter>().GetAll().Model);
             Assert.Equal((2, "Sklep Spożywczy Zakątek", "Przelew", DateTime.Today.AddDays(14), "Dostawa rano"), (order.ContractorId, order.Customer.Name, order.PaymentForm.Name, order.PaymentDate, order.Comment));
             Assert.Equal((26.78m, 3.68m, 30.46m), (order.NetValue, order.VatValue, order.GrossValue));
@@ -145,7 +152,7 @@ namespace App.Tests
             var escPos = EscPosPrinter.Pair("00:11:22:33:44:55");
             var terminal = LantevanPrinter.Install();
             StartWithProductsAndContractor();
-            Get<IOrderDataAdapter>().InsertOrReplace(new Company { Id = 1, Name = "Hurtownia Zbożex", Address = "ul. Magazynowa 7", PostCode = "05-800", City = "Pruszków", NIP = "5261040828" });
+            Get<IPreferencesService>().CompanyJson = "{\"Name\":\"Hurtownia Zbożex\",\"Address\":\"ul. Magazynowa 7\",\"PostCode\":\"05-800\",\"City\":\"Pruszków\",\"NIP\":\"5261040828\"}";
             (Get<IPreferencesService>().PrinterType, Get<IPreferencesService>().PrinterMobileAddress, Get<IPreferencesService>().PrinterWidth) = (printerType, "00:11:22:33:44:55", 80);
             var positions = PickIntoNewOrder("3", "2");
             Assert.True(SpinWait.SpinUntil(() => positions.SelectedProductsList.Count == 2, TimeSpan.FromSeconds(10)));
@@ -159,6 +166,7 @@ namespace App.Tests
             Assert.Contains(printed(), l => l.Contains("Chleb żytni"));
             Assert.Contains(printed(), l => l.Contains("Masło ekstra"));
             Assert.Contains(printed(), l => l.Contains("Sklep Spożywczy Zakątek"));
+            Assert.Contains(printed(), l => l.Contains("Hurtownia Zbożex"));
             Assert.Equal(printerType == PrinterType.Bluetooth, escPos.Received.Length > 0);
             Assert.Single(Get<IOrderDataAdapter>().GetAll().Model);
         }
@@ -282,6 +290,18 @@ namespace App.Tests
             Assert.Equal(4m, bread.Quantity);
             Assert.Equal(new[] { (2, 4m) }, bread.SelectedWarehousesQuantities.Select(w => (w.WarehouseId, w.Quantity)));
             Assert.Equal(18.40m, positions.NetValue);
+        }
+    
+        [Fact]
+        public void TheSettingsBringTheUsersPermissions()
+        {
+            StartWithProductsAndContractor();
+            Get<IPreferencesService>().WebServiceUrl = server.BaseUrl;
+            Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
+
+            Assert.True(Get<MobileHandel.Core.Interfaces.Synchronization.ISettingSyncService>().Synchronize().IsSuccess);
+
+            Assert.Equal((true, false), (Get<IPermissionsService>().IsCanCreateOrder, Get<IPermissionsService>().IsCanChangePriceList));
         }
     }
 }
