@@ -17,5 +17,14 @@ namespace zaltelin.Mobile.Core.ExtensionMethods
         {
             return values.Contains(value);
         }
+
+        /// <summary>
+        /// The value's Description attribute, or its name when it has none.
+        /// </summary>
+        public static string GetDescription(this Enum value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            return (field?.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false).FirstOrDefault() as System.ComponentModel.DescriptionAttribute)?.Description ?? value.ToString();
+        }
     }
 }

@@ -73,6 +73,10 @@ namespace Android.Graphics
 
 		public static Color Transparent => new Color (0);
 
+		public static Color Wheat => new Color (unchecked ((int) 0xFFF5DEB3));
+
+		public static Color Rgb (int red, int green, int blue) => new Color (unchecked ((int) 0xFF000000) | (red << 16) | (green << 8) | blue);
+
 		public static Color LightGray => new Color (unchecked ((int) 0xFFD3D3D3));
 
 		public static explicit operator int (Color color) => color.argb;

@@ -61,6 +61,8 @@ namespace Android.Views
 
 		public T FindViewById<T> (int id) where T : View => Find (id) as T;
 
+		public View FindViewById (int id) => Find (id);
+
 		internal virtual View Find (int id) => Id == id ? this : null;
 	}
 

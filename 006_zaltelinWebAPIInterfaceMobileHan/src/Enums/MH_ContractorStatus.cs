@@ -15,5 +15,12 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         VerifiedContractor = 2,
         [Description("Odrzucony")]
         Rejected = 3,
+        // The names the app's screens read the same statuses under.
+        [Description("Nieznany")]
+        None = Unknown,
+        [Description("Nowy do weryfikacji")]
+        WaitingForVerification = New,
+        [Description("Zweryfikowany")]
+        VerificationOK = VerifiedContractor,
     }
 }

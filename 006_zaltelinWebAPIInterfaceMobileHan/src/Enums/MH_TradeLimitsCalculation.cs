@@ -37,6 +37,9 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         OrdersWithStatusAndUnpaidInvoices,
 
         [EnumPolishName("Zamówień obcych ze statusem mh Status 1 i faktur sprzedaży (wystawione, niezapłacone, które są przeterminowane)")]
-        OrdersWithStatusAndUnpaidExpiredInvoices
+        OrdersWithStatusAndUnpaidExpiredInvoices,
+        // The name the app's screens read NotUsed under.
+        [EnumPolishName("Limity kupieckie nie są wykorzystywane")]
+        NoLimitCalculation = NotUsed
     }
 }

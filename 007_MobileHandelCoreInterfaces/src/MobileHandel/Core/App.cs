@@ -140,6 +140,12 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IReciptMapper, ReciptMapper>();
             ioc.LazyConstructAndRegisterSingleton<IReciptService, ReciptService>();
 
+            ioc.LazyConstructAndRegisterSingleton<IContractorDataAdapter, ContractorDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IContractorUpdateBus, ContractorUpdateBus>();
+            ioc.LazyConstructAndRegisterSingleton<IContractorService, ContractorService>();
+            ioc.LazyConstructAndRegisterSingleton<IVisitDataAdapter, VisitDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IVisitService, VisitService>();
+
             RegisterAppStart<CalendarWeekViewModel>();
         }
     }

@@ -6,6 +6,11 @@ namespace MobileHandel.Core.Enums
         SendCompleted,
         New,
         Sending,
-        Failed
+        Failed,
+        Queue,
+        Buffer,
+        SendingSuccessful,
+        NewContractor,
+        SendingError
     }
 }

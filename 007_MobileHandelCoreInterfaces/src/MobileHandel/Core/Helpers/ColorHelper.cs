@@ -20,5 +20,7 @@ namespace MobileHandel.Core.Helpers
             int position = Array.IndexOf(Enum.GetValues(value.GetType()), value);
             return Palette[Math.Max(position, 0) % Palette.Length];
         }
+
+        public static System.Drawing.Color GetColor(this Enum value) => System.Drawing.Color.FromArgb(GetColorARGB(value));
     }
 }

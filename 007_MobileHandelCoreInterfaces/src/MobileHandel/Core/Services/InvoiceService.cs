@@ -1,3 +1,4 @@
+using MobileHandel.Core.Models.RealmModels;
 using System.Globalization;
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces;

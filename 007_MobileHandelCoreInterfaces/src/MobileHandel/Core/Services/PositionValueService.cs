@@ -1,3 +1,4 @@
+using MobileHandel.Core.Models.RealmModels;
 using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.PresentationModels;

@@ -1,3 +1,5 @@
+using MobileHandel.Core.Models.RealmModels;
+
 namespace MobileHandel.Core.Models.ObjectModels
 {
     public class BaseContractorModel : BaseModel

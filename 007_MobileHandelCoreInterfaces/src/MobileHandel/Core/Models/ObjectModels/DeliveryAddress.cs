@@ -6,6 +6,8 @@ namespace MobileHandel.Core.Models.ObjectModels
     public class DeliveryAddress : BaseModel
     {
         public string Name { get; set; }
+        public int ContractorId { get; set; }
+        public string FullAddress { get; set; }
         public ContractorSendStatus AddressSendStatus { get; set; }
     }
 }

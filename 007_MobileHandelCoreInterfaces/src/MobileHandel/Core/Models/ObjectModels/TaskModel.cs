@@ -1,3 +1,4 @@
+using MobileHandel.Core.Models.RealmModels;
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Models;
 

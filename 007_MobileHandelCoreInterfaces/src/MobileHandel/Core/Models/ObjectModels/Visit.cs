@@ -10,5 +10,15 @@ namespace MobileHandel.Core.Models.ObjectModels
         public DateTime? TaskDate { get; set; }
 
         public VisitStatus VisitStatus { get; set; }
+        public int ContractorId { get; set; }
+        public int? TaskId { get; set; }
+        public DateTime OpenDate { get; set; }
+        public DateTime? CloseDate { get; set; }
+        public Guid OpenActionGuid { get; set; } = Guid.NewGuid();
+        public Guid CloseActionGuid { get; set; } = Guid.NewGuid();
+        /// <summary>Whether the back office took the opening and, once closed, the closing.</summary>
+        public bool IsOpenSent { get; set; }
+        public bool IsCloseSent { get; set; }
+        public string SendingErrorMsg { get; set; }
     }
 }
