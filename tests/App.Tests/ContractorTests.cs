@@ -1,0 +1,199 @@
+using System.Globalization;
+using Acr.UserDialogs;
+using Android.App;
+using Android.Widget;
+using AndroidX.RecyclerView.Widget;
+using AndroidX.Work;
+using AppStart;
+using MobileHandel.Core.Enums;
+using MobileHandel.Core.Interfaces;
+using MobileHandel.Core.Interfaces.DataAdapters;
+using MobileHandel.Core.Interfaces.Repositories;
+using MobileHandel.Core.Models.ObjectModels;
+using MobileHandel.Core.Models.RealmModels;
+using MobileHandel.Core.ViewModels.Contractors;
+using MobileHandel.Core.ViewModels.Orders;
+using MobileHandel.Droid;
+using MobileHandel.Droid.Workers;
+using MvvmCross;
+using MvvmCross.Platforms.Android.Views;
+using Realms;
+using Stubs.MobileHandelServer;
+
+namespace App.Tests
+{
+    /// <summary>
+    /// The contractor selector as the main menu opens it: the contractors found by search and
+    /// filter, and what is done for one of them: a visit opened and closed, an order started.
+    /// </summary>
+    public class ContractorTests : IDisposable
+    {
+        private readonly MobileHandelServer server = new MobileHandelServer();
+        private readonly StringWriter console = new StringWriter();
+        private readonly TextWriter standardOutput = Console.Out;
+        private List<Activity> screens;
+
+        public ContractorTests()
+        {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
+            UserDialogs.Answers.Clear();
+            Console.SetOut(console);
+        }
+
+        public void Dispose()
+        {
+            Console.SetOut(standardOutput);
+            server.Dispose();
+        }
+
+        private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
+
+        private Activity Screen => screens.Last(s => !s.IsFinishing);
+
+        private T View<T>(int id) where T : Android.Views.View => Screen.FindViewById<T>(id);
+
+        private RecyclerView List => View<RecyclerView>(Resource.Id.list_of_contractors);
+
+        /// <summary>The names on the list's rows; none while the list is being built again.</summary>
+        private List<string> Names
+        {
+            get
+            {
+                try { return Enumerable.Range(0, List.ChildCount).Select(i => List.GetChildAt(i).FindViewById<TextView>(Resource.Id.tvName).Text).ToList(); }
+                catch (Exception e) when (e is NullReferenceException or ArgumentOutOfRangeException) { return new List<string>(); }
+            }
+        }
+
+        /// <summary>A synchronized device with the data file's three shops, visits kept, searching from three letters; the selector opened.</summary>
+        private void OpenSelector(SelectorContractorMode mode = SelectorContractorMode.Default)
+        {
+            screens = AndroidStart.Run(null, TextWriter.Null);
+            var preferences = Get<IPreferencesService>();
+            (preferences.OpenVisit, preferences.SearchAutomaticallyAfter, preferences.WebServiceUrl) = (true, 3, server.BaseUrl);
+            var store = Get<IContractorDataAdapter>();
+            store.InsertOrReplace(new Contractor { Id = 1, Code = "PIEK-KLOS", Name = "Piekarnia Kłos", Nip = "1234563218", Address = new ContractorAddress { FullAddress = "ul. Przykładowa 12A/3, 02-001 Warszawa" }, HasUpaidInvoices = true });
+            store.InsertOrReplace(new Contractor { Id = 2, Code = "SKLEP-ZAKATEK", Name = "Sklep Spożywczy Zakątek", Nip = "7751001452", PriceListId = 2, PaymentDays = 14, Address = new ContractorAddress { FullAddress = "ul. Leśna 4, 32-020 Wieliczka" } });
+            store.InsertOrReplace(new Contractor { Id = 3, Code = "DELIKATESY-MAK", Name = "Delikatesy Mak s.c.", Nip = "9542231234", Address = new ContractorAddress { FullAddress = "al. Pokoju 18, 31-548 Kraków" }, HasExiredInvoices = true });
+            if (mode == SelectorContractorMode.Default)
+                Get<INavigationService>().Navigate<ContractorSelectorViewModel, ContractorSelectorOptions>(new ContractorSelectorOptions { Mode = mode });
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "ContractorSelectorView" || mode != SelectorContractorMode.Default, TimeSpan.FromSeconds(10)));
+        }
+
+        /// <summary>Taps the contractor's row and picks the action of that name.</summary>
+        private void Act(string name, string action)
+        {
+            if (action != null)
+                UserDialogs.Answers.Enqueue(action);
+            Assert.True(SpinWait.SpinUntil(() => Names.Contains(name), TimeSpan.FromSeconds(10)), string.Join(", ", Names));
+            List.GetChildAt(Names.IndexOf(name)).PerformClick();
+        }
+
+        private void RunVisitWorker()
+        {
+            Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
+            Get<IPreferencesService>().IsLogged = true;
+            WorkManager.GetInstance(Screen).BeginUniqueWork(nameof(VisitWorker), ExistingWorkPolicy.Keep, OneTimeWorkRequest.Builder.From<VisitWorker>().Build()).Enqueue();
+        }
+
+        [Fact]
+        public void TheSearchShowsTheContractorsWhoseNameCodeOrAddressHoldsIt()
+        {
+            OpenSelector();
+            Assert.True(SpinWait.SpinUntil(() => List.ChildCount == 3, TimeSpan.FromSeconds(10)));
+            Assert.Equal(new[] { "Delikatesy Mak s.c.", "Piekarnia Kłos", "Sklep Spożywczy Zakątek" }, Names);
+
+            View<EditText>(Resource.Id.contractor_search_field).Text = "zakąt";
+
+            Assert.True(SpinWait.SpinUntil(() => List.ChildCount == 1, TimeSpan.FromSeconds(10)));
+            Assert.Equal("Sklep Spożywczy Zakątek", Names.Single());
+            Assert.Equal("ul. Leśna 4, 32-020 Wieliczka", List.GetChildAt(0).FindViewById<TextView>(Resource.Id.tvAddress).Text);
+
+            View<EditText>(Resource.Id.contractor_search_field).Text = "kraków";
+            Assert.True(SpinWait.SpinUntil(() => Names.SequenceEqual(new[] { "Delikatesy Mak s.c." }), TimeSpan.FromSeconds(10)));
+        }
+
+        /// <summary>Opened and closed while logged out (the workers the screen starts send nothing then), both reach the back office at the visit worker's next run.</summary>
+        [Fact]
+        public void AVisitOpenedAndClosedAtAContractorReachesTheBackOfficeThroughTheVisitWorker()
+        {
+            OpenSelector();
+            Act("Piekarnia Kłos", "Otwórz wizytę");
+            Assert.True(SpinWait.SpinUntil(() => Get<IVisitDataAdapter>().GetOpenedVisit(1).Model != null, TimeSpan.FromSeconds(10)));
+            Act("Piekarnia Kłos", "Zamknij wizytę");
+            Assert.True(SpinWait.SpinUntil(() => Get<IVisitDataAdapter>().GetOpenedVisits().Model.Count == 0, TimeSpan.FromSeconds(10)));
+            Assert.Empty(server.Received("AddNewAction"));
+
+            RunVisitWorker();
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IVisitDataAdapter>().GetAll().Model.Single().IsCloseSent, TimeSpan.FromSeconds(10)));
+            var actions = server.Received("AddNewAction");
+            Assert.Equal(new[] { ("OpenVisit", 1), ("CloseVisit", 1) }, actions.Select(a => (((zaltelin.WebAPI.Interface.MobileHandel.Enums.MH_ActionType)(int)a["Type"]).ToString(), (int)a["ContractorId"])));
+            Assert.NotEqual((string)actions[0]["ActionGUID"], (string)actions[1]["ActionGUID"]);
+        }
+
+        /// <summary>A second visit is refused while one is open at another contractor; the open one is kept.</summary>
+        [Fact]
+        public void AVisitIsNotOpenedWhileAnotherIsOpen()
+        {
+            OpenSelector();
+            Act("Piekarnia Kłos", "Otwórz wizytę");
+            Assert.True(SpinWait.SpinUntil(() => Get<IVisitDataAdapter>().GetOpenedVisit(1).Model != null, TimeSpan.FromSeconds(10)));
+
+            Act("Delikatesy Mak s.c.", "Otwórz wizytę");
+
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("Najpierw zamknij otwartą wizytę"), TimeSpan.FromSeconds(10)));
+            Assert.Equal(1, Get<IVisitDataAdapter>().GetOpenedVisits().Model.Single().ContractorId);
+        }
+
+        [Fact]
+        public void AnOrderStartedFromTheContractorIsForHim()
+        {
+            OpenSelector();
+
+            Act("Sklep Spożywczy Zakątek", "Zamówienie");
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderSelectedPoductsView", TimeSpan.FromSeconds(10)));
+            var order = (OrderSelectedPoductsViewModel)((MvxActivity)Screen).ViewModel;
+            Assert.Equal((2, "Sklep Spożywczy Zakątek"), (order.Order.Customer.Id, order.Order.Customer.Name));
+        }
+
+        [Fact]
+        public async Task InAChoosingModeTheTappedContractorGoesBackToTheCaller()
+        {
+            OpenSelector(SelectorContractorMode.ReturnValue);
+            var chosen = Get<INavigationService>().Navigate<ContractorSelectorViewModel, ContractorSelectorOptions, Contractor>(new ContractorSelectorOptions { Mode = SelectorContractorMode.ReturnValue });
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "ContractorSelectorView", TimeSpan.FromSeconds(10)));
+
+            Act("Delikatesy Mak s.c.", null);
+
+            Assert.Equal(3, (await chosen.WaitAsync(TimeSpan.FromSeconds(10))).Id);
+        }
+
+        /// <summary>The filter screen's conditions narrow the list: unpaid takes overdue in, overdue alone, then cleared.</summary>
+        [Fact]
+        public void TheFilterKeepsTheContractorsWithUnpaidOrOverdueInvoices()
+        {
+            OpenSelector();
+            View<ImageView>(Resource.Id.contractor_search_options).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "ContractorFilterView", TimeSpan.FromSeconds(10)));
+            View<CheckBox>(Resource.Id.filterUnpaidInvoices).Checked = true;
+            View<Button>(Resource.Id.contractorFilterApply).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "ContractorSelectorView" && Names.SequenceEqual(new[] { "Delikatesy Mak s.c.", "Piekarnia Kłos" }), TimeSpan.FromSeconds(10)), string.Join(", ", Names));
+
+            View<ImageView>(Resource.Id.contractor_search_options).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "ContractorFilterView", TimeSpan.FromSeconds(10)));
+            View<CheckBox>(Resource.Id.filterUnpaidInvoices).Checked = false;
+            View<CheckBox>(Resource.Id.filterExpiredInvoices).Checked = true;
+            View<Button>(Resource.Id.contractorFilterApply).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "ContractorSelectorView" && Names.SequenceEqual(new[] { "Delikatesy Mak s.c." }), TimeSpan.FromSeconds(10)), string.Join(", ", Names));
+
+            View<ImageView>(Resource.Id.contractor_search_options).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "ContractorFilterView", TimeSpan.FromSeconds(10)));
+            View<Button>(Resource.Id.contractorFilterClear).PerformClick();
+            View<Button>(Resource.Id.contractorFilterApply).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "ContractorSelectorView" && List.ChildCount == 3, TimeSpan.FromSeconds(10)), string.Join(", ", Names));
+        }
+    }
+}
