@@ -2,8 +2,7 @@
 // Android.Text) as the app's screens and bindings use them. Views keep their text, visibility,
 // enabled state and children; Click fires on PerformClick; FindViewById finds the view of that id
 // in the tree; LayoutInflater builds the tree from a layout file of the app's Resources folder,
-// creating a view named by its full class name (a Java one without its "com.") with its (Context,
-// IAttributeSet) constructor.
+// creating a view named by its full class name with its (Context, IAttributeSet) constructor.
 using System.Xml.Linq;
 using Android.Content;
 using Android.Content.Res;
@@ -90,7 +89,7 @@ namespace Android.Views
 
 	/// <summary>
 	/// Builds the views of a layout file: element names are Android.Widget/Android.Views classes or
-	/// full class names. A view with a (Context, IAttributeSet) constructor gets its element's
+	/// full class names (a Java name's leading "com." left out). A view with a (Context, IAttributeSet) constructor gets its element's
 	/// attributes there; viewCreated sees each view with its attributes once its children are in,
 	/// as a layout inflater's factory does.
 	/// </summary>
@@ -108,10 +107,7 @@ namespace Android.Views
 		static View Create (Context context, Resources resources, XElement element, Action<View, IAttributeSet> viewCreated)
 		{
 			var name = element.Name.LocalName;
-			// A bound Java library's class: its C# namespace is its package without "com." (com.google.android.material.tabs.TabLayout).
-			if (name.StartsWith ("com."))
-				name = name.Substring (4);
-			var type = (name.Contains ('.') ? new [] { name } : new [] { "Android.Widget." + name, "Android.Views." + name })
+			var type = (name.Contains ('.') ? new [] { name, name.StartsWith ("com.") ? name.Substring (4) : name } : new [] { "Android.Widget." + name, "Android.Views." + name })
 				.Select (n => AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (n, false, true)).FirstOrDefault (t => t != null))
 				.FirstOrDefault (t => t != null) ?? throw new InvalidOperationException ($"Binary XML file: Error inflating class {name}");
 			var attrs = new XmlAttributeSet (element);
