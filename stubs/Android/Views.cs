@@ -2,8 +2,7 @@
 // Android.Text) as the app's screens and bindings use them. Views keep their text, visibility,
 // enabled state and children; Click fires on PerformClick; FindViewById finds the view of that id
 // in the tree; LayoutInflater builds the tree from a layout file of the app's Resources folder,
-// creating a view named by its full class name (a Java one without its "com.") with its (Context,
-// IAttributeSet) constructor.
+// creating a view named by its full class name with its (Context, IAttributeSet) constructor.
 using System.Xml.Linq;
 using Android.Content;
 using Android.Content.Res;
