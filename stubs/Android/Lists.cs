@@ -1,7 +1,7 @@
 // Stand-in for the Android platform: lists, pickers, dialogs and input filters as the app's order
 // screens use them (AndroidX RecyclerView with its layout managers, Spinner and ArrayAdapter,
-// AlertDialog, ImageView, the options menu and toolbar, Material tabs, Handler and Looper, Java
-// strings and Android.Text's input filters). A RecyclerView lays out every item of its adapter as
+// AlertDialog, ImageView, the options menu and toolbar, Handler and Looper, Java strings and
+// Android.Text's input filters). A RecyclerView lays out every item of its adapter as
 // a child view, made and bound by the adapter, whenever the adapter is set or its data changes.
 // Text set on a TextView passes through its input filters, as Android's setText does.
 using Android.Content;
@@ -553,52 +553,6 @@ namespace AndroidX.AppCompat.Widget
 	public class Toolbar : Android.Views.ViewGroup
 	{
 		public Toolbar (Context context) : base (context) { }
-	}
-}
-
-namespace Google.Android.Material.Tabs
-{
-	/// <summary>Tabs added in code; selecting one raises TabSelected.</summary>
-	public class TabLayout : global::Android.Widget.LinearLayout
-	{
-		readonly List<Tab> tabs = new ();
-
-		public TabLayout (Context context) : base (context) { }
-
-		public int TabCount => tabs.Count;
-
-		public Tab NewTab () => new Tab ();
-
-		public void AddTab (Tab tab, int position)
-		{
-			tab.Position = position;
-			tabs.Insert (position, tab);
-		}
-
-		public Tab GetTabAt (int index) => tabs [index];
-
-		public event EventHandler<TabSelectedEventArgs> TabSelected;
-
-		public void SelectTab (Tab tab) => TabSelected?.Invoke (this, new TabSelectedEventArgs (tab));
-
-		public class Tab : Java.Lang.Object
-		{
-			public int Position { get; internal set; }
-
-			public string Text { get; private set; }
-
-			public Tab SetText (string text)
-			{
-				Text = text;
-				return this;
-			}
-		}
-
-		public class TabSelectedEventArgs : EventArgs
-		{
-			public TabSelectedEventArgs (Tab tab) { Tab = tab; }
-			public Tab Tab { get; }
-		}
 	}
 }
 
