@@ -237,5 +237,18 @@ namespace App.Tests
             Assert.Equal(("Uwagi dostawy", "Brama od podwórza"), (Text(fields.GetChildAt(0), Resource.Id.dimensionName), Text(fields.GetChildAt(0), Resource.Id.dimensionValue)));
             Assert.Equal("Tak", fields.GetChildAt(1).FindViewById<CheckBox>(Resource.Id.dimensionChecked).Text);
         }
+        [Fact]
+        public void AStoredOrderSentFromTheArchiveReachesTheServerAndShowsAsSent()
+        {
+            Start((NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m), false));
+            var list = OpenArchive(1);
+            Assert.Equal("Do wysłania", Text(list.GetChildAt(0), Resource.Id.orderStatus));
+
+            Pick(list.GetChildAt(0), "Wyślij");
+
+            Assert.True(SpinWait.SpinUntil(() => Text(list.GetChildAt(0), Resource.Id.orderStatus) == "Wysłane", TimeSpan.FromSeconds(10)));
+            Assert.Equal(2, (int)server.Received("AddNewOrder").Single()["Buyer"]["Id"]);
+            Assert.Equal($"ZAM/1/{DateTime.Today:yyyy}", Text(list.GetChildAt(0), Resource.Id.orderNumber));
+        }
     }
 }
