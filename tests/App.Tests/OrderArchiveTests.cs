@@ -250,5 +250,20 @@ namespace App.Tests
             Assert.Equal(2, (int)server.Received("AddNewOrder").Single()["Buyer"]["Id"]);
             Assert.Equal($"ZAM/1/{DateTime.Today:yyyy}", Text(list.GetChildAt(0), Resource.Id.orderNumber));
         }
+        [Fact]
+        public void CancellingTheSendingOfAnOrderWaitingToBeSentPutsItBackAmongTheStoredOnes()
+        {
+            var order = NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m);
+            order.DocumentStatus = DocumentStatus.Sending;
+            Start((order, false));
+            var list = OpenArchive(1);
+            Assert.Equal("Wysyłane", Text(list.GetChildAt(0), Resource.Id.orderStatus));
+
+            Pick(list.GetChildAt(0), "Anuluj wysyłanie");
+
+            Assert.True(SpinWait.SpinUntil(() => Text(list.GetChildAt(0), Resource.Id.orderStatus) == "Do wysłania", TimeSpan.FromSeconds(10)));
+            Assert.Equal(DocumentStatus.NotSent, Get<IOrderDataAdapter>().GetAll().Model.Single().DocumentStatus);
+            Assert.Single(Get<IOrderDataAdapter>().GetAllOrdersToSend().Model);
+        }
     }
 }
