@@ -1,7 +1,7 @@
 // Stand-in for the Android platform: fragments and paged screens as the warehouse screens use them
-// (AndroidX Fragment, ViewPager, CardView, the floating action button and bottom sheet; the
-// RecyclerView and Material tabs are in Lists.cs). A ViewPager keeps every page as a child and
-// shows the current one.
+// (AndroidX Fragment, ViewPager, CardView, Material tabs, the floating action button and bottom
+// sheet). A ViewPager keeps every page as a child and shows the
+// current one; tabs keep their titles, and selecting one raises TabSelected.
 using Android.Content;
 using Android.OS;
 using Android.Views;
@@ -70,5 +70,52 @@ namespace Google.Android.Material.BottomSheet
 {
 	public class BottomSheetBehavior : Java.Lang.Object
 	{
+	}
+}
+
+namespace Google.Android.Material.Tabs
+{
+	/// <summary>Tabs added in code; selecting one raises TabSelected.</summary>
+	public class TabLayout : global::Android.Widget.LinearLayout
+	{
+		readonly List<Tab> tabs = new ();
+
+		public TabLayout (Context context) : base (context) { }
+
+		public int TabCount => tabs.Count;
+
+		public Tab NewTab () => new Tab ();
+
+		public void AddTab (Tab tab, int position)
+		{
+			tab.Position = position;
+			tabs.Insert (position, tab);
+		}
+
+		public Tab GetTabAt (int index) => tabs [index];
+
+		public event EventHandler<TabSelectedEventArgs> TabSelected;
+
+		public void SelectTab (Tab tab) => TabSelected?.Invoke (this, new TabSelectedEventArgs (tab));
+
+		public class Tab : Java.Lang.Object
+		{
+			public int Position { get; internal set; }
+
+			public string Text { get; private set; }
+
+			public Tab SetText (string text)
+			{
+				Text = text;
+				return this;
+			}
+		}
+
+		public class TabSelectedEventArgs : EventArgs
+		{
+			public TabSelectedEventArgs (Tab tab) { Tab = tab; }
+
+			public Tab Tab { get; }
+		}
 	}
 }
