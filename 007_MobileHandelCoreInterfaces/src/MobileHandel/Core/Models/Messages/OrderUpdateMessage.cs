@@ -9,11 +9,6 @@ namespace MobileHandel.Core.Models.Messages
         {
         }
 
-        public OrderUpdateMessage(object sender, int documentId) : base(sender)
-        {
-            DocumentId = documentId;
-        }
-
         public int DocumentId { get; set; }
     }
 }
