@@ -2,6 +2,8 @@ using System.Globalization;
 using Acr.UserDialogs;
 using Android.App;
 using Android.Bluetooth;
+using Android.Widget;
+using Google.Android.Material.Tabs;
 using AndroidX.RecyclerView.Widget;
 using AndroidX.Work;
 using AppStart;
@@ -117,6 +119,43 @@ namespace App.Tests
             Get<IPreferencesService>().PrinterFiscalAddress = FiscalPrinterMac;
             Get<IPreferencesService>().PrinterFiscalCommunication = PrinterFiscalCommunication.PosnetThermal;
             return printer;
+        }
+
+        [Fact]
+        public void AnInvoiceIssuedForTheShopIsSavedAndSentFromItsSummaryWithItsPerRateTotals()
+        {
+            StartLoggedIn();
+            Get<IInvoiceDataAdapter>().InsertOrReplace(new PaymentForm { Id = 3, Name = "Przelew", Days = 14 });
+            var positions = new List<InvoicePosition>
+            {
+                new InvoicePosition { ProductId = 1, ProductCode = "CHL-ZYT-500", PositionName = "Chleb żytni 500 g", Unit = "szt", Quantity = 3m, Vat = 5m, ProductPriceNet = 4.60m },
+                new InvoicePosition { ProductId = 2, ProductCode = "MAS-EKS", PositionName = "Masło ekstra", Unit = "szt", Quantity = 2m, Vat = 23m, ProductPriceNet = 6.49m }
+            };
+            positions.ForEach(p => Get<IPositionValueService>().CalculateAllPricesOnPositon(p, false));
+            var invoice = new Invoice
+            {
+                IssueDate = DateTime.Today, SaleDate = DateTime.Today, ContractorId = 2, Customer = new Buyer { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452" },
+                NetValue = 26.78m, VatValue = 3.68m, GrossValue = 30.46m, DocumentStatus = DocumentStatus.Created, Positions = positions
+            };
+
+            Get<INavigationService>().Navigate<InvoicesSummaryViewModel, Invoice>(invoice);
+            var summary = Screen;
+            Assert.Equal("InvoicesSummaryView", summary.GetType().Name);
+            var rows = summary.FindViewById<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>(Resource.Id.invoiceSummaryItemsList);
+            Assert.Equal(4, rows.ChildCount);
+            var tabs = summary.FindViewById<TabLayout>(Resource.Id.invoices__invoices_summary_tab);
+            tabs.SelectTab(tabs.GetTabAt(1));
+            Assert.Equal("30,46", summary.FindViewById<TextView>(Resource.Id.invoiceSummaryGrossValue).Text);
+            summary.FindViewById<EditText>(Resource.Id.invoiceCommentEditText).Text = "Dostawa rano";
+            summary.FindViewById<Button>(Resource.Id.invoiceSaveButton).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => summary.IsFinishing, TimeSpan.FromSeconds(10)));
+            var received = Assert.Single(server.Received("AddNewInvoiceWithWarnings"));
+            Assert.Equal((2, 3, 26.78m, 30.46m, "Dostawa rano"), ((int)received["Buyer"]["Id"], (int)received["PaymentFormId"], (decimal)received["NetSum"], (decimal)received["GrossSum"], (string)received["Note"]));
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m, 4.60m, 13.80m), ("Masło ekstra", 2m, 6.49m, 12.98m) },
+                received["Positions"].Select(p => ((string)p["Name"], (decimal)p["Quantity"], (decimal)p["Price"], (decimal)p["Value"])));
+            var stored = Assert.Single(Get<IInvoiceDataAdapter>().GetAll().Model);
+            Assert.Equal((DocumentStatus.SendingOK, $"FV/1/{DateTime.Today:yyyy}", "Przelew", DateTime.Today.AddDays(14)), (stored.DocumentStatus, stored.Code, stored.PaymentForm.Name, stored.PaymentDate));
         }
 
         [Fact]
