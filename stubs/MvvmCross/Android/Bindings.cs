@@ -336,32 +336,31 @@ namespace MvvmCross.Binding.BindingContext
         private static PropertyInfo Property(object owner, string name)
             => owner.GetType().GetProperties().FirstOrDefault(p => p.Name == name) ?? throw new MissingMemberException(owner.GetType().FullName, name);
 
-        // Properties may change on several threads at once; the path is followed again by one at a time.
         private void Observe()
         {
-            lock (observed)
+            Dispose();
+            var value = root;
+            for (var i = 0; i < names.Length && value != null; i++)
             {
-                Dispose();
-                var value = root;
-                for (var i = 0; i < names.Length && value != null; i++)
+                if (value is INotifyPropertyChanged notifying)
                 {
-                    if (value is INotifyPropertyChanged notifying)
-                    {
-                        notifying.PropertyChanged += OnPropertyChanged;
-                        observed.Add((notifying, names[i]));
-                    }
-                    value = Property(value, names[i]).GetValue(value);
+                    notifying.PropertyChanged += OnPropertyChanged;
+                    observed.Add((notifying, names[i]));
                 }
+                value = Property(value, names[i]).GetValue(value);
             }
         }
 
+        // Changes raised on other threads are taken one at a time, as the UI thread takes them.
         private void OnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
             lock (observed)
+            {
                 if (!observed.Any(o => o.Owner == sender && (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == o.Name)))
                     return;
-            Observe();
-            changed();
+                Observe();
+                changed();
+            }
         }
 
         public void Dispose()
