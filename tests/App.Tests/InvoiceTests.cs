@@ -230,6 +230,22 @@ namespace App.Tests
         }
 
         [Fact]
+        public void AnInvoiceCopiedFromTheListIsANewOneForTheSameShopWithTheSamePositionsNotSent()
+        {
+            StartLoggedIn();
+            var source = StoreInvoiceToSend();
+            RunInvoiceWorker(source);
+
+            OnFirstInvoice("Kopiuj do nowej");
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetAll().Model.Count == 2, TimeSpan.FromSeconds(10)));
+            var copy = Get<IInvoiceDataAdapter>().GetAll().Model.Single(i => i.Id != source.Id);
+            Assert.Equal((DocumentStatus.Created, 2, 30.47m, (Guid?)source.HMGuid), (copy.DocumentStatus, copy.ContractorId, copy.GrossValue, copy.CopyFromDocumentGuid));
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m), ("Masło ekstra", 2m) }, copy.Positions.Select(p => (p.PositionName, p.Quantity)));
+            Assert.Null(copy.Code);
+        }
+
+        [Fact]
         public void AnInvoiceSavedButNotSentIsRemovedFromTheListWithItsPositionsAfterConfirming()
         {
             StartLoggedIn();

@@ -44,10 +44,11 @@ namespace MobileHandel.Droid.Adapters
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
             var holder = new InvoiceViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.invoice_list_item, parent, false));
-            holder.ItemView.Click += async (s, e) =>
+            // The screen runs the row's action on its own; the tap does not wait for it.
+            holder.ItemView.Click += (s, e) =>
             {
                 if (holder.BindingAdapterPosition >= 0)
-                    await listener.OnItemClick(items[holder.BindingAdapterPosition], holder.BindingAdapterPosition);
+                    _ = listener.OnItemClick(items[holder.BindingAdapterPosition], holder.BindingAdapterPosition);
             };
             return holder;
         }
