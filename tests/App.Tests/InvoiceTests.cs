@@ -61,13 +61,14 @@ namespace App.Tests
 
         private Activity Screen => screens.Last(s => !s.IsFinishing);
 
-        /// <summary>The app started and logged in to the web API stand-in, with the shop and its payment form stored.</summary>
+        /// <summary>The app started and logged in to the web API stand-in (searching from the third letter typed), with the shop stored.</summary>
         private void StartLoggedIn()
         {
             screens = AndroidStart.Run(null, TextWriter.Null);
             Get<IPreferencesService>().WebServiceUrl = server.BaseUrl;
             Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
             Get<IPreferencesService>().IsLogged = true;
+            Get<IPreferencesService>().SearchAutomaticallyAfter = 3;
             Get<IInvoiceDataAdapter>().InsertOrReplace(new Contractor { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452", PriceListId = 2, PaymentDays = 14 });
         }
 
@@ -191,6 +192,26 @@ namespace App.Tests
             Assert.Equal(30.47m, receipt.Payments.Values.Sum());
             Assert.Equal("42", (string)Assert.Single(server.Received("AddNewInvoiceWithWarnings"))["FiscalizedNo"]);
             Assert.Equal("42", Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.FiscalNumber);
+        }
+
+        [Fact]
+        public void AnInvoicePrintedOnTheFiscalPrinterButNotReportedIsReportedAgainWithoutPrintingItTwice()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend();
+            (invoice.HMId, invoice.Code, invoice.DocumentStatus) = (99, "FV/99/2026", DocumentStatus.SendingOK);
+            Get<IInvoiceDataAdapter>().InsertOrReplaceInvoice(invoice);
+            var printer = ThermalPrinterInSettings();
+
+            OnFirstInvoice("Fiskalizuj");
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("nie udało się zgłosić"), TimeSpan.FromSeconds(20)), console.ToString());
+            Assert.Equal((DocumentFiscalizationStatus.Printed, "42"), (Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus, Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.FiscalNumber));
+            UserDialogs.Answers.Enqueue("Fiskalizuj");
+            Screen.FindViewById<RecyclerView>(Resource.Id.invoices_view_list).GetChildAt(0).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Split("nie udało się zgłosić").Length == 3, TimeSpan.FromSeconds(20)), console.ToString());
+            Assert.Single(printer.Printed);
+            Assert.Contains(server.Requests, r => r.Contains("FiscalizeInvoice?invoiceId=99&invoiceNo=42"));
         }
 
         [Fact]
