@@ -267,6 +267,19 @@ namespace App.Tests
         }
 
         [Fact]
+        public void TheDetailsOfAnInvoiceSentShowItsNumberCustomerAndPositions()
+        {
+            StartLoggedIn();
+            RunInvoiceWorker(StoreInvoiceToSend());
+
+            OnFirstInvoice("Szczegóły");
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "InvoicesDetailsView", TimeSpan.FromSeconds(10)));
+            Assert.Equal(($"FV/1/{DateTime.Today:yyyy}", "Sklep Spożywczy Zakątek"), (Screen.FindViewById<TextView>(Resource.Id.invoiceDetailsNumber).Text, Screen.FindViewById<TextView>(Resource.Id.invoiceDetailsCustomer).Text));
+            Assert.Equal(2, Screen.FindViewById<ListView>(Resource.Id.invoiceDetailsPositions).ChildCount);
+        }
+
+        [Fact]
         public void AnInvoiceSavedButNotSentIsRemovedFromTheListWithItsPositionsAfterConfirming()
         {
             StartLoggedIn();
