@@ -4,9 +4,9 @@
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
 // stock per warehouse, the price lists and the orders; keeps what the app sends (plans, documents,
 // warehouse documents, logs) and answers from it: ids, order numbers, statuses, process results, the
-// positions and the printouts of an order's warehouse-out, and the validation messages of part
-// 006's rules. Every route but OpenNewSession needs the SessionGuid header of an open session; the
-// licence routes always refuse.
+// positions and the printouts of an order's warehouse-out, an order's cancellation and its PDF, and
+// the validation messages of part 006's rules.
+// Every route but OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
 using System.Net;
@@ -125,6 +125,9 @@ namespace Stubs.MobileHandelServer
             return (request.HttpMethod, member) switch
             {
                 ("GET", "PingMe") => (200, DateTime.Now),
+                ("GET", "CanCancelOrder") => (200, CancelRefusal(Int("hmId")) == null),
+                ("POST", "CancelOrder") => CancelOrder(Int("hmId")),
+                ("POST", "DownloadDocumentPdf") => (200, OrderPdf(Int("idDocument"))),
                 ("POST", "CloseSession") => (200, sessions.TryRemove(sessionGuid, out _) ? sessionGuid : null),
                 ("GET", "GetSettings") => (200, Settings(user)),
                 ("GET", "GetPermissions") => (200, user["permissions"] ?? new JArray()),
@@ -253,6 +256,64 @@ namespace Stubs.MobileHandelServer
             lock (received)
                 return received.GetValueOrDefault(Calendars)?.Where(c => c.User == (int)user["id"] && (int)c.Document["Status"] == (int)MH_RouteStatus.Accepted)
                     .Select(c => c.Document).LastOrDefault();
+        }
+
+        private JObject Order(int hmId)
+        {
+            lock (received)
+                return received.GetValueOrDefault("AddNewOrder")?.Select(o => o.Document).FirstOrDefault(o => (int?)o["Id"] == hmId)
+                    ?? data["orders"]?.OfType<JObject>().FirstOrDefault(o => (int)o["id"] == hmId)
+                    ?? throw new KeyNotFoundException($"Nie znaleziono zamówienia {hmId}.");
+        }
+
+        // An order can be cancelled until it is cancelled or its goods have left the warehouse.
+        private string CancelRefusal(int hmId)
+        {
+            var order = Order(hmId);
+            if ((bool?)order["Canceled"] == true)
+                return $"Zamówienie {order["Code"] ?? hmId} jest już anulowane.";
+            lock (received)
+                if (received.GetValueOrDefault(WarehouseOuts)?.Any(w => (int)w.Document["OrderId"] == hmId) == true)
+                    return $"Do zamówienia {order["Code"] ?? hmId} wydano już towar z magazynu.";
+            return null;
+        }
+
+        private (int, object) CancelOrder(int hmId)
+        {
+            if (CancelRefusal(hmId) is { } refusal)
+                return (400, refusal);
+            var order = Order(hmId);
+            order["Canceled"] = true;
+            return (200, new JObject { ["Id"] = hmId, ["Code"] = order["Code"], ["IssueDate"] = order["IssueDate"], ["GrossValue"] = order["GrossSum"], ["Canceled"] = true, ["Positions"] = new JArray() });
+        }
+
+        // The order's printout as a one-page PDF: its number, date, buyer and positions, one a line.
+        private byte[] OrderPdf(int hmId)
+        {
+            var order = Order(hmId);
+            var lines = new List<string> { $"Zamowienie {order["Code"]}", $"Data: {(DateTime)order["IssueDate"]:yyyy-MM-dd}", $"Nabywca: {order["Buyer"]?["Name"]}" };
+            lines.AddRange((order["Positions"] ?? new JArray()).Select(p => $"{p["No"]}. {p["Code"]} {p["Name"]} {p["Quantity"]} {p["UnitOfMeasurement"]} {p["Value"]}"));
+            lines.Add($"Razem brutto: {order["GrossSum"]}");
+            var text = string.Join(" T* ", lines.Select(l => "(" + new string(l.Select(c => c < 128 ? c : '?').ToArray()).Replace("\\", "\\\\").Replace("(", "\\(").Replace(")", "\\)") + ") Tj"));
+            var content = $"BT /F1 11 Tf 14 TL 40 800 Td {text} ET";
+            var objects = new[]
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] /Contents 4 0 R /Resources << /Font << /F1 5 0 R >> >> >>",
+                $"<< /Length {content.Length} >>\nstream\n{content}\nendstream", "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>"
+            };
+            var pdf = new StringBuilder("%PDF-1.4\n");
+            var offsets = new List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append($"{i + 1} 0 obj\n{objects[i]}\nendobj\n");
+            }
+            var xref = pdf.Length;
+            pdf.Append($"xref\n0 {objects.Length + 1}\n0000000000 65535 f \n");
+            offsets.ForEach(o => pdf.Append($"{o:D10} 00000 n \n"));
+            pdf.Append($"trailer\n<< /Size {objects.Length + 1} /Root 1 0 R >>\nstartxref\n{xref}\n%%EOF");
+            return Encoding.ASCII.GetBytes(pdf.ToString());
         }
 
         // Any other document: checked by its rules when part 006 has them, kept by route under the

@@ -38,6 +38,7 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<INavigationService, NavigationService>();
             ioc.LazyConstructAndRegisterSingleton<IDevicePermissionService, DevicePermissionService>();
             ioc.LazyConstructAndRegisterSingleton<IKeyPressedBus, KeyPressedBus>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderUpdateBus, OrderUpdateBus>();
             ioc.LazyConstructAndRegisterSingleton<IExceptionLogDataAdapter, ExceptionLogDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ITaskMapper, TaskMapper>();
             ioc.LazyConstructAndRegisterSingleton<ICalendarDataAdapter, CalendarDataAdapter>();
@@ -123,6 +124,10 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IUnloadingInitializationService, UnloadingInitializationService>();
             ioc.LazyConstructAndRegisterSingleton<IWarehouseInInitializationService, WarehouseInInitializationService>();
             ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentService, WarehouseDocumentService>();
+
+            ioc.LazyConstructAndRegisterSingleton<IDocumentFilterDataAdapter, DocumentFilterDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDimensionDataAdapter, DimensionDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentRelationsDataAdapter, DocumentRelationsDataAdapter>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

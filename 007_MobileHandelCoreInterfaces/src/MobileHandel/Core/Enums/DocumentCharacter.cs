@@ -4,6 +4,9 @@ namespace MobileHandel.Core.Enums
     public enum DocumentCharacter
     {
         Loading,
-        Unloading
+        Unloading,
+        // The kind of document an own field (dimension) belongs to.
+        Unknown,
+        Order
     }
 }
