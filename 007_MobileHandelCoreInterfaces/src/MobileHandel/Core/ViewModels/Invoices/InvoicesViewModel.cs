@@ -165,7 +165,17 @@ namespace MobileHandel.Core.ViewModels.Invoices
         /// <summary>Payments are taken on the payment screens, which come with their own part.</summary>
         public Task CreatePayment(Buyer customer, int buyerId, int invoiceId) => Task.CompletedTask;
 
-        public Task PrintWarehouseDocument(int hmId) => PrintingService.PrintWarehouseDocumentsAsync(new List<IdCodeNameModel> { new IdCodeNameModel() });
+        /// <summary>Prints the warehouse documents the back office holds for the invoice.</summary>
+        public async Task PrintWarehouseDocument(int hmId)
+        {
+            var documents = Mvx.IoCProvider.Resolve<IWarehouseDocumentService>().GetWarehouseDocumentLightModels(hmId, MarkerType.Sale);
+            if (documents.Count == 0)
+            {
+                await DialogService.MessageDialogAsync(ResourceService.GetString("noInvoiceWarehouseDocuments"), "OK");
+                return;
+            }
+            await PrintingService.PrintWarehouseDocumentsAsync(documents);
+        }
 
         /// <summary>Shows why, and logs the user off.</summary>
         public void LogOff_SessionExpired(string message)
