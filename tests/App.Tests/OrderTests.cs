@@ -244,6 +244,22 @@ namespace App.Tests
         }
 
         [Fact]
+        public void TheProductListLoadsItsNextPageWhenScrolledToItsEnd()
+        {
+            StartWithProductsAndContractor();
+            for (int id = 3; id <= 12; id++)
+                Get<IOrderDataAdapter>().InsertOrReplace(new Product { Id = id, Code = $"TOW-{id:00}", Name = $"Towar {id:00}", Unit = "szt", Vat = 23m, Active = true, Quantity = 5m });
+            Get<INavigationService>().Navigate<ProductsViewModel>();
+            var list = View<RecyclerView>(Resource.Id.productsList);
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 10, TimeSpan.FromSeconds(10)));
+
+            list.SmoothScrollToPosition(9);
+
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 12, TimeSpan.FromSeconds(10)));
+            Assert.Equal("Towar 12", list.GetChildAt(11).FindViewById<TextView>(Resource.Id.product_in_list_name).Text);
+        }
+
+        [Fact]
         public void AProductsDetailsShowItsPriceOfEachSalePriceType()
         {
             StartWithProductsAndContractor();
