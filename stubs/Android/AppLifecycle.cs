@@ -120,6 +120,8 @@ namespace Android.Content
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public string PackageName => GetType ().Assembly.GetName ().Name?.ToLowerInvariant ();
+
+		public string GetString (int resId) => Android.Content.Res.Resources.Instance.GetString (resId);
 	}
 
 	[Flags]

@@ -161,8 +161,6 @@ namespace Android.App
 
 		protected virtual void OnSaveInstanceState (Android.OS.Bundle outState) { }
 
-		public string GetString (int resId) => Android.Content.Res.Resources.Instance.GetString (resId);
-
 		public View FindViewById (int id) => FindViewById<View> (id);
 	}
 

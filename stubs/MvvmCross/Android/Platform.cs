@@ -240,14 +240,26 @@ namespace MvvmCross.Platforms.Android.Views
         }
     }
 
-    /// <summary>Views and view models are paired by name: CalendarWeekView shows CalendarWeekViewModel.</summary>
+    /// <summary>
+    /// Views and view models are paired by the view model a view names as its type argument, else by
+    /// name: CalendarWeekView shows CalendarWeekViewModel.
+    /// </summary>
     public static class MvxViewLookup
     {
         public static Type ViewTypeOf(Type viewModelType, IEnumerable<Assembly> viewAssemblies)
         {
             var name = viewModelType.Name.EndsWith("Model") ? viewModelType.Name[..^"Model".Length] : viewModelType.Name;
-            return viewAssemblies.SelectMany(a => a.GetTypes())
-                .FirstOrDefault(t => t.Name == name && typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract);
+            var views = viewAssemblies.SelectMany(a => a.GetTypes()).Where(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract).ToList();
+            return views.FirstOrDefault(t => DeclaredViewModel(t) == viewModelType) ?? views.FirstOrDefault(t => t.Name == name);
+        }
+
+        /// <summary>The view model type that a view names as its base's type argument (MvxActivity&lt;TViewModel&gt;).</summary>
+        private static Type DeclaredViewModel(Type viewType)
+        {
+            for (var type = viewType.BaseType; type != null; type = type.BaseType)
+                if (type.IsGenericType && type.GetGenericArguments() is [var argument] && typeof(IMvxViewModel).IsAssignableFrom(argument))
+                    return argument;
+            return null;
         }
 
         public static Type ViewModelTypeOf(Type viewType)
