@@ -32,7 +32,7 @@ namespace MobileHandel.Core.Interfaces
 
         void CalculatePricesFromNet<T>(T position, bool isGross, bool verifyGratis = false) where T : BaseDocumentItemModel;
 
-        void CalculateAllPricesOnPositon<T>(T position, bool isGross) where T : BaseDocumentItemModel;
+        void CalculateAllPricesOnPositon<T>(T position, bool isGross = false) where T : BaseDocumentItemModel;
 
         List<T> RecalculatePricesAfterPriceListChange<T>(
             List<T> positions,

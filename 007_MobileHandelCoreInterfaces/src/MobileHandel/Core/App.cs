@@ -12,6 +12,7 @@ using MobileHandel.Core.MessageBus;
 using MobileHandel.Core.Providers;
 using MobileHandel.Core.Repositories;
 using MobileHandel.Core.Services;
+using MobileHandel.Core.Services.Services;
 using MobileHandel.Core.Synchronization;
 using MobileHandel.Core.ViewModels.Scheduler;
 using MvvmCross;
@@ -107,6 +108,7 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsMapper, DefaultSettingsMapper>();
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsService, DefaultSettingsService>();
             ioc.LazyConstructAndRegisterSingleton<IReciptDataAdapter, ReciptDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IProductDeliveryMapper, ProductDeliveryMapper>();
             ioc.LazyConstructAndRegisterSingleton<IReciptProductQuantityMapper, ReciptProductQuantityMapper>();
             ioc.LazyConstructAndRegisterSingleton<IReciptItemMapper, ReciptItemMapper>();
             ioc.LazyConstructAndRegisterSingleton<IReciptMapper, ReciptMapper>();

@@ -1,4 +1,5 @@
 using MobileHandel.Core.Enums;
+using MobileHandel.Core.Extensions;
 using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.Filters;
@@ -52,7 +53,7 @@ namespace MobileHandel.Core.DataAdapters
         public OperationState<string> GetReciptComment(int idRecipt) => Run(() => Realm.Find<Recipt>(idRecipt)?.Comment);
 
         public OperationState<List<ReceiptDocumentModel>> GetReciptsAndFastSale(int indexFrom, int count, string searchText, DocumentFilterModel DocumentFilterd)
-            => Run(() => Search(searchText).Skip(indexFrom).Take(count).Select(ToRow).ToList());
+            => Run(() => Search(searchText).Skip(indexFrom).Take(count).Select(r => r.ToDocumentRow()).ToList());
 
         public OperationState<DocumentsArchiveSummary> GetAllReciptsSums(string searchText, DocumentFilterModel DocumentFilterd)
             => Run(() =>
@@ -63,7 +64,7 @@ namespace MobileHandel.Core.DataAdapters
 
         public OperationState<List<ReceiptDocumentModel>> GetAllRecipts(int indexFrom, int count, int recipientId, DateTime dateStart, DateTime dateEnd)
             => Run(() => Realm.All<Recipt>().Where(r => r.ContractorId == recipientId && r.IssueDate >= dateStart && r.IssueDate <= dateEnd)
-                .OrderByDescending(r => r.IssueDate).Skip(indexFrom).Take(count).Select(ToRow).ToList());
+                .OrderByDescending(r => r.IssueDate).Skip(indexFrom).Take(count).Select(r => r.ToDocumentRow()).ToList());
 
         /// <summary>Stores the receipt under the next id when it has none, and its positions with it.</summary>
         public OperationState InsertOrReplaceRecipt(Recipt recipt, bool inTransaction = false, bool saveDimen = true, bool recursive = false)
@@ -87,13 +88,8 @@ namespace MobileHandel.Core.DataAdapters
         private IEnumerable<Recipt> Search(string searchText)
         {
             var phrase = CreateSearchPhase(searchText);
-            return Realm.All<Recipt>().Where(r => (r.Number ?? "").ToLowerInvariant().Contains(phrase) || (r.ContractorName ?? "").ToLowerInvariant().Contains(phrase))
+            return Realm.All<Recipt>().Where(r => (r.Number ?? "").ToLowerInvariant().Contains(phrase) || (r.Customer == null ? "" : r.Customer.Name ?? "").ToLowerInvariant().Contains(phrase))
                 .OrderByDescending(r => r.IssueDate).ThenByDescending(r => r.Id);
         }
-
-        private static ReceiptDocumentModel ToRow(Recipt r) => new ReceiptDocumentModel
-        {
-            Id = r.Id, Number = r.Number, ContractorName = r.ContractorName, IssueDate = r.IssueDate, GrossValue = r.GrossValue, DocumentStatus = r.DocumentStatus
-        };
     }
 }

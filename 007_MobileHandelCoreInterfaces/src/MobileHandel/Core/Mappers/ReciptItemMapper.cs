@@ -11,10 +11,12 @@ namespace MobileHandel.Core.Mappers
     /// </summary>
     public class ReciptItemMapper : IReciptItemMapper
     {
+        private readonly IProductDeliveryMapper deliveryMapper;
         private readonly IReciptProductQuantityMapper quantityMapper;
 
-        public ReciptItemMapper(IReciptProductQuantityMapper quantityMapper)
+        public ReciptItemMapper(IProductDeliveryMapper deliveryMapper, IReciptProductQuantityMapper quantityMapper)
         {
+            this.deliveryMapper = deliveryMapper;
             this.quantityMapper = quantityMapper;
         }
 
@@ -31,12 +33,9 @@ namespace MobileHandel.Core.Mappers
         public MHReciptPosition Map(ReciptItem position, bool isGross, bool isAddPromotionaQuantity = false)
             => position == null ? null : new MHReciptPosition
             {
-                Id = position.ProductId, Code = position.ProductCode, Name = position.ProductName, UnitOfMeasurement = position.Unit, Quantity = position.Quantity,
+                Id = position.ProductId, Code = position.ProductCode, Name = position.PositionName ?? position.ProductName, UnitOfMeasurement = position.Unit, Quantity = position.Quantity,
                 Price = isGross ? position.PriceGross : position.PriceNet, Value = isGross ? position.ValueGross : position.ValueNet,
-                DeliveryReservation = position.SelectedDeliveries?.Where(d => d.Quantity > 0).Select(d => new MHDeliveryReservation
-                {
-                    DeliveryId = d.DeliveryId, DeliveryNumber = d.DeliveryNumber, DeliveryCode = d.DeliveryCode, ProductId = position.ProductId, WarehouseId = d.WarehouseId, Quantity = d.Quantity
-                }).ToList(),
+                DeliveryReservation = position.SelectedDeliveries?.Where(d => d.Quantity > 0).Select(deliveryMapper.MapRecipt).ToList(),
                 QuantitativeReservation = position.SelectedWarehousesQuantities?.Where(q => q.Quantity > 0).Select(quantityMapper.Map).ToList()
             };
 

@@ -32,7 +32,8 @@ namespace MobileHandel.Core.Mappers
             return new Recipt
             {
                 HMId = order.Id, HMGuid = order.HMGuid, Number = order.ReciptNo ?? order.Code, IssueDate = order.IssueDate, PaymentDate = order.PaymentDate,
-                ContractorId = order.BuyerId, ContractorName = order.BuyerName, ContractorNip = order.BuyerNip, TaskId = order.TaskId, PaymentFormId = order.PaymentFormId,
+                ContractorId = order.BuyerId, Customer = new Buyer { Id = order.BuyerId, Name = order.BuyerName, Nip = order.BuyerNip }, TaskId = order.TaskId,
+                PaymentForm = order.PaymentFormId > 0 ? new PaymentForm { Id = order.PaymentFormId, Name = order.PaymentFormCode } : null,
                 ShowGrossPrices = isGross, Comment = order.Note, NetValue = order.NetValue, VatValue = order.VatValue, GrossValue = order.GrossValue,
                 Paid = order.SettledAmount, DocumentStatus = DocumentStatus.Confirmed, Items = order.Positions == null ? new() : itemMapper.Map(order.Positions, isGross)
             };
@@ -47,10 +48,10 @@ namespace MobileHandel.Core.Mappers
             return new MHRecipt
             {
                 IssueDate = order.IssueDate, SaleDate = order.IssueDate, PaymentDate = order.PaymentDate,
-                Buyer = new SOrderIssueContractor { Id = order.ContractorId, Data = new SOrderIssueContractorData { Name = order.ContractorName, NIP = order.ContractorNip } },
+                Buyer = new SOrderIssueContractor { Id = order.ContractorId, Data = new SOrderIssueContractorData { Name = order.Customer?.Name, NIP = order.Customer?.Nip } },
                 PaymentRegistry = new SPaymentRegistryBase { Id = preferencesService.RegistryCash },
-                PaymentFormId = order.PaymentFormId, PriceKind = order.ShowGrossPrices ? MH_PriceKind.Gross : MH_PriceKind.Net,
-                TaskId = order.TaskId, Note = order.Comment, ReciptNip = order.ContractorNip, NetSum = order.NetValue, GrossSum = order.GrossValue,
+                PaymentFormId = order.PaymentForm?.Id ?? 0, PriceKind = order.ShowGrossPrices ? MH_PriceKind.Gross : MH_PriceKind.Net,
+                TaskId = order.TaskId, Note = order.Comment, ReciptNip = order.Customer?.Nip, NetSum = order.NetValue, GrossSum = order.GrossValue,
                 Positions = itemMapper.Map(order.Items, order.ShowGrossPrices)
             };
         }

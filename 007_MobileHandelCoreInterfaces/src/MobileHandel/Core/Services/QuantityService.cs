@@ -6,9 +6,9 @@ using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 namespace MobileHandel.Core.Services
 {
     /// <summary>
-    /// When orders reserve quantities in warehouses, takes each position's quantity from its
-    /// warehouses in their order, each up to its stock; a position that has its warehouses chosen
-    /// keeps them unless forced. Invoices and receipts reserve no warehouse quantities.
+    /// When orders or receipts reserve quantities in warehouses, takes each position's quantity
+    /// from its warehouses in their order, each up to its stock; a position that has its
+    /// warehouses chosen keeps them unless forced. Invoices reserve no warehouse quantities.
     /// </summary>
     public class QuantityService : IQuantityService
     {
@@ -41,6 +41,18 @@ namespace MobileHandel.Core.Services
 
         public void SetQuantities(List<ReciptItem> reciptItems, bool force = false)
         {
+            if (preferencesService.ReciptReservationType != MH_DocumentReservationType.Qunatity && preferencesService.ReciptReservationType != MH_DocumentReservationType.QuantityManual)
+                return;
+            foreach (var item in reciptItems.Where(i => i.WarehousesQuantities != null && (force || i.SelectedWarehousesQuantities == null || i.SelectedWarehousesQuantities.Count == 0)))
+            {
+                var remaining = item.Quantity;
+                foreach (var warehouse in item.WarehousesQuantities)
+                {
+                    warehouse.Quantity = Math.Min(Math.Max(warehouse.HandelQuantity, 0m), remaining);
+                    remaining -= warehouse.Quantity;
+                }
+                item.SelectedWarehousesQuantities = item.WarehousesQuantities.Where(w => w.Quantity > 0m).ToList();
+            }
         }
     }
 }

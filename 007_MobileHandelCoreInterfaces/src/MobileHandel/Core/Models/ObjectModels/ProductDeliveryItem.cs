@@ -3,8 +3,5 @@ namespace MobileHandel.Core.Models.ObjectModels
     /// <summary>A delivery of a product that a position can take its quantity from.</summary>
     public class ProductDeliveryItem : BaseProductDeliveryItem
     {
-        public int DeliveryId { get; set; }
-        public decimal Stock { get; set; }
-        public decimal Quantity { get; set; }
     }
 }

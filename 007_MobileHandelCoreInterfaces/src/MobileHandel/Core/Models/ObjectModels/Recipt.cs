@@ -9,10 +9,7 @@ namespace MobileHandel.Core.Models.ObjectModels
     /// </summary>
     public class Recipt : BaseDocumentModel
     {
-        public string ContractorName { get; set; }
-        public string ContractorNip { get; set; }
         public int TaskId { get; set; }
-        public int PaymentFormId { get; set; }
         /// <summary>What the buyer paid; the rest is left to pay.</summary>
         public decimal Paid { get; set; }
         public List<ReciptItem> Items { get; set; } = new List<ReciptItem>();

@@ -13,5 +13,6 @@ namespace MobileHandel.Core.Models.ObjectModels
         public MH_PriceType PriceType { get; set; }
         public int PriceListId { get; set; }
         public List<OrderItem> PassedOrderItems { get; set; }
+        public List<ReciptItem> PassedReciptItems { get; set; }
     }
 }

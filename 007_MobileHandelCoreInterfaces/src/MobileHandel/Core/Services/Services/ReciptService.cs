@@ -8,7 +8,7 @@ using MobileHandel.Core.Models.RealmModels;
 using MvvmCross;
 using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 
-namespace MobileHandel.Core.Services
+namespace MobileHandel.Core.Services.Services
 {
     /// <summary>
     /// Receipts with the back office: their quantities verified before they are saved, then sent

@@ -45,9 +45,6 @@ namespace MobileHandel.Core.ViewModels.Receipts
         public void Prepare(Recipt parameter)
         {
             Recipt = parameter;
-            Recipt.NetValue = Recipt.Items.Sum(i => i.ValueNet);
-            Recipt.GrossValue = Recipt.Items.Sum(i => i.ValueGross);
-            Recipt.VatValue = Recipt.GrossValue - Recipt.NetValue;
         }
 
         private async Task Next()
