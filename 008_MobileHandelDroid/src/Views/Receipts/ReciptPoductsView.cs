@@ -207,7 +207,7 @@ namespace MobileHandel.Droid.Views.Receipts
 
                 // In other adapter modes nothing is added to the list before AddProducts is
                 // called.
-                if(ViewModel.Options.AdapterMode == AdapterModes.Normal || ViewModel.Options.AdapterMode == AdapterModes.Arrangement)
+                if(ViewModel.Options.AdapterMode == AdapterModes.Normal || ViewModel.Options.AdapterMode == AdapterModes.Shipment)
                 {
                     await ViewModel.ProductService.AddProductsToOrderList(products, ViewModel.AdditionalProductList,
                     ViewModel.Options.PassedReciptItems, ViewModel.Options.AdapterMode);
@@ -292,7 +292,7 @@ namespace MobileHandel.Droid.Views.Receipts
             // data adapter returns no model.
             priceBelowMinimumsReasons.Insert(0, new PriceBelowMinimumReason { Id = 0, Code = ViewModel.ResourceService.GetString("individualReason"), Name = string.Empty });
 
-            if(ViewModel.Options.AdapterMode == AdapterModes.Arrangement)
+            if(ViewModel.Options.AdapterMode == AdapterModes.Shipment)
             {
                 foreach (var item in items)
                 {
@@ -446,7 +446,7 @@ namespace MobileHandel.Droid.Views.Receipts
 
                 // In multiple-price mode every price starts at zero, and the gross/net
                 // recalculation below runs from net.
-                if(ViewModel.Options.AdapterMode == AdapterModes.MultiplePrice)
+                if(ViewModel.Options.AdapterMode == AdapterModes.LastSale)
                 {
                     item.Product = product;
                     item.ProductId = product.Id;
@@ -466,7 +466,7 @@ namespace MobileHandel.Droid.Views.Receipts
 
                     // Arrangement positions get a fixed price of 0.01 instead of a price-list
                     // price. setupAdapter applies the same value again.
-                    if (ViewModel.Options.AdapterMode == AdapterModes.Arrangement)
+                    if (ViewModel.Options.AdapterMode == AdapterModes.Shipment)
                     {
                         item.ProductPriceGrossBeforeHMFDiscount = 0.01m;
                         item.ProductPriceNetBeforeHMFDiscount = 0.01m;
@@ -539,12 +539,12 @@ namespace MobileHandel.Droid.Views.Receipts
 
             if (ViewModel.Options.PassedReciptItems != null)
             {
-                if (ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.Warehouse || ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.Both)
+                if (ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.Qunatity || ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.QuantityManual)
                 {
                     removeQuantitiesFromWarehouses(items);
                 }
 
-                if (ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.Document || ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.BothArchive)
+                if (ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.IndicationDelivery || ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.IndicationDeliveryManual)
                 {
                     removeFromDeliveries(items);
                 }
@@ -554,7 +554,7 @@ namespace MobileHandel.Droid.Views.Receipts
             // the passed receipt quantities have been subtracted. Services are always kept.
             if (ViewModel.PreferencesService.OnlyInStock)
             {
-                items.RemoveAll(x => x.Product.WarehouseQuantity <= 0 && x.Product.Type == MH_ProductType.Material);
+                items.RemoveAll(x => x.Product.Quantity <= 0 && x.Product.Type == MH_ProductType.Article);
             }
 
             return items;
@@ -562,7 +562,7 @@ namespace MobileHandel.Droid.Views.Receipts
 
         private void findAllDeliveries(List<ReciptItem> items)
         {
-            if (ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.Document && ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.BothArchive)
+            if (ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.IndicationDelivery && ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.IndicationDeliveryManual)
             {
                 return;
             }
@@ -577,21 +577,21 @@ namespace MobileHandel.Droid.Views.Receipts
 
         private void findAllWarehouseQuantities(List<ReciptItem> items)
         {
-            if (ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.Warehouse && ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.Both)
+            if (ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.Qunatity && ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.QuantityManual)
             {
                 return;
             }
 
             foreach (var item in items)
             {
-                if (ViewModel.PreferencesService.TypeOfReciptReservation == MH_ReservationCreate.All)
+                if (ViewModel.PreferencesService.TypeOfReciptReservation == MH_ReservationCreate.ReservationByWarehouseHierarchy)
                 {
                     var quantityInWarehousesFromDB = item.Product.WarehousesQuantities;
 
                     item.WarehousesQuantities = ViewModel.ReciptProductQuantityMapper.Map(quantityInWarehousesFromDB.OrderBy(x => x.WarehouseValidity).ToList());
                 }
 
-                else if (ViewModel.PreferencesService.TypeOfReciptReservation == MH_ReservationCreate.OneWarehouse)
+                else if (ViewModel.PreferencesService.TypeOfReciptReservation == MH_ReservationCreate.ReservationByDefaultWarehouse)
                 {
                     var quantityInWarehousesFromDB = item.Product.WarehousesQuantities.Where(x => x.WarehouseId == ViewModel.PreferencesService.DefaultWarehouseId).ToList();
 
@@ -668,14 +668,14 @@ namespace MobileHandel.Droid.Views.Receipts
                         // The mapped list is rebuilt after the subtraction, because it was mapped
                         // earlier from the quantities as they stood before. The same filter as
                         // findAllWarehouseQuantities is used, so the two stay in step.
-                        if (ViewModel.PreferencesService.TypeOfReciptReservation == MH_ReservationCreate.All)
+                        if (ViewModel.PreferencesService.TypeOfReciptReservation == MH_ReservationCreate.ReservationByWarehouseHierarchy)
                         {
                             var quantityInWarehousesFromDB = item.Product.WarehousesQuantities;
 
                             item.WarehousesQuantities = ViewModel.ReciptProductQuantityMapper.Map(quantityInWarehousesFromDB.OrderBy(x => x.WarehouseValidity).ToList());
                         }
 
-                        else if (ViewModel.PreferencesService.TypeOfReciptReservation == MH_ReservationCreate.OneWarehouse)
+                        else if (ViewModel.PreferencesService.TypeOfReciptReservation == MH_ReservationCreate.ReservationByDefaultWarehouse)
                         {
                             var quantityInWarehousesFromDB = item.Product.WarehousesQuantities.Where(x => x.WarehouseId == ViewModel.PreferencesService.DefaultWarehouseId).ToList();
 
@@ -891,7 +891,7 @@ namespace MobileHandel.Droid.Views.Receipts
 
             else
             {
-                if (type == MH_ProductType.Material)
+                if (type == MH_ProductType.Article)
                 {
                     imageView.SetImageResource(Resource.Drawable.ic_product_default_image);
                 }
@@ -962,7 +962,7 @@ namespace MobileHandel.Droid.Views.Receipts
 
             if(ViewModel.Options.AdapterMode == AdapterModes.Normal)
             {
-                if (ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.Document || ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.BothArchive)
+                if (ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.IndicationDelivery || ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.IndicationDeliveryManual)
                 {
                     items.Add(new GridItem
                     {
@@ -978,7 +978,7 @@ namespace MobileHandel.Droid.Views.Receipts
 
             if (ViewModel.Options.AdapterMode == AdapterModes.Normal)
             {
-                if (ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.Warehouse || ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.Both)
+                if (ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.Qunatity || ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.QuantityManual)
                 {
                     items.Add(new GridItem
                     {

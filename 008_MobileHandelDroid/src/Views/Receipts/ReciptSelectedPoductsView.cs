@@ -243,7 +243,7 @@ namespace MobileHandel.Droid.Views.Receipts
             // prices set above.
             ViewModel.SumTotalPrices();
 
-            adapter = new ReciptProductsAdapter(this, ViewModel.SelectedProductsList, this, AdapterModes.ToParameters, ViewModel.Order.ShowGrossPrices, ViewModel.Order.PriceType,
+            adapter = new ReciptProductsAdapter(this, ViewModel.SelectedProductsList, this, AdapterModes.Order, ViewModel.Order.ShowGrossPrices, ViewModel.Order.PriceType,
              ViewModel.IsDiscountVisible, ViewModel.PreferencesService, marketingActions, reasons, defaultMarketingAction,
              ViewModel.Order.PriceListId, ViewModel.Order.Customer?.GetContractor(), ViewModel.DocumentQuantityVerificationService);
 
@@ -329,8 +329,8 @@ namespace MobileHandel.Droid.Views.Receipts
 
         private void findAllDeliveries()
         {
-            if (ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.OrdersOnly
-            && ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.OrdersAndSupplyReceipts) return;
+            if (ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.IndicationDelivery
+            && ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.IndicationDeliveryManual) return;
 
             foreach (var item in ViewModel.SelectedProductsList)
             {
@@ -341,12 +341,12 @@ namespace MobileHandel.Droid.Views.Receipts
 
         private void findAllWarehouseQuantities()
         {
-            if (ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.OneDispositionPerWarehouse
-            && ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.OneDispositionPerOrder) return;
+            if (ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.Qunatity
+            && ViewModel.PreferencesService.ReciptReservationType != MH_DocumentReservationType.QuantityManual) return;
 
             foreach (var item in ViewModel.SelectedProductsList)
             {
-                if (ViewModel.PreferencesService.TypeOfReciptReservation == MH_ReservationCreate.All_Warehouses)
+                if (ViewModel.PreferencesService.TypeOfReciptReservation == MH_ReservationCreate.ReservationByWarehouseHierarchy)
                 {
                     List<QuantityInWarehouse> warehouseQuantityList = item.Product.WarehousesQuantities;
                     // Quantities are rebuilt from the product and sorted by WarehouseValidity. Any
@@ -362,7 +362,7 @@ namespace MobileHandel.Droid.Views.Receipts
                         }
                     }
                 }
-                else if (ViewModel.PreferencesService.TypeOfReciptReservation == MH_ReservationCreate.One_Warehouse)
+                else if (ViewModel.PreferencesService.TypeOfReciptReservation == MH_ReservationCreate.ReservationByDefaultWarehouse)
                 {
                     // In one-warehouse mode, only the default warehouse's stock is offered.
                     List<QuantityInWarehouse> warehouseQuantityList = item.Product.WarehousesQuantities.Where(x => x.WarehouseId == ViewModel.PreferencesService.DefaultWarehouseId).ToList();
@@ -416,7 +416,7 @@ namespace MobileHandel.Droid.Views.Receipts
             {
                 // With no image bytes, a placeholder is chosen by product type. Other types leave
                 // the previous image in place.
-                if (type == MH_ProductType.Goods) productImage.SetImageResource(Resource.Drawable.bg_gray);
+                if (type == MH_ProductType.Article) productImage.SetImageResource(Resource.Drawable.bg_gray);
                 if (type == MH_ProductType.Service) productImage.SetImageResource(Resource.Drawable.bg_service);
             }
         }
@@ -512,8 +512,8 @@ namespace MobileHandel.Droid.Views.Receipts
                 });
             }
 
-            if (ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.OrdersOnly
-                || ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.OrdersAndSupplyReceipts)
+            if (ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.IndicationDelivery
+                || ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.IndicationDeliveryManual)
             {
 				// only basic gratis
 				if (reciptItem.IsGratis && !reciptItem.IsManualAddedGratis && !(reciptItem.MarketingAction?.BasicQuantity == 0)) { }
@@ -530,8 +530,8 @@ namespace MobileHandel.Droid.Views.Receipts
 
             // Warehouse quantity selection is offered only for the disposition-based reservation
             // types, the same ones that fill WarehousesQuantities.
-            if (ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.OneDispositionPerWarehouse
-                || ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.OneDispositionPerOrder)
+            if (ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.Qunatity
+                || ViewModel.PreferencesService.ReciptReservationType == MH_DocumentReservationType.QuantityManual)
             {
 				// only basic gratis
 				if (reciptItem.IsGratis && !reciptItem.IsManualAddedGratis && !(reciptItem.MarketingAction?.BasicQuantity == 0)) { }
