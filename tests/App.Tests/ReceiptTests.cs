@@ -1,5 +1,8 @@
+using System.Globalization;
+using Acr.UserDialogs;
 using Android.App;
 using Android.Widget;
+using AndroidX.RecyclerView.Widget;
 using AppStart;
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces;
@@ -11,92 +14,197 @@ using MobileHandel.Core.ViewModels.Receipts;
 using MobileHandel.Droid;
 using MvvmCross;
 using MvvmCross.Platforms.Android.Binding.Views;
+using MvvmCross.Platforms.Android.Views;
 using Realms;
 using Stubs.MobileHandelServer;
+using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 
 namespace App.Tests
 {
-    /// <summary>Receipts through their screens, with the web API stand-in as the back office.</summary>
+    /// <summary>
+    /// Receipts taken on their screens for a contractor, with the web API stand-in as the back
+    /// office: products picked with their deliveries or warehouse quantities, totals, payment,
+    /// sending, the list, details and the visit's overview.
+    /// </summary>
     public class ReceiptTests : IDisposable
     {
         private readonly MobileHandelServer server = new MobileHandelServer();
+        private readonly StringWriter dialogs = new StringWriter();
+        private readonly TextWriter console = Console.Out;
         private List<Activity> screens;
 
-        public ReceiptTests() => RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
+        public ReceiptTests()
+        {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
+        }
 
-        public void Dispose() => server.Dispose();
+        public void Dispose()
+        {
+            server.Dispose();
+            Console.SetOut(console);
+        }
 
         private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
 
-        private void Start()
+        private Activity Screen => screens.Last(s => !s.IsFinishing);
+
+        private T View<T>(int id) where T : Android.Views.View => Screen.FindViewById<T>(id);
+
+        private void WaitFor(string screen)
+        {
+            if (!SpinWait.SpinUntil(() => Screen.GetType().Name == screen, TimeSpan.FromSeconds(10)))
+                Assert.Fail($"{screen} did not open, {Screen.GetType().Name} is shown{Environment.NewLine}{Dialogs}");
+        }
+
+        private string Dialogs { get { lock (dialogs) return dialogs.ToString(); } }
+
+        /// <summary>
+        /// A synchronized device, logged in to the back office: the bread of the server's data file
+        /// with two deliveries in the car's warehouse and the water (gross retail prices), the shop
+        /// and a cash payment form; receipts reserve as the reservation type says.
+        /// </summary>
+        private void Start(MH_DocumentReservationType reservation)
         {
             screens = AndroidStart.Run(null, TextWriter.Null);
-            Get<IPreferencesService>().WebServiceUrl = server.BaseUrl;
+            Console.SetOut(TextWriter.Synchronized(dialogs));
+            var preferences = Get<IPreferencesService>();
+            (preferences.WebServiceUrl, preferences.ReciptReservationType, preferences.TypeOfReciptReservation) = (server.BaseUrl, reservation, MH_ReservationCreate.ReservationByWarehouseHierarchy);
+            (preferences.DefaultPriceTypeForReceipts, preferences.DefaultPriceKindForReceipts) = (MH_PriceType.PriceA, MH_PriceKind.Gross);
             Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
+            var store = Get<IReciptDataAdapter>();
+            store.InsertOrReplace(new Product { Id = 1, Code = "CHL-ZYT-500", Name = "Chleb żytni 500 g", Unit = "szt", Vat = 5m, Active = true, Quantity = 150m });
+            store.InsertOrReplace(new Product { Id = 5, Code = "WOD-MIN-15", Name = "Woda mineralna niegazowana 1,5 l", Unit = "szt", Vat = 23m, Active = true, Quantity = 540m });
+            store.InsertOrReplace(new QuantityInWarehouse { Id = 1001, ProductId = 1, WarehouseId = 1, WarehouseCode = "MAG", WarehouseQuantity = 140m, HandelQuantity = 120m });
+            store.InsertOrReplace(new QuantityInWarehouse { Id = 1002, ProductId = 1, WarehouseId = 2, WarehouseCode = "AUTO1", WarehouseQuantity = 30m, HandelQuantity = 30m });
+            store.InsertOrReplace(new ProductDelivery { Id = 11, ProductId = 1, Code = "PZ/1", DeliveryNumber = 1, IsDelivery = true, Stock = 10m, WarehouseId = 2, WarehouseCode = "AUTO1" });
+            store.InsertOrReplace(new ProductDelivery { Id = 12, ProductId = 1, Code = "PZ/2", DeliveryNumber = 2, IsDelivery = true, Stock = 20m, WarehouseId = 2, WarehouseCode = "AUTO1" });
+            store.InsertOrReplace(new Price { Id = 1, ProductId = 1, PriceListId = 1, PriceType = MH_PriceType.PriceA, PriceKind = MH_PriceKind.Gross, Value = 5.49m });
+            store.InsertOrReplace(new Price { Id = 2, ProductId = 5, PriceListId = 1, PriceType = MH_PriceType.PriceA, PriceKind = MH_PriceKind.Gross, Value = 2.29m });
+            store.InsertOrReplace(new Contractor { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452", PriceListId = 1, PaymentFormId = 1 });
+            store.InsertOrReplace(new PaymentForm { Id = 1, Name = "Gotówka" });
         }
 
-        // The screen of that type once it has opened.
-        private T Screen<T>() where T : Activity
+        /// <summary>Opens a new receipt for the shop and picks the quantities into it on the product list.</summary>
+        private ReciptSelectedProductsViewModel PickIntoNewRecipt(params string[] quantities)
         {
-            Assert.True(SpinWait.SpinUntil(() => screens.LastOrDefault() is T, TimeSpan.FromSeconds(10)), $"{typeof(T).Name} did not open");
-            return (T)screens.Last();
+            Get<INavigationService>().Navigate<ReciptSelectedProductsViewModel, Contractor>(Get<IReciptDataAdapter>().Get<Contractor>(2).Model);
+            var positions = (ReciptSelectedProductsViewModel)((MvxActivity)Screen).ViewModel;
+            View<Button>(Resource.Id.reciptAddProductsButton).PerformClick();
+            WaitFor("ReciptPoductsView");
+            var list = View<RecyclerView>(Resource.Id.receipt_order_list);
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 2, TimeSpan.FromSeconds(10)));
+            for (int i = 0; i < quantities.Length; i++)
+                list.GetChildAt(i).FindViewById<EditText>(Resource.Id.productQuantity).Text = quantities[i];
+            View<Button>(Resource.Id.receipt_order_ok).PerformClick();
+            WaitFor("ReciptSelectedPoductsView");
+            Assert.True(SpinWait.SpinUntil(() => positions.SelectedProductsList.Count == quantities.Count(q => q != ""), TimeSpan.FromSeconds(10)));
+            return positions;
         }
 
-        private static Recipt NewRecipt() => new Recipt
+        // Taps the position's name and picks the action of that text.
+        private void Choose(int row, string action)
         {
-            ContractorId = 2, ContractorName = "Sklep Spożywczy Zakątek", ContractorNip = "7751001452", IssueDate = DateTime.Now, PaymentFormId = 1, ShowGrossPrices = true,
-            Items = new List<ReciptItem>
-            {
-                new ReciptItem { ProductId = 1, ProductCode = "CHL-ZYT-500", ProductName = "Chleb żytni 500 g", Unit = "szt", Quantity = 4, Vat = 5, PriceGross = 5.49m, ValueNet = 20.91m, ValueGross = 21.96m,
-                    SelectedWarehousesQuantities = new List<ReciptProductQuantityItem> { new ReciptProductQuantityItem { ProductId = 1, WarehouseId = 2, Quantity = 4 } } },
-                new ReciptItem { ProductId = 5, ProductCode = "WOD-MIN-15", ProductName = "Woda mineralna niegazowana 1,5 l", Unit = "szt", Quantity = 6, Vat = 23, PriceGross = 2.29m, ValueNet = 11.17m, ValueGross = 13.74m }
-            }
-        };
+            UserDialogs.Answers.Enqueue(action);
+            View<RecyclerView>(Resource.Id.recipt_selectedproducts_list).GetChildAt(row).FindViewById<TextView>(Resource.Id.productName).PerformClick();
+        }
 
         [Fact]
-        public async Task AReceiptIsPaidSavedAndSentAndTheListsSearchFindsIt()
+        public void AReceiptWithTwoProductsOneFromAChosenDeliveryIsSavedAndSentAndTheListsSearchFindsIt()
         {
-            Start();
-            _ = Get<INavigationService>().Navigate<ReciptSummaryViewModel, Recipt>(NewRecipt());
-            var summary = Screen<MobileHandel.Droid.Views.Receipts.ReciptSummaryView>();
-            Assert.Equal("35.70", summary.FindViewById<TextView>(Resource.Id.reciptSummaryGross).Text.Replace(',', '.'));
-            summary.FindViewById<Button>(Resource.Id.reciptSummaryNext).PerformClick();
+            Start(MH_DocumentReservationType.IndicationDelivery);
+            var positions = PickIntoNewRecipt("4", "6");
+            Assert.Equal(new[] { 21.96m, 13.74m }, positions.SelectedProductsList.Select(p => p.ValueGross));
+            Assert.Equal("35,70", View<TextView>(Resource.Id.reciptGrossValue).Text);
 
-            var payment = Screen<MobileHandel.Droid.Views.Receipts.ReciptPaymentView>();
-            payment.FindViewById<EditText>(Resource.Id.reciptPaymentPaid).Text = "50,00";
-            Assert.Equal("14.30", payment.FindViewById<TextView>(Resource.Id.reciptPaymentChange).Text.Replace(',', '.'));
-            payment.FindViewById<Button>(Resource.Id.reciptPaymentPay).PerformClick();
+            Choose(0, "Wybierz dostawy");
+            WaitFor("ReciptDeliveriesSelectView");
+            var deliveries = View<RecyclerView>(Resource.Id.delivery_items);
+            Assert.Equal("4", deliveries.GetChildAt(0).FindViewById<EditText>(Resource.Id.deliveryQuantity).Text);
+            deliveries.GetChildAt(0).FindViewById<EditText>(Resource.Id.deliveryQuantity).Text = "";
+            deliveries.GetChildAt(1).FindViewById<EditText>(Resource.Id.deliveryQuantity).Text = "4";
+            Assert.Equal("4", View<TextView>(Resource.Id.deliveriesQuantityInAllWarehouses).Text);
+            View<Button>(Resource.Id.deliveriesSaveButton).PerformClick();
+            WaitFor("ReciptSelectedPoductsView");
+
+            View<Button>(Resource.Id.reciptNextButton).PerformClick();
+            WaitFor("ReciptSummaryView");
+            Assert.Equal("35,70", View<TextView>(Resource.Id.reciptSummaryGross).Text);
+            View<Button>(Resource.Id.reciptSummaryNext).PerformClick();
+            WaitFor("ReciptPaymentView");
+            var payment = Screen;
+            View<EditText>(Resource.Id.reciptPaymentPaid).Text = "50,00";
+            Assert.Equal("14,30", View<TextView>(Resource.Id.reciptPaymentChange).Text);
+            View<Button>(Resource.Id.reciptPaymentPay).PerformClick();
 
             Assert.True(SpinWait.SpinUntil(() => payment.IsFinishing, TimeSpan.FromSeconds(10)));
             var sent = Assert.Single(server.Received("AddNewReciptWithWarnings"));
-            Assert.Equal(2, (int)sent["Buyer"]["Id"]);
-            Assert.Equal(new[] { "CHL-ZYT-500", "WOD-MIN-15" }, sent["Positions"].Select(p => (string)p["Code"]));
-            Assert.Equal(2, (int)sent["Positions"][0]["QuantitativeReservation"][0]["WarehouseId"]);
+            Assert.Equal((2, 1, 35.70m), ((int)sent["Buyer"]["Id"], (int)sent["PaymentFormId"], (decimal)sent["GrossSum"]));
+            Assert.Equal(new[] { ("CHL-ZYT-500", 4m), ("WOD-MIN-15", 6m) }, sent["Positions"].Select(p => ((string)p["Code"], (decimal)p["Quantity"])));
+            var delivery = Assert.Single(sent["Positions"][0]["DeliveryReservation"]);
+            Assert.Equal((12, "PZ/2", 2, 4m), ((int)delivery["DeliveryId"], (string)delivery["DeliveryCode"], (int)delivery["WarehouseId"], (decimal)delivery["Quantity"]));
             var stored = Assert.Single(Get<IReciptDataAdapter>().GetAll().Model);
-            Assert.Equal(DocumentStatus.Confirmed, stored.DocumentStatus);
-            Assert.Equal($"PA/{(int)sent["Id"]}/{DateTime.Now.Year}", stored.Number);
-            Assert.Equal(35.70m, stored.Paid);
+            Assert.Equal((DocumentStatus.Confirmed, $"PA/1/{DateTime.Now.Year}", 35.70m, 32.08m), (stored.DocumentStatus, stored.Number, stored.Paid, stored.NetValue));
 
-            _ = Get<INavigationService>().Navigate<ReciptsViewModel>();
-            var list = Screen<MobileHandel.Droid.Views.Receipts.ReciptsView>();
-            list.FindViewById<SearchView>(Resource.Id.searchView).SetQuery("zakątek", true);
-            var rows = list.FindViewById<MvxListView>(Resource.Id.searchResult);
+            Get<INavigationService>().Navigate<ReciptsViewModel>();
+            WaitFor("ReciptsView");
+            var rows = View<MvxListView>(Resource.Id.searchResult);
+            View<SearchView>(Resource.Id.searchView).SetQuery("kłos", true);
+            Assert.True(SpinWait.SpinUntil(() => rows.ChildCount == 0, TimeSpan.FromSeconds(10)));
+            View<SearchView>(Resource.Id.searchView).SetQuery("zakątek", true);
             Assert.True(SpinWait.SpinUntil(() => rows.ChildCount == 1, TimeSpan.FromSeconds(10)));
             Assert.Equal(stored.Number, rows.GetChildAt(0).FindViewById<TextView>(Resource.Id.reciptNumber).Text);
-            list.FindViewById<SearchView>(Resource.Id.searchView).SetQuery("kłos", true);
-            Assert.True(SpinWait.SpinUntil(() => rows.ChildCount == 0, TimeSpan.FromSeconds(10)));
 
-            list.FindViewById<SearchView>(Resource.Id.searchView).SetQuery("", true);
-            Assert.True(SpinWait.SpinUntil(() => rows.ChildCount == 1, TimeSpan.FromSeconds(10)));
             rows.GetChildAt(0).PerformClick();
-            var details = Screen<MobileHandel.Droid.Views.Receipts.ReciptDetailsView>();
-            Assert.Equal("Sklep Spożywczy Zakątek", details.FindViewById<TextView>(Resource.Id.reciptDetailsContractor).Text);
-            Assert.Equal("Wysłany", details.FindViewById<TextView>(Resource.Id.reciptDetailsStatus).Text);
-            Assert.Equal(2, details.FindViewById<MvxListView>(Resource.Id.reciptDetailsItems).ChildCount);
+            WaitFor("ReciptDetailsView");
+            Assert.Equal(("Sklep Spożywczy Zakątek", "Wysłany", 2), (View<TextView>(Resource.Id.reciptDetailsContractor).Text, View<TextView>(Resource.Id.reciptDetailsStatus).Text, View<MvxListView>(Resource.Id.reciptDetailsItems).ChildCount));
 
-            await Get<INavigationService>().Navigate<ReciptsVisitOverviewViewModel, TaskModel>(new TaskModel { ContractorId = 2, StartDate = DateTime.Today });
-            var overview = Screen<MobileHandel.Droid.Views.Receipts.ReciptsVisitOverviewView>();
-            Assert.True(SpinWait.SpinUntil(() => overview.FindViewById<MvxListView>(Resource.Id.searchResult).ChildCount == 1, TimeSpan.FromSeconds(10)));
+            Get<INavigationService>().Navigate<ReciptsVisitOverviewViewModel, TaskModel>(new TaskModel { ContractorId = 2, StartDate = DateTime.Today });
+            WaitFor("ReciptsVisitOverviewView");
+            Assert.True(SpinWait.SpinUntil(() => View<MvxListView>(Resource.Id.searchResult).ChildCount == 1, TimeSpan.FromSeconds(10)));
+        }
+
+        [Fact]
+        public void AQuantityPastTheStockOfTheChosenWarehousesIsRefused()
+        {
+            Start(MH_DocumentReservationType.Qunatity);
+            var positions = PickIntoNewRecipt("40", "");
+            var bread = positions.SelectedProductsList.Single();
+            Assert.Equal(new[] { (1, 40m) }, bread.SelectedWarehousesQuantities.Select(w => (w.WarehouseId, w.Quantity)));
+
+            Choose(0, "Wybierz ilości z magazynów");
+            WaitFor("ReciptWarehouseQuantitySelectView");
+            var warehouses = View<RecyclerView>(Resource.Id.warehouseQuantityList);
+            warehouses.GetChildAt(1).FindViewById<EditText>(Resource.Id.warehouseQuantity).Text = "35";
+            Assert.Equal("75", View<TextView>(Resource.Id.warehouseQuantityInAll).Text);
+            View<Button>(Resource.Id.warehouseQuantitySaveButton).PerformClick();
+
+            Assert.Contains("AUTO1: ilość przekracza stan, dostępne 30.", Dialogs);
+            Assert.Equal("ReciptWarehouseQuantitySelectView", Screen.GetType().Name);
+            Assert.Equal(40m, bread.Quantity);
+
+            warehouses.GetChildAt(1).FindViewById<EditText>(Resource.Id.warehouseQuantity).Text = "5";
+            View<Button>(Resource.Id.warehouseQuantitySaveButton).PerformClick();
+            WaitFor("ReciptSelectedPoductsView");
+            Assert.Equal(45m, bread.Quantity);
+            Assert.Equal(new[] { (1, 40m), (2, 5m) }, bread.SelectedWarehousesQuantities.Select(w => (w.WarehouseId, w.Quantity)));
+        }
+
+        [Fact]
+        public void TheBackOfficesVerificationMessagesAreShownAndTheReceiptGoesNoFurther()
+        {
+            Start(MH_DocumentReservationType.None);
+            Get<IPreferencesService>().ReciptQuantityVerification = DocumentQuantityVerification.HandelQuantity;
+            PickIntoNewRecipt("200", "6");
+            View<Button>(Resource.Id.reciptNextButton).PerformClick();
+            WaitFor("ReciptSummaryView");
+
+            View<Button>(Resource.Id.reciptSummaryNext).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => Dialogs.Contains("Towar CHL-ZYT-500: ilość 200 przekracza dostępną 150."), TimeSpan.FromSeconds(10)), Dialogs);
+            Assert.DoesNotContain("WOD-MIN-15", Dialogs);
+            Assert.Equal("ReciptSummaryView", Screen.GetType().Name);
+            Assert.Empty(server.Received("AddNewReciptWithWarnings"));
         }
     }
 }
