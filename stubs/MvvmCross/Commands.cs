@@ -6,6 +6,7 @@ namespace MvvmCross.Commands
 {
     public interface IMvxCommand : ICommand
     {
+        void Execute();
     }
 
     public interface IMvxCommand<T> : IMvxCommand
@@ -47,7 +48,7 @@ namespace MvvmCross.Commands
         public void Execute(object parameter) => Execute();
     }
 
-    /// <summary>Runs its action with the command's parameter (a list's tapped item).</summary>
+    /// <summary>Runs an action with the parameter it is executed with (the tapped row's item, for a list's ItemClick).</summary>
     public class MvxCommand<T> : MvxCommandBase, IMvxCommand<T>
     {
         private readonly Action<T> execute;
@@ -59,6 +60,7 @@ namespace MvvmCross.Commands
 
         public bool CanExecute(object parameter) => true;
         public void Execute(object parameter) => execute((T)parameter);
+        public void Execute() => Execute(default(T));
     }
 
     /// <summary>
@@ -111,5 +113,6 @@ namespace MvvmCross.Commands
         public bool CanExecute(object parameter) => CanExecute();
         public Task ExecuteAsync(object parameter = null) => CanExecute() ? Run(execute) : Task.CompletedTask;
         public void Execute(object parameter) => ExecuteAsync(parameter);
+        public void Execute() => Execute(null);
     }
 }
