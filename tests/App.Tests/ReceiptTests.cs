@@ -3,6 +3,7 @@ using Acr.UserDialogs;
 using Android.App;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
+using AndroidX.Work;
 using AppStart;
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces;
@@ -12,6 +13,7 @@ using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.RealmModels;
 using MobileHandel.Core.ViewModels.Receipts;
 using MobileHandel.Droid;
+using MobileHandel.Droid.Workers;
 using MvvmCross;
 using MvvmCross.Platforms.Android.Binding.Views;
 using MvvmCross.Platforms.Android.Views;
@@ -162,6 +164,26 @@ namespace App.Tests
             Get<INavigationService>().Navigate<ReciptsVisitOverviewViewModel, TaskModel>(new TaskModel { ContractorId = 2, StartDate = DateTime.Today });
             WaitFor("ReciptsVisitOverviewView");
             Assert.True(SpinWait.SpinUntil(() => View<MvxListView>(Resource.Id.searchResult).ChildCount == 1, TimeSpan.FromSeconds(10)));
+        }
+
+        [Fact]
+        public void AReceiptTheBackOfficeCouldNotTakeIsSentByTheReciptWorker()
+        {
+            Start(MH_DocumentReservationType.None);
+            Get<IPreferencesService>().WebServiceUrl = "http://127.0.0.1:9/";
+            PickIntoNewRecipt("2", "");
+            View<Button>(Resource.Id.reciptNextButton).PerformClick();
+            WaitFor("ReciptSummaryView");
+            View<Button>(Resource.Id.reciptSummaryNext).PerformClick();
+            WaitFor("ReciptPaymentView");
+            View<Button>(Resource.Id.reciptPaymentPay).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Get<IReciptDataAdapter>().GetAllReciptsToSend().Model.SingleOrDefault()?.DocumentStatus == DocumentStatus.Error, TimeSpan.FromSeconds(10)));
+            (Get<IPreferencesService>().WebServiceUrl, Get<IPreferencesService>().IsLogged) = (server.BaseUrl, true);
+
+            WorkManager.GetInstance(Screen).BeginUniqueWork(nameof(ReciptWorker), ExistingWorkPolicy.Keep, OneTimeWorkRequest.Builder.From<ReciptWorker>().Build()).Enqueue();
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IReciptDataAdapter>().GetAll().Model.Single().DocumentStatus == DocumentStatus.Confirmed, TimeSpan.FromSeconds(10)));
+            Assert.Equal((10.98m, $"PA/1/{DateTime.Now.Year}"), ((decimal)Assert.Single(server.Received("AddNewReciptWithWarnings"))["GrossSum"], Get<IReciptDataAdapter>().GetAll().Model.Single().Number));
         }
 
         [Fact]
