@@ -1,8 +1,9 @@
 namespace MobileHandel.Droid.Interfaces
 {
-    /// <summary>What the warehouses' list tells its screen: a quantity taken from a warehouse changed.</summary>
+    /// <summary>What a list of per-warehouse quantities tells its screen.</summary>
     public interface IWarehouseQuantitiesListItemListener
     {
+        /// <summary>A warehouse's quantity was changed.</summary>
         void QuantityChanged();
     }
 }

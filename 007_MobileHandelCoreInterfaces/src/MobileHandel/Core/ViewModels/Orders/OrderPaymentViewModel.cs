@@ -1,6 +1,7 @@
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
+using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.Messages;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.RealmModels;
@@ -13,12 +14,15 @@ namespace MobileHandel.Core.ViewModels.Orders
 {
     /// <summary>
     /// The last step of an order: visit type, payment form and date, then Save stores it (not yet
-    /// sent) and sends it to the back office; Print prints the stored order.
+    /// sent) and sends it to the back office, closing with true (the order's screens close after
+    /// it); Print stores it as it stands and prints it.
     /// </summary>
-    public class OrderPaymentViewModel : BaseViewModel, IMvxViewModel<Order>
+    public class OrderPaymentViewModel : BaseViewModel, IMvxViewModel<Order, StructParameter<bool>>, IMvxViewModelResult<StructParameter<bool>>
     {
         private PaymentForm selectedPaymentForm;
         private DateTime paymentDate;
+
+        public TaskCompletionSource<object> CloseCompletionSource { get; set; }
 
         public Order Order { get; private set; }
         public List<PaymentForm> PaymentForms { get; private set; }
@@ -35,7 +39,7 @@ namespace MobileHandel.Core.ViewModels.Orders
         public string Comment { get => Order.Comment; set => Order.Comment = value; }
 
         public IMvxAsyncCommand SaveCommand => new MvxAsyncCommand(Save);
-        public IMvxAsyncCommand PrintCommand => new MvxAsyncCommand(() => PrintingService.PrintOrderAsync(Order));
+        public IMvxAsyncCommand PrintCommand => new MvxAsyncCommand(Print);
         public IMvxAsyncCommand ButtonBackCommand => new MvxAsyncCommand(() => NavigationService.Close(this));
 
         public IOrderDataAdapter OrderDataAdapter => Mvx.IoCProvider.Resolve<IOrderDataAdapter>();
@@ -50,8 +54,8 @@ namespace MobileHandel.Core.ViewModels.Orders
             paymentDate = Order.PaymentDate == default ? Order.IssueDate : Order.PaymentDate;
         }
 
-        /// <summary>Stores the order as not sent, then sends it; an order that fails to send stays stored with the error.</summary>
-        private async Task Save()
+        /// <summary>Stores the order as not sent; false (and the reason shown) when it could not be stored.</summary>
+        private bool Store()
         {
             Order.PaymentForm = SelectedPaymentForm;
             Order.PaymentDate = PaymentDate;
@@ -60,13 +64,27 @@ namespace MobileHandel.Core.ViewModels.Orders
             if (!saved.IsCorrect)
             {
                 DialogService.MessageDialog(saved.Message);
-                return;
+                return false;
             }
             Mvx.IoCProvider.Resolve<IMvxMessenger>().Publish(new OrderUpdateMessage(this));
+            return true;
+        }
+
+        private async Task Print()
+        {
+            if (Store())
+                await PrintingService.PrintOrderAsync(Order);
+        }
+
+        /// <summary>Stores the order, then sends it; an order that fails to send stays stored with the error.</summary>
+        private async Task Save()
+        {
+            if (!Store())
+                return;
             var sent = await OrderService.SendOrder(Order);
             if (!sent.IsCorrect)
                 DialogService.MessageDialog(ResourceService.GetString("orderSavedNotSent") + Environment.NewLine + sent.Message);
-            await NavigationService.Close(this);
+            await NavigationService.Close(this, new StructParameter<bool>(true));
         }
     }
 }
