@@ -1,7 +1,7 @@
 // Stand-in for the Android platform: lists, pickers, dialogs and input filters as the app's order
 // screens use them (AndroidX RecyclerView with its layout managers, Spinner and ArrayAdapter,
-// AlertDialog, ImageView, the options menu and toolbar, Handler and Looper, Java
-// strings and Android.Text's input filters). A RecyclerView lays out every item of its adapter as
+// AlertDialog, ImageView, the options menu and toolbar, Handler and Looper, Java strings and
+// Android.Text's input filters). A RecyclerView lays out every item of its adapter as
 // a child view, made and bound by the adapter, whenever the adapter is set or its data changes.
 // Text set on a TextView passes through its input filters, as Android's setText does.
 using Android.Content;

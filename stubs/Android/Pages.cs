@@ -1,6 +1,6 @@
 // Stand-in for the Android platform: fragments and paged screens as the warehouse screens use them
-// (AndroidX Fragment, ViewPager, CardView, Material tabs, the
-// floating action button and bottom sheet). A ViewPager keeps every page as a child and shows the
+// (AndroidX Fragment, ViewPager, CardView, Material tabs, the floating action button and bottom
+// sheet). A ViewPager keeps every page as a child and shows the
 // current one; tabs keep their titles, and selecting one raises TabSelected.
 using Android.Content;
 using Android.OS;

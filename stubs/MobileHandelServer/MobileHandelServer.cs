@@ -3,10 +3,10 @@
 // 127.0.0.1, from mobilehandel-data.json, the users' sessions, settings, permissions and
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
 // stock per warehouse, the price lists and the orders; keeps what the app sends (plans, documents,
-// warehouse documents, logs) and answers from it: ids, statuses, order and receipt numbers, process
+// warehouse documents, logs) and answers from it: ids, order and receipt numbers, statuses, process
 // results, the positions and the printouts of an order's warehouse-out, and the validation messages
-// of part 006's rules; checks a receipt's quantities against the stock per warehouse.
-// Every route but OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
+// of part 006's rules; checks a receipt's quantities against the stock per warehouse. Every route but
+// OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
 using System.Net;
@@ -275,6 +275,21 @@ namespace Stubs.MobileHandelServer
             return (200, acknowledged.Contains(route) ? true : document);
         }
 
+        /// <summary>Keeps a valid order and answers with the number it gets: ZAM/n/year, n counting the orders taken.</summary>
+        private (int, object) AddOrder(JObject user, string body, string orderGuid)
+        {
+            var (status, answer) = Keep(user, "AddNewOrder", body);
+            if (status != 200)
+                return (status, answer);
+            var order = (JObject)answer;
+            int id;
+            lock (received)
+                id = received["AddNewOrder"].Count;
+            order["Id"] = id;
+            order["Code"] = $"ZAM/{id}/{(DateTime)order["IssueDate"]:yyyy}";
+            return (200, new JObject { ["Id"] = id, ["HMGuid"] = orderGuid, ["Code"] = order["Code"], ["IssueDate"] = order["IssueDate"], ["GrossValue"] = order["GrossSum"], ["Positions"] = new JArray() });
+        }
+
         // A warehouse receipt or move is taken when it has positions and its warehouses are known; the
         // answer is the process result with the id it was kept under.
         private (int, object) AddWarehouseDocument(JObject user, string route, string body)
@@ -335,21 +350,6 @@ namespace Stubs.MobileHandelServer
             kept["OrderId"] = orderId;
             Keep(user, WarehouseOuts, kept.ToString());
             return (200, document.DocumentCode);
-        }
-
-        /// <summary>Keeps a valid order and answers with the number it gets: ZAM/n/year, n counting the orders taken.</summary>
-        private (int, object) AddOrder(JObject user, string body, string orderGuid)
-        {
-            var (status, answer) = Keep(user, "AddNewOrder", body);
-            if (status != 200)
-                return (status, answer);
-            var order = (JObject)answer;
-            int id;
-            lock (received)
-                id = received["AddNewOrder"].Count;
-            order["Id"] = id;
-            order["Code"] = $"ZAM/{id}/{(DateTime)order["IssueDate"]:yyyy}";
-            return (200, new JObject { ["Id"] = id, ["HMGuid"] = orderGuid, ["Code"] = order["Code"], ["IssueDate"] = order["IssueDate"], ["GrossValue"] = order["GrossSum"], ["Positions"] = new JArray() });
         }
 
         // A receipt is kept as any document is; the back office answers with the number and id it gave it.
