@@ -34,6 +34,7 @@ namespace MobileHandel.Core.Services.Services
             this.dialogService = dialogService;
         }
 
+        /// <summary>Refuses: a receipt is printed on the fiscal printer, and the core reaches no fiscal printer driver.</summary>
         public Task<bool> PrintRecipt(Recipt recipt, TakePaymentItem takePayment, string printerMacAddress) => Task.FromResult(false);
 
         /// <summary>
