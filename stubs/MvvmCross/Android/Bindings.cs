@@ -352,18 +352,25 @@ namespace MvvmCross.Binding.BindingContext
             }
         }
 
+        // Changes raised on other threads are taken one at a time, as the UI thread takes them.
         private void OnPropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (!observed.Any(o => o.Owner == sender && (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == o.Name)))
-                return;
-            Observe();
-            changed();
+            lock (observed)
+            {
+                if (!observed.Any(o => o.Owner == sender && (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == o.Name)))
+                    return;
+                Observe();
+                changed();
+            }
         }
 
         public void Dispose()
         {
-            observed.ForEach(o => o.Owner.PropertyChanged -= OnPropertyChanged);
-            observed.Clear();
+            lock (observed)
+            {
+                observed.ForEach(o => o.Owner.PropertyChanged -= OnPropertyChanged);
+                observed.Clear();
+            }
         }
     }
 
@@ -652,6 +659,8 @@ namespace MvvmCross.DroidX.RecyclerView
         }
 
         public int ItemTemplateId { get => rows.TemplateId; set => rows.TemplateId = value; }
+
+        public MvvmCross.DroidX.RecyclerView.ItemTemplates.IMvxTemplateSelector ItemTemplateSelector { get => rows.TemplateSelector; set => rows.TemplateSelector = value; }
 
         public IEnumerable ItemsSource { get => rows.ItemsSource; set => rows.ItemsSource = value; }
 

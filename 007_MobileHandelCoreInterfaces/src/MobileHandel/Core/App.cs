@@ -39,6 +39,7 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<INavigationService, NavigationService>();
             ioc.LazyConstructAndRegisterSingleton<IDevicePermissionService, DevicePermissionService>();
             ioc.LazyConstructAndRegisterSingleton<IKeyPressedBus, KeyPressedBus>();
+            ioc.LazyConstructAndRegisterSingleton<IOrderUpdateBus, OrderUpdateBus>();
             ioc.LazyConstructAndRegisterSingleton<IExceptionLogDataAdapter, ExceptionLogDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ITaskMapper, TaskMapper>();
             ioc.LazyConstructAndRegisterSingleton<ICalendarDataAdapter, CalendarDataAdapter>();
@@ -130,6 +131,10 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IReciptItemMapper, ReciptItemMapper>();
             ioc.LazyConstructAndRegisterSingleton<IReciptMapper, ReciptMapper>();
             ioc.LazyConstructAndRegisterSingleton<IReciptService, ReciptService>();
+
+            ioc.LazyConstructAndRegisterSingleton<IDocumentFilterDataAdapter, DocumentFilterDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDimensionDataAdapter, DimensionDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentRelationsDataAdapter, DocumentRelationsDataAdapter>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

@@ -59,7 +59,7 @@ namespace MobileHandel.Core.DataAdapters
             => Run(() =>
             {
                 var recipts = Search(searchText).ToList();
-                return new DocumentsArchiveSummary { Count = recipts.Count, NetSum = recipts.Sum(r => r.NetValue), GrossSum = recipts.Sum(r => r.GrossValue) };
+                return new DocumentsArchiveSummary { OrderCount = recipts.Count, SumNet = recipts.Sum(r => r.NetValue), SumVat = recipts.Sum(r => r.VatValue), SumGross = recipts.Sum(r => r.GrossValue) };
             });
 
         public OperationState<List<ReceiptDocumentModel>> GetAllRecipts(int indexFrom, int count, int recipientId, DateTime dateStart, DateTime dateEnd)

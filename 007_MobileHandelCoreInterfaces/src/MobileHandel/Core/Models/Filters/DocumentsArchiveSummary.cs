@@ -1,10 +1,11 @@
 namespace MobileHandel.Core.Models.Filters
 {
-    /// <summary>How many documents a list holds and what they come to.</summary>
+    /// <summary>The totals of the documents a list shows: their net, VAT and gross sums and count.</summary>
     public class DocumentsArchiveSummary
     {
-        public int Count { get; set; }
-        public decimal NetSum { get; set; }
-        public decimal GrossSum { get; set; }
+        public decimal SumNet { get; set; }
+        public decimal SumVat { get; set; }
+        public decimal SumGross { get; set; }
+        public int OrderCount { get; set; }
     }
 }

@@ -12,7 +12,8 @@ namespace MobileHandel.Core.ViewModels.Receipts
     /// Takes a receipt position's quantity from chosen deliveries, warehouse by warehouse, showing
     /// what is taken and in stock in the chosen warehouse and in all; a warehouse's negative stock
     /// row shows what is reserved there. Hands back the position with the deliveries chosen and
-    /// its quantity their sum; no delivery may give more than its stock.
+    /// its quantity their sum; no delivery may give more than its stock. It opens with the
+    /// quantities the position took before.
     /// </summary>
     public class ReciptDeliveriesSelectViewModel : BaseViewModel, IMvxViewModel<ReciptItem, ReciptItem>, IMvxViewModelResult<ReciptItem>
     {
@@ -48,6 +49,8 @@ namespace MobileHandel.Core.ViewModels.Receipts
             OrderItem = parameter;
             ProductDeliveries = parameter.ProductDeliveries ?? new List<ReciptProductDeliveryItem>();
             SelectedDeliveries = parameter.SelectedDeliveries;
+            foreach (var delivery in ProductDeliveries)
+                delivery.Quantity = SelectedDeliveries?.FirstOrDefault(d => d.DeliveryId == delivery.DeliveryId)?.Quantity ?? delivery.Quantity;
             var codes = OrderItem.Product?.ProductDeliveries.GroupBy(d => d.WarehouseId).ToDictionary(g => g.Key, g => g.First().WarehouseCode) ?? new Dictionary<int, string>();
             Warehouses = ProductDeliveries.Select(d => d.WarehouseId).Distinct()
                 .Select(id => new SpinnerItem { Id = id, Name = codes.GetValueOrDefault(id) ?? id.ToString() }).ToList();

@@ -9,7 +9,7 @@ namespace MobileHandel.Core.ViewModels.Receipts
     /// <summary>
     /// Splits a receipt position's quantity over the warehouses that hold the product; hands back
     /// the position with the quantities chosen and its quantity their sum. A warehouse may not give
-    /// more than it holds for trade.
+    /// more than it holds for trade. It opens with the quantities the position took before.
     /// </summary>
     public class ReciptWarehouseQuantitySelectViewModel : BaseViewModel, IMvxViewModel<ReciptItem, ReciptItem>, IMvxViewModelResult<ReciptItem>
     {
@@ -30,6 +30,8 @@ namespace MobileHandel.Core.ViewModels.Receipts
         {
             DocumentItem = parameter;
             ProductWarehouses = parameter.WarehousesQuantities ?? new List<ReciptProductQuantityItem>();
+            foreach (var warehouse in ProductWarehouses)
+                warehouse.Quantity = parameter.SelectedWarehousesQuantities?.FirstOrDefault(w => w.WarehouseId == warehouse.WarehouseId)?.Quantity ?? warehouse.Quantity;
             QuantityInAllWarehouses = ProductWarehouses.Sum(x => x.Quantity);
             StockInAllWarehouses = ProductWarehouses.Sum(x => x.HandelQuantity);
         }

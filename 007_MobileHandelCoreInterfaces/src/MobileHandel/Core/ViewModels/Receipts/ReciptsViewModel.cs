@@ -61,7 +61,7 @@ namespace MobileHandel.Core.ViewModels.Receipts
         public void UpdateSummary()
         {
             var sums = reciptDataAdapter.GetAllReciptsSums(SearchText, null).Model;
-            Summary = sums == null ? string.Empty : string.Format(ResourceService.GetString("reciptsSummary"), sums.Count, sums.GrossSum);
+            Summary = sums == null ? string.Empty : string.Format(ResourceService.GetString("reciptsSummary"), sums.OrderCount, sums.SumGross);
         }
     }
 }
