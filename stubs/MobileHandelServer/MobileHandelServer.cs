@@ -3,9 +3,10 @@
 // 127.0.0.1, from mobilehandel-data.json, the users' sessions, settings, permissions and
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
 // stock per warehouse, the price lists and the orders; keeps what the app sends (plans, documents,
-// warehouse documents, logs) and answers from it: ids, order and receipt numbers, statuses, process results, the
-// positions and the printouts of an order's warehouse-out, an order's cancellation and its PDF, and
-// the validation messages of part 006's rules; checks a receipt's quantities against the stock per warehouse.
+// warehouse documents, logs) and answers from it: ids, order and receipt numbers, statuses, process
+// results, the positions and the printouts of an order's warehouse-out, an order's cancellation and
+// its PDF, and the validation messages of part 006's rules; checks a receipt's quantities against
+// the stock per warehouse.
 // Every route but OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;

@@ -5,8 +5,8 @@
 // (MvxTargetBindingFactoryRegistry, MvxCustomBindingFactory), Click (runs a command), and otherwise
 // the view's property or Set method of that name; values follow INotifyPropertyChanged, and an
 // EditText's Text, a search view's Query, a compound button's Checked and an MvxSpinner's SelectedItem
-// write back what the user changes. Also the target binding base classes for Android views, the list views
-// (MvxListView, MvxRecyclerView: one row per item from local:MvxItemTemplate, or from the layout a
+// write back what the user changes. Also the target binding base classes for Android views, the list
+// views (MvxListView, MvxRecyclerView: one row per item from local:MvxItemTemplate, or from the layout a
 // local:MvxTemplateSelector picks for the item), MvxSpinner and the Visibility and Color plug-ins.
 using System.Collections;
 using System.Collections.Specialized;

@@ -84,8 +84,8 @@ namespace MobileHandel.Core.ViewModels.Contractors
 
         public Task CreateInvoiceFromMainMenu(Contractor contractor) => ActionInvoiceClick(contractor.Id);
 
-        public Task CreateRecipt(Contractor contractor, DocumentCreatingMode mode)
-            => NavigationService.Navigate<ReciptSummaryViewModel, Recipt>(new Recipt { ContractorId = contractor.Id, ContractorName = contractor.Name, ContractorNip = contractor.Nip, IssueDate = DateTime.Now, PaymentFormId = contractor.PaymentFormId ?? 0 });
+        /// <summary>A new receipt for the contractor.</summary>
+        public Task CreateRecipt(Contractor contractor, DocumentCreatingMode mode) => NavigationService.Navigate<ReciptSelectedProductsViewModel, Contractor>(contractor);
 
         public Task CreateReciptFromMainMenu(Contractor contractor) => CreateRecipt(contractor, DocumentCreatingMode.Default);
 

@@ -8,7 +8,7 @@ using MobileHandel.Core.Models.RealmModels;
 using MvvmCross;
 using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 
-namespace MobileHandel.Core.Services
+namespace MobileHandel.Core.Services.Services
 {
     /// <summary>
     /// Receipts with the back office: their quantities verified before they are saved, then sent
@@ -34,6 +34,7 @@ namespace MobileHandel.Core.Services
             this.dialogService = dialogService;
         }
 
+        /// <summary>Refuses: a receipt is printed on the fiscal printer, and the core reaches no fiscal printer driver.</summary>
         public Task<bool> PrintRecipt(Recipt recipt, TakePaymentItem takePayment, string printerMacAddress) => Task.FromResult(false);
 
         /// <summary>
