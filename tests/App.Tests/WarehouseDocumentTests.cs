@@ -158,10 +158,11 @@ namespace App.Tests
         }
 
         [Fact]
-        public void WarehouseOutForAnOrderIsSentAndPrintedOnTheTerminalPrinter()
+        public void WarehouseOutForAnOrderIsSentAndPrintedOnThePrinterTheSettingsName()
         {
             var printer = LantevanPrinter.Install();
             Start();
+            Mvx.IoCProvider.Resolve<IPreferencesService>().PrinterType = PrinterType.Lantevan;
             var screen = Open<WarehouseOutCreateView>(n => n.Navigate<WarehouseOutCreateViewModel, int>(7));
             var positions = List(screen, Resource.Id.warehouseOutPositions);
             Assert.True(SpinWait.SpinUntil(() => positions.ChildCount == 2, TimeSpan.FromSeconds(10)));

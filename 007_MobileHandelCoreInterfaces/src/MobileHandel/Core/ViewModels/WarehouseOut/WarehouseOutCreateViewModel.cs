@@ -4,35 +4,35 @@ using MobileHandel.Core.Interfaces.Mappers;
 using MobileHandel.Core.Interfaces.Repositories;
 using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.ObjectModels;
-using MvvmCross;
 using MvvmCross.Commands;
 using MvvmCross.ViewModels;
-using zaltelin.Mobile.Printers.Lantevan.Core.Interfaces;
 
 namespace MobileHandel.Core.ViewModels.WarehouseOut
 {
     /// <summary>
     /// A warehouse-out for an order (its back-office id): the positions the back office offers for
     /// it, each given out in the quantity the user sets (no more than is available). Saving sends
-    /// it (AddWarehouseOutToOrder) and prints the order's warehouse documents: on the Bluetooth
-    /// printer the settings name, or else on the terminal's printer. The details tab lists those
-    /// documents.
+    /// it (AddWarehouseOutToOrder) and prints the order's warehouse documents on the printer the
+    /// settings name. The details tab lists those documents.
     /// </summary>
     public class WarehouseOutCreateViewModel : BaseViewModel, IMvxViewModel<int>
     {
         private readonly IMobileHandelWarehouseDocumentRepository warehouseDocumentRepository;
         private readonly IWarehouseDocumentMapper warehouseDocumentMapper;
         private readonly IWarehouseDocumentService warehouseDocumentService;
+        private readonly IPrintingService printingService;
         private int orderId;
         private bool visibleBasic;
         private string documentCode;
         private bool isBusy;
 
-        public WarehouseOutCreateViewModel(IMobileHandelWarehouseDocumentRepository warehouseDocumentRepository, IWarehouseDocumentMapper warehouseDocumentMapper, IWarehouseDocumentService warehouseDocumentService)
+        public WarehouseOutCreateViewModel(IMobileHandelWarehouseDocumentRepository warehouseDocumentRepository, IWarehouseDocumentMapper warehouseDocumentMapper, IWarehouseDocumentService warehouseDocumentService,
+            IPrintingService printingService)
         {
             this.warehouseDocumentRepository = warehouseDocumentRepository;
             this.warehouseDocumentMapper = warehouseDocumentMapper;
             this.warehouseDocumentService = warehouseDocumentService;
+            this.printingService = printingService;
             SaveCommand = new MvxAsyncCommand(Save);
         }
 
@@ -105,30 +105,12 @@ namespace MobileHandel.Core.ViewModels.WarehouseOut
                 Documents.Clear();
                 foreach (var document in warehouseDocumentService.GetWarehouseDocumentLightModels(orderId, MarkerType.Order))
                     Documents.Add(document);
-                await Print(Documents.ToList());
+                await printingService.PrintWarehouseDocumentsAsync(Documents.ToList());
             }
             finally
             {
                 IsBusy = false;
             }
-        }
-
-        private async Task Print(List<IdCodeNameModel> documents)
-        {
-            if (!string.IsNullOrEmpty(PreferencesService.PrinterMobileAddress))
-            {
-                await Mvx.IoCProvider.Resolve<IPrintingDirectlyService>().SendDocumentsToPrinter(warehouseDocumentService.CreateWarehouseDocumentToPrint(documents), PreferencesService.PrinterMobileAddress, null);
-                return;
-            }
-            var printer = Mvx.IoCProvider.Resolve<IJalreraPrinterService>();
-            await printer.Initialize();
-            foreach (var document in warehouseDocumentService.CreateWarehouseDocumentToPrintLantevan(documents))
-            {
-                var printed = await printer.PrintDocument(document);
-                if (!printed.Succeed)
-                    await DialogService.MessageDialogAsync(printed.Message);
-            }
-            await printer.Close();
         }
     }
 }
