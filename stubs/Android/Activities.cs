@@ -68,6 +68,8 @@ namespace Android.App
 		public string [] Actions { get; }
 		public string DataScheme { get; set; }
 		public string DataHost { get; set; }
+		public string [] Categories { get; set; }
+		public bool AutoVerify { get; set; }
 	}
 }
 
@@ -88,6 +90,8 @@ namespace Android.Content
 	public partial class Intent : Java.Lang.Object
 	{
 		public const string ActionView = "android.intent.action.VIEW";
+		public const string CategoryBrowsable = "android.intent.category.BROWSABLE";
+		public const string CategoryDefault = "android.intent.category.DEFAULT";
 
 		public Intent (string action, Android.Net.Uri uri) { Action = action; Data = uri; }
 

@@ -25,6 +25,7 @@ namespace Android.App
 	{
 		public string Label { get; set; }
 		public bool MainLauncher { get; set; }
+		public bool Exported { get; set; }
 		public bool NoHistory { get; set; }
 		public ScreenOrientation ScreenOrientation { get; set; }
 		public SoftInput WindowSoftInputMode { get; set; }

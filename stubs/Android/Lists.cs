@@ -414,16 +414,19 @@ namespace AndroidX.RecyclerView.Widget
 			scrollListeners.ToList ().ForEach (l => l.OnScrolled (this, 0, 1));
 		}
 
+		/// <summary>Builds and binds every row, then shows them in place of the old ones; one layout at a time.</summary>
 		internal void Layout ()
 		{
-			RemoveAllViews ();
-			if (adapter == null)
-				return;
-			for (int i = 0; i < adapter.ItemCount; i++) {
-				var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
-				holder.Position = i;
-				AddView (holder.ItemView);
-				adapter.OnBindViewHolder (holder, i);
+			lock (scrollListeners) {
+				var rows = new List<View> ();
+				for (int i = 0; adapter != null && i < adapter.ItemCount; i++) {
+					var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
+					holder.Position = i;
+					adapter.OnBindViewHolder (holder, i);
+					rows.Add (holder.ItemView);
+				}
+				RemoveAllViews ();
+				rows.ForEach (AddView);
 			}
 		}
 

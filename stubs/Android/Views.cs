@@ -42,7 +42,7 @@ namespace Android.Views
 		public event EventHandler Click;
 
 		/// <summary>Fires Click when the view is enabled; true when a handler was there.</summary>
-		public bool PerformClick ()
+		public virtual bool PerformClick ()
 		{
 			if (!Enabled || Click == null)
 				return false;
@@ -250,6 +250,14 @@ namespace Android.Widget
 		}
 
 		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+		/// <summary>A tap toggles the box (a radio button is only checked), then tells the click handlers.</summary>
+		public override bool PerformClick ()
+		{
+			if (Enabled)
+				Checked = this is RadioButton || !Checked;
+			return base.PerformClick ();
+		}
 
 		public class CheckedChangeEventArgs : EventArgs
 		{

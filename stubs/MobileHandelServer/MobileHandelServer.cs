@@ -2,7 +2,7 @@
 // api/{controller}/{member} (arguments in the query, a document as the JSON body). Serves on
 // 127.0.0.1, from mobilehandel-data.json, the users' sessions, settings, permissions and
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
-// stock per warehouse, and the price lists; keeps what the app sends (plans, documents, logs) and
+// stock per warehouse, the price lists and the contractors' invoices; keeps what the app sends (plans, documents, logs) and
 // answers from it: ids, order numbers, statuses and the validation messages of part 006's rules. Every route but
 // OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
@@ -143,6 +143,8 @@ namespace Stubs.MobileHandelServer
                 ("GET", "GetPriceListProducts") => (200, Page(PriceListProducts(Int("priceListId")), Int("startIndex"), Int("count"))),
                 ("POST", Calendars) => AddCalendar(user, body),
                 ("POST", "AddNewOrder") => AddOrder(user, body, query["orderGuid"]),
+                ("POST", "AddNewPayment") => AddPayment(user, body),
+                ("GET", "GetInvoiceListByContractorDate") => (200, Page(ContractorInvoices(Int("contractorId")), Int("offset"), Int("pageSize"))),
                 ("GET", "GetCurrentCalendar") => (200, CurrentCalendar(user)),
                 ("POST", _) => Keep(user, member, body),
                 _ => (404, $"Nieznana metoda {request.HttpMethod} {controller}/{member}.")
@@ -379,6 +381,31 @@ namespace Stubs.MobileHandelServer
             order["Code"] = $"ZAM/{id}/{(DateTime)order["IssueDate"]:yyyy}";
             return (200, new JObject { ["Id"] = id, ["HMGuid"] = orderGuid, ["Code"] = order["Code"], ["IssueDate"] = order["IssueDate"], ["GrossValue"] = order["GrossSum"], ["Positions"] = new JArray() });
         }
+
+        /// <summary>Keeps a valid payment and answers with it and the number it gets: KP/n/year, n counting the payments taken.</summary>
+        private (int, object) AddPayment(JObject user, string body)
+        {
+            var (status, answer) = Keep(user, "AddNewPayment", body);
+            if (status != 200)
+                return (status, answer);
+            var payment = (JObject)answer;
+            lock (received)
+                payment["GlobalCode"] = $"KP/{received["AddNewPayment"].Count}/{DateTime.Now:yyyy}";
+            return (200, payment);
+        }
+
+        // A contractor's invoices in the back office, newest first, with what is left to pay on each.
+        private List<JObject> ContractorInvoices(int contractorId) => (data["invoices"] ?? new JArray())
+            .Where(i => (int)i["contractorId"] == contractorId).OrderByDescending(i => (DateTime)i["issueDate"]).Select(i =>
+            {
+                var contractor = Find("contractors", "id", i["contractorId"]);
+                return new JObject
+                {
+                    ["Id"] = i["id"], ["Code"] = i["code"], ["IssuedDate"] = i["issueDate"], ["SaleDate"] = i["issueDate"], ["PaymentDate"] = i["paymentDate"],
+                    ["BuyerId"] = contractor["id"], ["BuyerCode"] = contractor["code"], ["BuyerName"] = contractor["name"], ["BuyerNIP"] = contractor["nip"],
+                    ["AmountNetto"] = i["net"], ["VAT"] = (decimal)i["gross"] - (decimal)i["net"], ["AmountBrutto"] = i["gross"], ["LeftToPay"] = i["leftToPay"], ["Currency"] = "PLN", ["Positions"] = new JArray()
+                };
+            }).ToList();
 
         private bool Has(string collection, int id) => data[collection].Any(x => (int)x["id"] == id);
 
