@@ -43,6 +43,8 @@ namespace MobileHandel.Core.Interfaces
         /// MobilePaymentTerminal further down is not nullable.
         /// </summary>
         public MH_PaymentTerminal? UserMobilePaymentTerminal { get; set; }
+        /// <summary>The merchant's SumUp affiliate key, which card payments through the SumUp app name.</summary>
+        public string SumUpAffiliateKey { get; set; }
 
 
         #region Drukarki

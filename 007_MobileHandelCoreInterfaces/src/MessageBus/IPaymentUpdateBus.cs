@@ -8,7 +8,7 @@ namespace MobileHandel.Core.Interfaces.MessageBus;
 /// </summary>
 public interface IPaymentUpdateBus
 {
-    MvxSubscriptionToken Register(Action<PaymentUpdateMessage> action);
+    MvxSubscriptionToken Register<TMessage>(Action<TMessage> action) where TMessage : PaymentUpdateMessage;
 
     void SendMessage(PaymentUpdateMessage message);
 

@@ -118,6 +118,16 @@ namespace MobileHandel.Core
 
             ioc.LazyConstructAndRegisterSingleton<IDimensionDataAdapter, DimensionDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IDocumentRelationsDataAdapter, DocumentRelationsDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceSyncService, InvoiceSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<ITakePaymentDataApdater, TakePaymentDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<ITakePaymentItemDataAdapter, TakePaymentItemDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IMobilePaymentsHistoryDataAdapter, MobilePaymentsHistoryDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IPaymentMapper, PaymentMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IMobilePaymentsHistoryMapper, MobilePaymentsHistoryMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IPaymentUpdateBus, PaymentUpdateBus>();
+            ioc.LazyConstructAndRegisterSingleton<ISumUpPaymentBus, SumUpPaymentBus>();
+            ioc.LazyConstructAndRegisterSingleton<IPaymentService, PaymentService>();
+            ioc.LazyConstructAndRegisterSingleton<IMobilePaymentHistoryService, MobilePaymentHistoryService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

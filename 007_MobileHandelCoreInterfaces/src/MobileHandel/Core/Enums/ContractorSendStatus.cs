@@ -6,6 +6,9 @@ namespace MobileHandel.Core.Enums
         SendCompleted,
         New,
         Sending,
-        Failed
+        Failed,
+
+        // The payment list reads a new contractor, not sent yet, under this name.
+        WaitingForSend = New
     }
 }

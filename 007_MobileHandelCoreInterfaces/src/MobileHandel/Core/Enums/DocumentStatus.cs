@@ -19,6 +19,11 @@ namespace MobileHandel.Core.Enums
         Created = AnyEqual + 1,
         /// <summary>Waiting for the background worker to send it.</summary>
         ToSend,
-        SendingOK = Confirmed
+        SendingOK = Confirmed,
+
+        // The payment list reads them under these names.
+        Regular = Created,
+        WaitingForSend = ToSend,
+        Sent = Confirmed
     }
 }

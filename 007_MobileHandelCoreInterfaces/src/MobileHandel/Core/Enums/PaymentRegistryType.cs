@@ -2,6 +2,7 @@ namespace MobileHandel.Core.Enums
 {
     public enum PaymentRegistryType
     {
-
+        Cash,
+        CreditCard
     }
 }

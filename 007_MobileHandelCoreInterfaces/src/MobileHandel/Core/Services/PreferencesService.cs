@@ -49,6 +49,7 @@ namespace MobileHandel.Core.Services
         public int RegistryCardMerchant { get; set; }
         public int RegistryOtherMerchant { get; set; }
         public MH_PaymentTerminal? UserMobilePaymentTerminal { get; set; }
+        public string SumUpAffiliateKey { get; set; }
         public string PrinterFiscalName { get; set; }
         public string PrinterFiscalAddress { get; set; }
         public string PrinterMobileName { get; set; }

@@ -12,8 +12,8 @@ namespace MobileHandel.Core.Services
     /// <summary>
     /// Prints stored documents on the printer the settings name: the Lantevan terminal's printer,
     /// or the Bluetooth ESC/POS printer at the settings' address (none set: the app is asked to
-    /// choose one). A failure is shown to the user. Payments and warehouse documents print from
-    /// their own screens' services, which come with those screens.
+    /// choose one). A failure is shown to the user. Warehouse documents print from their own
+    /// screens' services, which come with those screens.
     /// </summary>
     public class PrintingService : IPrintingService, IPrintStatusListener
     {
@@ -45,7 +45,7 @@ namespace MobileHandel.Core.Services
 
         public Task PrintInvoiceAsync(Invoice document, List<TakePayment> related = default, bool showWaitForm = true) => PrintInvoicesAsync(new List<Invoice> { document }, showWaitForm);
 
-        public Task PrintPaymentAsync(TakePayment document, List<Invoice> related = default, bool showWaitForm = true) => Task.CompletedTask;
+        public Task PrintPaymentAsync(TakePayment document, List<Invoice> related = default, bool showWaitForm = true) => PrintPaymentsAsync(new List<TakePayment> { document }, showWaitForm);
 
         public async Task PrintInvoicesAsync(List<Invoice> documents, bool showWaitForm = true)
         {
@@ -58,7 +58,16 @@ namespace MobileHandel.Core.Services
             await PrintOnBluetooth(documents.Select(invoiceService.CreateInvoiceToPrint).ToList());
         }
 
-        public Task PrintPaymentsAsync(List<TakePayment> documents, bool showWaitForm = true) => Task.CompletedTask;
+        public async Task PrintPaymentsAsync(List<TakePayment> documents, bool showWaitForm = true)
+        {
+            var paymentService = Mvx.IoCProvider.Resolve<IPaymentService>();
+            if (preferencesService.PrinterType == PrinterType.Lantevan)
+            {
+                await PrintOnTerminal(documents.Select(paymentService.GetDocumentToPrintLantevan).ToList());
+                return;
+            }
+            await PrintOnBluetooth(documents.Select(paymentService.GetDocumentToPrint).ToList());
+        }
 
         public Task PrintWarehouseDocumentsAsync(List<IdCodeNameModel> documents, bool showWaitForm = true) => Task.CompletedTask;
 

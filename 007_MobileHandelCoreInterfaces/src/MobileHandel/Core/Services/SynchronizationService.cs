@@ -19,10 +19,12 @@ namespace MobileHandel.Core.Services
         private readonly ISynchronizationTypeService synchronizationTypeService;
         private readonly IPreferencesService preferencesService;
         private readonly Dictionary<SynchronizationParameters, Func<SyncStatus>> steps;
+        private SyncTypeModel running;
 
         public SynchronizationService(ISyncTypeDataAdapter syncTypeDataAdapter, ISyncStatusService syncStatusService, ISynchronizationTypeService synchronizationTypeService, IPreferencesService preferencesService,
             IProductSyncService productSyncService, IPriceListSyncService priceListSyncService, IProductBarCodeSyncService productBarCodeSyncService,
-            ICalendarSyncService calendarSyncService, ISettingSyncService settingSyncService, IUserSynchronizationTypeSyncService userSynchronizationTypeSyncService)
+            ICalendarSyncService calendarSyncService, ISettingSyncService settingSyncService, IUserSynchronizationTypeSyncService userSynchronizationTypeSyncService,
+            IInvoiceSyncService invoiceSyncService)
         {
             this.syncTypeDataAdapter = syncTypeDataAdapter;
             this.syncStatusService = syncStatusService;
@@ -35,7 +37,8 @@ namespace MobileHandel.Core.Services
                 [SynchronizationParameters.ProductBarCodes] = productBarCodeSyncService.Synchronize,
                 [SynchronizationParameters.Calendar] = () => calendarSyncService.SynchronizePlan().GetAwaiter().GetResult(),
                 [SynchronizationParameters.Settings] = settingSyncService.Synchronize,
-                [SynchronizationParameters.UserSynchronizationTypes] = userSynchronizationTypeSyncService.Synchronize
+                [SynchronizationParameters.UserSynchronizationTypes] = userSynchronizationTypeSyncService.Synchronize,
+                [SynchronizationParameters.ContractorInvoices] = () => invoiceSyncService.Synchronize(running.ContractorId)
             };
         }
 
@@ -44,6 +47,7 @@ namespace MobileHandel.Core.Services
 
         public OperationState<List<SyncStatus>> Synchronize(SyncTypeModel syncType, object value = null, SynchronizationParameters? startFrom = null)
         {
+            running = syncType;
             var parameters = syncType.Parameters.Select(p => p.Type).SkipWhile(p => startFrom.HasValue && p != startFrom.Value).ToList();
             if (syncType.IsBuiltIn)
             {

@@ -18,6 +18,9 @@ namespace MobileHandel.Core.Models.ObjectModels
         public decimal GrossSumWithDiscount { get => GrossValue; set => GrossValue = value; }
         public decimal LeftToPay { get; set; }
         public List<TakePaymentItem> Payments { get; set; } = new List<TakePaymentItem>();
+        /// <summary>What the payment being taken pays of it, and whether it is chosen for that payment.</summary>
+        public decimal PaidValue { get; set; }
+        public bool IsChecked { get; set; }
         public SchemaDocumentTypeModel SchemaDocumentType { get; set; }
         public DocumentFiscalizationStatus DocumentFiscalizationStatus { get; set; }
         public string FiscalNumber { get; set; }

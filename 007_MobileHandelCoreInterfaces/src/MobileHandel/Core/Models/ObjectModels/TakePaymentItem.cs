@@ -7,6 +7,10 @@ namespace MobileHandel.Core.Models.ObjectModels
     {
         public int TakePaymentId { get; set; }
         public int InvoiceId { get; set; }
+        public int InvoiceHMId { get; set; }
+        public string InvoiceNumber { get; set; }
+        public DateTime InvoiceIssueDate { get; set; }
+        public decimal InvoiceGrossValue { get; set; }
         public decimal PaidValue { get; set; }
         public DocumentStatus DocumentStatus { get; set; }
     }

@@ -162,8 +162,9 @@ namespace MobileHandel.Core.ViewModels.Invoices
             await DialogService.MessageDialogAsync(ResourceService.GetString(reported ? "invoiceFiscalized" : "invoiceFiscalizedNotReported"));
         }
 
-        /// <summary>Payments are taken on the payment screens, which come with their own part.</summary>
-        public Task CreatePayment(Buyer customer, int buyerId, int invoiceId) => Task.CompletedTask;
+        /// <summary>Opens the payment screen for the contractor with this invoice first.</summary>
+        public Task CreatePayment(Buyer customer, int buyerId, int invoiceId)
+            => NavigationService.Navigate<ViewModels.Payments.PaymentCreateViewModel, PaymentParameter>(new PaymentParameter { Customer = customer, ContractorId = buyerId, InvoiceId = invoiceId });
 
         public Task PrintWarehouseDocument(int hmId) => PrintingService.PrintWarehouseDocumentsAsync(new List<IdCodeNameModel> { new IdCodeNameModel() });
 
