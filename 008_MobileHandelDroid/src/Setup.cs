@@ -82,6 +82,7 @@ namespace MobileHandel.Droid
             iocProvider.LazyConstructAndRegisterSingleton<IBluetoothConnectionManager, BluetoothConnectionManager>();
             iocProvider.LazyConstructAndRegisterSingleton<MobileHandel.Core.Interfaces.Providers.IDeviceKeyProvider, DeviceKeyProvider>();
             iocProvider.LazyConstructAndRegisterSingleton<IImageService, ImageService>();
+            iocProvider.LazyConstructAndRegisterSingleton<zaltelin.Payments.SumUp.Core.Interfaces.IPaymentSettings, PaymentSettings>();
             // Permission types are registered with RegisterType, so every resolve returns a new
             // instance instead of a shared one.
             iocProvider.RegisterType<MobileHandel.Core.Interfaces.Permissions.IBluetoothConnectScanPermission, Permissions.BluetoothConnectScanPermission>();

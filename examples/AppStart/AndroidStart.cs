@@ -22,6 +22,8 @@ namespace AppStart
             application.OnCreate();
 
             var activities = typeof(MainApplication).Assembly.GetTypes().Where(t => typeof(Activity).IsAssignableFrom(t) && !t.IsAbstract).ToList();
+            // The app's manifest: its activities with an intent filter take the intents of other apps.
+            activities.Where(t => t.IsDefined(typeof(IntentFilterAttribute), false)).ToList().ForEach(InstalledActivities.Install);
             var launched = activityName == null
                 ? activities.Single(t => t.GetCustomAttribute<ActivityAttribute>()?.MainLauncher == true)
                 : activities.FirstOrDefault(t => t.Name == activityName || t.FullName == activityName)
