@@ -2,6 +2,8 @@ using System.Globalization;
 using Acr.UserDialogs;
 using Android.App;
 using Android.Bluetooth;
+using Android.Widget;
+using Google.Android.Material.Tabs;
 using AndroidX.RecyclerView.Widget;
 using AndroidX.Work;
 using AppStart;
@@ -59,13 +61,14 @@ namespace App.Tests
 
         private Activity Screen => screens.Last(s => !s.IsFinishing);
 
-        /// <summary>The app started and logged in to the web API stand-in, with the shop and its payment form stored.</summary>
+        /// <summary>The app started and logged in to the web API stand-in (searching from the third letter typed), with the shop stored.</summary>
         private void StartLoggedIn()
         {
             screens = AndroidStart.Run(null, TextWriter.Null);
             Get<IPreferencesService>().WebServiceUrl = server.BaseUrl;
             Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
             Get<IPreferencesService>().IsLogged = true;
+            Get<IPreferencesService>().SearchAutomaticallyAfter = 3;
             Get<IInvoiceDataAdapter>().InsertOrReplace(new Contractor { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452", PriceListId = 2, PaymentDays = 14 });
         }
 
@@ -120,6 +123,43 @@ namespace App.Tests
         }
 
         [Fact]
+        public void AnInvoiceIssuedForTheShopIsSavedAndSentFromItsSummaryWithItsPerRateTotals()
+        {
+            StartLoggedIn();
+            Get<IInvoiceDataAdapter>().InsertOrReplace(new PaymentForm { Id = 3, Name = "Przelew", Days = 14 });
+            var positions = new List<InvoicePosition>
+            {
+                new InvoicePosition { ProductId = 1, ProductCode = "CHL-ZYT-500", PositionName = "Chleb żytni 500 g", Unit = "szt", Quantity = 3m, Vat = 5m, ProductPriceNet = 4.60m },
+                new InvoicePosition { ProductId = 2, ProductCode = "MAS-EKS", PositionName = "Masło ekstra", Unit = "szt", Quantity = 2m, Vat = 23m, ProductPriceNet = 6.49m }
+            };
+            positions.ForEach(p => Get<IPositionValueService>().CalculateAllPricesOnPositon(p, false));
+            var invoice = new Invoice
+            {
+                IssueDate = DateTime.Today, SaleDate = DateTime.Today, ContractorId = 2, Customer = new Buyer { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452" },
+                NetValue = 26.78m, VatValue = 3.68m, GrossValue = 30.46m, DocumentStatus = DocumentStatus.Created, Positions = positions
+            };
+
+            Get<INavigationService>().Navigate<InvoicesSummaryViewModel, Invoice>(invoice);
+            var summary = Screen;
+            Assert.Equal("InvoicesSummaryView", summary.GetType().Name);
+            var rows = summary.FindViewById<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>(Resource.Id.invoiceSummaryItemsList);
+            Assert.Equal(4, rows.ChildCount);
+            var tabs = summary.FindViewById<TabLayout>(Resource.Id.invoices__invoices_summary_tab);
+            tabs.SelectTab(tabs.GetTabAt(1));
+            Assert.Equal("30,46", summary.FindViewById<TextView>(Resource.Id.invoiceSummaryGrossValue).Text);
+            summary.FindViewById<EditText>(Resource.Id.invoiceCommentEditText).Text = "Dostawa rano";
+            summary.FindViewById<Button>(Resource.Id.invoiceSaveButton).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => summary.IsFinishing, TimeSpan.FromSeconds(10)));
+            var received = Assert.Single(server.Received("AddNewInvoiceWithWarnings"));
+            Assert.Equal((2, 3, 26.78m, 30.46m, "Dostawa rano"), ((int)received["Buyer"]["Id"], (int)received["PaymentFormId"], (decimal)received["NetSum"], (decimal)received["GrossSum"], (string)received["Note"]));
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m, 4.60m, 13.80m), ("Masło ekstra", 2m, 6.49m, 12.98m) },
+                received["Positions"].Select(p => ((string)p["Name"], (decimal)p["Quantity"], (decimal)p["Price"], (decimal)p["Value"])));
+            var stored = Assert.Single(Get<IInvoiceDataAdapter>().GetAll().Model);
+            Assert.Equal((DocumentStatus.SendingOK, $"FV/1/{DateTime.Today:yyyy}", "Przelew", DateTime.Today.AddDays(14)), (stored.DocumentStatus, stored.Code, stored.PaymentForm.Name, stored.PaymentDate));
+        }
+
+        [Fact]
         public void AnInvoiceToSendIsSentInTheBackgroundWithItsTotalsAndTakesTheNumberThatCameBack()
         {
             StartLoggedIn();
@@ -152,6 +192,26 @@ namespace App.Tests
             Assert.Equal(30.47m, receipt.Payments.Values.Sum());
             Assert.Equal("42", (string)Assert.Single(server.Received("AddNewInvoiceWithWarnings"))["FiscalizedNo"]);
             Assert.Equal("42", Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.FiscalNumber);
+        }
+
+        [Fact]
+        public void AnInvoicePrintedOnTheFiscalPrinterButNotReportedIsReportedAgainWithoutPrintingItTwice()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend();
+            (invoice.HMId, invoice.Code, invoice.DocumentStatus) = (99, "FV/99/2026", DocumentStatus.SendingOK);
+            Get<IInvoiceDataAdapter>().InsertOrReplaceInvoice(invoice);
+            var printer = ThermalPrinterInSettings();
+
+            OnFirstInvoice("Fiskalizuj");
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("nie udało się zgłosić"), TimeSpan.FromSeconds(20)), console.ToString());
+            Assert.Equal((DocumentFiscalizationStatus.Printed, "42"), (Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus, Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.FiscalNumber));
+            UserDialogs.Answers.Enqueue("Fiskalizuj");
+            Screen.FindViewById<RecyclerView>(Resource.Id.invoices_view_list).GetChildAt(0).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Split("nie udało się zgłosić").Length == 3, TimeSpan.FromSeconds(20)), console.ToString());
+            Assert.Single(printer.Printed);
+            Assert.Contains(server.Requests, r => r.Contains("FiscalizeInvoice?invoiceId=99&invoiceNo=42"));
         }
 
         [Fact]
@@ -188,6 +248,22 @@ namespace App.Tests
             Assert.Contains(printed(), l => l.Contains("Chleb żytni 500 g"));
             Assert.Contains(printed(), l => l.Contains("Sklep Spożywczy Zakątek"));
             Assert.Equal(printerType == PrinterType.Bluetooth, escPos.Received.Length > 0);
+        }
+
+        [Fact]
+        public void AnInvoiceCopiedFromTheListIsANewOneForTheSameShopWithTheSamePositionsNotSent()
+        {
+            StartLoggedIn();
+            var source = StoreInvoiceToSend();
+            RunInvoiceWorker(source);
+
+            OnFirstInvoice("Kopiuj do nowej");
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetAll().Model.Count == 2, TimeSpan.FromSeconds(10)));
+            var copy = Get<IInvoiceDataAdapter>().GetAll().Model.Single(i => i.Id != source.Id);
+            Assert.Equal((DocumentStatus.Created, 2, 30.47m, (Guid?)source.HMGuid), (copy.DocumentStatus, copy.ContractorId, copy.GrossValue, copy.CopyFromDocumentGuid));
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m), ("Masło ekstra", 2m) }, copy.Positions.Select(p => (p.PositionName, p.Quantity)));
+            Assert.Null(copy.Code);
         }
 
         [Fact]

@@ -1,8 +1,11 @@
 namespace MobileHandel.Core.Helpers
 {
-    /// <summary>Limits the app's fields keep to.</summary>
+    /// <summary>Fixed limits of the app's documents.</summary>
     public static class StaticConfiguration
     {
+        /// <summary>The largest price or quantity a document position takes (the back office keeps amounts as decimal(9,2)).</summary>
+        public const decimal MaxDocumentPositionValue = 9999999.99m;
+
         /// <summary>The highest amount one payment document takes.</summary>
         public const decimal MaxPaymentDocumentValue = 9999999.99m;
     }
