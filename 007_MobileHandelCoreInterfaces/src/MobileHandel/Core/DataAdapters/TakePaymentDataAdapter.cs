@@ -9,7 +9,8 @@ namespace MobileHandel.Core.DataAdapters
     /// <summary>
     /// The payments taken, in the Realm store with the invoice parts they pay. A payment saved with
     /// Id 0 gets the next free Id, each new part the next free part Id. The lists are newest first,
-    /// searched in the number and the contractor's name and filtered by the document filter.
+    /// searched in the number and the contractor's name and filtered by the document filter. A
+    /// payment removed leaves the invoices it paid.
     /// </summary>
     public class TakePaymentDataAdapter : RealmDataAdapter<TakePayment>, ITakePaymentDataApdater
     {
@@ -30,6 +31,8 @@ namespace MobileHandel.Core.DataAdapters
             realm.Write(() =>
             {
                 var payment = realm.Find<TakePayment>(id) ?? throw new KeyNotFoundException($"TakePayment {id} not found");
+                foreach (var invoice in realm.All<Invoice>().ToList())
+                    invoice.Payments.RemoveAll(p => p.TakePaymentId == id);
                 payment.Items.ForEach(i => realm.Remove(i));
                 realm.Remove(payment);
             });

@@ -178,6 +178,7 @@ namespace MobileHandel.Core.Services
             if (payment == null || payment.DocumentStatus != DocumentStatus.WaitingForSend)
                 return Task.FromResult(false);
             payment.DocumentStatus = DocumentStatus.Regular;
+            payment.Items.ForEach(i => i.DocumentStatus = DocumentStatus.Regular);
             return Task.FromResult(takePaymentDataApdater.InsertOrRelpaceTakePayment(payment).IsCorrect);
         }
 

@@ -114,8 +114,8 @@ namespace MobileHandel.Core.ViewModels.Payments
         }
 
         /// <summary>
-        /// A payment of the amount for the invoices' parts chosen; the part past them is an
-        /// overpayment. In cash (or by card without the terminal) it is saved at once; on a terminal
+        /// A payment of the amount for the invoices' parts chosen (and those the amount was spread
+        /// over); the part past them is an overpayment. In cash (or by card without the terminal) it is saved at once; on a terminal
         /// it is saved when the terminal approves it.
         /// </summary>
         public async Task CreateKP(List<Invoice> invoices, PaymentRegisterType paymentType, decimal amount, PaymentRegistryType registryType, MH_PaymentTerminal terminal)
@@ -131,7 +131,7 @@ namespace MobileHandel.Core.ViewModels.Payments
                 GrossValue = amount,
                 TraderName = PreferencesService.LoggedUserName,
                 DocumentStatus = DocumentStatus.WaitingForSend,
-                Items = invoices.Where(i => i.PaidValue > 0m).Select(i => new TakePaymentItem
+                Items = invoices.Union(Invoices).Where(i => i.PaidValue > 0m).Select(i => new TakePaymentItem
                 {
                     InvoiceId = i.Id, InvoiceHMId = i.HMId, InvoiceNumber = i.Code, InvoiceIssueDate = i.IssueDate, InvoiceGrossValue = i.GrossValue,
                     PaidValue = i.PaidValue, DocumentStatus = DocumentStatus.WaitingForSend
