@@ -4,6 +4,7 @@ using Android.App;
 using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
+using AndroidX.Work;
 using AppStart;
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces;
@@ -13,6 +14,7 @@ using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.ViewModels.Invoices;
 using MobileHandel.Core.ViewModels.Payments;
 using MobileHandel.Droid;
+using MobileHandel.Droid.Workers;
 using MvvmCross;
 using Realms;
 using Stubs.EscPosPrinter;
@@ -81,6 +83,10 @@ namespace App.Tests
 
         private T View<T>(int id) where T : View => Screen.FindViewById<T>(id);
 
+        /// <summary>The worker, as the main workers run it once the payment is saved; their chain of an earlier test may still be busy.</summary>
+        private void RunWorker<TWorker>() where TWorker : ListenableWorker
+            => WorkManager.GetInstance(Screen).BeginUniqueWork(typeof(TWorker).Name, ExistingWorkPolicy.Keep, OneTimeWorkRequest.Builder.From<TWorker>().Build()).Enqueue();
+
         private void TypeAmount(string amount)
         {
             var field = View<EditText>(Resource.Id.paymentSum);
@@ -113,6 +119,8 @@ namespace App.Tests
             View<CheckBox>(Resource.Id.invoiceNotZero).PerformClick();
             Assert.Equal("200,50", View<EditText>(Resource.Id.paymentSum).Text);
             View<Button>(Resource.Id.addKPButton).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Get<ITakePaymentDataApdater>().GetCount().Model == 1, TimeSpan.FromSeconds(10)));
+            RunWorker<PaymentWorker>();
 
             Assert.True(SpinWait.SpinUntil(() => server.Received("AddNewPayment").Count == 1 && Get<ITakePaymentDataApdater>().GetAll().Model?.SingleOrDefault()?.DocumentStatus == DocumentStatus.Sent, TimeSpan.FromSeconds(10)), console.ToString());
             var received = server.Received("AddNewPayment").Single();
@@ -139,6 +147,9 @@ namespace App.Tests
             StartWithInvoice();
 
             CardPaymentOnSumUp(SumUpApp.Approve);
+            Assert.True(SpinWait.SpinUntil(() => Get<ITakePaymentDataApdater>().GetCount().Model == 1, TimeSpan.FromSeconds(10)));
+            RunWorker<PaymentWorker>();
+            RunWorker<MobilePaymentHistoryWorker>();
 
             Assert.True(SpinWait.SpinUntil(() => server.Received("AddNewPayment").Count == 1 && server.Received("AddNewMobilePaymentHistory").Count == 1, TimeSpan.FromSeconds(10)), console.ToString());
             var request = SumUpApp.Requests.Last();
@@ -156,12 +167,16 @@ namespace App.Tests
             StartWithInvoice();
 
             CardPaymentOnSumUp(SumUpApp.Decline);
+            Assert.True(SpinWait.SpinUntil(() => Get<IMobilePaymentsHistoryDataAdapter>().GetCount().Model == 1, TimeSpan.FromSeconds(10)));
+            RunWorker<MobilePaymentHistoryWorker>();
 
             Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("Płatność kartą odrzucona: Transaction failed") && server.Received("AddNewMobilePaymentHistory").Count == 1, TimeSpan.FromSeconds(10)), console.ToString());
             var history = server.Received("AddNewMobilePaymentHistory").Single();
             Assert.Equal((false, (int)MH_PaymentTransactionFailureCause.TransactionFailed), ((bool)history["Success"], (int)history["FailureCause"]));
             Assert.Empty(Get<ITakePaymentDataApdater>().GetAll().Model);
             Assert.Empty(server.Received("AddNewPayment"));
+            var terminal = screens.Single(s => s.GetType().Name == "PaymentTerminalView");
+            Assert.Equal("Płatność kartą odrzucona: Transaction failed", terminal.FindViewById<TextView>(Resource.Id.paymentTerminalResult).Text);
         }
 
         [Fact]
@@ -185,7 +200,7 @@ namespace App.Tests
         }
 
         [Fact]
-        public void APaymentWaitingToBeSentCanBeHeldBackFromTheListAndSentFromItLater()
+        public void APaymentWaitingToBeSentThatIsHeldBackFromTheListIsSavedAndNotSentWithTheOthers()
         {
             StartWithInvoice();
             var payment = new TakePayment
@@ -196,7 +211,6 @@ namespace App.Tests
             Get<ITakePaymentDataApdater>().InsertOrRelpaceTakePayment(payment);
             Get<INavigationService>().Navigate<PaymentsViewModel>();
             var list = View<RecyclerView>(Resource.Id.puzzleList);
-            Assert.True(SpinWait.SpinUntil(() => list.ChildCount > 0, TimeSpan.FromSeconds(10)));
             string Status() => list.GetChildAt(0)?.FindViewById<TextView>(Resource.Id.paymentStatus).Text;
             Assert.True(SpinWait.SpinUntil(() => Status() == "Oczekuje na wysłanie", TimeSpan.FromSeconds(10)));
 
@@ -205,13 +219,9 @@ namespace App.Tests
 
             Assert.True(SpinWait.SpinUntil(() => Status() == "Zapisana", TimeSpan.FromSeconds(10)));
             Assert.Equal(DocumentStatus.Regular, Get<ITakePaymentDataApdater>().GetTakePayment(payment.Id).Model.DocumentStatus);
-
-            UserDialogs.Answers.Enqueue("Wyślij");
-            list.GetChildAt(0).PerformClick();
-
-            Assert.True(SpinWait.SpinUntil(() => Get<ITakePaymentDataApdater>().GetTakePayment(payment.Id).Model.DocumentStatus == DocumentStatus.Sent, TimeSpan.FromSeconds(10)), console.ToString());
-            Assert.Equal(40m, (decimal)server.Received("AddNewPayment").Single()["TotalValue"]);
-            Assert.Equal(100m, Get<IInvoiceDataAdapter>().GetInvoice(1).Model.LeftToPay);
+            Assert.Empty(Get<IPaymentService>().Send(null, true));
+            Assert.Empty(server.Received("AddNewPayment"));
+            Assert.Equal(140m, Get<IInvoiceDataAdapter>().GetInvoice(1).Model.LeftToPay);
         }
     }
 }

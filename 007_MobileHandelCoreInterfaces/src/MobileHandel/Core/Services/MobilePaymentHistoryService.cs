@@ -11,6 +11,7 @@ namespace MobileHandel.Core.Services
     {
         private readonly IMobilePaymentsHistoryDataAdapter historyDataAdapter;
         private readonly IMobilePaymentsHistoryMapper historyMapper;
+        private readonly object sending = new object();
 
         public MobilePaymentHistoryService(IMobilePaymentsHistoryDataAdapter historyDataAdapter, IMobilePaymentsHistoryMapper historyMapper)
         {
@@ -18,7 +19,14 @@ namespace MobileHandel.Core.Services
             this.historyMapper = historyMapper;
         }
 
+        /// <summary>One sending at a time, so no try goes twice.</summary>
         public List<(int mobilePaymentHistoryId, bool isSuccess)> SendMobilePaymentHistory()
+        {
+            lock (sending)
+                return Send();
+        }
+
+        private List<(int, bool)> Send()
         {
             var repository = Mvx.IoCProvider.Resolve<IMobileHandelRepository>();
             var results = new List<(int, bool)>();

@@ -20,6 +20,7 @@ namespace MobileHandel.Core.Services
     public class PaymentService : IPaymentService
     {
         private const string CashReceipt = "KP";
+        private readonly object sending = new object();
         private readonly ITakePaymentDataApdater takePaymentDataApdater;
         private readonly IInvoiceDataAdapter invoiceDataAdapter;
 
@@ -71,12 +72,15 @@ namespace MobileHandel.Core.Services
             };
         }
 
-        /// <summary>Sends the payment named, or every payment waiting to be sent, and tells how each went.</summary>
+        /// <summary>Sends the payment named, or every payment waiting to be sent, and tells how each went; one sending at a time, so none goes twice.</summary>
         public List<(int takePaymentId, bool isSuccess, string description)> Send(int? documentId, bool sendAll, bool verifyBackgroundWorker = true)
         {
-            var payments = sendAll ? takePaymentDataApdater.GetAllTakePaymentsToSend().Model ?? new List<TakePayment>()
-                : new[] { takePaymentDataApdater.GetTakePayment(documentId ?? 0).Model }.Where(p => p != null).ToList();
-            return payments.Select(Send).ToList();
+            lock (sending)
+            {
+                var payments = sendAll ? takePaymentDataApdater.GetAllTakePaymentsToSend().Model ?? new List<TakePayment>()
+                    : new[] { takePaymentDataApdater.GetTakePayment(documentId ?? 0).Model }.Where(p => p != null).ToList();
+                return payments.Select(Send).ToList();
+            }
         }
 
         private (int, bool, string) Send(TakePayment payment)
@@ -131,7 +135,9 @@ namespace MobileHandel.Core.Services
         /// <summary>Sends the payments waiting to be sent that pay the document.</summary>
         private (bool, string) SendFor(int documentId)
         {
-            var results = PaymentsFor(documentId, DocumentStatus.WaitingForSend).Select(Send).ToList();
+            List<(int, bool, string)> results;
+            lock (sending)
+                results = PaymentsFor(documentId, DocumentStatus.WaitingForSend).Select(Send).ToList();
             return (results.All(r => r.Item2), string.Join(Environment.NewLine, results.Where(r => !r.Item2).Select(r => r.Item3)));
         }
 
