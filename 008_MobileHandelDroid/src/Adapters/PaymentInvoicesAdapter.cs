@@ -7,7 +7,9 @@ using AndroidX.RecyclerView.Widget;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Droid.Interfaces;
 
-namespace MobileHandel.Droid.Adapters
+// In the views' adapter namespace: the payment screen names it as Adapters.PaymentInvoicesAdapter
+// from MobileHandel.Droid.Views.Payments.
+namespace MobileHandel.Droid.Views.Adapters
 {
     /// <summary>
     /// The invoices a payment may pay: number, date, what is left to pay, and what the payment pays
