@@ -3,9 +3,9 @@
 // 127.0.0.1, from mobilehandel-data.json, the users' sessions, settings, permissions and
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
 // stock per warehouse, the price lists, the orders and the contractors' invoices; keeps what the
-// app sends (plans, documents, payments, warehouse documents, logs) and answers from it: ids,
-// statuses, numbers, process results, the positions and the printouts of an order's warehouse-out,
-// and the validation messages of part 006's rules.
+// app sends (plans, documents, payments, warehouse documents, logs) and answers from it: ids, order
+// and payment numbers, statuses, process results, the positions and the printouts of an order's
+// warehouse-out, an order's cancellation and its PDF, and the validation messages of part 006's rules.
 // Every route but OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
@@ -303,6 +303,7 @@ namespace Stubs.MobileHandelServer
         {
             lock (received)
                 return received.GetValueOrDefault("AddNewOrder")?.Select(o => o.Document).FirstOrDefault(o => (int?)o["Id"] == hmId)
+                    ?? data["orders"]?.OfType<JObject>().FirstOrDefault(o => (int)o["id"] == hmId)
                     ?? throw new KeyNotFoundException($"Nie znaleziono zamówienia {hmId}.");
         }
 
@@ -311,10 +312,10 @@ namespace Stubs.MobileHandelServer
         {
             var order = Order(hmId);
             if ((bool?)order["Canceled"] == true)
-                return $"Zamówienie {order["Code"]} jest już anulowane.";
+                return $"Zamówienie {order["Code"] ?? hmId} jest już anulowane.";
             lock (received)
                 if (received.GetValueOrDefault(WarehouseOuts)?.Any(w => (int)w.Document["OrderId"] == hmId) == true)
-                    return $"Do zamówienia {order["Code"]} wydano już towar z magazynu.";
+                    return $"Do zamówienia {order["Code"] ?? hmId} wydano już towar z magazynu.";
             return null;
         }
 

@@ -14,6 +14,7 @@ using MobileHandel.Core.ViewModels.Orders;
 using MobileHandel.Droid;
 using MvvmCross;
 using Realms;
+using Stubs.LantevanPrinter;
 using Stubs.MobileHandelServer;
 
 namespace App.Tests
@@ -70,8 +71,14 @@ namespace App.Tests
             Get<INavigationService>().Navigate<OrderArchiveViewModel>();
             Assert.Equal("OrderArchiveView", Screen.GetType().Name);
             var list = View<RecyclerView>(Resource.Id.list);
-            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == rows, TimeSpan.FromSeconds(10)), $"{list.ChildCount} rows");
+            WaitForRows(list, rows);
             return list;
+        }
+
+        // Each row is added to the list, then bound to its order.
+        private static void WaitForRows(RecyclerView list, int rows)
+        {
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == rows && Enumerable.Range(0, rows).All(i => !string.IsNullOrEmpty(Text(list.GetChildAt(i), Resource.Id.orderStatus))), TimeSpan.FromSeconds(10)), $"{list.ChildCount} rows");
         }
 
         // Null while the list lays its rows out again.
@@ -101,7 +108,7 @@ namespace App.Tests
             View<Button>(Resource.Id.filterApply).PerformClick();
 
             Assert.Same(archive, Screen);
-            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 2, TimeSpan.FromSeconds(10)), $"{list.ChildCount} rows");
+            WaitForRows(list, 2);
             Assert.Equal(new[] { "Delikatesy Ania", "Piekarnia Kłos" }, Enumerable.Range(0, 2).Select(i => Text(list.GetChildAt(i), Resource.Id.orderCustomer)));
             Assert.Equal("2", View<TextView>(Resource.Id.numberOfDocuments).Text);
             Assert.Equal("50", View<TextView>(Resource.Id.sumGross).Text);
@@ -176,11 +183,87 @@ namespace App.Tests
             View<Button>(Resource.Id.filterApply).PerformClick();
 
             Assert.True(filter.IsFinishing);
-            Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 1, TimeSpan.FromSeconds(10)), $"{list.ChildCount} rows");
+            WaitForRows(list, 1);
             Assert.Equal("Piekarnia Kłos", Text(list.GetChildAt(0), Resource.Id.orderCustomer));
             Screen.Finish();
             var reopened = OpenArchive(1);
             Assert.Equal("Piekarnia Kłos", Text(reopened.GetChildAt(0), Resource.Id.orderCustomer));
+        }
+        [Fact]
+        public void AnOrderDeliveredFromTheArchiveSendsItsWarehouseOutWithTheQuantitiesGiven()
+        {
+            LantevanPrinter.Install();
+            var order = NewOrder("Sklep Spożywczy Zakątek", DateTime.Today, 20m);
+            (order.HMId, order.Number, order.DocumentStatus) = (7, "ZAM/7/2026", DocumentStatus.Sended);
+            Start((order, false));
+            var list = OpenArchive(1);
+
+            Pick(list.GetChildAt(0), "Wydaj towar (WZ)");
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "WarehouseOutCreateView", TimeSpan.FromSeconds(10)));
+            var positions = View<ListView>(Resource.Id.warehouseOutPositions);
+            Assert.True(SpinWait.SpinUntil(() => positions.ChildCount == 2, TimeSpan.FromSeconds(10)));
+            positions.GetChildAt(0).FindViewById<EditText>(Resource.Id.warehouseOutQuantity).Text = "10";
+            positions.GetChildAt(1).FindViewById<EditText>(Resource.Id.warehouseOutQuantity).Text = "24";
+            View<Button>(Resource.Id.warehouseOutSave).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => server.Received("AddWarehouseOutToOrder").Count == 1, TimeSpan.FromSeconds(10)));
+            var sent = server.Received("AddWarehouseOutToOrder").Single();
+            Assert.Equal(7, (int)sent["OrderId"]);
+            Assert.Equal(new[] { (1, 10m), (3, 24m) }, sent["Positions"].Select(p => ((int)p["ProductId"], (decimal)p["Quantity"])));
+        }
+        [Fact]
+        public void TheDetailsOfASentOrderShowItsPositionsAndItsOwnFieldsTab()
+        {
+            var order = NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m);
+            Start((order, true));
+            Get<IDimensionDataAdapter>().InserOrReplaceAndRemoveUnusedDimensionForDocument(new List<DimensionExtended>
+            {
+                new DimensionExtended { DocumentGuid = order.HMGuid, DimensionNo = 1, Type = DimensionType.Text, DimensionName = "Uwagi dostawy", Value = "Brama od podwórza" },
+                new DimensionExtended { DocumentGuid = order.HMGuid, DimensionNo = 2, Type = DimensionType.CheckBox, DimensionName = "Paleta zwrotna", Value = "Tak" }
+            }, order.HMGuid);
+            var list = OpenArchive(1);
+
+            Pick(list.GetChildAt(0), "Szczegóły");
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderDetailsView", TimeSpan.FromSeconds(10)));
+            Assert.Equal(($"ZAM/1/{DateTime.Today:yyyy}", "Piekarnia Kłos"), (View<TextView>(Resource.Id.orderDetailsNumber).Text, View<TextView>(Resource.Id.orderDetailsCustomer).Text));
+            Assert.Equal("Chleb żytni", View<ListView>(Resource.Id.orderDetailsPositions).GetChildAt(0).FindViewById<TextView>(Resource.Id.orderDetailsPositionName).Text);
+            var tabs = View<Google.Android.Material.Tabs.TabLayout>(Resource.Id.paramsTabLayout);
+            Assert.True(SpinWait.SpinUntil(() => tabs.TabCount == 1, TimeSpan.FromSeconds(10)));
+            Assert.Equal("Pola własne", tabs.GetTabAt(0).Text);
+            var fields = View<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>(Resource.Id.orderDimensions);
+            Assert.Equal(2, fields.ChildCount);
+            Assert.Equal(("Uwagi dostawy", "Brama od podwórza"), (Text(fields.GetChildAt(0), Resource.Id.dimensionName), Text(fields.GetChildAt(0), Resource.Id.dimensionValue)));
+            Assert.Equal("Tak", fields.GetChildAt(1).FindViewById<CheckBox>(Resource.Id.dimensionChecked).Text);
+        }
+        [Fact]
+        public void AStoredOrderSentFromTheArchiveReachesTheServerAndShowsAsSent()
+        {
+            Start((NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m), false));
+            var list = OpenArchive(1);
+            Assert.Equal("Do wysłania", Text(list.GetChildAt(0), Resource.Id.orderStatus));
+
+            Pick(list.GetChildAt(0), "Wyślij");
+
+            Assert.True(SpinWait.SpinUntil(() => Text(list.GetChildAt(0), Resource.Id.orderStatus) == "Wysłane", TimeSpan.FromSeconds(10)));
+            Assert.Equal(2, (int)server.Received("AddNewOrder").Single()["Buyer"]["Id"]);
+            Assert.Equal($"ZAM/1/{DateTime.Today:yyyy}", Text(list.GetChildAt(0), Resource.Id.orderNumber));
+        }
+        [Fact]
+        public void CancellingTheSendingOfAnOrderWaitingToBeSentPutsItBackAmongTheStoredOnes()
+        {
+            var order = NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m);
+            order.DocumentStatus = DocumentStatus.Sending;
+            Start((order, false));
+            var list = OpenArchive(1);
+            Assert.Equal("Wysyłane", Text(list.GetChildAt(0), Resource.Id.orderStatus));
+
+            Pick(list.GetChildAt(0), "Anuluj wysyłanie");
+
+            Assert.True(SpinWait.SpinUntil(() => Text(list.GetChildAt(0), Resource.Id.orderStatus) == "Do wysłania", TimeSpan.FromSeconds(10)));
+            Assert.Equal(DocumentStatus.NotSent, Get<IOrderDataAdapter>().GetAll().Model.Single().DocumentStatus);
+            Assert.Single(Get<IOrderDataAdapter>().GetAllOrdersToSend().Model);
         }
     }
 }
