@@ -115,10 +115,6 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IInvoiceProductQuantityMapper, InvoiceProductQuantityMapper>();
             ioc.LazyConstructAndRegisterSingleton<IInvoiceUpdateBus, InvoiceUpdateBus>();
             ioc.LazyConstructAndRegisterSingleton<IInvoiceService, InvoiceService>();
-            ioc.LazyConstructAndRegisterSingleton<IDocumentFilterDataAdapter, DocumentFilterDataAdapter>();
-
-            ioc.LazyConstructAndRegisterSingleton<IDimensionDataAdapter, DimensionDataAdapter>();
-            ioc.LazyConstructAndRegisterSingleton<IDocumentRelationsDataAdapter, DocumentRelationsDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IInvoiceSyncService, InvoiceSyncService>();
             ioc.LazyConstructAndRegisterSingleton<ITakePaymentDataApdater, TakePaymentDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ITakePaymentItemDataAdapter, TakePaymentItemDataAdapter>();
@@ -144,6 +140,11 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IUnloadingInitializationService, UnloadingInitializationService>();
             ioc.LazyConstructAndRegisterSingleton<IWarehouseInInitializationService, WarehouseInInitializationService>();
             ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentService, WarehouseDocumentService>();
+
+            ioc.LazyConstructAndRegisterSingleton<IDocumentFilterDataAdapter, DocumentFilterDataAdapter>();
+
+            ioc.LazyConstructAndRegisterSingleton<IDimensionDataAdapter, DimensionDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDocumentRelationsDataAdapter, DocumentRelationsDataAdapter>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }
