@@ -1,5 +1,6 @@
 // Namespaces that the warehouse screens and the dimension template selector import and that hold
-// nothing they use: the app's adapters, controls and selectors of its views (their classes come
+// nothing they use: the app's adapters
+// (PaymentInvoicesAdapter is one), controls and selectors of its views (their classes come
 // into the build with the screens that use them), the core's localization, and three of
 // MvvmCross's whose members no screen calls.
 namespace MobileHandel.Droid.Views.Adapters { }

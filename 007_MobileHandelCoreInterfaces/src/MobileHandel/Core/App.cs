@@ -109,6 +109,22 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsDataAdapter, DefaultSettingsDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsMapper, DefaultSettingsMapper>();
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsService, DefaultSettingsService>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceDataAdapter, InvoiceDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoicePositionMapper, InvoicePositionMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceMapper, InvoiceMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceProductQuantityMapper, InvoiceProductQuantityMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceUpdateBus, InvoiceUpdateBus>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceService, InvoiceService>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceSyncService, InvoiceSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<ITakePaymentDataApdater, TakePaymentDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<ITakePaymentItemDataAdapter, TakePaymentItemDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IMobilePaymentsHistoryDataAdapter, MobilePaymentsHistoryDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IPaymentMapper, PaymentMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IMobilePaymentsHistoryMapper, MobilePaymentsHistoryMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IPaymentUpdateBus, PaymentUpdateBus>();
+            ioc.LazyConstructAndRegisterSingleton<ISumUpPaymentBus, SumUpPaymentBus>();
+            ioc.LazyConstructAndRegisterSingleton<IPaymentService, PaymentService>();
+            ioc.LazyConstructAndRegisterSingleton<IMobilePaymentHistoryService, MobilePaymentHistoryService>();
             ioc.LazyConstructAndRegisterSingleton<IVehicleDataAdapter, VehicleDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ISelectedVehicleDataAdapter, SelectedVehicleDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IWaybillDataAdapter, WaybillDataAdapter>();
@@ -126,6 +142,7 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentService, WarehouseDocumentService>();
 
             ioc.LazyConstructAndRegisterSingleton<IDocumentFilterDataAdapter, DocumentFilterDataAdapter>();
+
             ioc.LazyConstructAndRegisterSingleton<IDimensionDataAdapter, DimensionDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IDocumentRelationsDataAdapter, DocumentRelationsDataAdapter>();
 
