@@ -2,11 +2,11 @@
 // api/{controller}/{member} (arguments in the query, a document as the JSON body). Serves on
 // 127.0.0.1, from mobilehandel-data.json, the users' sessions, settings, permissions and
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
-// stock per warehouse, the price lists and the orders; keeps what the app sends (plans, documents,
-// warehouse documents, logs) and answers from it: ids, order and receipt numbers, statuses, process
-// results, the positions and the printouts of an order's warehouse-out, an order's cancellation and
-// its PDF, and the validation messages of part 006's rules; checks a receipt's quantities against
-// the stock per warehouse.
+// stock per warehouse, the price lists, the orders and the contractors' invoices; keeps what the
+// app sends (plans, documents, payments, warehouse documents, logs) and answers from it: ids, order,
+// receipt and payment numbers, statuses, process results, the positions and the printouts of an
+// order's warehouse-out, an order's cancellation and its PDF, and the validation messages of part
+// 006's rules; checks a receipt's quantities against the stock per warehouse.
 // Every route but OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
@@ -130,6 +130,8 @@ namespace Stubs.MobileHandelServer
                 ("POST", "CancelOrder") => CancelOrder(Int("hmId")),
                 ("POST", "DownloadDocumentPdf") => (200, OrderPdf(Int("idDocument"))),
                 ("POST", "CloseSession") => (200, sessions.TryRemove(sessionGuid, out _) ? sessionGuid : null),
+                ("POST", "AddNewInvoiceWithWarnings") => KeepWithWarnings(user, member, body, query["invoiceGuid"], "FV"),
+                ("POST", "FiscalizeInvoice") => Fiscalize(Int("invoiceId"), query["invoiceNo"]),
                 ("GET", "GetSettings") => (200, Settings(user)),
                 ("GET", "GetPermissions") => (200, user["permissions"] ?? new JArray()),
                 ("GET", "GetSynchronizationTypes") => (200, SynchronizationTypes(user)),
@@ -144,6 +146,8 @@ namespace Stubs.MobileHandelServer
                 ("GET", "GetPriceListProducts") => (200, Page(PriceListProducts(Int("priceListId")), Int("startIndex"), Int("count"))),
                 ("POST", Calendars) => AddCalendar(user, body),
                 ("POST", "AddNewOrder") => AddOrder(user, body, query["orderGuid"]),
+                ("POST", "AddNewPayment") => AddPayment(user, body),
+                ("GET", "GetInvoiceListByContractorDate") => (200, Page(ContractorInvoices(Int("contractorId")), Int("offset"), Int("pageSize"))),
                 ("GET", "GetCurrentCalendar") => (200, CurrentCalendar(user)),
                 ("POST", "AddWarehouseIn" or "AddWarehouseMoveMinus") => AddWarehouseDocument(user, member, body),
                 ("GET", "GetWarehouseOutPositionsByOrderId") => (200, WarehouseOutPositions(Int("orderId"))),
@@ -155,6 +159,43 @@ namespace Stubs.MobileHandelServer
                 ("POST", _) => Keep(user, member, body),
                 _ => (404, $"Nieznana metoda {request.HttpMethod} {controller}/{member}.")
             };
+        }
+
+        // A sale document taken with warnings: kept as any other, numbered, and answered with its id,
+        // number and gross sum; each position asking for more than the product's stock for trade in
+        // all warehouses is taken but warned about.
+        private (int, object) KeepWithWarnings(JObject user, string route, string body, string guid, string prefix)
+        {
+            var (status, answer) = Keep(user, route, body);
+            if (status != 200)
+                return (status, answer);
+            var document = (JObject)answer;
+            int id;
+            lock (received)
+                id = received[route].Count;
+            document["Id"] = id;
+            document["Code"] = $"{prefix}/{id}/{DateTime.Now:yyyy}";
+            var stock = Products().ToDictionary(p => (int)p["Id"], p => (Name: (string)p["Name"], Quantity: p["WarehousesQuantities"].Sum(w => (decimal)w["HandelQuantity"])));
+            var warnings = (document["Positions"] ?? new JArray())
+                .Where(p => stock.TryGetValue((int)p["Id"], out var s) && (decimal)p["Quantity"] > s.Quantity)
+                .Select(p => $"Ilość towaru {stock[(int)p["Id"]].Name} ({(decimal)p["Quantity"]}) przekracza stan handlowy ({stock[(int)p["Id"]].Quantity}).").ToList();
+            return (200, new MHResult<MHOrderData>
+            {
+                Success = true,
+                Message = string.Join(Environment.NewLine, warnings),
+                Value = new MHOrderData { Id = id, HMGuid = Guid.TryParse(guid, out var g) ? g : Guid.Empty, Code = (string)document["Code"], IssueDate = (DateTime)document["IssueDate"], GrossValue = (decimal)document["GrossSum"], TraderName = (string)user["name"], TraderSurname = (string)user["surname"] }
+            });
+        }
+
+        // The back office records that an invoice it holds was printed on a fiscal printer.
+        private (int, object) Fiscalize(int invoiceId, string invoiceNo)
+        {
+            lock (received)
+            {
+                var invoice = Received("AddNewInvoiceWithWarnings").FirstOrDefault(i => (int)i["Id"] == invoiceId) ?? throw new KeyNotFoundException($"Nie znaleziono faktury {invoiceId}.");
+                invoice["FiscalizedNo"] = invoiceNo;
+            }
+            return (200, true);
         }
 
         private (int, object) OpenSession(JObject login)
@@ -351,6 +392,31 @@ namespace Stubs.MobileHandelServer
             order["Code"] = $"ZAM/{id}/{(DateTime)order["IssueDate"]:yyyy}";
             return (200, new JObject { ["Id"] = id, ["HMGuid"] = orderGuid, ["Code"] = order["Code"], ["IssueDate"] = order["IssueDate"], ["GrossValue"] = order["GrossSum"], ["Positions"] = new JArray() });
         }
+
+        /// <summary>Keeps a valid payment and answers with it and the number it gets: KP/n/year, n counting the payments taken.</summary>
+        private (int, object) AddPayment(JObject user, string body)
+        {
+            var (status, answer) = Keep(user, "AddNewPayment", body);
+            if (status != 200)
+                return (status, answer);
+            var payment = (JObject)answer;
+            lock (received)
+                payment["GlobalCode"] = $"KP/{received["AddNewPayment"].Count}/{DateTime.Now:yyyy}";
+            return (200, payment);
+        }
+
+        // A contractor's invoices in the back office, newest first, with what is left to pay on each.
+        private List<JObject> ContractorInvoices(int contractorId) => (data["invoices"] ?? new JArray())
+            .Where(i => (int)i["contractorId"] == contractorId).OrderByDescending(i => (DateTime)i["issueDate"]).Select(i =>
+            {
+                var contractor = Find("contractors", "id", i["contractorId"]);
+                return new JObject
+                {
+                    ["Id"] = i["id"], ["Code"] = i["code"], ["IssuedDate"] = i["issueDate"], ["SaleDate"] = i["issueDate"], ["PaymentDate"] = i["paymentDate"],
+                    ["BuyerId"] = contractor["id"], ["BuyerCode"] = contractor["code"], ["BuyerName"] = contractor["name"], ["BuyerNIP"] = contractor["nip"],
+                    ["AmountNetto"] = i["net"], ["VAT"] = (decimal)i["gross"] - (decimal)i["net"], ["AmountBrutto"] = i["gross"], ["LeftToPay"] = i["leftToPay"], ["Currency"] = "PLN", ["Positions"] = new JArray()
+                };
+            }).ToList();
 
         // A warehouse receipt or move is taken when it has positions and its warehouses are known; the
         // answer is the process result with the id it was kept under.

@@ -5,5 +5,8 @@ namespace MobileHandel.Core.Helpers
     {
         /// <summary>The largest price or quantity a document position takes (the back office keeps amounts as decimal(9,2)).</summary>
         public const decimal MaxDocumentPositionValue = 9999999.99m;
+
+        /// <summary>The highest amount one payment document takes.</summary>
+        public const decimal MaxPaymentDocumentValue = 9999999.99m;
     }
 }

@@ -1,0 +1,311 @@
+using System.Globalization;
+using Acr.UserDialogs;
+using Android.App;
+using Android.Bluetooth;
+using Android.Widget;
+using Google.Android.Material.Tabs;
+using AndroidX.RecyclerView.Widget;
+using AndroidX.Work;
+using AppStart;
+using MobileHandel.Core.Enums;
+using MobileHandel.Core.Interfaces;
+using MobileHandel.Core.Interfaces.DataAdapters;
+using MobileHandel.Core.Interfaces.Repositories;
+using MobileHandel.Core.Models.ObjectModels;
+using MobileHandel.Core.Models.RealmModels;
+using MobileHandel.Core.ViewModels.Invoices;
+using MobileHandel.Droid;
+using MobileHandel.Droid.Workers;
+using MvvmCross;
+using Realms;
+using Stubs.EscPosPrinter;
+using Stubs.LantevanPrinter;
+using Stubs.MobileHandelServer;
+using Stubs.ThermalPrinter;
+
+namespace App.Tests
+{
+    /// <summary>
+    /// Invoices for a contractor: sent to the back office, then on the invoice list (opened as the
+    /// main menu opens it) printed, copied, removed and fiscalized on the fiscal printer the
+    /// settings name.
+    /// </summary>
+    public class InvoiceTests : IDisposable
+    {
+        private const string FiscalPrinterMac = "00:12:6F:AA:03:04";
+        private readonly MobileHandelServer server = new MobileHandelServer();
+        private readonly StringWriter console = new StringWriter();
+        private readonly TextWriter standardOutput = Console.Out;
+        private List<Activity> screens;
+
+        private class BluetoothFiscalPrinter : FiscalPrinter, IPairedDevice
+        {
+            public BluetoothFiscalPrinter(int lastDocumentNumber) : base(lastDocumentNumber) { }
+        }
+
+        public InvoiceTests()
+        {
+            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
+            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
+            UserDialogs.Answers.Clear();
+            Console.SetOut(console);
+        }
+
+        public void Dispose()
+        {
+            Console.SetOut(standardOutput);
+            server.Dispose();
+        }
+
+        private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
+
+        private Activity Screen => screens.Last(s => !s.IsFinishing);
+
+        /// <summary>The app started and logged in to the web API stand-in (searching from the third letter typed), with the shop stored.</summary>
+        private void StartLoggedIn()
+        {
+            screens = AndroidStart.Run(null, TextWriter.Null);
+            Get<IPreferencesService>().WebServiceUrl = server.BaseUrl;
+            Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
+            Get<IPreferencesService>().IsLogged = true;
+            Get<IPreferencesService>().SearchAutomaticallyAfter = 3;
+            Get<IInvoiceDataAdapter>().InsertOrReplace(new Contractor { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452", PriceListId = 2, PaymentDays = 14 });
+        }
+
+        /// <summary>A fiscal invoice for the shop, 3 breads at 5% and 2 butters at the given rate, waiting for the worker to send it.</summary>
+        private Invoice StoreInvoiceToSend(decimal butterVat = 23m)
+        {
+            var invoice = new Invoice
+            {
+                IssueDate = DateTime.Today, SaleDate = DateTime.Today, PaymentDate = DateTime.Today.AddDays(14), ContractorId = 2,
+                Customer = new Buyer { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452" },
+                PaymentForm = new PaymentForm { Id = 3, Name = "Przelew", Days = 14 }, ShowGrossPrices = true,
+                SchemaDocumentType = new SchemaDocumentTypeModel { Id = 1, Name = "FV", IsFiscal = true },
+                NetValue = 26.79m, VatValue = 3.68m, GrossValue = 30.47m, DocumentStatus = DocumentStatus.ToSend,
+                Positions = new List<InvoicePosition>
+                {
+                    new InvoicePosition { ProductId = 1, ProductCode = "CHL-ZYT-500", PositionName = "Chleb żytni 500 g", Unit = "szt", Quantity = 3m, Vat = 5m,
+                        PriceGross = 4.83m, ProductPriceGross = 4.83m, ValueGross = 14.49m, ValueNet = 13.80m, ValueVat = 0.69m },
+                    new InvoicePosition { ProductId = 2, ProductCode = "MAS-EKS", PositionName = "Masło ekstra", Unit = "szt", Quantity = 2m, Vat = butterVat,
+                        PriceGross = 7.99m, ProductPriceGross = 7.99m, ValueGross = 15.98m, ValueNet = 12.99m, ValueVat = 2.99m }
+                }
+            };
+            Get<IInvoiceDataAdapter>().InsertOrReplaceInvoice(invoice);
+            return invoice;
+        }
+
+        private void RunInvoiceWorker(Invoice invoice)
+        {
+            WorkManager.GetInstance(Screen).BeginUniqueWork(nameof(InvoiceWorker), ExistingWorkPolicy.Keep, OneTimeWorkRequest.Builder.From<InvoiceWorker>().Build()).Enqueue();
+            Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentStatus == DocumentStatus.SendingOK, TimeSpan.FromSeconds(10)));
+        }
+
+        /// <summary>Opens the invoice list and picks the action on its first row, answering the dialogs that follow.</summary>
+        private void OnFirstInvoice(string action, params object[] answers)
+        {
+            Get<INavigationService>().Navigate<InvoicesViewModel>();
+            Assert.Equal("InvoicesView", Screen.GetType().Name);
+            var list = Screen.FindViewById<RecyclerView>(Resource.Id.invoices_view_list);
+            Assert.True(SpinWait.SpinUntil(() => list.ChildCount > 0, TimeSpan.FromSeconds(10)));
+            UserDialogs.Answers.Enqueue(action);
+            foreach (var answer in answers)
+                UserDialogs.Answers.Enqueue(answer);
+            list.GetChildAt(0).PerformClick();
+        }
+
+        private BluetoothFiscalPrinter ThermalPrinterInSettings()
+        {
+            var printer = new BluetoothFiscalPrinter(41);
+            BluetoothAdapter.Pair(FiscalPrinterMac, printer);
+            Get<IPreferencesService>().PrinterFiscalAddress = FiscalPrinterMac;
+            Get<IPreferencesService>().PrinterFiscalCommunication = PrinterFiscalCommunication.PosnetThermal;
+            return printer;
+        }
+
+        [Fact]
+        public void AnInvoiceIssuedForTheShopIsSavedAndSentFromItsSummaryWithItsPerRateTotals()
+        {
+            StartLoggedIn();
+            Get<IInvoiceDataAdapter>().InsertOrReplace(new PaymentForm { Id = 3, Name = "Przelew", Days = 14 });
+            var positions = new List<InvoicePosition>
+            {
+                new InvoicePosition { ProductId = 1, ProductCode = "CHL-ZYT-500", PositionName = "Chleb żytni 500 g", Unit = "szt", Quantity = 3m, Vat = 5m, ProductPriceNet = 4.60m },
+                new InvoicePosition { ProductId = 2, ProductCode = "MAS-EKS", PositionName = "Masło ekstra", Unit = "szt", Quantity = 2m, Vat = 23m, ProductPriceNet = 6.49m }
+            };
+            positions.ForEach(p => Get<IPositionValueService>().CalculateAllPricesOnPositon(p, false));
+            var invoice = new Invoice
+            {
+                IssueDate = DateTime.Today, SaleDate = DateTime.Today, ContractorId = 2, Customer = new Buyer { Id = 2, Name = "Sklep Spożywczy Zakątek", Nip = "7751001452" },
+                NetValue = 26.78m, VatValue = 3.68m, GrossValue = 30.46m, DocumentStatus = DocumentStatus.Created, Positions = positions
+            };
+
+            Get<INavigationService>().Navigate<InvoicesSummaryViewModel, Invoice>(invoice);
+            var summary = Screen;
+            Assert.Equal("InvoicesSummaryView", summary.GetType().Name);
+            var rows = summary.FindViewById<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>(Resource.Id.invoiceSummaryItemsList);
+            Assert.Equal(4, rows.ChildCount);
+            var tabs = summary.FindViewById<TabLayout>(Resource.Id.invoices__invoices_summary_tab);
+            tabs.SelectTab(tabs.GetTabAt(1));
+            Assert.Equal("30,46", summary.FindViewById<TextView>(Resource.Id.invoiceSummaryGrossValue).Text);
+            summary.FindViewById<EditText>(Resource.Id.invoiceCommentEditText).Text = "Dostawa rano";
+            summary.FindViewById<Button>(Resource.Id.invoiceSaveButton).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => summary.IsFinishing, TimeSpan.FromSeconds(10)));
+            var received = Assert.Single(server.Received("AddNewInvoiceWithWarnings"));
+            Assert.Equal((2, 3, 26.78m, 30.46m, "Dostawa rano"), ((int)received["Buyer"]["Id"], (int)received["PaymentFormId"], (decimal)received["NetSum"], (decimal)received["GrossSum"], (string)received["Note"]));
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m, 4.60m, 13.80m), ("Masło ekstra", 2m, 6.49m, 12.98m) },
+                received["Positions"].Select(p => ((string)p["Name"], (decimal)p["Quantity"], (decimal)p["Price"], (decimal)p["Value"])));
+            var stored = Assert.Single(Get<IInvoiceDataAdapter>().GetAll().Model);
+            Assert.Equal((DocumentStatus.SendingOK, $"FV/1/{DateTime.Today:yyyy}", "Przelew", DateTime.Today.AddDays(14)), (stored.DocumentStatus, stored.Code, stored.PaymentForm.Name, stored.PaymentDate));
+        }
+
+        [Fact]
+        public void AnInvoiceToSendIsSentInTheBackgroundWithItsTotalsAndTakesTheNumberThatCameBack()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend();
+
+            RunInvoiceWorker(invoice);
+
+            var received = Assert.Single(server.Received("AddNewInvoiceWithWarnings"));
+            Assert.Equal((2, 3, 26.79m, 30.47m), ((int)received["Buyer"]["Id"], (int)received["PaymentFormId"], (decimal)received["NetSum"], (decimal)received["GrossSum"]));
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m, 4.83m, 14.49m), ("Masło ekstra", 2m, 7.99m, 15.98m) },
+                received["Positions"].Select(p => ((string)p["Name"], (decimal)p["Quantity"], (decimal)p["Price"], (decimal)p["Value"])));
+            var stored = Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model;
+            Assert.Equal(($"FV/1/{DateTime.Today:yyyy}", 1, 30.47m), (stored.Code, stored.HMId, stored.LeftToPay));
+        }
+
+        [Fact]
+        public void AnInvoiceSentIsFiscalizedOnThePosnetThermalPrinterAndReportedToTheBackOffice()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend();
+            RunInvoiceWorker(invoice);
+            var printer = ThermalPrinterInSettings();
+
+            OnFirstInvoice("Fiskalizuj");
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus == DocumentFiscalizationStatus.Sent, TimeSpan.FromSeconds(20)));
+            var receipt = Assert.Single(printer.Printed);
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m, 4.83m, 'C'), ("Masło ekstra", 2m, 7.99m, 'A') }, receipt.Lines.Select(l => (l.Name, l.Quantity, l.Price, l.Ptu)));
+            Assert.Equal((30.47m, "7751001452"), (receipt.Total, receipt.Nip));
+            Assert.Equal(30.47m, receipt.Payments.Values.Sum());
+            Assert.Equal("42", (string)Assert.Single(server.Received("AddNewInvoiceWithWarnings"))["FiscalizedNo"]);
+            Assert.Equal("42", Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.FiscalNumber);
+        }
+
+        [Fact]
+        public void AnInvoicePrintedOnTheFiscalPrinterButNotReportedIsReportedAgainWithoutPrintingItTwice()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend();
+            (invoice.HMId, invoice.Code, invoice.DocumentStatus) = (99, "FV/99/2026", DocumentStatus.SendingOK);
+            Get<IInvoiceDataAdapter>().InsertOrReplaceInvoice(invoice);
+            var printer = ThermalPrinterInSettings();
+
+            OnFirstInvoice("Fiskalizuj");
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("nie udało się zgłosić"), TimeSpan.FromSeconds(20)), console.ToString());
+            Assert.Equal((DocumentFiscalizationStatus.Printed, "42"), (Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus, Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.FiscalNumber));
+            UserDialogs.Answers.Enqueue("Fiskalizuj");
+            Screen.FindViewById<RecyclerView>(Resource.Id.invoices_view_list).GetChildAt(0).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Split("nie udało się zgłosić").Length == 3, TimeSpan.FromSeconds(20)), console.ToString());
+            Assert.Single(printer.Printed);
+            Assert.Contains(server.Requests, r => r.Contains("FiscalizeInvoice?invoiceId=99&invoiceNo=42"));
+        }
+
+        [Fact]
+        public void AVatRateThePrinterDoesNotHoldIsRefusedWithTheDriversErrorAndNothingIsReported()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend(butterVat: 7m);
+            RunInvoiceWorker(invoice);
+            var printer = ThermalPrinterInSettings();
+
+            OnFirstInvoice("Fiskalizuj");
+
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("Pozycja 2 posiada ustawioną stawkę PTU produktu niedostępną na wybranej drukarce."), TimeSpan.FromSeconds(20)), console.ToString());
+            Assert.Empty(printer.Printed);
+            Assert.Null(Assert.Single(server.Received("AddNewInvoiceWithWarnings"))["FiscalizedNo"]);
+            Assert.Equal(DocumentFiscalizationStatus.NotFiscalized, Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus);
+        }
+
+        [Theory]
+        [InlineData(PrinterType.Bluetooth)]
+        [InlineData(PrinterType.Lantevan)]
+        public void AnInvoiceSentIsPrintedFromTheListOnThePrinterTheSettingsName(PrinterType printerType)
+        {
+            var escPos = EscPosPrinter.Pair("00:11:22:33:44:56");
+            var terminal = LantevanPrinter.Install();
+            StartLoggedIn();
+            (Get<IPreferencesService>().PrinterType, Get<IPreferencesService>().PrinterMobileAddress, Get<IPreferencesService>().PrinterWidth) = (printerType, "00:11:22:33:44:56", 80);
+            RunInvoiceWorker(StoreInvoiceToSend());
+
+            OnFirstInvoice("Drukuj fakturę", true);
+
+            Func<List<string>> printed = printerType == PrinterType.Bluetooth ? () => escPos.Lines : () => terminal.Printouts.Count == 0 ? new List<string>() : terminal.Lines(0);
+            Assert.True(SpinWait.SpinUntil(() => printed().Any(l => l.Contains($"FV/1/{DateTime.Today:yyyy}")) && printed().Any(l => l.Contains("Masło ekstra")), TimeSpan.FromSeconds(10)), string.Join(Environment.NewLine, printed()));
+            Assert.Contains(printed(), l => l.Contains("Chleb żytni 500 g"));
+            Assert.Contains(printed(), l => l.Contains("Sklep Spożywczy Zakątek"));
+            Assert.Equal(printerType == PrinterType.Bluetooth, escPos.Received.Length > 0);
+        }
+
+        [Fact]
+        public void AnInvoiceCopiedFromTheListIsANewOneForTheSameShopWithTheSamePositionsNotSent()
+        {
+            StartLoggedIn();
+            var source = StoreInvoiceToSend();
+            RunInvoiceWorker(source);
+
+            OnFirstInvoice("Kopiuj do nowej");
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetAll().Model.Count == 2, TimeSpan.FromSeconds(10)));
+            var copy = Get<IInvoiceDataAdapter>().GetAll().Model.Single(i => i.Id != source.Id);
+            Assert.Equal((DocumentStatus.Created, 2, 30.47m, (Guid?)source.HMGuid), (copy.DocumentStatus, copy.ContractorId, copy.GrossValue, copy.CopyFromDocumentGuid));
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m), ("Masło ekstra", 2m) }, copy.Positions.Select(p => (p.PositionName, p.Quantity)));
+            Assert.Null(copy.Code);
+        }
+
+        [Fact]
+        public void TheDetailsOfAnInvoiceSentShowItsNumberCustomerAndPositions()
+        {
+            StartLoggedIn();
+            RunInvoiceWorker(StoreInvoiceToSend());
+
+            OnFirstInvoice("Szczegóły");
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "InvoicesDetailsView", TimeSpan.FromSeconds(10)));
+            Assert.Equal(($"FV/1/{DateTime.Today:yyyy}", "Sklep Spożywczy Zakątek"), (Screen.FindViewById<TextView>(Resource.Id.invoiceDetailsNumber).Text, Screen.FindViewById<TextView>(Resource.Id.invoiceDetailsCustomer).Text));
+            Assert.Equal(2, Screen.FindViewById<ListView>(Resource.Id.invoiceDetailsPositions).ChildCount);
+        }
+
+        [Fact]
+        public void AnInvoiceSavedButNotSentIsRemovedFromTheListWithItsPositionsAfterConfirming()
+        {
+            StartLoggedIn();
+            var saved = StoreInvoiceToSend();
+            Get<IInvoiceService>().CancelSending(saved.Id).Wait();
+
+            OnFirstInvoice("Usuń", true);
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetAll().Model.Count == 0, TimeSpan.FromSeconds(10)));
+            Assert.Empty(Get<IInvoiceDataAdapter>().GetAll<InvoicePosition>().Model);
+        }
+
+        [Fact]
+        public void AnInvoiceSentAgainThatTheBackOfficeWarnsAboutIsTakenAndTheWarningShown()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend();
+            invoice.Positions[0].Quantity = 200m;
+            invoice.DocumentStatus = DocumentStatus.SendingError;
+            Get<IInvoiceDataAdapter>().InsertOrReplaceInvoice(invoice);
+
+            OnFirstInvoice("Wyślij ponownie");
+
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("Ilość towaru Chleb żytni 500 g (200) przekracza stan handlowy (150)."), TimeSpan.FromSeconds(10)), console.ToString());
+            Assert.Equal(DocumentStatus.SendingOK, Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentStatus);
+            Assert.Single(server.Received("AddNewInvoiceWithWarnings"));
+        }
+    }
+}
