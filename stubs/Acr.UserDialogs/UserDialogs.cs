@@ -53,8 +53,8 @@ namespace Acr.UserDialogs
         IDisposable ActionSheet(ActionSheetConfig config);
         void ShowLoading(string title = null);
         void HideLoading();
-        /// <summary>Shows the loading dialog until the result is disposed.</summary>
-        IDisposable Loading(string title = null);
+        /// <summary>Shows the loading dialog until the returned handle is disposed.</summary>
+        IDisposable Loading(string title = null, Action onCancel = null, string cancelText = null, bool show = true);
     }
 
     public static class UserDialogs
@@ -104,9 +104,10 @@ namespace Acr.UserDialogs
         {
         }
 
-        public IDisposable Loading(string title = null)
+        public IDisposable Loading(string title = null, Action onCancel = null, string cancelText = null, bool show = true)
         {
-            ShowLoading(title);
+            if (show)
+                ShowLoading(title);
             return new Hide(this);
         }
 

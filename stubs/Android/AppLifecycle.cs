@@ -25,6 +25,7 @@ namespace Android.App
 	{
 		public string Label { get; set; }
 		public bool MainLauncher { get; set; }
+		public bool Exported { get; set; }
 		public bool NoHistory { get; set; }
 		public ScreenOrientation ScreenOrientation { get; set; }
 		public SoftInput WindowSoftInputMode { get; set; }
@@ -121,6 +122,8 @@ namespace Android.Content
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public string PackageName => GetType ().Assembly.GetName ().Name?.ToLowerInvariant ();
+
+		public string GetString (int resId) => Android.Content.Res.Resources.Instance.GetString (resId);
 	}
 
 	[Flags]

@@ -165,8 +165,6 @@ namespace Android.Views
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public void SetPadding (int left, int top, int right, int bottom) { }
-
-		public void ClearFocus () { }
 	}
 }
 
@@ -190,8 +188,6 @@ namespace Android.App
 		public virtual bool OnOptionsItemSelected (IMenuItem item) => false;
 
 		protected virtual void OnSaveInstanceState (Android.OS.Bundle outState) { }
-
-		public string GetString (int resId) => Android.Content.Res.Resources.Instance.GetString (resId);
 
 		public View FindViewById (int id) => FindViewById<View> (id);
 	}
@@ -473,16 +469,19 @@ namespace AndroidX.RecyclerView.Widget
 			scrollListeners.ToList ().ForEach (l => l.OnScrolled (this, 0, 1));
 		}
 
+		/// <summary>Builds and binds every row, then shows them in place of the old ones; one layout at a time.</summary>
 		internal void Layout ()
 		{
-			RemoveAllViews ();
-			if (adapter == null)
-				return;
-			for (int i = 0; i < adapter.ItemCount; i++) {
-				var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
-				holder.Position = i;
-				adapter.OnBindViewHolder (holder, i);
-				AddView (holder.ItemView);
+			lock (scrollListeners) {
+				var rows = new List<View> ();
+				for (int i = 0; adapter != null && i < adapter.ItemCount; i++) {
+					var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
+					holder.Position = i;
+					adapter.OnBindViewHolder (holder, i);
+					rows.Add (holder.ItemView);
+				}
+				RemoveAllViews ();
+				rows.ForEach (AddView);
 			}
 		}
 

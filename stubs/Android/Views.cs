@@ -14,7 +14,7 @@ namespace Android.Views
 	public enum ViewStates { Visible = 0, Gone = 8 }
 
 	[Flags]
-	public enum SoftInput { StateHidden = 2, AdjustResize = 16, AdjustPan = 32 }
+	public enum SoftInput { StateHidden = 2, StateAlwaysHidden = 3, AdjustResize = 16, AdjustPan = 32 }
 
 	public enum Keycode { Unknown = 0, Back = 4, Enter = 66 }
 
@@ -42,7 +42,7 @@ namespace Android.Views
 		public event EventHandler Click;
 
 		/// <summary>Fires Click when the view is enabled; true when a handler was there.</summary>
-		public bool PerformClick ()
+		public virtual bool PerformClick ()
 		{
 			if (!Enabled || Click == null)
 				return false;
@@ -55,6 +55,8 @@ namespace Android.Views
 		public void SetBackgroundColor (Android.Graphics.Color color) => BackgroundColor = (int) color;
 
 		public bool RequestFocus () => IsFocused = Focusable || Enabled;
+
+		public void ClearFocus () => IsFocused = false;
 
 		public T FindViewById<T> (int id) where T : View => Find (id) as T;
 
@@ -251,6 +253,14 @@ namespace Android.Widget
 		}
 
 		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
+
+		/// <summary>A tap toggles the box (a radio button is only checked), then tells the click handlers.</summary>
+		public override bool PerformClick ()
+		{
+			if (Enabled)
+				Checked = this is RadioButton || !Checked;
+			return base.PerformClick ();
+		}
 
 		public class CheckedChangeEventArgs : EventArgs
 		{

@@ -12,6 +12,7 @@ using MobileHandel.Core.MessageBus;
 using MobileHandel.Core.Providers;
 using MobileHandel.Core.Repositories;
 using MobileHandel.Core.Services;
+using MobileHandel.Core.Services.Services;
 using MobileHandel.Core.Synchronization;
 using MobileHandel.Core.ViewModels.Scheduler;
 using MvvmCross;
@@ -109,6 +110,22 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsDataAdapter, DefaultSettingsDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsMapper, DefaultSettingsMapper>();
             ioc.LazyConstructAndRegisterSingleton<IDefaultSettingsService, DefaultSettingsService>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceDataAdapter, InvoiceDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoicePositionMapper, InvoicePositionMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceMapper, InvoiceMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceProductQuantityMapper, InvoiceProductQuantityMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceUpdateBus, InvoiceUpdateBus>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceService, InvoiceService>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceSyncService, InvoiceSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<ITakePaymentDataApdater, TakePaymentDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<ITakePaymentItemDataAdapter, TakePaymentItemDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IMobilePaymentsHistoryDataAdapter, MobilePaymentsHistoryDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IPaymentMapper, PaymentMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IMobilePaymentsHistoryMapper, MobilePaymentsHistoryMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IPaymentUpdateBus, PaymentUpdateBus>();
+            ioc.LazyConstructAndRegisterSingleton<ISumUpPaymentBus, SumUpPaymentBus>();
+            ioc.LazyConstructAndRegisterSingleton<IPaymentService, PaymentService>();
+            ioc.LazyConstructAndRegisterSingleton<IMobilePaymentHistoryService, MobilePaymentHistoryService>();
             ioc.LazyConstructAndRegisterSingleton<IVehicleDataAdapter, VehicleDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ISelectedVehicleDataAdapter, SelectedVehicleDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IWaybillDataAdapter, WaybillDataAdapter>();
@@ -124,8 +141,15 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IUnloadingInitializationService, UnloadingInitializationService>();
             ioc.LazyConstructAndRegisterSingleton<IWarehouseInInitializationService, WarehouseInInitializationService>();
             ioc.LazyConstructAndRegisterSingleton<IWarehouseDocumentService, WarehouseDocumentService>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptDataAdapter, ReciptDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IProductDeliveryMapper, ProductDeliveryMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptProductQuantityMapper, ReciptProductQuantityMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptItemMapper, ReciptItemMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptMapper, ReciptMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IReciptService, ReciptService>();
 
             ioc.LazyConstructAndRegisterSingleton<IDocumentFilterDataAdapter, DocumentFilterDataAdapter>();
+
             ioc.LazyConstructAndRegisterSingleton<IDimensionDataAdapter, DimensionDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IDocumentRelationsDataAdapter, DocumentRelationsDataAdapter>();
 

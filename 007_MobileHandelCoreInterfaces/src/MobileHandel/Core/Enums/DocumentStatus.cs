@@ -14,6 +14,16 @@ namespace MobileHandel.Core.Enums
         InvoiceGenerated = NotSent,
         Sended = Confirmed,
         SendingError = Error,
-        CancelledSent = Canceled
+        CancelledSent = Canceled,
+        /// <summary>Saved on the device, not handed on for sending.</summary>
+        Created = AnyEqual + 1,
+        /// <summary>Waiting for the background worker to send it.</summary>
+        ToSend,
+        SendingOK = Confirmed,
+
+        // The payment list reads them under these names.
+        Regular = Created,
+        WaitingForSend = ToSend,
+        Sent = Confirmed
     }
 }

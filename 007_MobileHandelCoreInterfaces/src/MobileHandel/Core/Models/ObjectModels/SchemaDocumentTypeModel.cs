@@ -7,5 +7,7 @@ namespace MobileHandel.Core.Models.ObjectModels
     {
         public string Name { get; set; }
         public SchemaDocumentTypeMarker MarkerType { get; set; }
+        /// <summary>A document of this type is printed on the fiscal printer.</summary>
+        public bool IsFiscal { get; set; }
     }
 }
