@@ -5,8 +5,8 @@
 // stock per warehouse, the price lists and the orders; keeps what the app sends (plans, documents,
 // warehouse documents, logs) and answers from it: ids, order numbers, statuses, process results, the
 // positions and the printouts of an order's warehouse-out, an order's cancellation and its PDF, and
-// the validation messages of part 006's rules.
-// Every route but OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
+// the validation messages of part 006's rules. Every route but OpenNewSession needs the SessionGuid
+// header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
 using System.Net;
