@@ -115,6 +115,16 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IInvoiceProductQuantityMapper, InvoiceProductQuantityMapper>();
             ioc.LazyConstructAndRegisterSingleton<IInvoiceUpdateBus, InvoiceUpdateBus>();
             ioc.LazyConstructAndRegisterSingleton<IInvoiceService, InvoiceService>();
+            ioc.LazyConstructAndRegisterSingleton<IInvoiceSyncService, InvoiceSyncService>();
+            ioc.LazyConstructAndRegisterSingleton<ITakePaymentDataApdater, TakePaymentDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<ITakePaymentItemDataAdapter, TakePaymentItemDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IMobilePaymentsHistoryDataAdapter, MobilePaymentsHistoryDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IPaymentMapper, PaymentMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IMobilePaymentsHistoryMapper, MobilePaymentsHistoryMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IPaymentUpdateBus, PaymentUpdateBus>();
+            ioc.LazyConstructAndRegisterSingleton<ISumUpPaymentBus, SumUpPaymentBus>();
+            ioc.LazyConstructAndRegisterSingleton<IPaymentService, PaymentService>();
+            ioc.LazyConstructAndRegisterSingleton<IMobilePaymentHistoryService, MobilePaymentHistoryService>();
             ioc.LazyConstructAndRegisterSingleton<IVehicleDataAdapter, VehicleDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<ISelectedVehicleDataAdapter, SelectedVehicleDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IWaybillDataAdapter, WaybillDataAdapter>();
