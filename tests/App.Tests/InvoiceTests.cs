@@ -280,11 +280,11 @@ namespace App.Tests
         }
 
         [Fact]
-        public void AnInvoiceSavedButNotSentIsRemovedFromTheListWithItsPositionsAfterConfirming()
+        public async Task AnInvoiceSavedButNotSentIsRemovedFromTheListWithItsPositionsAfterConfirming()
         {
             StartLoggedIn();
             var saved = StoreInvoiceToSend();
-            Get<IInvoiceService>().CancelSending(saved.Id).Wait();
+            await Get<IInvoiceService>().CancelSending(saved.Id);
 
             OnFirstInvoice("Usuń", true);
 
