@@ -4,9 +4,9 @@
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
 // stock per warehouse, the price lists, the orders and the contractors' invoices; keeps what the
 // app sends (plans, documents, payments, warehouse documents, logs) and answers from it: ids, order,
-// receipt and payment numbers, statuses, process results, the positions and the printouts of an
-// order's warehouse-out, an order's cancellation and its PDF, and the validation messages of part
-// 006's rules; checks a receipt's quantities against the stock per warehouse.
+// invoice, receipt and payment numbers, statuses, process results, the positions and the printouts
+// of an order's warehouse-out, an order's cancellation and its PDF, and the validation messages of
+// part 006's rules; checks a receipt's quantities against the stock per warehouse.
 // Every route but OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
