@@ -11,6 +11,9 @@ namespace MobileHandel.Core.Enums
         Buffer,
         SendingSuccessful,
         NewContractor,
-        SendingError
+        SendingError,
+
+        // The payment list reads a new contractor, not sent yet, under this name.
+        WaitingForSend = New
     }
 }
