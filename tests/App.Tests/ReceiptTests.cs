@@ -151,10 +151,14 @@ namespace App.Tests
             Get<INavigationService>().Navigate<ReciptsViewModel>();
             WaitFor("ReciptsView");
             var rows = View<MvxListView>(Resource.Id.searchResult);
+            var list = (ReciptsViewModel)((MvxActivity)Screen).ViewModel;
+            // Each search loads the list and then its summary, so a summary of the searched count means that search is done.
+            bool Shows(int count) => SpinWait.SpinUntil(() => list.Summary?.StartsWith($"Paragonów: {count},") == true && rows.ChildCount == count, TimeSpan.FromSeconds(10));
+            Assert.True(Shows(1));
             View<SearchView>(Resource.Id.searchView).SetQuery("kłos", true);
-            Assert.True(SpinWait.SpinUntil(() => rows.ChildCount == 0, TimeSpan.FromSeconds(10)));
+            Assert.True(Shows(0));
             View<SearchView>(Resource.Id.searchView).SetQuery("zakątek", true);
-            Assert.True(SpinWait.SpinUntil(() => rows.ChildCount == 1, TimeSpan.FromSeconds(10)));
+            Assert.True(Shows(1));
             Assert.Equal(stored.Number, rows.GetChildAt(0).FindViewById<TextView>(Resource.Id.reciptNumber).Text);
 
             rows.GetChildAt(0).PerformClick();
