@@ -79,7 +79,14 @@ namespace Android.Graphics
 
 		public static Color LightGray => new Color (unchecked ((int) 0xFFD3D3D3));
 
-		public static explicit operator int (Color color) => color.argb;
+		/// <summary>A colour written #RRGGBB or #AARRGGBB.</summary>
+		public static Color ParseColor (string colorString)
+		{
+			var argb = Convert.ToUInt32 (colorString.TrimStart ('#'), 16);
+			return new Color (unchecked ((int) (colorString.Length == 7 ? 0xFF000000 | argb : argb)));
+		}
+
+		public static implicit operator int (Color color) => color.argb;
 	}
 
 	[Register ("android/graphics/Matrix", DoNotGenerateAcw = true)]

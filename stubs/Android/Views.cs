@@ -82,6 +82,12 @@ namespace Android.Views
 			children.Add (child);
 		}
 
+		public virtual void RemoveView (View view)
+		{
+			if (children.Remove (view))
+				view.Parent = null;
+		}
+
 		public virtual void RemoveAllViews ()
 		{
 			children.ForEach (c => c.Parent = null);

@@ -22,7 +22,7 @@ namespace Syncfusion.Licensing
 
 namespace Com.Syncfusion.Schedule.Enums
 {
-    public enum ScheduleView { WeekView }
+    public enum ScheduleView { DayView, WeekView }
 
     public enum RecurrenceType { Daily, Weekly, Monthly, Yearly }
 
@@ -56,10 +56,56 @@ namespace Com.Syncfusion.Schedule
         public bool EnableNavigation { get; set; } = true;
         public ViewHeaderStyle ViewHeaderStyle { get; set; }
         public WeekViewSettings WeekViewSettings { get; set; }
+        public DayViewSettings DayViewSettings { get; set; }
+        public bool ShowCurrentTimeIndicator { get; set; }
         public int TimeInterval { get; set; } = 60;
-        public IList<ScheduleAppointment> ItemsSource { get; set; }
+
+        /// <summary>The appointments shown; each one given is loaded (AppointmentLoaded) as it is set.</summary>
+        public IList<ScheduleAppointment> ItemsSource
+        {
+            get => itemsSource;
+            set
+            {
+                itemsSource = value;
+                foreach (var appointment in value?.ToList() ?? new List<ScheduleAppointment>())
+                    AppointmentLoaded?.Invoke(this, new AppointmentLoadedEventArgs(appointment));
+            }
+        }
+
+        private IList<ScheduleAppointment> itemsSource;
 
         public event EventHandler<CellTappedEventArgs> CellTapped;
+        public event EventHandler<ViewHeaderTappedEventArgs> ViewHeaderTapped;
+        public event EventHandler<AppointmentLoadedEventArgs> AppointmentLoaded;
+
+        /// <summary>A tap on the appointment's cell, as a finger on the screen would make it.</summary>
+        public void PerformAppointmentTap(ScheduleAppointment appointment) => CellTapped?.Invoke(this, new CellTappedEventArgs(appointment.StartTime, appointment));
+    }
+
+    public class AppointmentLoadedEventArgs : EventArgs
+    {
+        public AppointmentLoadedEventArgs(ScheduleAppointment appointment) => Appointment = appointment;
+
+        public ScheduleAppointment Appointment { get; }
+    }
+
+    public class ViewHeaderTappedEventArgs : EventArgs
+    {
+        public ViewHeaderTappedEventArgs(Java.Util.Calendar calendar) => Calendar = calendar;
+
+        public Java.Util.Calendar Calendar { get; }
+    }
+
+    public class DayLabelSettings
+    {
+        public string TimeFormat { get; set; }
+    }
+
+    public class DayViewSettings
+    {
+        public DayLabelSettings DayLabelSettings { get; set; }
+        public double WorkStartHour { get; set; }
+        public double WorkEndHour { get; set; }
     }
 
     public class CellTappedEventArgs : EventArgs

@@ -54,6 +54,8 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
 
         [Description("Otwarcie dnia trasówki")]
         OpenDay = 17,
+        /// <summary>The route (calendar) day's opening under the name the app's day view gives it.</summary>
+        OpenCalendarDay = OpenDay,
 
         [Description("Szybka sprzedaż")]
         FastSale = 18,

@@ -40,6 +40,9 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         OrdersWithStatusAndUnpaidExpiredInvoices,
         // The name the app's screens read NotUsed under.
         [EnumPolishName("Limity kupieckie nie są wykorzystywane")]
-        NoLimitCalculation = NotUsed
+        NoLimitCalculation = NotUsed,
+        // The name the day view reads NotUsed under.
+        [EnumPolishName("Limity kupieckie nie są wykorzystywane")]
+        None = NotUsed
     }
 }

@@ -157,6 +157,9 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IContractorService, ContractorService>();
             ioc.LazyConstructAndRegisterSingleton<IVisitDataAdapter, VisitDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IVisitService, VisitService>();
+            ioc.LazyConstructAndRegisterSingleton<IBaseActionModelDataAdapter, BaseActionModelDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IActionMapper, ActionMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IOpenCloseActionService, OpenCloseActionService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

@@ -5,6 +5,10 @@ namespace MobileHandel.Core.Enums
     {
         WithoutEndingAt,
         LimitedWithRepetitionNumber,
-        WithEndingAt
+        WithEndingAt,
+        // The names the day view reads them under.
+        NoEndDate = WithoutEndingAt,
+        EndAfterOccurrence = LimitedWithRepetitionNumber,
+        EndByDate = WithEndingAt
     }
 }

@@ -9,6 +9,9 @@ namespace MobileHandel.Core.Enums
         OrderFulfillment,
         QuickUnloading,
         SmallDifferentTask,
-        Unloading
+        Unloading,
+        MerchandisingAndSale,
+        ReceptionPZ,
+        ReceptionWZ
     }
 }

@@ -3,6 +3,7 @@ namespace MobileHandel.Core.Enums
     public enum VisitStatus
     {
         Opened,
-        InProgress
+        InProgress,
+        ContractorClosed
     }
 }

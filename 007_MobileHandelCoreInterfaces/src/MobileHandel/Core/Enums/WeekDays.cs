@@ -17,6 +17,10 @@ namespace MobileHandel.Core.Enums
         WeekendDay = Sunday | Saturday,
         WorkingDay = Monday | Tuesday | Wednesday | Thursday | Friday,
         WorkDays = WorkingDay,
-        EveryDay = WeekendDay | WorkingDay
+        EveryDay = WeekendDay | WorkingDay,
+        // The names the day view gives them, showing them as the week view does (Monday to
+        // Friday, Saturday and Sunday).
+        Weekend = WorkingDay,
+        FistOrLastDay = WeekendDay
     }
 }

@@ -15,7 +15,7 @@ namespace MobileHandel.Core.Helpers
             unchecked((int)0xFFFFC107), unchecked((int)0xFF00BCD4)
         };
 
-        public static int GetColorARGB(Enum value)
+        public static int GetColorARGB(this Enum value)
         {
             int position = Array.IndexOf(Enum.GetValues(value.GetType()), value);
             return Palette[Math.Max(position, 0) % Palette.Length];

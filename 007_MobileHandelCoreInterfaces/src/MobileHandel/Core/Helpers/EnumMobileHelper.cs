@@ -8,7 +8,7 @@ namespace MobileHandel.Core.Helpers
         /// <summary>
         /// Display text of an enum value: the app's string resource named after the member.
         /// </summary>
-        public static string GetStringResource(Enum value)
+        public static string GetStringResource(this Enum value)
         {
             return Mvx.IoCProvider.Resolve<IResourceService>().GetString(value.ToString());
         }

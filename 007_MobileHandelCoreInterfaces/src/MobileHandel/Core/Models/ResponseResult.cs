@@ -15,5 +15,8 @@ namespace MobileHandel.Core.Models
         public HttpStatusCode StatusCode { get; set; }
 
         public Exception Error { get; set; }
+
+        /// <summary>The error's text; none when the call succeeded.</summary>
+        public string Message => Error?.Message;
     }
 }

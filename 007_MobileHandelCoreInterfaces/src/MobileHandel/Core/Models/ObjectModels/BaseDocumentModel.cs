@@ -13,7 +13,6 @@ namespace MobileHandel.Core.Models.ObjectModels
         public int HMId { get; set; }
         public string Number { get; set; }
         public DateTime IssueDate { get; set; }
-        public int ContractorId { get; set; }
         public Buyer Customer { get; set; }
         public MH_PriceType PriceType { get; set; }
         public int PriceListId { get; set; }
@@ -27,6 +26,5 @@ namespace MobileHandel.Core.Models.ObjectModels
         public DateTime PaymentDate { get; set; }
         public VisitActionType VisitActionType { get; set; }
         public DocumentStatus DocumentStatus { get; set; }
-        public string SendingErrorMsg { get; set; }
     }
 }

@@ -12,7 +12,7 @@ namespace MobileHandel.Core.Models.ObjectModels
         public string ReciptNo { get; set; }
         public Guid HandelPaymentGUID { get; set; }
         public DateTime SaleDate { get; set; }
-        public int? TaskId { get; set; }
+        public new int? TaskId { get; set; }
         public DateTime ConfirmDate { get; set; }
         public decimal GPSLatitude { get; set; }
         public decimal GPSLongitude { get; set; }

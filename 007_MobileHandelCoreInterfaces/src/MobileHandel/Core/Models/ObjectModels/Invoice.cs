@@ -10,7 +10,6 @@ namespace MobileHandel.Core.Models.ObjectModels
     public class Invoice : BaseDocumentModel
     {
         public List<InvoicePosition> Positions { get; set; } = new List<InvoicePosition>();
-        public string ActionGuid { get; set; } = Guid.NewGuid().ToString();
         public string Code { get => Number; set => Number = value; }
         public int BuyerId { get => ContractorId; set => ContractorId = value; }
         public DateTime SaleDate { get; set; }

@@ -9,7 +9,6 @@ namespace MobileHandel.Core.Models.ObjectModels
     /// </summary>
     public class Recipt : BaseDocumentModel
     {
-        public int TaskId { get; set; }
         /// <summary>What the buyer paid; the rest is left to pay.</summary>
         public decimal Paid { get; set; }
         public List<ReciptItem> Items { get; set; } = new List<ReciptItem>();

@@ -1,4 +1,5 @@
 using MobileHandel.Core.Enums;
+using MobileHandel.Core.Models.RealmModels;
 
 namespace MobileHandel.Core.Models.ObjectModels
 {
@@ -14,6 +15,12 @@ namespace MobileHandel.Core.Models.ObjectModels
         public int? TaskId { get; set; }
         public DateTime OpenDate { get; set; }
         public DateTime? CloseDate { get; set; }
+        /// <summary>The opening and closing dates under the names the day view gives them.</summary>
+        public DateTime StartTime { get => OpenDate; set => OpenDate = value; }
+        public DateTime? EndTime { get => CloseDate; set => CloseDate = value; }
+        public Contractor Contractor { get; set; }
+        public int UserId { get; set; }
+        public string Subject { get; set; }
         public Guid OpenActionGuid { get; set; } = Guid.NewGuid();
         public Guid CloseActionGuid { get; set; } = Guid.NewGuid();
         /// <summary>Whether the back office took the opening and, once closed, the closing.</summary>

@@ -36,7 +36,6 @@ namespace MobileHandel.Core.Models.RealmModels
         public List<OrderItem> Positions { get; set; } = new List<OrderItem>();
         public DateTime? DeliveryDate { get; set; }
         public bool IsSettled { get; set; }
-        public string ActionGuid { get; set; } = Guid.NewGuid().ToString();
         public int? DeliveryAddressId { get; set; }
         public DeliveryAddress DeliveryAddress { get; set; }
         public SchemaDocumentTypeModel SchemaDocumentType { get; set; }

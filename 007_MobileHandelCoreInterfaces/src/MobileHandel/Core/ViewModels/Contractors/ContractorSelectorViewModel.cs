@@ -69,6 +69,7 @@ namespace MobileHandel.Core.ViewModels.Contractors
             if (visit == null || visit.CloseDate != null)
                 return Task.CompletedTask;
             visit.CloseDate = DateTime.Now;
+            visit.VisitStatus = VisitStatus.ContractorClosed;
             VisitDataAdapter.InsertOrReplaceVisit(visit);
             ContractorUpdateBus.SendMessage(new ContractorUpdateMessage(this, visit.ContractorId));
             BackgroundWorkManager.StartMainWorkers();
