@@ -70,12 +70,22 @@ namespace Android.Bluetooth
 
 		public bool IsConnected => link != null;
 
-		public Stream InputStream => link == null ? null : new LinkStream (link);
+		Stream stream;
 
-		public Stream OutputStream => link == null ? null : new LinkStream (link);
+		/// <summary>The socket's streams, there from its connection on, also once it is closed (as on Android).</summary>
+		public Stream InputStream => stream;
+
+		public Stream OutputStream => stream;
 
 		/// <summary>Reaches the device paired at the address; an unreachable one throws IOException.</summary>
-		public void Connect () => link = BluetoothAdapter.Find (device.Address) ?? throw new Java.IO.IOException ();
+		public void Connect ()
+		{
+			link = BluetoothAdapter.Find (device.Address) ?? throw new Java.IO.IOException ();
+			stream = new LinkStream (this);
+		}
+
+		/// <summary>The device while connected: a closed socket reads and writes no more (IOException).</summary>
+		internal IPairedDevice Link => link ?? throw new Java.IO.IOException ();
 
 		public void Close () => link = null;
 	}
@@ -83,14 +93,14 @@ namespace Android.Bluetooth
 	/// <summary>One direction of the link as a stream: reads take what the device has answered.</summary>
 	sealed class LinkStream : Stream
 	{
-		readonly IPairedDevice device;
+		readonly BluetoothSocket socket;
 
-		public LinkStream (IPairedDevice device) { this.device = device; }
+		public LinkStream (BluetoothSocket socket) { this.socket = socket; }
 
-		public bool IsDataAvailable => device.IsDataAvailable;
+		public bool IsDataAvailable => socket.Link.IsDataAvailable;
 
-		public override int Read (byte [] buffer, int offset, int count) => device.Read (buffer, offset, count);
-		public override void Write (byte [] buffer, int offset, int count) => device.Write (buffer, offset, count);
+		public override int Read (byte [] buffer, int offset, int count) => socket.Link.Read (buffer, offset, count);
+		public override void Write (byte [] buffer, int offset, int count) => socket.Link.Write (buffer, offset, count);
 		public override void Flush () { }
 		public override bool CanRead => true;
 		public override bool CanWrite => true;
