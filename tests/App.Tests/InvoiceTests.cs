@@ -21,6 +21,8 @@ using Realms;
 using Stubs.EscPosPrinter;
 using Stubs.LantevanPrinter;
 using Stubs.MobileHandelServer;
+using Stubs.NovitusPrinter;
+using Stubs.PosnetOnlinePrinter;
 using Stubs.ThermalPrinter;
 
 namespace App.Tests
@@ -225,6 +227,63 @@ namespace App.Tests
             OnFirstInvoice("Fiskalizuj");
 
             Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("Pozycja 2 posiada ustawioną stawkę PTU produktu niedostępną na wybranej drukarce."), TimeSpan.FromSeconds(20)), console.ToString());
+            Assert.Empty(printer.Printed);
+            Assert.Null(Assert.Single(server.Received("AddNewInvoiceWithWarnings"))["FiscalizedNo"]);
+            Assert.Equal(DocumentFiscalizationStatus.NotFiscalized, Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus);
+        }
+
+        private void OnlinePrinterInSettings(PrinterFiscalCommunication communication)
+            => (Get<IPreferencesService>().PrinterFiscalAddress, Get<IPreferencesService>().PrinterFiscalCommunication) = (FiscalPrinterMac, communication);
+
+        [Fact]
+        public void AnInvoiceSentIsFiscalizedOnThePosnetOnlinePrinterAndReportedToTheBackOffice()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend();
+            RunInvoiceWorker(invoice);
+            var printer = PosnetOnlinePrinter.Pair(FiscalPrinterMac, 41);
+            OnlinePrinterInSettings(PrinterFiscalCommunication.PosnetOnline);
+
+            OnFirstInvoice("Fiskalizuj");
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus == DocumentFiscalizationStatus.Sent, TimeSpan.FromSeconds(30)), console.ToString());
+            var receipt = Assert.Single(printer.Printed);
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m, 4.83m, 'C'), ("Masło ekstra", 2m, 7.99m, 'A') }, receipt.Lines);
+            Assert.Equal(("7751001452", 30.47m, new KeyValuePair<int, decimal>((int)PaymentMethod.Limit, 30.47m)), (receipt.Nip, receipt.Total, Assert.Single(receipt.Payments)));
+            Assert.Equal("42", (string)Assert.Single(server.Received("AddNewInvoiceWithWarnings"))["FiscalizedNo"]);
+        }
+
+        [Fact]
+        public void AnInvoiceSentIsFiscalizedOnTheNovitusOnlinePrinterAndReportedToTheBackOffice()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend();
+            RunInvoiceWorker(invoice);
+            var printer = NovitusPrinter.Pair(FiscalPrinterMac, 41);
+            OnlinePrinterInSettings(PrinterFiscalCommunication.NovitusOnline);
+
+            OnFirstInvoice("Fiskalizuj");
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus == DocumentFiscalizationStatus.Sent, TimeSpan.FromSeconds(30)), console.ToString());
+            var receipt = Assert.Single(printer.Printed);
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m, 4.83m, 'C'), ("Masło ekstra", 2m, 7.99m, 'A') }, receipt.Lines);
+            // 3: the printer's payment type of a credit limit
+            Assert.Equal(("7751001452", 30.47m, new KeyValuePair<int, decimal>(3, 30.47m)), (receipt.Nip, receipt.Total, Assert.Single(receipt.Payments)));
+            Assert.Equal("42", (string)Assert.Single(server.Received("AddNewInvoiceWithWarnings"))["FiscalizedNo"]);
+        }
+
+        [Fact]
+        public void AVatRateTheOnlinePrinterDoesNotUseIsRefusedBeforeAReceiptIsOpenedAndNothingIsReported()
+        {
+            StartLoggedIn();
+            var invoice = StoreInvoiceToSend(butterVat: 7m);
+            RunInvoiceWorker(invoice);
+            var printer = PosnetOnlinePrinter.Pair(FiscalPrinterMac, 41);
+            OnlinePrinterInSettings(PrinterFiscalCommunication.PosnetOnline);
+
+            OnFirstInvoice("Fiskalizuj");
+
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("Pozycja 2 posiada ustawioną stawkę PTU produktu niedostępną na wybranej drukarce."), TimeSpan.FromSeconds(30)), console.ToString());
             Assert.Empty(printer.Printed);
             Assert.Null(Assert.Single(server.Received("AddNewInvoiceWithWarnings"))["FiscalizedNo"]);
             Assert.Equal(DocumentFiscalizationStatus.NotFiscalized, Get<IInvoiceDataAdapter>().GetInvoice(invoice.Id).Model.DocumentFiscalizationStatus);

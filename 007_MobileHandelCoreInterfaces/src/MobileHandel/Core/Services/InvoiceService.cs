@@ -16,6 +16,10 @@ using ReceiptLine = zaltelin.Fiscalization.Thermal.Core.Models.ReceiptLine;
 using Lantevan = zaltelin.Mobile.Printers.Lantevan.Core.Models;
 using Printers = zaltelin.Printers.Core.Models;
 using ThermalFiscalization = zaltelin.Fiscalization.Thermal.Core.Interfaces.IFiscalizationService;
+using OnlineFiscalization = zaltelin.Fiscalization.Abstractions.IFiscalizationService;
+using PosnetOnlineFiscalization = zaltelin.Fiscalization.PosnetOnline.FiscalizationService;
+using NovitusOnlineFiscalization = zaltelin.Fiscalization.NovitusOnline.Services.FiscalizationService;
+using Fiscal = zaltelin.Fiscalization.Abstractions.Models;
 
 namespace MobileHandel.Core.Services
 {
@@ -255,7 +259,7 @@ namespace MobileHandel.Core.Services
         private string PrintReceipt(Invoice invoice, TakePaymentItem takePaymentItem, string printerMacAddress)
         {
             if (preferencesService.PrinterFiscalCommunication != PrinterFiscalCommunication.PosnetThermal)
-                throw new InvalidOperationException($"Brak sterownika drukarki fiskalnej {preferencesService.PrinterFiscalCommunication}.");
+                return PrintOnlineReceipt(invoice, takePaymentItem, printerMacAddress);
             var lines = invoice.Positions.Select((p, i) => new ReceiptLine
             {
                 No = i + 1,
@@ -284,6 +288,43 @@ namespace MobileHandel.Core.Services
             finally
             {
                 printer.CloseConnection();
+            }
+        }
+
+        /// <summary>
+        /// On the Posnet or Novitus online printer, through its Bluetooth link opened at the address:
+        /// each line under the letter of its rate in the printer's table, paid in cash as much as was
+        /// paid, else on the buyer's credit limit under the invoice's payment form.
+        /// </summary>
+        private string PrintOnlineReceipt(Invoice invoice, TakePaymentItem takePaymentItem, string printerMacAddress)
+        {
+            OnlineFiscalization printer;
+            Action close;
+            if (preferencesService.PrinterFiscalCommunication == PrinterFiscalCommunication.PosnetOnline)
+            {
+                var link = Mvx.IoCProvider.Resolve<IBluetoothElzabComunicationService>();
+                link.Initialize(printerMacAddress);
+                (printer, close) = (new PosnetOnlineFiscalization(link, PageCoding.Mazovia), link.Close);
+            }
+            else
+            {
+                var link = Mvx.IoCProvider.Resolve<IBluetoothNovitusComunicationService>();
+                link.Initialize(printerMacAddress);
+                (printer, close) = (new NovitusOnlineFiscalization(link, PageCoding.Mazovia), link.Close);
+            }
+            try
+            {
+                var receipt = new Fiscal.Receipt { ContractorIdentifier = string.IsNullOrEmpty(invoice.Customer?.Nip) ? null : new Fiscal.NipIdentifier(invoice.Customer.Nip) };
+                foreach (var (p, i) in invoice.Positions.Select((p, i) => (p, i)))
+                    receipt.Lines.Add(new Fiscal.ReceiptLine(p.PositionName ?? p.ProductName, p.Quantity, p.PriceGross, printer.GetPTU(new Fiscal.VatRate(p.Vat))
+                        ?? throw new InvalidOperationException($"Pozycja {i + 1} posiada ustawioną stawkę PTU produktu niedostępną na wybranej drukarce.")));
+                receipt.Payments.Add(new Fiscal.ReceiptPaymentMethod(takePaymentItem != null ? PaymentMethod.Cash : PaymentMethod.Limit, takePaymentItem?.PaidValue ?? receipt.CalculateValueToPay()) { PaymentMethodName = invoice.PaymentForm?.Name });
+                var printed = printer.PrintReceipt(receipt);
+                return printed.Succeded ? printed.Result.LastReceiptNumber.ToString() : throw new InvalidOperationException(printed.Error.Description);
+            }
+            finally
+            {
+                close();
             }
         }
     }
