@@ -1,4 +1,5 @@
 using MobileHandel.Core.Enums;
+using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Mappers;
 using MobileHandel.Core.Models.ObjectModels;
 using MH = zaltelin.WebAPI.Interface.MobileHandel;
@@ -7,10 +8,18 @@ namespace MobileHandel.Core.Mappers
 {
     /// <summary>
     /// Plan tasks between the web API and the app. Enum values are paired by name (a name the other
-    /// side lacks gives the fallback); the recurrence ranges are paired by meaning.
+    /// side lacks gives the fallback); the recurrence ranges are paired by meaning. A task from the
+    /// web API takes the stored contractor it names.
     /// </summary>
     public class TaskMapper : ITaskMapper
     {
+        private readonly IContractorDataAdapter contractorDataAdapter;
+
+        public TaskMapper(IContractorDataAdapter contractorDataAdapter)
+        {
+            this.contractorDataAdapter = contractorDataAdapter;
+        }
+
         public TaskModel Map(MH.ViewModels.MHTask task)
         {
             if (task == null)
@@ -25,6 +34,7 @@ namespace MobileHandel.Core.Mappers
                 HourFrom = task.HourFrom,
                 HourTo = task.HourTo,
                 ContractorId = task.ContractorId,
+                Contractor = task.ContractorId > 0 ? contractorDataAdapter.GetContractor(task.ContractorId).Model : null,
                 DocumentId = task.DocumentId,
                 DocumentCode = task.DocumentCode,
                 TaskType = ByName(task.TaskType, default(TaskType)),

@@ -21,10 +21,13 @@ namespace MobileHandel.Core.Services
         private readonly ICalendarDataAdapter calendarDataAdapter;
         private readonly IVehicleSelectionService vehicleSelectionService;
         private readonly ISelectedVehicleDataAdapter selectedVehicleDataAdapter;
+        private readonly IVisitDataAdapter visitDataAdapter;
 
         public OpenCloseActionService(IPreferencesService preferencesService, IDialogService dialogService, IResourceService resourceService,
-            ICalendarDataAdapter calendarDataAdapter, IVehicleSelectionService vehicleSelectionService, ISelectedVehicleDataAdapter selectedVehicleDataAdapter)
+            ICalendarDataAdapter calendarDataAdapter, IVehicleSelectionService vehicleSelectionService, ISelectedVehicleDataAdapter selectedVehicleDataAdapter,
+            IVisitDataAdapter visitDataAdapter)
         {
+            this.visitDataAdapter = visitDataAdapter;
             this.preferencesService = preferencesService;
             this.dialogService = dialogService;
             this.resourceService = resourceService;
@@ -92,9 +95,11 @@ namespace MobileHandel.Core.Services
             return new OperationState<OpenDayPreparationResult> { Model = result };
         }
 
+        /// <summary>A visit's action is for the visit's contractor when none is given (a visit opened at the contractor selector holds only his id).</summary>
         private BaseActionModel New(MerchantActionType type, int? odometer = null, int visitId = 0, Contractor contractor = null, int taskId = 0) => new BaseActionModel
         {
-            ActionType = type, UserId = preferencesService.LoggedUserId, VehicleOdometer = odometer, VisitId = visitId, ContractorId = contractor?.Id ?? 0, TaskId = taskId,
+            ActionType = type, UserId = preferencesService.LoggedUserId, VehicleOdometer = odometer, VisitId = visitId, TaskId = taskId,
+            ContractorId = contractor?.Id ?? (visitId > 0 ? visitDataAdapter.Find(visitId).Model?.ContractorId : null) ?? 0,
             CalendarId = calendarDataAdapter.GetCurrentCalendar(preferencesService.LoggedUserId).Model?.Id ?? 0
         };
     }
