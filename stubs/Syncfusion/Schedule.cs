@@ -75,11 +75,13 @@ namespace Com.Syncfusion.Schedule
         private IList<ScheduleAppointment> itemsSource;
 
         public event EventHandler<CellTappedEventArgs> CellTapped;
+
+        /// <summary>A tap on the cell at that time, or on the appointment there: raises CellTapped.</summary>
+        public void TapCell(Java.Util.Calendar calendar, ScheduleAppointment appointment = null)
+            => CellTapped?.Invoke(this, new CellTappedEventArgs(calendar, appointment));
+
         public event EventHandler<ViewHeaderTappedEventArgs> ViewHeaderTapped;
         public event EventHandler<AppointmentLoadedEventArgs> AppointmentLoaded;
-
-        /// <summary>A tap on the appointment's cell, as a finger on the screen would make it.</summary>
-        public void PerformAppointmentTap(ScheduleAppointment appointment) => CellTapped?.Invoke(this, new CellTappedEventArgs(appointment.StartTime, appointment));
     }
 
     public class AppointmentLoadedEventArgs : EventArgs

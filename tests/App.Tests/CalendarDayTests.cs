@@ -83,7 +83,7 @@ namespace App.Tests
         private void TapTask(string action)
         {
             UserDialogs.Answers.Enqueue(action);
-            Schedule.PerformAppointmentTap(Schedule.ItemsSource.Single());
+            Schedule.TapCell(Schedule.ItemsSource.Single().StartTime, Schedule.ItemsSource.Single());
         }
 
         private void Tap(int id, string odometer)

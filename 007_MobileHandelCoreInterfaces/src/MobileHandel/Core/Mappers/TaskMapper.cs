@@ -8,13 +8,13 @@ namespace MobileHandel.Core.Mappers
 {
     /// <summary>
     /// Plan tasks between the web API and the app. Enum values are paired by name (a name the other
-    /// side lacks gives the fallback); the recurrence ranges are paired by meaning. A task from the
-    /// web API takes the stored contractor it names.
+    /// side lacks gives the fallback); the recurrence ranges are paired by meaning.
     /// </summary>
     public class TaskMapper : ITaskMapper
     {
         private readonly IContractorDataAdapter contractorDataAdapter;
 
+        /// <summary>A task from the web API takes the stored contractor it names.</summary>
         public TaskMapper(IContractorDataAdapter contractorDataAdapter)
         {
             this.contractorDataAdapter = contractorDataAdapter;
