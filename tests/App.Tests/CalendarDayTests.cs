@@ -127,6 +127,19 @@ namespace App.Tests
         }
 
         [Fact]
+        public void ATasksOrderActionOpensANewOrderForItsContractor()
+        {
+            OpenDayView();
+            Get<IPermissionsService>().IsCanHaveOrderAccess = true;
+
+            TapTask("Zamówienie");
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderSelectedPoductsView", TimeSpan.FromSeconds(30)));
+            var order = (MobileHandel.Core.ViewModels.Orders.OrderSelectedPoductsViewModel)((MvvmCross.Platforms.Android.Views.MvxActivity)Screen).ViewModel;
+            Assert.Equal((1, "Piekarnia Kłos"), (order.Order.Customer.Id, order.Order.Customer.Name));
+        }
+
+        [Fact]
         public void TheDayIsNotClosedWhileAVisitIsOpen()
         {
             OpenDayView();
