@@ -173,6 +173,26 @@ namespace MobileHandel.Droid
 
             registry.RegisterFactory(new MvxCustomBindingFactory<Android.Widget.SearchView>("Close",
                 (searchView) => new CustomBinding.SearchViewClose(searchView)));
+
+            registry.RegisterFactory(new MvxCustomBindingFactory<Android.Widget.EditText>("SearchEditorAction",
+                (editText) => new CustomBinding.EditTextSearchEditorActionBinding(editText)));
+
+            registry.RegisterFactory(new MvxCustomBindingFactory<Android.Widget.EditText>("TextChangedCommand",
+                (editText) => new CustomBinding.EditTextTextChangedCommandBinding(editText)));
+
+            // The load-more names share one state per list: its command, whether it is on, whether
+            // a page is loading and the threshold.
+            registry.RegisterFactory(new MvxCustomBindingFactory<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>("LoadMoreCommand",
+                (recyclerView) => new CustomBinding.RecyclerViewLoadMoreCommandBinding(recyclerView)));
+
+            registry.RegisterFactory(new MvxCustomBindingFactory<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>("LoadMoreEnabled",
+                (recyclerView) => new CustomBinding.RecyclerViewLoadMoreEnabledBinding(recyclerView)));
+
+            registry.RegisterFactory(new MvxCustomBindingFactory<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>("LoadMoreIsLoading",
+                (recyclerView) => new CustomBinding.RecyclerViewLoadMoreIsLoadingBinding(recyclerView)));
+
+            registry.RegisterFactory(new MvxCustomBindingFactory<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>("LoadMoreThreshold",
+                (recyclerView) => new CustomBinding.RecyclerViewLoadMoreThresholdBinding(recyclerView)));
         }
 
         /// <summary>

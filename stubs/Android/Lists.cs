@@ -465,7 +465,7 @@ namespace AndroidX.RecyclerView.Widget
 		public void SmoothScrollToPosition (int position)
 		{
 			if (layoutManager != null)
-				layoutManager.LastVisible = Math.Min (Math.Max (position, 0), (adapter?.ItemCount ?? 0) - 1);
+				layoutManager.LastVisible = Math.Min (Math.Max (position, 0), layoutManager.ItemCount - 1);
 			scrollListeners.ToList ().ForEach (l => l.OnScrolled (this, 0, 1));
 		}
 
@@ -525,7 +525,8 @@ namespace AndroidX.RecyclerView.Widget
 
 			internal int LastVisible { get; set; }
 
-			public int ItemCount => recyclerView?.adapter?.ItemCount ?? 0;
+			/// <summary>The adapter's items; without an adapter, the rows the view holds.</summary>
+			public int ItemCount => recyclerView?.adapter?.ItemCount ?? recyclerView?.ChildCount ?? 0;
 		}
 
 		public abstract class OnScrollListener : Java.Lang.Object

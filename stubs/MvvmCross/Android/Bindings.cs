@@ -649,13 +649,15 @@ namespace MvvmCross.Platforms.Android.Binding.Views
 
 namespace MvvmCross.DroidX.RecyclerView
 {
-    public class MvxRecyclerView : ViewGroup
+    /// <summary>A recycler view of bound rows, laid out in a vertical list unless given another layout manager.</summary>
+    public class MvxRecyclerView : AndroidX.RecyclerView.Widget.RecyclerView
     {
         private readonly MvvmCross.Platforms.Android.Binding.Views.MvxItemRows rows;
 
         public MvxRecyclerView(Context context, IAttributeSet attrs) : base(context)
         {
             rows = new(this, attrs);
+            SetLayoutManager(new AndroidX.RecyclerView.Widget.LinearLayoutManager(context));
         }
 
         public int ItemTemplateId { get => rows.TemplateId; set => rows.TemplateId = value; }

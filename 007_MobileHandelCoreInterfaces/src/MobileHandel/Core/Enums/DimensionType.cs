@@ -12,6 +12,11 @@ namespace MobileHandel.Core.Enums
         DictionaryList,
         DateTime,
         Date,
-        Time
+        Time,
+        Decimal,
+        Double,
+        SmallInteger,
+        Integer,
+        BigInteger
     }
 }
