@@ -80,7 +80,12 @@ namespace Android.App
 		/// <summary>Inflates the layout of that id from the app's resources and shows it.</summary>
 		public virtual void SetContentView (int layoutResID) => SetContentView (LayoutInflater.Inflate (this, layoutResID));
 
-		public virtual void SetContentView (View view) => contentView = view;
+		/// <summary>Shows the view: it is attached to the window.</summary>
+		public virtual void SetContentView (View view)
+		{
+			contentView = view;
+			view?.DispatchAttachedToWindow ();
+		}
 
 		public T FindViewById<T> (int id) where T : View => contentView?.FindViewById<T> (id);
 

@@ -80,6 +80,8 @@ namespace Android.Views
 		{
 			child.Parent = this;
 			children.Add (child);
+			if (IsAttachedToWindow)
+				child.DispatchAttachedToWindow ();
 		}
 
 		public virtual void RemoveAllViews ()
@@ -208,8 +210,10 @@ namespace Android.Widget
 			get => text;
 			set {
 				BeforeTextChanged?.Invoke (this, new TextChangedEventArgs (text));
+				var before = text.Length;
 				text = Filter (value ?? "");
 				TextChanged?.Invoke (this, new TextChangedEventArgs (text));
+				OnTextChanged (new Java.Lang.String (text), 0, before, text.Length);
 				AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs ());
 			}
 		}
