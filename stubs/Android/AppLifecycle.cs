@@ -201,7 +201,8 @@ namespace Android.Content.Res
 		Resources (System.Reflection.Assembly app)
 		{
 			var constants = app?.GetType ("_Microsoft.Android.Resource.Designer.ResourceConstant");
-			foreach (var nested in constants?.GetNestedTypes () ?? Type.EmptyTypes)
+			// A styleable's ints are indices into its array of attribute ids, not ids.
+			foreach (var nested in (constants?.GetNestedTypes () ?? Type.EmptyTypes).Where (n => n.Name != "Styleable"))
 				foreach (var field in nested.GetFields ().Where (f => f.FieldType == typeof (int))) {
 					var key = (nested.Name.ToLowerInvariant (), field.Name);
 					var id = (int) field.GetValue (null);
