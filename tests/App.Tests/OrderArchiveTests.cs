@@ -213,6 +213,22 @@ namespace App.Tests
             Assert.Equal(new[] { (1, 10m), (3, 24m) }, sent["Positions"].Select(p => ((int)p["ProductId"], (decimal)p["Quantity"])));
         }
         [Fact]
+        public void TheInvoiceForASentOrderIsIssuedFromTheArchiveWithTheOrdersPositionsAndSettlesIt()
+        {
+            var order = NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m);
+            Start((order, true));
+            var list = OpenArchive(1);
+
+            Pick(list.GetChildAt(0), "Wystaw fakturę do zamówienia");
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IOrderDataAdapter>().GetAll().Model.Single().IsSettled, TimeSpan.FromSeconds(10)));
+            var sent = server.Received("AddNewInvoiceWithWarnings").Single();
+            Assert.Equal(2, (int)sent["Buyer"]["Id"]);
+            Assert.Equal(new[] { (1, 1m, order.Positions[0].PositionGuid.ToString()) }, sent["Positions"].Select(p => ((int)p["Id"], (decimal)p["Quantity"], (string)p["OrderPositionGuid"])));
+            var invoice = Get<IInvoiceDataAdapter>().GetAll().Model.Single();
+            Assert.Equal(($"FV/1/{DateTime.Today:yyyy}", DocumentStatus.SendingOK, 20m), (invoice.Code, invoice.DocumentStatus, invoice.GrossValue));
+        }
+        [Fact]
         public void TheDetailsOfASentOrderShowItsPositionsAndItsOwnFieldsTab()
         {
             var order = NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m);

@@ -43,6 +43,7 @@ namespace MobileHandel.Core.Mappers
             Id = position.ProductId,
             Guid = position.PositionGuid,
             BasePositionGuid = position.BasePositionGuid,
+            OrderPositionGuid = position.OrderPositionGuid,
             Code = position.ProductCode,
             Name = position.PositionName ?? position.ProductName,
             Quantity = position.Quantity,

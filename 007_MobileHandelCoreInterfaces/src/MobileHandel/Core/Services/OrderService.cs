@@ -1,6 +1,7 @@
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
+using MobileHandel.Core.Interfaces.MessageBus;
 using MobileHandel.Core.Interfaces.Mappers;
 using MobileHandel.Core.Interfaces.Repositories;
 using MobileHandel.Core.Models;
@@ -18,8 +19,9 @@ namespace MobileHandel.Core.Services
     /// Orders with the back office: a stored order is sent (AddNewOrder) and takes the number and
     /// id that come back, confirmed, or the error, staying to send; orders are made into the
     /// printers' order models, the seller being the company the settings brought; a sent order is
-    /// cancelled on the back office and its PDF printout downloaded. Invoices, receipts and warehouse
-    /// documents made from an order come with those documents' screens: until then they make nothing.
+    /// cancelled on the back office, its PDF printout downloaded and its invoice issued. Invoices,
+    /// receipts and warehouse documents made from a calendar order come with the calendar's screens:
+    /// until then they make nothing.
     /// </summary>
     public class OrderService : IOrderService
     {
@@ -144,7 +146,49 @@ namespace MobileHandel.Core.Services
             return await Mvx.IoCProvider.Resolve<IDownloadPdfService>().SavePdfDocument(pdf.Value, fileName) ? (true, fileName) : (false, ResourceService.GetString("pdfNotSaved"));
         }
 
-        public Task<int> CreateInvoiceForOrder(int id) => Task.FromResult(0);
+        /// <summary>
+        /// Issues the invoice for a sent order (its back-office id): the order's customer, prices,
+        /// payment and positions, each naming the order's position it invoices, stored and sent as
+        /// an invoice made on the device; once the back office took it the order is settled. Gives
+        /// the invoice's back-office id, or 0 when it was not issued: the back office's answer is
+        /// shown, and the unsent invoice is not kept, so the order can be invoiced again.
+        /// </summary>
+        public async Task<int> CreateInvoiceForOrder(int id)
+        {
+            var order = orderDataAdapter.GetByHMId(id).Model;
+            if (order == null || order.IsSettled)
+                return 0;
+            var issued = DateTime.Now;
+            var invoice = new Invoice
+            {
+                ContractorId = order.ContractorId, Customer = order.Customer, PriceType = order.PriceType, PriceListId = order.PriceListId, ShowGrossPrices = order.ShowGrossPrices,
+                Discount = order.Discount, Comment = order.Comment, PaymentForm = order.PaymentForm, VisitActionType = order.VisitActionType,
+                IssueDate = issued, SaleDate = issued, PaymentDate = issued.AddDays(order.PaymentForm?.Days ?? 0),
+                NetValue = order.NetValue, VatValue = order.VatValue, GrossValue = order.GrossValue, DocumentStatus = DocumentStatus.ToSend,
+                Positions = order.Positions.Where(p => p.Quantity > 0m).Select(p => new InvoicePosition
+                {
+                    OrderPositionGuid = p.PositionGuid, ProductId = p.ProductId, Product = p.Product, ProductName = p.ProductName, ProductCode = p.ProductCode, PositionName = p.PositionName,
+                    Unit = p.Unit, Quantity = p.Quantity, Vat = p.Vat, ProductPriceNet = p.ProductPriceNet, ProductPriceGross = p.ProductPriceGross,
+                    ProductPriceNetBeforeHMFDiscount = p.ProductPriceNetBeforeHMFDiscount, ProductPriceGrossBeforeHMFDiscount = p.ProductPriceGrossBeforeHMFDiscount,
+                    Discount = p.Discount, PriceNet = p.PriceNet, PriceGross = p.PriceGross, ValueNet = p.ValueNet, ValueVat = p.ValueVat, ValueGross = p.ValueGross,
+                    IsGratis = p.IsGratis, PriceBelowMinimumReasonId = p.PriceBelowMinimumReasonId
+                }).ToList()
+            };
+            var invoices = Mvx.IoCProvider.Resolve<IInvoiceDataAdapter>();
+            if (!invoices.InsertOrReplaceInvoice(invoice).IsCorrect)
+                return 0;
+            var (_, isSuccess, message) = (await Task.Run(() => Mvx.IoCProvider.Resolve<IInvoiceService>().SendInvoice(invoice.Id, false))).FirstOrDefault();
+            if (!string.IsNullOrEmpty(message))
+                await DialogService.MessageDialogAsync(message, "OK");
+            if (!isSuccess)
+            {
+                invoices.Remove(invoice);
+                return 0;
+            }
+            orderDataAdapter.SetSettledToDocument(order.Id, true, invoice.Positions);
+            Mvx.IoCProvider.Resolve<IOrderUpdateBus>().SendMessage(new Models.Messages.OrderUpdateMessage(this) { DocumentId = order.Id });
+            return invoice.HMId;
+        }
 
         public Task SyncOrdersByHMFId(int id) => Task.CompletedTask;
 

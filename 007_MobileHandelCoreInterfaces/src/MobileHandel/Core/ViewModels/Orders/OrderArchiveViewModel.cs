@@ -112,10 +112,10 @@ namespace MobileHandel.Core.ViewModels.Orders
             await DialogService.MessageDialogAsync(result.success ? ResourceService.GetString("pdfDownloaded").Replace("@file", result.message) : result.message, "OK");
         }
 
-        /// <summary>Asks the back office for the invoice to the order and tells what came of it.</summary>
+        /// <summary>Issues the invoice for the sent order and tells when none was issued.</summary>
         public async Task CreateInvoiceForOrder(Order order)
         {
-            var invoiceId = await OrderService.CreateInvoiceForOrder(order.Id);
+            var invoiceId = await OrderService.CreateInvoiceForOrder(order.HMId);
             if (invoiceId == 0)
                 await DialogService.MessageDialogAsync(ResourceService.GetString("invoiceForOrderNotCreated"), "OK");
         }
