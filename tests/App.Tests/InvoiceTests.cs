@@ -38,7 +38,7 @@ namespace App.Tests
         private readonly TextWriter standardOutput = Console.Out;
         private List<Activity> screens;
 
-        private class BluetoothFiscalPrinter : FiscalPrinter, IPairedDevice
+        internal class BluetoothFiscalPrinter : FiscalPrinter, IPairedDevice
         {
             public BluetoothFiscalPrinter(int lastDocumentNumber) : base(lastDocumentNumber) { }
         }

@@ -1,6 +1,7 @@
 using System.Globalization;
 using Acr.UserDialogs;
 using Android.App;
+using Android.Bluetooth;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using AndroidX.Work;
@@ -19,6 +20,7 @@ using MvvmCross.Platforms.Android.Binding.Views;
 using MvvmCross.Platforms.Android.Views;
 using Realms;
 using Stubs.MobileHandelServer;
+using Stubs.ThermalPrinter;
 using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 
 namespace App.Tests
@@ -188,6 +190,30 @@ namespace App.Tests
 
             Assert.True(SpinWait.SpinUntil(() => Get<IReciptDataAdapter>().GetAll().Model.Single().DocumentStatus == DocumentStatus.Confirmed, TimeSpan.FromSeconds(10)));
             Assert.Equal((10.98m, $"PA/1/{DateTime.Now.Year}"), ((decimal)Assert.Single(server.Received("AddNewReciptWithWarnings"))["GrossSum"], Get<IReciptDataAdapter>().GetAll().Model.Single().Number));
+        }
+
+        [Fact]
+        public void AReceiptPaidInCashIsPrintedOnTheFiscalPrinterTheSettingsName()
+        {
+            Start(MH_DocumentReservationType.None);
+            var printer = new InvoiceTests.BluetoothFiscalPrinter(7);
+            BluetoothAdapter.Pair("00:12:6F:AA:03:05", printer);
+            (Get<IPreferencesService>().PrinterFiscalAddress, Get<IPreferencesService>().PrinterFiscalCommunication) = ("00:12:6F:AA:03:05", PrinterFiscalCommunication.PosnetThermal);
+            PickIntoNewRecipt("2", "1");
+            View<Button>(Resource.Id.reciptNextButton).PerformClick();
+            WaitFor("ReciptSummaryView");
+            View<Button>(Resource.Id.reciptSummaryNext).PerformClick();
+            WaitFor("ReciptPaymentView");
+            var payment = Screen;
+            View<EditText>(Resource.Id.reciptPaymentPaid).Text = "20,00";
+
+            View<Button>(Resource.Id.reciptPaymentPay).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => payment.IsFinishing, TimeSpan.FromSeconds(20)), Dialogs);
+            var receipt = Assert.Single(printer.Printed);
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 2m, 5.49m), ("Woda mineralna niegazowana 1,5 l", 1m, 2.29m) }, receipt.Lines.Select(l => (l.Name, l.Quantity, l.Price)));
+            Assert.Equal((13.27m, 20m, (string)null), (receipt.Total, receipt.Payments[0], receipt.Nip));
+            Assert.Single(server.Received("AddNewReciptWithWarnings"));
         }
 
         [Fact]

@@ -1,5 +1,4 @@
 using MobileHandel.Core.Models.RealmModels;
-using System.Globalization;
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
@@ -10,12 +9,8 @@ using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.Messages;
 using MobileHandel.Core.Models.ObjectModels;
 using MvvmCross;
-using zaltelin.Fiscalization.Thermal.Core.Helpers;
-using Receipt = zaltelin.Fiscalization.Thermal.Core.Models.Receipt;
-using ReceiptLine = zaltelin.Fiscalization.Thermal.Core.Models.ReceiptLine;
 using Lantevan = zaltelin.Mobile.Printers.Lantevan.Core.Models;
 using Printers = zaltelin.Printers.Core.Models;
-using ThermalFiscalization = zaltelin.Fiscalization.Thermal.Core.Interfaces.IFiscalizationService;
 
 namespace MobileHandel.Core.Services
 {
@@ -28,7 +23,6 @@ namespace MobileHandel.Core.Services
     /// </summary>
     public class InvoiceService : IInvoiceService
     {
-        private static readonly CultureInfo Polish = new CultureInfo("pl-PL");
         private readonly IInvoiceDataAdapter invoiceDataAdapter;
         private readonly IPreferencesService preferencesService;
 
@@ -252,39 +246,6 @@ namespace MobileHandel.Core.Services
             return invoice.DocumentFiscalizationStatus == DocumentFiscalizationStatus.Sent;
         }
 
-        private string PrintReceipt(Invoice invoice, TakePaymentItem takePaymentItem, string printerMacAddress)
-        {
-            if (preferencesService.PrinterFiscalCommunication != PrinterFiscalCommunication.PosnetThermal)
-                throw new InvalidOperationException($"Brak sterownika drukarki fiskalnej {preferencesService.PrinterFiscalCommunication}.");
-            var lines = invoice.Positions.Select((p, i) => new ReceiptLine
-            {
-                No = i + 1,
-                ProductName = p.PositionName ?? p.ProductName,
-                Quantity = p.Quantity,
-                Price = p.PriceGross,
-                Ptu = p.Vat.ToString("0.00", Polish)
-            }).ToList();
-            var total = lines.Sum(l => Math.Round(l.Price * l.Quantity, 2, MidpointRounding.AwayFromZero));
-            var receipt = new Receipt
-            {
-                Lines = lines,
-                Total = total,
-                Payment = takePaymentItem?.PaidValue ?? total,
-                PaymentForm = takePaymentItem != null ? PaymentFormEnum.cash : PaymentFormEnum.other,
-                AdditionalPaymentFormName = takePaymentItem != null ? null : invoice.PaymentForm?.Name,
-                Nip = invoice.Customer?.Nip
-            };
-            var printer = Mvx.IoCProvider.Resolve<ThermalFiscalization>();
-            printer.OpenComunication(printerMacAddress);
-            printer.OpenConnection();
-            try
-            {
-                return printer.PrintReceipt(receipt);
-            }
-            finally
-            {
-                printer.CloseConnection();
-            }
-        }
+        private string PrintReceipt(Invoice invoice, TakePaymentItem takePaymentItem, string printerMacAddress) => FiscalReceiptPrinting.Print(invoice.Positions, takePaymentItem?.PaidValue, invoice.PaymentForm?.Name, invoice.Customer?.Nip, printerMacAddress, preferencesService.PrinterFiscalCommunication);
     }
 }

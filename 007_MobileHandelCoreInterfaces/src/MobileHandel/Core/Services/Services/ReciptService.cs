@@ -12,7 +12,8 @@ namespace MobileHandel.Core.Services.Services
 {
     /// <summary>
     /// Receipts with the back office: their quantities verified before they are saved, then sent
-    /// (each under its own guid) and given the number and id the back office answers with.
+    /// (each under its own guid) and given the number and id the back office answers with; printed
+    /// on the fiscal printer.
     /// </summary>
     public class ReciptService : IReciptService
     {
@@ -34,8 +35,24 @@ namespace MobileHandel.Core.Services.Services
             this.dialogService = dialogService;
         }
 
-        /// <summary>Refuses: a receipt is printed on the fiscal printer, and the core reaches no fiscal printer driver.</summary>
-        public Task<bool> PrintRecipt(Recipt recipt, TakePaymentItem takePayment, string printerMacAddress) => Task.FromResult(false);
+        /// <summary>
+        /// Prints the receipt on the fiscal printer at the address, through the driver the settings
+        /// name: paid in cash with the amount the payment gives, or else by its payment form. False,
+        /// with the driver's error shown, when it was not printed.
+        /// </summary>
+        public Task<bool> PrintRecipt(Recipt recipt, TakePaymentItem takePayment, string printerMacAddress) => Task.Run(() =>
+        {
+            try
+            {
+                FiscalReceiptPrinting.Print(recipt.Items, takePayment?.PaidValue, recipt.PaymentForm?.Name, null, printerMacAddress, preferencesService.PrinterFiscalCommunication);
+                return true;
+            }
+            catch (Exception ex)
+            {
+                dialogService.MessageDialog(ex.Message);
+                return false;
+            }
+        });
 
         /// <summary>
         /// Asks the back office whether the positions' quantities are there, as the settings verify

@@ -9,8 +9,8 @@ namespace MobileHandel.Core.ViewModels.Receipts
 {
     /// <summary>
     /// The receipt's payment: what is to pay, what the buyer pays and the change; paying saves the
-    /// receipt and sends it to the back office. Less than the total is taken only when the settings
-    /// allow unpaid receipts.
+    /// receipt, prints it on the fiscal printer the settings name, if any, and sends it to the back
+    /// office. Less than the total is taken only when the settings allow unpaid receipts.
     /// </summary>
     public class ReciptPaymentViewModel : BaseViewModel, IMvxViewModel<Recipt>
     {
@@ -63,6 +63,8 @@ namespace MobileHandel.Core.ViewModels.Receipts
                 DialogService.MessageDialog(saved.Message);
                 return;
             }
+            if (!string.IsNullOrEmpty(PreferencesService.PrinterFiscalAddress))
+                await reciptService.PrintRecipt(Recipt, PaidValue >= ToPay ? new TakePaymentItem { PaidValue = PaidValue } : null, PreferencesService.PrinterFiscalAddress);
             var sent = await Task.Run(() => reciptService.SendRecipt(Recipt.Id, false));
             if (sent.FirstOrDefault() is { Success: false } failed)
                 DialogService.MessageDialog(string.Format(ResourceService.GetString("reciptNotSent"), failed.Message));
