@@ -229,6 +229,28 @@ namespace App.Tests
             Assert.Equal(($"FV/1/{DateTime.Today:yyyy}", DocumentStatus.SendingOK, 20m), (invoice.Code, invoice.DocumentStatus, invoice.GrossValue));
         }
         [Fact]
+        public void AnInvoiceForAnOrderThatTheBackOfficeDidNotTakeIsNotKeptAndTheOrderStaysToInvoice()
+        {
+            Start((NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m), true));
+            var list = OpenArchive(1);
+            Get<IPreferencesService>().WebServiceUrl = "http://127.0.0.1:9/";
+            var dialogs = new StringWriter();
+            var console = Console.Out;
+            Console.SetOut(TextWriter.Synchronized(dialogs));
+            try
+            {
+                Pick(list.GetChildAt(0), "Wystaw fakturę do zamówienia");
+
+                Assert.True(SpinWait.SpinUntil(() => dialogs.ToString().Contains("Nie wystawiono faktury do zamówienia."), TimeSpan.FromSeconds(20)), dialogs.ToString());
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Empty(Get<IInvoiceDataAdapter>().GetAll().Model);
+            Assert.False(Get<IOrderDataAdapter>().GetAll().Model.Single().IsSettled);
+        }
+        [Fact]
         public void TheDetailsOfASentOrderShowItsPositionsAndItsOwnFieldsTab()
         {
             var order = NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m);
