@@ -469,15 +469,22 @@ namespace AndroidX.RecyclerView.Widget
 			scrollListeners.ToList ().ForEach (l => l.OnScrolled (this, 0, 1));
 		}
 
-		/// <summary>Builds and binds every row, then shows them in place of the old ones; one layout at a time.</summary>
+		/// <summary>Builds and binds every row, then shows them in place of the old ones; one layout at a time.
+		/// The app's awaits resume here on any thread, not on one UI thread: when the adapter's items are
+		/// replaced by a shorter list during a layout, that layout gives way to the one the change asks for.</summary>
 		internal void Layout ()
 		{
 			lock (scrollListeners) {
 				var rows = new List<View> ();
+				int count = adapter?.ItemCount ?? 0;
 				for (int i = 0; adapter != null && i < adapter.ItemCount; i++) {
 					var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
 					holder.Position = i;
-					adapter.OnBindViewHolder (holder, i);
+					try {
+						adapter.OnBindViewHolder (holder, i);
+					} catch (ArgumentOutOfRangeException) when (adapter.ItemCount != count) {
+						return;
+					}
 					rows.Add (holder.ItemView);
 				}
 				RemoveAllViews ();
