@@ -12,12 +12,12 @@ namespace MobileHandel.Core.DataAdapters
     public class CalendarDataAdapter : RealmDataAdapter<CalendarModel>, ICalendarDataAdapter
     {
         public OperationState<CalendarModel> GetCurrentCalendar(int userId)
-            => Run(() => Realm.All<CalendarModel>().Where(c => c.UserId == userId && c.IsActive).OrderByDescending(c => c.DateFrom).FirstOrDefault());
+            => Run(() => WithTasks(Realm.All<CalendarModel>().Where(c => c.UserId == userId && c.IsActive).OrderByDescending(c => c.DateFrom).FirstOrDefault()));
 
         public Task<OperationState<CalendarModel>> GetCurrentCalendarAsync(int userId) => Task.Run(() => GetCurrentCalendar(userId));
 
         public OperationState<CalendarModel> GetCurrentCalendarDraft(int userId)
-            => Run(() => Realm.All<CalendarModel>().Where(c => c.UserId == userId && !c.IsActive).OrderByDescending(c => c.Id).FirstOrDefault());
+            => Run(() => WithTasks(Realm.All<CalendarModel>().Where(c => c.UserId == userId && !c.IsActive).OrderByDescending(c => c.Id).FirstOrDefault()));
 
         /// <summary>Visits not yet done: opened or in progress.</summary>
         public OperationState<List<Visit>> GetOpenedVisits()
@@ -41,6 +41,14 @@ namespace MobileHandel.Core.DataAdapters
                 });
                 return true;
             });
+
+        /// <summary>The calendar with the tasks stored for it: a task added, changed or removed on its own (the week plan's form, its delete) is stored by its CalendarId.</summary>
+        private CalendarModel WithTasks(CalendarModel calendar)
+        {
+            if (calendar != null)
+                calendar.Tasks = Realm.All<TaskModel>().Where(t => t.CalendarId == calendar.Id).ToList();
+            return calendar;
+        }
 
         /// <summary>Stores the calendar and its tasks, each task pointing at the calendar.</summary>
         public OperationState InsertOrReplace(CalendarModel calendar)

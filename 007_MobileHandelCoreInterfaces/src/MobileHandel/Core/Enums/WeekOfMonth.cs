@@ -1,8 +1,16 @@
 namespace MobileHandel.Core.Enums
 {
+    /// <summary>
+    /// The week of the month a monthly task falls in; None when it falls on a day number. Its value
+    /// is the week the schedule is given (Last is given as 4).
+    /// </summary>
     public enum WeekOfMonth
     {
-        Last,
-        None
+        None,
+        First,
+        Second,
+        Third,
+        Fourth,
+        Last
     }
 }

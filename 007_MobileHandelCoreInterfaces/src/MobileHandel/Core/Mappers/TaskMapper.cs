@@ -7,7 +7,8 @@ namespace MobileHandel.Core.Mappers
 {
     /// <summary>
     /// Plan tasks between the web API and the app. Enum values are paired by name (a name the other
-    /// side lacks gives the fallback); the recurrence ranges are paired by meaning.
+    /// side lacks gives the fallback); the recurrence ranges are paired by meaning, the weekdays
+    /// by their bits, which are the same on both sides (a task's days are any set of them).
     /// </summary>
     public class TaskMapper : ITaskMapper
     {
@@ -40,7 +41,7 @@ namespace MobileHandel.Core.Mappers
                 RecurrenceType = ByName(task.RecurrenceType, RecurrenceType.Daily),
                 Periodicity = task.Periodicity,
                 OccurrenceCount = task.OccurrenceCount,
-                WeekDays = ByName(task.WeekDays, WeekDays.None),
+                WeekDays = (WeekDays)(int)task.WeekDays,
                 DayNumber = task.DayNumber,
                 WeekOfMonth = ByName(task.WeekOfMonth, WeekOfMonth.None),
                 MonthNumber = task.MonthNumber,
@@ -84,7 +85,7 @@ namespace MobileHandel.Core.Mappers
                 RecurrenceType = ByName(task.RecurrenceType, MH.Enums.MH_RecurrenceType.Daily),
                 Periodicity = task.Periodicity,
                 OccurrenceCount = task.OccurrenceCount,
-                WeekDays = ByName(task.WeekDays, default(MH.Enums.MH_WeekDays)),
+                WeekDays = (MH.Enums.MH_WeekDays)(int)task.WeekDays,
                 DayNumber = task.DayNumber,
                 WeekOfMonth = ByName(task.WeekOfMonth, MH.Enums.MH_WeekOfMonth.None),
                 MonthNumber = task.MonthNumber,
