@@ -372,7 +372,7 @@ namespace Android.Widget
 	/// <summary>
 	/// A picker: selecting a position raises ItemSelected, as the user's choice does. A selection
 	/// made before anyone listens reaches the first listener, as Android tells it at the next
-	/// layout.
+	/// layout. Selecting no item (-1) tells no listener, as Android then reports nothing selected.
 	/// </summary>
 	public class Spinner : AdapterView
 	{
@@ -400,8 +400,9 @@ namespace Android.Widget
 		public virtual void SetSelection (int position)
 		{
 			SelectedItemPosition = position;
-			selectionPending = itemSelected == null;
-			itemSelected?.Invoke (this, new ItemSelectedEventArgs (position));
+			selectionPending = position >= 0 && itemSelected == null;
+			if (position >= 0)
+				itemSelected?.Invoke (this, new ItemSelectedEventArgs (position));
 		}
 	}
 }
@@ -422,6 +423,13 @@ namespace Android.Views
 	public partial class View
 	{
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
+
+		/// <summary>Builds the layout, added to root when one is given (root is then what comes back).</summary>
+		public static View Inflate (Android.Content.Context context, int resource, ViewGroup root)
+		{
+			var view = LayoutInflater.From (context).Inflate (resource, root, root != null);
+			return root ?? view;
+		}
 	}
 }
 
@@ -616,6 +624,7 @@ namespace Android
 		public static class Layout
 		{
 			public const int SimpleListItem1 = 0x01090003;
+			public const int SimpleSpinnerItem = 0x01090008;
 			public const int SimpleSpinnerDropDownItem = 0x01090009;
 			public const int SimpleDropDownItem1Line = 0x0109000a;
 		}

@@ -60,6 +60,10 @@ namespace Com.Syncfusion.Schedule
         public IList<ScheduleAppointment> ItemsSource { get; set; }
 
         public event EventHandler<CellTappedEventArgs> CellTapped;
+
+        /// <summary>A tap on the cell at that time, or on the appointment there: raises CellTapped.</summary>
+        public void TapCell(Java.Util.Calendar calendar, ScheduleAppointment appointment = null)
+            => CellTapped?.Invoke(this, new CellTappedEventArgs(calendar, appointment));
     }
 
     public class CellTappedEventArgs : EventArgs
