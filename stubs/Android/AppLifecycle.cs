@@ -80,7 +80,12 @@ namespace Android.App
 		/// <summary>Inflates the layout of that id from the app's resources and shows it.</summary>
 		public virtual void SetContentView (int layoutResID) => SetContentView (LayoutInflater.Inflate (this, layoutResID));
 
-		public virtual void SetContentView (View view) => contentView = view;
+		/// <summary>Shows the view: it is attached to the window.</summary>
+		public virtual void SetContentView (View view)
+		{
+			contentView = view;
+			view?.DispatchAttachedToWindow ();
+		}
 
 		public T FindViewById<T> (int id) where T : View => contentView?.FindViewById<T> (id);
 
@@ -196,7 +201,8 @@ namespace Android.Content.Res
 		Resources (System.Reflection.Assembly app)
 		{
 			var constants = app?.GetType ("_Microsoft.Android.Resource.Designer.ResourceConstant");
-			foreach (var nested in constants?.GetNestedTypes () ?? Type.EmptyTypes)
+			// A styleable's ints are indices into its array of attribute ids, not ids.
+			foreach (var nested in (constants?.GetNestedTypes () ?? Type.EmptyTypes).Where (n => n.Name != "Styleable"))
 				foreach (var field in nested.GetFields ().Where (f => f.FieldType == typeof (int))) {
 					var key = (nested.Name.ToLowerInvariant (), field.Name);
 					var id = (int) field.GetValue (null);

@@ -372,7 +372,7 @@ namespace Android.Widget
 	/// <summary>
 	/// A picker: selecting a position raises ItemSelected, as the user's choice does. A selection
 	/// made before anyone listens reaches the first listener, as Android tells it at the next
-	/// layout.
+	/// layout. Selecting no item (-1) tells no listener, as Android then reports nothing selected.
 	/// </summary>
 	public class Spinner : AdapterView
 	{
@@ -400,8 +400,9 @@ namespace Android.Widget
 		public virtual void SetSelection (int position)
 		{
 			SelectedItemPosition = position;
-			selectionPending = itemSelected == null;
-			itemSelected?.Invoke (this, new ItemSelectedEventArgs (position));
+			selectionPending = position >= 0 && itemSelected == null;
+			if (position >= 0)
+				itemSelected?.Invoke (this, new ItemSelectedEventArgs (position));
 		}
 	}
 }
@@ -422,6 +423,13 @@ namespace Android.Views
 	public partial class View
 	{
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
+
+		/// <summary>Builds the layout, added to root when one is given (root is then what comes back).</summary>
+		public static View Inflate (Android.Content.Context context, int resource, ViewGroup root)
+		{
+			var view = LayoutInflater.From (context).Inflate (resource, root, root != null);
+			return root ?? view;
+		}
 	}
 }
 
@@ -465,19 +473,26 @@ namespace AndroidX.RecyclerView.Widget
 		public void SmoothScrollToPosition (int position)
 		{
 			if (layoutManager != null)
-				layoutManager.LastVisible = Math.Min (Math.Max (position, 0), (adapter?.ItemCount ?? 0) - 1);
+				layoutManager.LastVisible = Math.Min (Math.Max (position, 0), layoutManager.ItemCount - 1);
 			scrollListeners.ToList ().ForEach (l => l.OnScrolled (this, 0, 1));
 		}
 
-		/// <summary>Builds and binds every row, then shows them in place of the old ones; one layout at a time.</summary>
+		/// <summary>Builds and binds every row, then shows them in place of the old ones; one layout at a time.
+		/// The app's awaits resume here on any thread, not on one UI thread: when the adapter's items are
+		/// replaced by a shorter list during a layout, that layout gives way to the one the change asks for.</summary>
 		internal void Layout ()
 		{
 			lock (scrollListeners) {
 				var rows = new List<View> ();
+				int count = adapter?.ItemCount ?? 0;
 				for (int i = 0; adapter != null && i < adapter.ItemCount; i++) {
 					var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
 					holder.Position = i;
-					adapter.OnBindViewHolder (holder, i);
+					try {
+						adapter.OnBindViewHolder (holder, i);
+					} catch (ArgumentOutOfRangeException) when (adapter.ItemCount != count) {
+						return;
+					}
 					rows.Add (holder.ItemView);
 				}
 				RemoveAllViews ();
@@ -525,7 +540,8 @@ namespace AndroidX.RecyclerView.Widget
 
 			internal int LastVisible { get; set; }
 
-			public int ItemCount => recyclerView?.adapter?.ItemCount ?? 0;
+			/// <summary>The adapter's items; without an adapter, the rows the view holds.</summary>
+			public int ItemCount => recyclerView?.adapter?.ItemCount ?? recyclerView?.ChildCount ?? 0;
 		}
 
 		public abstract class OnScrollListener : Java.Lang.Object
@@ -616,6 +632,7 @@ namespace Android
 		public static class Layout
 		{
 			public const int SimpleListItem1 = 0x01090003;
+			public const int SimpleSpinnerItem = 0x01090008;
 			public const int SimpleSpinnerDropDownItem = 0x01090009;
 			public const int SimpleDropDownItem1Line = 0x0109000a;
 		}

@@ -213,6 +213,44 @@ namespace App.Tests
             Assert.Equal(new[] { (1, 10m), (3, 24m) }, sent["Positions"].Select(p => ((int)p["ProductId"], (decimal)p["Quantity"])));
         }
         [Fact]
+        public void TheInvoiceForASentOrderIsIssuedFromTheArchiveWithTheOrdersPositionsAndSettlesIt()
+        {
+            var order = NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m);
+            Start((order, true));
+            var list = OpenArchive(1);
+
+            Pick(list.GetChildAt(0), "Wystaw fakturę do zamówienia");
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IOrderDataAdapter>().GetAll().Model.Single().IsSettled, TimeSpan.FromSeconds(10)));
+            var sent = server.Received("AddNewInvoiceWithWarnings").Single();
+            Assert.Equal(2, (int)sent["Buyer"]["Id"]);
+            Assert.Equal(new[] { (1, 1m, order.Positions[0].PositionGuid.ToString()) }, sent["Positions"].Select(p => ((int)p["Id"], (decimal)p["Quantity"], (string)p["OrderPositionGuid"])));
+            var invoice = Get<IInvoiceDataAdapter>().GetAll().Model.Single();
+            Assert.Equal(($"FV/1/{DateTime.Today:yyyy}", DocumentStatus.SendingOK, 20m), (invoice.Code, invoice.DocumentStatus, invoice.GrossValue));
+        }
+        [Fact]
+        public void AnInvoiceForAnOrderThatTheBackOfficeDidNotTakeIsNotKeptAndTheOrderStaysToInvoice()
+        {
+            Start((NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m), true));
+            var list = OpenArchive(1);
+            Get<IPreferencesService>().WebServiceUrl = "http://127.0.0.1:9/";
+            var dialogs = new StringWriter();
+            var console = Console.Out;
+            Console.SetOut(TextWriter.Synchronized(dialogs));
+            try
+            {
+                Pick(list.GetChildAt(0), "Wystaw fakturę do zamówienia");
+
+                Assert.True(SpinWait.SpinUntil(() => dialogs.ToString().Contains("Nie wystawiono faktury do zamówienia."), TimeSpan.FromSeconds(20)), dialogs.ToString());
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.Empty(Get<IInvoiceDataAdapter>().GetAll().Model);
+            Assert.False(Get<IOrderDataAdapter>().GetAll().Model.Single().IsSettled);
+        }
+        [Fact]
         public void TheDetailsOfASentOrderShowItsPositionsAndItsOwnFieldsTab()
         {
             var order = NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m);
