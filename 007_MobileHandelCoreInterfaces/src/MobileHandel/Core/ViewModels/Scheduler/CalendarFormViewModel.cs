@@ -52,7 +52,7 @@ namespace MobileHandel.Core.ViewModels.Scheduler
         public List<SpinnerItem> RecurrenceTypes { get; } = Enum.GetValues<RecurrencePanelType>().OrderBy(t => t)
             .Select(t => new SpinnerItem { Id = (int)t, Name = EnumMobileHelper.GetStringResource(t) }).ToList();
 
-        public List<SpinnerItem> RecurrenceRanges { get; } = Enum.GetValues<RecurrenceRange>()
+        public List<SpinnerItem> RecurrenceRanges { get; } = Enum.GetValues<RecurrenceRange>().Distinct()
             .Select(r => new SpinnerItem { Id = (int)r, Name = EnumMobileHelper.GetStringResource(r) }).ToList();
 
         public SpinnerItem SelectedTaskType { get => selectedTaskType; set => SetProperty(ref selectedTaskType, value); }
