@@ -42,6 +42,7 @@ namespace App.Tests
 
         public void Dispose()
         {
+            UserDialogs.Answers.Clear();
             Console.SetOut(standardOutput);
             server.Dispose();
         }
