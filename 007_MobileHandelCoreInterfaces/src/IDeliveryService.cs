@@ -11,5 +11,7 @@ namespace MobileHandel.Core.Interfaces
         void SetDeliveries(ICollection<OrderItem> orderItems, bool force = false);
 
         void SetDeliveries(List<ReciptItem> reciptItems, bool force = false);
+
+        void SetDeliveries(List<MobileHandel.Core.Models.ObjectModels.InvoicePosition> invoicePositions, bool force = false);
     }
 }

@@ -106,5 +106,9 @@ namespace MobileHandel.Core.Interfaces
         /// defaults to 4.
         /// </summary>
         public Task<decimal?> InputDecimalDialogAsync(string message, string title = "", int round = 4, decimal? minValue = null, decimal? maxValue = null, decimal? defalutValue = null, string decimalFormat = "G29");
+
+        /// <summary>A number typed in, rounded to round places, shown with decimalFormat; shownDecimals only describes the field.</summary>
+        public Task<decimal?> InputDecimalDialogAsync(string message, string title, int round, int shownDecimals, decimal? defalutValue, string decimalFormat)
+            => InputDecimalDialogAsync(message, title, round, null, null, defalutValue, decimalFormat);
     }
 }

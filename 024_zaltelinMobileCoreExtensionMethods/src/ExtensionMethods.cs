@@ -26,5 +26,23 @@ namespace zaltelin.Mobile.Core.ExtensionMethods
             var field = value.GetType().GetField(value.ToString());
             return (field?.GetCustomAttributes(typeof(System.ComponentModel.DescriptionAttribute), false).FirstOrDefault() as System.ComponentModel.DescriptionAttribute)?.Description ?? value.ToString();
         }
+
+        /// <summary>
+        /// The number that the text holds as the current culture writes it (or with a dot before the
+        /// decimals), or 0 when it holds none.
+        /// </summary>
+        public static decimal ToDecimal(this string text)
+        {
+            return decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.CurrentCulture, out var value)
+                || decimal.TryParse(text, System.Globalization.NumberStyles.Number, System.Globalization.CultureInfo.InvariantCulture, out value) ? value : 0m;
+        }
+
+        /// <summary>
+        /// The whole number that the text holds, or 0 when it holds none.
+        /// </summary>
+        public static int ToInt(this string text)
+        {
+            return int.TryParse(text, out var value) ? value : 0;
+        }
     }
 }

@@ -356,6 +356,8 @@ namespace Android.Widget
 		public ArrayAdapter (Context context, int resource, IList<T> objects) : base (context, resource, objects.Cast<object> ()) { }
 
 		public void SetDropDownViewResource (int resource) { }
+
+		public int GetPosition (T item) => items.IndexOf (item);
 	}
 
 	public abstract class AdapterView : ViewGroup
@@ -366,6 +368,8 @@ namespace Android.Widget
 		{
 			public ItemSelectedEventArgs (int position) { Position = position; }
 			public int Position { get; }
+			/// <summary>The row view of the selected item; the stand-in draws none.</summary>
+			public View View => null;
 		}
 	}
 
@@ -396,6 +400,8 @@ namespace Android.Widget
 			}
 			remove => itemSelected -= value;
 		}
+
+		public void SetSelection (int position, bool animate) => SetSelection (position);
 
 		public virtual void SetSelection (int position)
 		{
@@ -459,6 +465,15 @@ namespace AndroidX.RecyclerView.Widget
 
 		public void AddOnScrollListener (OnScrollListener listener) => scrollListeners.Add (listener);
 
+		/// <summary>The position of the item that the row (a child of this list) shows, or -1.</summary>
+		public int GetChildAdapterPosition (View child)
+		{
+			for (int i = 0; i < ChildCount; i++)
+				if (GetChildAt (i) == child)
+					return i;
+			return -1;
+		}
+
 		public void ScrollToPosition (int position) => SmoothScrollToPosition (position);
 
 		/// <summary>Scrolls to the position; a listener hears of the scroll.</summary>
@@ -504,6 +519,8 @@ namespace AndroidX.RecyclerView.Widget
 			public void NotifyItemChanged (int position) => NotifyDataSetChanged ();
 
 			public void NotifyItemRemoved (int position) => NotifyDataSetChanged ();
+
+			public void NotifyItemInserted (int position) => NotifyDataSetChanged ();
 		}
 
 		public abstract class ViewHolder : Java.Lang.Object

@@ -54,9 +54,22 @@ namespace Android.Views
 
 		public void SetBackgroundColor (Android.Graphics.Color color) => BackgroundColor = (int) color;
 
-		public bool RequestFocus () => IsFocused = Focusable || Enabled;
+		public bool RequestFocus ()
+		{
+			var had = IsFocused;
+			IsFocused = Focusable || Enabled;
+			if (IsFocused != had)
+				OnFocusChanged (IsFocused);
+			return IsFocused;
+		}
 
-		public void ClearFocus () => IsFocused = false;
+		public void ClearFocus ()
+		{
+			if (!IsFocused)
+				return;
+			IsFocused = false;
+			OnFocusChanged (false);
+		}
 
 		public T FindViewById<T> (int id) where T : View => Find (id) as T;
 
@@ -163,7 +176,11 @@ namespace Android.Text
 	public class TextChangedEventArgs : EventArgs
 	{
 		public TextChangedEventArgs (string text) { Text = text; }
+		public TextChangedEventArgs (string text, int beforeCount, int afterCount) : this (text) { BeforeCount = beforeCount; AfterCount = afterCount; }
 		public string Text { get; }
+		/// <summary>How many characters the change replaced, and how many it put in their place.</summary>
+		public int BeforeCount { get; }
+		public int AfterCount { get; }
 	}
 
 	public class AfterTextChangedEventArgs : EventArgs
@@ -207,9 +224,10 @@ namespace Android.Widget
 		{
 			get => text;
 			set {
+				var before = text ?? "";
 				BeforeTextChanged?.Invoke (this, new TextChangedEventArgs (text));
 				text = Filter (value ?? "");
-				TextChanged?.Invoke (this, new TextChangedEventArgs (text));
+				TextChanged?.Invoke (this, new TextChangedEventArgs (text, before.Length, text.Length));
 				AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs ());
 			}
 		}

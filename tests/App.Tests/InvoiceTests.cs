@@ -12,6 +12,7 @@ using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Repositories;
 using MobileHandel.Core.Models.ObjectModels;
+using MobileHandel.Core.Models.Parameters;
 using MobileHandel.Core.Models.RealmModels;
 using MobileHandel.Core.ViewModels.Invoices;
 using MobileHandel.Droid;
@@ -22,6 +23,7 @@ using Stubs.EscPosPrinter;
 using Stubs.LantevanPrinter;
 using Stubs.MobileHandelServer;
 using Stubs.ThermalPrinter;
+using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 
 namespace App.Tests
 {
@@ -157,6 +159,77 @@ namespace App.Tests
                 received["Positions"].Select(p => ((string)p["Name"], (decimal)p["Quantity"], (decimal)p["Price"], (decimal)p["Value"])));
             var stored = Assert.Single(Get<IInvoiceDataAdapter>().GetAll().Model);
             Assert.Equal((DocumentStatus.SendingOK, $"FV/1/{DateTime.Today:yyyy}", "Przelew", DateTime.Today.AddDays(14)), (stored.DocumentStatus, stored.Code, stored.PaymentForm.Name, stored.PaymentDate));
+        }
+
+        [Fact]
+        public void AnInvoiceIssuedByPickingTwoProductsWithQuantitiesReachesTheBackOfficeWithItsTotals()
+        {
+            StartLoggedIn();
+            var store = Get<IInvoiceDataAdapter>();
+            store.InsertOrReplace(new PaymentForm { Id = 3, Name = "Przelew", Days = 14 });
+            store.InsertOrReplace(new Product { Id = 1, Code = "CHL-ZYT-500", Name = "Chleb żytni 500 g", Unit = "szt", Vat = 5m, Active = true, Quantity = 150m });
+            store.InsertOrReplace(new Product { Id = 2, Code = "MAS-EKS", Name = "Masło ekstra", Unit = "szt", Vat = 23m, Active = true, Quantity = 80m });
+            store.InsertOrReplace(new Price { Id = 1, ProductId = 1, PriceListId = 2, PriceType = MH_PriceType.PriceA, PriceKind = MH_PriceKind.Net, Value = 4.60m });
+            store.InsertOrReplace(new Price { Id = 2, ProductId = 2, PriceListId = 2, PriceType = MH_PriceType.PriceA, PriceKind = MH_PriceKind.Net, Value = 6.49m });
+            Get<IPreferencesService>().DefaultPriceTypeForDocuments = MH_PriceType.PriceA;
+
+            Get<INavigationService>().Navigate<InvoicesSelectedProductsViewModel, InvoiceParameter>(new InvoiceParameter { ContractorId = 2 });
+            Assert.Equal("InvoicesSelectedPoductsView", Screen.GetType().Name);
+            var positions = (InvoicesSelectedProductsViewModel)((MvvmCross.Platforms.Android.Views.MvxActivity)Screen).ViewModel;
+            Screen.FindViewById<Button>(Resource.Id.invoiceAddProductsButton).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "InvoicesPoductsView", TimeSpan.FromSeconds(30)));
+            var products = Screen.FindViewById<RecyclerView>(Resource.Id.invoice_list_recycler_view);
+            Assert.True(SpinWait.SpinUntil(() => products.ChildCount == 2, TimeSpan.FromSeconds(30)));
+            products.GetChildAt(0).FindViewById<EditText>(Resource.Id.productOrderQuantity).Text = "3";
+            products.GetChildAt(1).FindViewById<EditText>(Resource.Id.productOrderQuantity).Text = "2";
+            Screen.FindViewById<Button>(Resource.Id.invoices_add_product_button).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "InvoicesSelectedPoductsView" && positions.SelectedProductsList.Count == 2, TimeSpan.FromSeconds(30)));
+            Assert.Equal(30.46m, positions.GrossValue);
+
+            Screen.FindViewById<Button>(Resource.Id.invoiceNextButton).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "InvoicesSummaryView", TimeSpan.FromSeconds(30)));
+            var summary = Screen;
+            summary.FindViewById<Button>(Resource.Id.invoiceSaveButton).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => summary.IsFinishing, TimeSpan.FromSeconds(30)));
+            var received = Assert.Single(server.Received("AddNewInvoiceWithWarnings"));
+            Assert.Equal((2, 26.78m, 30.46m), ((int)received["Buyer"]["Id"], (decimal)received["NetSum"], (decimal)received["GrossSum"]));
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m, 4.60m, 13.80m), ("Masło ekstra", 2m, 6.49m, 12.98m) },
+                received["Positions"].Select(p => ((string)p["Name"], (decimal)p["Quantity"], (decimal)p["Price"], (decimal)p["Value"])));
+        }
+
+        [Fact]
+        public void AnInvoiceEditedFromTheListKeepsItsPositionsTakesTheChangedQuantityAndIsSentAsTheSameInvoice()
+        {
+            StartLoggedIn();
+            var store = Get<IInvoiceDataAdapter>();
+            store.InsertOrReplace(new PaymentForm { Id = 3, Name = "Przelew", Days = 14 });
+            var invoice = StoreInvoiceToSend();
+            invoice.DocumentStatus = DocumentStatus.Created;
+            invoice.Positions[0].Product = new Product { Id = 1, Code = "CHL-ZYT-500", Name = "Chleb żytni 500 g", Unit = "szt", Vat = 5m, Active = true };
+            invoice.Positions[1].Product = new Product { Id = 2, Code = "MAS-EKS", Name = "Masło ekstra", Unit = "szt", Vat = 23m, Active = true };
+            invoice.Positions.ForEach(p => store.InsertOrReplace(p.Product));
+            store.InsertOrReplaceInvoice(invoice);
+
+            OnFirstInvoice("Edytuj");
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "InvoicesSelectedPoductsView", TimeSpan.FromSeconds(30)));
+            var positions = (InvoicesSelectedProductsViewModel)((MvvmCross.Platforms.Android.Views.MvxActivity)Screen).ViewModel;
+            var rows = Screen.FindViewById<RecyclerView>(Resource.Id.list);
+            Assert.Equal(new[] { "3", "2" }, Enumerable.Range(0, rows.ChildCount).Select(i => rows.GetChildAt(i).FindViewById<EditText>(Resource.Id.productOrderQuantity).Text));
+            rows.GetChildAt(1).FindViewById<EditText>(Resource.Id.productOrderQuantity).Text = "4";
+            Assert.Equal(46.45m, positions.GrossValue);
+
+            Screen.FindViewById<Button>(Resource.Id.invoiceNextButton).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "InvoicesSummaryView", TimeSpan.FromSeconds(30)));
+            var summary = Screen;
+            summary.FindViewById<Button>(Resource.Id.invoiceSaveButton).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => summary.IsFinishing, TimeSpan.FromSeconds(30)));
+            var received = Assert.Single(server.Received("AddNewInvoiceWithWarnings"));
+            Assert.Equal((39.78m, 46.45m), ((decimal)received["NetSum"], (decimal)received["GrossSum"]));
+            Assert.Equal(new[] { ("Chleb żytni 500 g", 3m), ("Masło ekstra", 4m) }, received["Positions"].Select(p => ((string)p["Name"], (decimal)p["Quantity"])));
+            var stored = Assert.Single(store.GetAll().Model);
+            Assert.Equal((invoice.Id, DocumentStatus.SendingOK), (stored.Id, stored.DocumentStatus));
         }
 
         [Fact]

@@ -17,6 +17,18 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         [EnumPolishName("Ze wskazaniem dostaw ręcznie")]
         IndicationDeliveryManual,
         [EnumPolishName("Rezerwacja ilościowa ręczna")]
-        QuantityManual
+        QuantityManual,
+        AtWarehouseFront,
+        AtWarehouseFrontWithDiscounts,
+        AtWarehouseProduct,
+        AtWarehouseProductWithDiscounts,
+        Delivery,
+        Invoice,
+        InvoiceDelivery,
+        Vehicle,
+        VehicleAndIncoming,
+        WarehouseDelivery,
+        Rezervisi,
+        RezervisiSaRokom
     }
 }

@@ -14,6 +14,11 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         [EnumPolishName("Jednostka dodatkowa 2")]
         AdditionalUnit2,
         [EnumPolishName("Opakowanie zbiorcze")]
-        MHUnit
+        MHUnit,
+        MH,
+        NO,
+        None,
+        SalesUnit,
+        YES
     }
 }

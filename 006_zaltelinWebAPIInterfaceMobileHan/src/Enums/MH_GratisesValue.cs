@@ -10,6 +10,7 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         [EnumPolishName("Wartość zamówienia pozostaje bez zmian")]
         DontAddToOrderValue,
         [EnumPolishName("Wartość zamówienia jest powiększana o wartość gratisów")]
-        AddToOrderValue
+        AddToOrderValue,
+        BaseValue
     }
 }

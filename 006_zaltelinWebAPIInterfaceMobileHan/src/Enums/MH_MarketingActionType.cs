@@ -10,6 +10,9 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         [EnumPolishName("Podstawowa")]
         Default,
         [EnumPolishName("Gratis")]
-        Gratis
+        Gratis,
+        Automatic,
+        Handel,
+        MarketingActionQuantityPriceGratis
     }
 }

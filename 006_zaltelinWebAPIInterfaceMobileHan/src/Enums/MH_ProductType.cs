@@ -17,5 +17,9 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         Set,
         [EnumPolishName("Usługa marża")]
         ServiceProfit,
+        Commodity,
+        Product,
+        Katalog,
+        Usluga
     }
 }

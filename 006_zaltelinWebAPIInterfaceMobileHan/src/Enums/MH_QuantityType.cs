@@ -10,6 +10,8 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         [EnumPolishName("Stany handlowe")]
         TradeQuantities,
         [EnumPolishName("Stany magazynowe")]
-        WarehouseQuantities
+        WarehouseQuantities,
+        Handel,
+        Skladisna
     }
 }

@@ -13,5 +13,13 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         ReservationByWarehouseHierarchy,
         [EnumPolishName("Nie zakładaj rezerwacji")]
         NoReservation,
+        Both,
+        FullValidity,
+        Immediately,
+        Manually,
+        Vehicle,
+        YesFromDefaultWarehouse,
+        _,
+        Auto
     }
 }

@@ -19,6 +19,7 @@ using AndroidX.Core.Content;
 using AndroidX.RecyclerView.Widget;
 using zaltelin.Mobile.Core.ExtensionMethods;
 using MobileHandel.Core.Enums;
+using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.Database;
 using MobileHandel.Core.Models.ObjectModels;
@@ -207,6 +208,14 @@ namespace MobileHandel.Droid.Adapters
             {
                 case AdapterModes.ARTICLE:
                 case AdapterModes.COLLECTIVE_V_TO_P:
+                // The invoice's product picker and its positions, as their screens open the list.
+                case AdapterModes.Orders:
+                case AdapterModes.OrdersSpec:
+                case AdapterModes.OrdersAdmin:
+                case AdapterModes.InvoiceEdit:
+                case AdapterModes.ProformaCreate:
+                case AdapterModes.VATRRCreate:
+                case AdapterModes.ReturnCreate:
                     itemview = LayoutInflater.From(parent.Context)!.Inflate(Resource.Layout.invoice_product_item, parent, false);
                     var itemholder = new PositionViewHolder(itemview);
                     SetupEvents(itemholder, false, false);

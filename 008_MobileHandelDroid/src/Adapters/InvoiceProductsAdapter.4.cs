@@ -290,7 +290,7 @@ namespace MobileHandel.Droid.Adapters
 
         #endregion BaseAdapter Methods
         #region ViewHolder
-        public class PositionViewHolder : RecyclerView.ViewHolder
+        public partial class PositionViewHolder : RecyclerView.ViewHolder
         {
             public View Root { get; set; }
 

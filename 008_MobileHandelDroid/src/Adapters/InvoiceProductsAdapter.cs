@@ -51,6 +51,14 @@ namespace MobileHandel.Droid.Adapters
                     }
 
                 case AdapterModes.Configurable:
+                // The invoice's product picker and its positions, as their screens open the list.
+                case AdapterModes.Orders:
+                case AdapterModes.OrdersSpec:
+                case AdapterModes.OrdersAdmin:
+                case AdapterModes.InvoiceEdit:
+                case AdapterModes.ProformaCreate:
+                case AdapterModes.VATRRCreate:
+                case AdapterModes.ReturnCreate:
                 case AdapterModes.SummarisingConfigurable:
                 case AdapterModes.GratisConfigurable:
                 case AdapterModes.GratisSummarisingConfigurable:

@@ -611,7 +611,7 @@ namespace MvvmCross.Platforms.Android.Binding.Views
     /// </summary>
     public class MvxSpinner : global::Android.Widget.Spinner
     {
-        private System.Collections.IEnumerable itemsSource;
+        private System.Collections.IList itemsSource;
 
         public MvxSpinner(Context context) : base(context) { }
 
@@ -634,7 +634,7 @@ namespace MvvmCross.Platforms.Android.Binding.Views
             SelectedItemChanged?.Invoke(this, EventArgs.Empty);
         }
 
-        public System.Collections.IEnumerable ItemsSource
+        public System.Collections.IList ItemsSource
         {
             get => itemsSource;
             set

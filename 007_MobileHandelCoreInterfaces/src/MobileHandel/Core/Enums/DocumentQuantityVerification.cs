@@ -5,6 +5,12 @@ namespace MobileHandel.Core.Enums
     {
         None,
         WarehouseQuantity,
-        HandelQuantity
+        HandelQuantity,
+        CheckAvailability,
+        CheckOnlyGlobalStock,
+        Off,
+        ProductStock,
+        VerifyHandelStock,
+        WarehouseStock
     }
 }

@@ -16,6 +16,7 @@ namespace MobileHandel.Core.Enums
         ContractorTradeLimits,
         ContractorInvoices,
         SalePlanRaport,
-        SalePlanRaportForOtherUsers
+        SalePlanRaportForOtherUsers,
+        InvoiceUpdate
     }
 }

@@ -34,6 +34,14 @@ namespace MobileHandel.Core.Services
                 item.SelectedDeliveries = Spread(item.Quantity, item.ProductDeliveries);
         }
 
+        public void SetDeliveries(List<InvoicePosition> invoicePositions, bool force = false)
+        {
+            if (preferencesService.InvoiceReservationType != MH_DocumentReservationType.IndicationDelivery && preferencesService.InvoiceReservationType != MH_DocumentReservationType.IndicationDeliveryManual)
+                return;
+            foreach (var item in invoicePositions.Where(i => i.ProductDeliveries != null && (force || i.SelectedDeliveries == null || i.SelectedDeliveries.Count == 0)))
+                item.SelectedDeliveries = Spread(item.Quantity, item.ProductDeliveries);
+        }
+
         private static List<T> Spread<T>(decimal quantity, List<T> deliveries) where T : BaseProductDeliveryItem
         {
             var remaining = quantity;

@@ -37,6 +37,18 @@ namespace MobileHandel.Core.Services
 
         public void SetQuantities(List<InvoicePosition> invoicePositions, bool force = false)
         {
+            if (preferencesService.InvoiceReservationType != MH_DocumentReservationType.Qunatity && preferencesService.InvoiceReservationType != MH_DocumentReservationType.QuantityManual)
+                return;
+            foreach (var item in invoicePositions.Where(i => i.WarehousesQuantities != null && (force || i.SelectedWarehousesQuantities == null || i.SelectedWarehousesQuantities.Count == 0)))
+            {
+                var remaining = item.Quantity;
+                foreach (var warehouse in item.WarehousesQuantities)
+                {
+                    warehouse.Quantity = Math.Min(Math.Max(warehouse.HandelQuantity, 0m), remaining);
+                    remaining -= warehouse.Quantity;
+                }
+                item.SelectedWarehousesQuantities = item.WarehousesQuantities.Where(w => w.Quantity > 0m).ToList();
+            }
         }
 
         public void SetQuantities(List<ReciptItem> reciptItems, bool force = false)

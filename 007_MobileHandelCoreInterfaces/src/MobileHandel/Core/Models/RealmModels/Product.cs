@@ -69,7 +69,20 @@ namespace MobileHandel.Core.Models.RealmModels
         public byte[] PictureScaled { get; set; }
 
         /// <summary>All the product's stock in the warehouses, not only what is free for trade.</summary>
-        public decimal WarehouseQuantity => WarehousesQuantities.Sum(q => q.WarehouseQuantity);
+        private decimal? warehouseQuantity, handelQuantity;
+
+        /// <summary>The stock in all warehouses, or the stock a list counted for the product and set.</summary>
+        public decimal WarehouseQuantity { get => warehouseQuantity ?? WarehousesQuantities.Sum(q => q.WarehouseQuantity); set => warehouseQuantity = value; }
+
+        /// <summary>The stock for trade in all warehouses, or the one a list counted for the product and set.</summary>
+        public decimal HandelQuantity { get => handelQuantity ?? WarehousesQuantities.Sum(q => q.HandelQuantity); set => handelQuantity = value; }
+
+        public string Currency { get; set; } = "PLN";
+        public decimal GrossPrice { get; set; }
+        public decimal NetForCollectivePackaging { get; set; }
+        public int? DefaultMarketingActionOid { get; set; }
+        /// <summary>Whether the product's category lets a price be changed on a document.</summary>
+        public bool ChangePriceCategoryPermission { get; set; } = true;
 
         /// <summary>The product's stock in each warehouse, kept apart in the store.</summary>
         public List<QuantityInWarehouse> WarehousesQuantities => Realm.GetInstance(RealmConfiguration.DefaultConfiguration).All<QuantityInWarehouse>().Where(q => q.ProductId == Id).ToList();

@@ -50,6 +50,7 @@ namespace MobileHandel.Core.ViewModels.Invoices
         public IInvoiceProductQuantityMapper InvoiceProductQuantityMapper => Mvx.IoCProvider.Resolve<IInvoiceProductQuantityMapper>();
         public IDeliveryService DeliveryService => Mvx.IoCProvider.Resolve<IDeliveryService>();
         public IQuantityService QuantityService => Mvx.IoCProvider.Resolve<IQuantityService>();
+        public IKeyboardService KeyboardService => Mvx.IoCProvider.Resolve<IKeyboardService>();
 
         public void Prepare(InvoiceParameter parameter)
         {
@@ -143,7 +144,7 @@ namespace MobileHandel.Core.ViewModels.Invoices
         {
             var picked = await NavigationService.Navigate<InvoicesProductsViewModel, SelectInvoiceProductsOptions, List<InvoicePosition>>(new SelectInvoiceProductsOptions
             {
-                AdapterMode = AdapterModes.Positions,
+                AdapterMode = AdapterModes.Orders,
                 Contractor = Invoice.Customer,
                 GrossPrices = Invoice.ShowGrossPrices,
                 PriceType = Invoice.PriceType,
