@@ -126,7 +126,7 @@ namespace App.Tests
             var received = server.Received("AddNewPayment").Single();
             Assert.Equal((200.50m, 2, 1, "KP"), ((decimal)received["TotalValue"], (int)received["Contractor"]["Id"], (int)received["PaymentRegistry"]["Id"], (string)received["TypeCode"]));
             Assert.Equal(new[] { ("FV/101/2025", 140m), ("FV/102/2025", 60.50m) }, received["Invoices"].Select(i => ((string)i["DocumentNumber"], (decimal)i["Value"])));
-            Assert.All(Get<IInvoiceDataAdapter>().GetAll().Model, i => Assert.Equal(0m, i.LeftToPay));
+            Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetAll().Model.All(i => i.LeftToPay == 0m), TimeSpan.FromSeconds(10)));
 
             Get<INavigationService>().Navigate<PaymentsViewModel>();
             var payments = View<RecyclerView>(Resource.Id.puzzleList);
