@@ -146,12 +146,19 @@ namespace App.Tests
             Assert.Equal(1, Get<IVisitDataAdapter>().GetOpenedVisits().Model.Single().ContractorId);
         }
 
+        /// <summary>A visit opened at the contractor, his visit screen, and an order started there for him.</summary>
         [Fact]
-        public void AnOrderStartedFromTheContractorIsForHim()
+        public void AnOrderStartedFromTheVisitIsForItsContractor()
         {
             OpenSelector();
+            Act("Sklep Spożywczy Zakątek", "Otwórz wizytę");
+            Assert.True(SpinWait.SpinUntil(() => Get<IVisitDataAdapter>().GetOpenedVisit(2).Model != null, TimeSpan.FromSeconds(10)));
 
             Act("Sklep Spożywczy Zakątek", "Zamówienie");
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "VisitView", TimeSpan.FromSeconds(10)));
+            Assert.True(SpinWait.SpinUntil(() => View<TextView>(Resource.Id.visitNoItems).Visibility == Android.Views.ViewStates.Visible, TimeSpan.FromSeconds(10)));
+            Assert.Equal("Sklep Spożywczy Zakątek", View<TextView>(Resource.Id.visitContractor).Text);
+            View<Button>(Resource.Id.visitNewAction).PerformClick();
 
             Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderSelectedPoductsView", TimeSpan.FromSeconds(10)));
             var order = (OrderSelectedPoductsViewModel)((MvxActivity)Screen).ViewModel;

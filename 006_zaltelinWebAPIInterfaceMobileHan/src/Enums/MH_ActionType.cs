@@ -54,6 +54,8 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
 
         [Description("Otwarcie dnia trasówki")]
         OpenDay = 17,
+        // The visit opens the route day under this name.
+        BrandDanDayOpen = OpenDay,
 
         [Description("Szybka sprzedaż")]
         FastSale = 18,

@@ -157,6 +157,7 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IContractorService, ContractorService>();
             ioc.LazyConstructAndRegisterSingleton<IVisitDataAdapter, VisitDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IVisitService, VisitService>();
+            ioc.LazyConstructAndRegisterSingleton<IMerchandisingUpdateBus, MerchandisingUpdateBus>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

@@ -14,6 +14,11 @@ namespace MobileHandel.Core.Enums
         SendingError,
 
         // The payment list reads a new contractor, not sent yet, under this name.
-        WaitingForSend = New
+        WaitingForSend = New,
+
+        // A visit's documents read a contractor or delivery address made on the device and not sent
+        // yet, and one the back office took, under these names.
+        NotSent = NewContractor,
+        SuccessSent = SendCompleted
     }
 }

@@ -6,6 +6,10 @@ namespace MobileHandel.Core.Enums
         Order,
         Invoice,
         FiscalDocument,
-        WarehouseDocument
+        WarehouseDocument,
+        ReturnFromCustomer,
+
+        // The visit reads the invoice made for an order under this name.
+        InvoiceForOrder = Invoice
     }
 }

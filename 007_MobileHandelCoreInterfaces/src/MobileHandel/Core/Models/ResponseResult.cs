@@ -15,5 +15,8 @@ namespace MobileHandel.Core.Models
         public HttpStatusCode StatusCode { get; set; }
 
         public Exception Error { get; set; }
+
+        /// <summary>What went wrong, as the error tells it.</summary>
+        public string Message => Error?.Message;
     }
 }

@@ -9,12 +9,10 @@ namespace MobileHandel.Core.Models.ObjectModels
     /// </summary>
     public class BaseDocumentModel : BaseActionModel
     {
-        public Guid HMGuid { get; set; } = Guid.NewGuid();
+        public Guid HMGuid { get; set; } = System.Guid.NewGuid();
         public int HMId { get; set; }
         public string Number { get; set; }
         public DateTime IssueDate { get; set; }
-        public int ContractorId { get; set; }
-        public Buyer Customer { get; set; }
         public MH_PriceType PriceType { get; set; }
         public int PriceListId { get; set; }
         public bool ShowGrossPrices { get; set; }
@@ -26,7 +24,5 @@ namespace MobileHandel.Core.Models.ObjectModels
         public PaymentForm PaymentForm { get; set; }
         public DateTime PaymentDate { get; set; }
         public VisitActionType VisitActionType { get; set; }
-        public DocumentStatus DocumentStatus { get; set; }
-        public string SendingErrorMsg { get; set; }
     }
 }

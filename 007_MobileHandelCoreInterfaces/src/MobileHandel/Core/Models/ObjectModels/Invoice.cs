@@ -10,7 +10,7 @@ namespace MobileHandel.Core.Models.ObjectModels
     public class Invoice : BaseDocumentModel
     {
         public List<InvoicePosition> Positions { get; set; } = new List<InvoicePosition>();
-        public string ActionGuid { get; set; } = Guid.NewGuid().ToString();
+        public string ActionGuid { get; set; } = System.Guid.NewGuid().ToString();
         public string Code { get => Number; set => Number = value; }
         public int BuyerId { get => ContractorId; set => ContractorId = value; }
         public DateTime SaleDate { get; set; }
@@ -24,8 +24,6 @@ namespace MobileHandel.Core.Models.ObjectModels
         public SchemaDocumentTypeModel SchemaDocumentType { get; set; }
         public DocumentFiscalizationStatus DocumentFiscalizationStatus { get; set; }
         public string FiscalNumber { get; set; }
-        public bool IsSending { get; set; }
-        public SendingErrorType SendingErrorType { get; set; }
         public string SendBy { get; set; }
         public string MainTrader { get; set; }
         /// <summary>The invoice this one was copied from, if any.</summary>

@@ -21,7 +21,5 @@ namespace MobileHandel.Core.Models.ObjectModels
         public string TraderName { get; set; }
         public string TraderSurname { get; set; }
         public string SearchString { get; set; }
-        public bool IsSending { get; set; }
-        public SendingErrorType SendingErrorType { get; set; }
     }
 }

@@ -5,7 +5,6 @@ namespace MobileHandel.Core.Models.RealmModels
 {
     public class Contractor : BaseContractorModel
     {
-        public string Code { get; set; }
         /// <summary>The tax number as the list shows it.</summary>
         public string NIP => Nip;
         public ContractorAddress Address { get; set; }
@@ -16,8 +15,6 @@ namespace MobileHandel.Core.Models.RealmModels
         public Guid ContractorGUID { get; set; } = Guid.NewGuid();
         public MH_ContractorStatus ContractorVerifyStatus { get; set; }
         public string SendingErrorMsg { get; set; }
-        /// <summary>The buyer the contractor's documents are paid by (0: himself).</summary>
-        public int BuyerId { get; set; }
         public Buyer Buyer { get; set; }
         public bool HasUpaidInvoices { get; set; }
         public bool HasExiredInvoices { get; set; }

@@ -36,19 +36,16 @@ namespace MobileHandel.Core.Models.RealmModels
         public List<OrderItem> Positions { get; set; } = new List<OrderItem>();
         public DateTime? DeliveryDate { get; set; }
         public bool IsSettled { get; set; }
-        public string ActionGuid { get; set; } = Guid.NewGuid().ToString();
+        public string ActionGuid { get; set; } = System.Guid.NewGuid().ToString();
         public int? DeliveryAddressId { get; set; }
         public DeliveryAddress DeliveryAddress { get; set; }
         public SchemaDocumentTypeModel SchemaDocumentType { get; set; }
         public List<DocumentRelations> Relations { get; set; } = new List<DocumentRelations>();
         public List<DimensionExtended> Dimensions { get; set; } = new List<DimensionExtended>();
-        public bool IsSending { get; set; }
-        public SendingErrorType SendingErrorType { get; set; }
         public string SearchString { get; set; }
 
         // The archive reads the positions, the customer and the totals under these names.
         public List<OrderItem> OrderItemsList { get => Positions; set => Positions = value; }
-        public int CustomerId => ContractorId;
         public int BuyerId => ContractorId;
         public Buyer Buyer => Customer;
         public PaymentForm PickedPaymentForm { get => PaymentForm; set => PaymentForm = value; }
@@ -67,7 +64,7 @@ namespace MobileHandel.Core.Models.RealmModels
                 var copy = (OrderItem)item.MemberwiseCopy();
                 copy.Id = 0;
                 copy.OrderId = Id;
-                copy.PositionGuid = Guid.NewGuid();
+                copy.PositionGuid = System.Guid.NewGuid();
                 copy.BasePositionGuid = sourceStatus == DocumentStatus.Sended ? item.PositionGuid : null;
                 Positions.Add(copy);
             }

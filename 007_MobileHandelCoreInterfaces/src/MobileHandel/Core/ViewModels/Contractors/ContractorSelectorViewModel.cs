@@ -11,6 +11,7 @@ using MobileHandel.Core.Models.RealmModels;
 using MobileHandel.Core.ViewModels.Invoices;
 using MobileHandel.Core.ViewModels.Orders;
 using MobileHandel.Core.ViewModels.Receipts;
+using MobileHandel.Core.ViewModels.Scheduler;
 using MvvmCross;
 using MvvmCross.ViewModels;
 
@@ -75,10 +76,11 @@ namespace MobileHandel.Core.ViewModels.Contractors
             return Task.CompletedTask;
         }
 
-        /// <summary>A new order for the contractor.</summary>
-        public Task ActionTradeClick(int contractorId) => NavigationService.Navigate<OrderSelectedPoductsViewModel, OrderParameter>(new OrderParameter { ContractorId = contractorId });
+        /// <summary>The visit screen with the contractor's orders, where a new one is started.</summary>
+        public Task ActionTradeClick(int contractorId) => NavigationService.Navigate<VisitViewModel, VisitParameter>(new VisitParameter { ContractorId = contractorId, VisitViewMode = VisitViewMode.Order });
 
-        public Task SelectOrderType(Contractor contractor) => ActionTradeClick(contractor.Id);
+        /// <summary>A new order for the contractor.</summary>
+        public Task SelectOrderType(Contractor contractor) => NavigationService.Navigate<OrderSelectedPoductsViewModel, OrderParameter>(new OrderParameter { ContractorId = contractor.Id });
 
         public Task ActionInvoiceClick(int contractorId) => NavigationService.Navigate<InvoicesSelectedProductsViewModel, InvoiceParameter>(new InvoiceParameter { ContractorId = contractorId });
 
