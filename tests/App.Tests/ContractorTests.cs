@@ -89,11 +89,11 @@ namespace App.Tests
             List.GetChildAt(Names.IndexOf(name)).PerformClick();
         }
 
-        private void RunVisitWorker()
+        private void RunWorker<T>() where T : Worker
         {
             Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
             Get<IPreferencesService>().IsLogged = true;
-            WorkManager.GetInstance(Screen).BeginUniqueWork(nameof(VisitWorker), ExistingWorkPolicy.Keep, OneTimeWorkRequest.Builder.From<VisitWorker>().Build()).Enqueue();
+            WorkManager.GetInstance(Screen).BeginUniqueWork(typeof(T).Name, ExistingWorkPolicy.Keep, OneTimeWorkRequest.Builder.From<T>().Build()).Enqueue();
         }
 
         [Fact]
@@ -124,7 +124,7 @@ namespace App.Tests
             Assert.True(SpinWait.SpinUntil(() => Get<IVisitDataAdapter>().GetOpenedVisits().Model.Count == 0, TimeSpan.FromSeconds(10)));
             Assert.Empty(server.Received("AddNewAction"));
 
-            RunVisitWorker();
+            RunWorker<VisitWorker>();
 
             Assert.True(SpinWait.SpinUntil(() => Get<IVisitDataAdapter>().GetAll().Model.Single().IsCloseSent, TimeSpan.FromSeconds(10)));
             var actions = server.Received("AddNewAction");
@@ -163,6 +163,38 @@ namespace App.Tests
             Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderSelectedPoductsView", TimeSpan.FromSeconds(10)));
             var order = (OrderSelectedPoductsViewModel)((MvxActivity)Screen).ViewModel;
             Assert.Equal((2, "Sklep Spożywczy Zakątek"), (order.Order.Customer.Id, order.Order.Customer.Name));
+        }
+
+        /// <summary>An address added on the contractor's delivery addresses, shown there, and sent by the delivery address worker.</summary>
+        [Fact]
+        public void ADeliveryAddressAddedForTheContractorReachesTheBackOfficeThroughItsWorker()
+        {
+            OpenSelector();
+            Act("Piekarnia Kłos", "Adresy dostaw");
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "DeliveryAddressesView", TimeSpan.FromSeconds(10)));
+            View<Button>(Resource.Id.deliveryAddressAdd).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "DeliveryAddressEditView", TimeSpan.FromSeconds(10)));
+            View<EditText>(Resource.Id.deliveryAddressNameEdit).Text = "Magazyn";
+            View<EditText>(Resource.Id.deliveryAddressStreetEdit).Text = "ul. Składowa";
+            View<EditText>(Resource.Id.deliveryAddressHouseEdit).Text = "7";
+            View<EditText>(Resource.Id.deliveryAddressPostCodeEdit).Text = "02-002";
+            View<Button>(Resource.Id.deliveryAddressSave).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("Podaj nazwę, ulicę, kod pocztowy i miejscowość."), TimeSpan.FromSeconds(10)));
+            View<EditText>(Resource.Id.deliveryAddressCityEdit).Text = "Warszawa";
+            View<Button>(Resource.Id.deliveryAddressSave).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "DeliveryAddressesView" && View<ListView>(Resource.Id.deliveryAddressesList).ChildCount == 1, TimeSpan.FromSeconds(10)));
+            Assert.Equal("ul. Składowa 7, 02-002 Warszawa", View<ListView>(Resource.Id.deliveryAddressesList).GetChildAt(0).FindViewById<TextView>(Resource.Id.deliveryAddressFull).Text);
+            Assert.Empty(server.Received("AddNewAction"));
+
+            RunWorker<DeliveryAddressWorker>();
+
+            var addresses = Get<IAddressDataAdapter>();
+            Assert.True(SpinWait.SpinUntil(() => addresses.GetByContractorId(1).Model.Single().AddressSendStatus == ContractorSendStatus.SendCompleted, TimeSpan.FromSeconds(10)));
+            var action = server.Received("AddNewAction").Single();
+            Assert.Equal((15, 1), ((int)action["Type"], (int)action["ContractorId"]));
+            Assert.Contains("ul. Składowa 7, 02-002 Warszawa", (string)action["Description"]);
+            Assert.Equal((int)action["Id"], addresses.GetByContractorId(1).Model.Single().HMId);
         }
 
         [Fact]

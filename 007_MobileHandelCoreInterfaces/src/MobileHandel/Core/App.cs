@@ -158,6 +158,8 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IVisitDataAdapter, VisitDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IVisitService, VisitService>();
             ioc.LazyConstructAndRegisterSingleton<IMerchandisingUpdateBus, MerchandisingUpdateBus>();
+            ioc.LazyConstructAndRegisterSingleton<IAddressDataAdapter, AddressDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDeliveryAddressService, DeliveryAddressService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }
