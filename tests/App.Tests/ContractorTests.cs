@@ -197,6 +197,30 @@ namespace App.Tests
             Assert.Equal((int)action["Id"], addresses.GetByContractorId(1).Model.Single().HMId);
         }
 
+        /// <summary>A trade action done at the contractor, sent from his visit screen, reaches the back office at the merchandising worker's run.</summary>
+        [Fact]
+        public void ATradeActionSentFromTheVisitReachesTheBackOfficeThroughTheMerchandisingWorker()
+        {
+            OpenSelector();
+            Get<IPermissionsService>().IsCanHaveMerchandisingAccess = true;
+            var actions = Get<ITradeActionDataAdapter>();
+            actions.InsertOrReplace(new TradeAction { ContractorId = 1, Customer = new Buyer { Id = 1, Code = "PIEK-KLOS", Name = "Piekarnia Kłos" }, Date = DateTime.Now, Description = "Ekspozycja pieczywa przy kasie" });
+            Act("Piekarnia Kłos", "Akcje handlowe i marketingowe");
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "VisitView" && View<RecyclerView>(Resource.Id.lv_actions).ChildCount == 1, TimeSpan.FromSeconds(10)));
+
+            UserDialogs.Answers.Enqueue("Wyślij");
+            View<RecyclerView>(Resource.Id.lv_actions).GetChildAt(0).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => actions.GetAll().Model.Single().DocumentStatus == DocumentStatus.Sending, TimeSpan.FromSeconds(10)));
+            Assert.Empty(server.Received("AddNewAction"));
+            RunWorker<MarchandisingWorker>();
+
+            Assert.True(SpinWait.SpinUntil(() => actions.GetAll().Model.Single().DocumentStatus == DocumentStatus.Confirmed, TimeSpan.FromSeconds(10)));
+            var sent = server.Received("AddNewAction").Single();
+            Assert.Equal((2, 1, "Ekspozycja pieczywa przy kasie"), ((int)sent["Type"], (int)sent["ContractorId"], (string)sent["Description"]));
+            Assert.Equal(actions.GetAll().Model.Single().Guid, (string)sent["ActionGUID"]);
+        }
+
         [Fact]
         public async Task InAChoosingModeTheTappedContractorGoesBackToTheCaller()
         {

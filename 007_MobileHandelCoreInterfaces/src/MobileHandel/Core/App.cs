@@ -160,6 +160,9 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IMerchandisingUpdateBus, MerchandisingUpdateBus>();
             ioc.LazyConstructAndRegisterSingleton<IAddressDataAdapter, AddressDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IDeliveryAddressService, DeliveryAddressService>();
+            ioc.LazyConstructAndRegisterSingleton<ITradeActionDataAdapter, TradeActionDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IActionMapper, ActionMapper>();
+            ioc.LazyConstructAndRegisterSingleton<IMerchandisingService, MerchandisingService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

@@ -63,10 +63,12 @@ namespace MobileHandel.Core.Services
         public bool DetectScanButton { get; set; }
         public int ScanTriggerId { get; set; }
         public string ScanTriggerName { get; set; }
-        public string LastKnownLatitude { get; set; }
-        public string LastKnownLongitude { get; set; }
-        public string LastKnownGPSAccuracy { get; set; }
-        public string GPSUpdateDate { get; set; }
+        // No fix is known until the location service reports one: the values are empty, as the
+        // device's stored settings read then.
+        public string LastKnownLatitude { get; set; } = string.Empty;
+        public string LastKnownLongitude { get; set; } = string.Empty;
+        public string LastKnownGPSAccuracy { get; set; } = string.Empty;
+        public string GPSUpdateDate { get; set; } = string.Empty;
         public string CompanyJson { get; set; }
         public int Distributor { get; set; }
         public string Department { get; set; }

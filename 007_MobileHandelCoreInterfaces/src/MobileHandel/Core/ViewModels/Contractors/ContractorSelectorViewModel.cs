@@ -115,15 +115,22 @@ namespace MobileHandel.Core.ViewModels.Contractors
             await DialogService.MessageDialogAsync(string.Join(Environment.NewLine, lines), ResourceService.GetString("sale_plan_raport"));
         }
 
-        public Task ContractorPayments(int contractorId, int buyerId) => NotInBuild();
+        /// <summary>The payment list, showing the payments taken.</summary>
+        public Task ContractorPayments(int contractorId, int buyerId) => NavigationService.Navigate<Payments.PaymentsViewModel>();
 
-        public Task CreatePayment(Contractor contractor) => NotInBuild();
+        /// <summary>A payment taken from the contractor for his unpaid invoices.</summary>
+        public Task CreatePayment(Contractor contractor) => NavigationService.Navigate<Payments.PaymentCreateViewModel, PaymentParameter>(new PaymentParameter
+        {
+            Customer = new Buyer { Id = contractor.Id, Code = contractor.Code, Name = contractor.Name, Nip = contractor.Nip, BuyerId = contractor.BuyerId },
+            ContractorId = contractor.Id
+        });
 
-        public Task ActionMarketingClick(int contractorId) => NotInBuild();
+        /// <summary>The visit screen with the contractor's trade and marketing actions.</summary>
+        public Task ActionMarketingClick(int contractorId) => NavigationService.Navigate<VisitViewModel, VisitParameter>(new VisitParameter { ContractorId = contractorId, VisitViewMode = VisitViewMode.Marketing });
 
         public Task CreateNewMerchindisingAction(Contractor contractor) => NotInBuild();
 
-        // The payment, trade-action and merchandising screens are not part of the app yet.
+        // The trade-action and merchandising screens are not part of the app yet.
         private Task NotInBuild() => DialogService.MessageDialogAsync(ResourceService.GetString("functionNotAvailable"));
     }
 }

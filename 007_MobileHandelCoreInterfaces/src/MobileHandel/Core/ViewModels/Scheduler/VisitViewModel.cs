@@ -88,9 +88,13 @@ namespace MobileHandel.Core.ViewModels.Scheduler
             ? NavigationService.Navigate<OrderPaymentViewModel, Order>(order)
             : DialogService.MessageDialogAsync(ResourceService.GetString("functionNotAvailable"));
 
-        public Task ActionDetails() => SelectedAction is Order order
-            ? NavigationService.Navigate<OrderDetailsViewModel, OrderParameter>(new OrderParameter { OrderId = order.Id })
-            : DialogService.MessageDialogAsync(ResourceService.GetString("functionNotAvailable"));
+        /// <summary>An order's details screen, or a trade action's date and description.</summary>
+        public Task ActionDetails() => SelectedAction switch
+        {
+            Order order => NavigationService.Navigate<OrderDetailsViewModel, OrderParameter>(new OrderParameter { OrderId = order.Id }),
+            TradeAction action => DialogService.MessageDialogAsync($"{action.Date:g}{Environment.NewLine}{action.Description}", ResourceService.GetString("Details")),
+            _ => Task.CompletedTask
+        };
 
         /// <summary>
         /// A new order made from the tapped one, with its positions still offered (a product no
