@@ -197,15 +197,20 @@ namespace App.Tests
             Assert.Equal((int)action["Id"], addresses.GetByContractorId(1).Model.Single().HMId);
         }
 
-        /// <summary>A trade action done at the contractor, sent from his visit screen, reaches the back office at the merchandising worker's run.</summary>
+        /// <summary>A trade action added on the contractor's visit screen, sent from there, reaches the back office at the merchandising worker's run.</summary>
         [Fact]
         public void ATradeActionSentFromTheVisitReachesTheBackOfficeThroughTheMerchandisingWorker()
         {
             OpenSelector();
             Get<IPermissionsService>().IsCanHaveMerchandisingAccess = true;
             var actions = Get<ITradeActionDataAdapter>();
-            actions.InsertOrReplace(new TradeAction { ContractorId = 1, Customer = new Buyer { Id = 1, Code = "PIEK-KLOS", Name = "Piekarnia Kłos" }, Date = DateTime.Now, Description = "Ekspozycja pieczywa przy kasie" });
             Act("Piekarnia Kłos", "Akcje handlowe i marketingowe");
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "VisitView", TimeSpan.FromSeconds(10)));
+            View<Button>(Resource.Id.visitNewAction).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "MerchandisingActionView", TimeSpan.FromSeconds(10)));
+            Assert.Equal("Piekarnia Kłos", View<TextView>(Resource.Id.merchandisingContractor).Text);
+            View<EditText>(Resource.Id.merchandisingDescription).Text = "Ekspozycja pieczywa przy kasie";
+            View<Button>(Resource.Id.merchandisingSave).PerformClick();
             Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "VisitView" && View<RecyclerView>(Resource.Id.lv_actions).ChildCount == 1, TimeSpan.FromSeconds(10)));
 
             UserDialogs.Answers.Enqueue("Wyślij");

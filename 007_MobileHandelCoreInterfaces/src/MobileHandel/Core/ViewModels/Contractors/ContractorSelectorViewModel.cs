@@ -128,9 +128,7 @@ namespace MobileHandel.Core.ViewModels.Contractors
         /// <summary>The visit screen with the contractor's trade and marketing actions.</summary>
         public Task ActionMarketingClick(int contractorId) => NavigationService.Navigate<VisitViewModel, VisitParameter>(new VisitParameter { ContractorId = contractorId, VisitViewMode = VisitViewMode.Marketing });
 
-        public Task CreateNewMerchindisingAction(Contractor contractor) => NotInBuild();
-
-        // The trade-action and merchandising screens are not part of the app yet.
-        private Task NotInBuild() => DialogService.MessageDialogAsync(ResourceService.GetString("functionNotAvailable"));
+        /// <summary>A new trade or marketing action at the contractor.</summary>
+        public Task CreateNewMerchindisingAction(Contractor contractor) => NavigationService.Navigate<MerchandisingActionViewModel, TradeAction>(new TradeAction { ContractorId = contractor.Id });
     }
 }

@@ -61,10 +61,10 @@ namespace MobileHandel.Core.ViewModels.Scheduler
         public bool ProgressBarVisible { get => progressBarVisible; set => SetProperty(ref progressBarVisible, value); }
         public bool NoItemsLabelVisible { get => noItemsLabelVisible; set => SetProperty(ref noItemsLabelVisible, value); }
 
-        /// <summary>A new order for the visit's contractor; trade actions are not made on the device yet.</summary>
+        /// <summary>A new order, or a new trade action, for the visit's contractor.</summary>
         public IMvxAsyncCommand NewActionCommand => new MvxAsyncCommand(() => VisitViewMode == VisitViewMode.Order
             ? NavigationService.Navigate<OrderSelectedPoductsViewModel, OrderParameter>(new OrderParameter { ContractorId = ContractorId })
-            : DialogService.MessageDialogAsync(ResourceService.GetString("functionNotAvailable")));
+            : NavigationService.Navigate<MerchandisingActionViewModel, TradeAction>(new TradeAction { ContractorId = ContractorId }));
 
         public void Prepare(VisitParameter parameter)
         {
@@ -83,10 +83,10 @@ namespace MobileHandel.Core.ViewModels.Scheduler
 
         public Task ActionStatusDetails() => DialogService.MessageDialogAsync(SelectedAction?.SendingErrorMsg);
 
-        /// <summary>A stored order is edited on its payment step.</summary>
-        public Task ActionEdit() => SelectedOrder is { } order
-            ? NavigationService.Navigate<OrderPaymentViewModel, Order>(order)
-            : DialogService.MessageDialogAsync(ResourceService.GetString("functionNotAvailable"));
+        /// <summary>A stored order is edited on its payment step, a trade action on its own screen.</summary>
+        public Task ActionEdit() => SelectedAction is TradeAction action
+            ? NavigationService.Navigate<MerchandisingActionViewModel, TradeAction>(TradeActionDataAdapter.GetById(action.Id).Model)
+            : SelectedOrder is { } order ? NavigationService.Navigate<OrderPaymentViewModel, Order>(order) : Task.CompletedTask;
 
         /// <summary>An order's details screen, or a trade action's date and description.</summary>
         public Task ActionDetails() => SelectedAction switch
