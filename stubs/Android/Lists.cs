@@ -356,6 +356,8 @@ namespace Android.Widget
 		public ArrayAdapter (Context context, int resource, IList<T> objects) : base (context, resource, objects.Cast<object> ()) { }
 
 		public void SetDropDownViewResource (int resource) { }
+
+		public int GetPosition (T item) => items.IndexOf (item);
 	}
 
 	public abstract class AdapterView : ViewGroup
@@ -366,13 +368,15 @@ namespace Android.Widget
 		{
 			public ItemSelectedEventArgs (int position) { Position = position; }
 			public int Position { get; }
+			/// <summary>The row view of the selected item; the stand-in draws none.</summary>
+			public View View => null;
 		}
 	}
 
 	/// <summary>
 	/// A picker: selecting a position raises ItemSelected, as the user's choice does. A selection
 	/// made before anyone listens reaches the first listener, as Android tells it at the next
-	/// layout.
+	/// layout. Selecting no item (-1) tells no listener, as Android then reports nothing selected.
 	/// </summary>
 	public class Spinner : AdapterView
 	{
@@ -397,11 +401,14 @@ namespace Android.Widget
 			remove => itemSelected -= value;
 		}
 
+		public void SetSelection (int position, bool animate) => SetSelection (position);
+
 		public virtual void SetSelection (int position)
 		{
 			SelectedItemPosition = position;
-			selectionPending = itemSelected == null;
-			itemSelected?.Invoke (this, new ItemSelectedEventArgs (position));
+			selectionPending = position >= 0 && itemSelected == null;
+			if (position >= 0)
+				itemSelected?.Invoke (this, new ItemSelectedEventArgs (position));
 		}
 	}
 }
@@ -422,6 +429,13 @@ namespace Android.Views
 	public partial class View
 	{
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
+
+		/// <summary>Builds the layout, added to root when one is given (root is then what comes back).</summary>
+		public static View Inflate (Android.Content.Context context, int resource, ViewGroup root)
+		{
+			var view = LayoutInflater.From (context).Inflate (resource, root, root != null);
+			return root ?? view;
+		}
 	}
 }
 
@@ -458,6 +472,15 @@ namespace AndroidX.RecyclerView.Widget
 		}
 
 		public void AddOnScrollListener (OnScrollListener listener) => scrollListeners.Add (listener);
+
+		/// <summary>The position of the item that the row (a child of this list) shows, or -1.</summary>
+		public int GetChildAdapterPosition (View child)
+		{
+			for (int i = 0; i < ChildCount; i++)
+				if (GetChildAt (i) == child)
+					return i;
+			return -1;
+		}
 
 		public void ScrollToPosition (int position) => SmoothScrollToPosition (position);
 
@@ -511,6 +534,8 @@ namespace AndroidX.RecyclerView.Widget
 			public void NotifyItemChanged (int position) => NotifyDataSetChanged ();
 
 			public void NotifyItemRemoved (int position) => NotifyDataSetChanged ();
+
+			public void NotifyItemInserted (int position) => NotifyDataSetChanged ();
 		}
 
 		public abstract class ViewHolder : Java.Lang.Object
@@ -624,6 +649,7 @@ namespace Android
 		public static class Layout
 		{
 			public const int SimpleListItem1 = 0x01090003;
+			public const int SimpleSpinnerItem = 0x01090008;
 			public const int SimpleSpinnerDropDownItem = 0x01090009;
 			public const int SimpleDropDownItem1Line = 0x0109000a;
 		}
