@@ -165,6 +165,32 @@ namespace App.Tests
             Assert.Equal((2, "Sklep Spożywczy Zakątek"), (order.Order.Customer.Id, order.Order.Customer.Name));
         }
 
+        /// <summary>
+        /// The visit lists the contractor's orders only; one copied to a new order leaves out the
+        /// product no longer held (once the user agrees) and opens on the payment step.
+        /// </summary>
+        [Fact]
+        public void AnOrderCopiedOnTheVisitKeepsItsContractorAndTheProductsStillHeld()
+        {
+            OpenSelector();
+            var orders = Get<IOrderDataAdapter>();
+            var bread = new Product { Id = 1, Code = "CHL-ZYT", Name = "Chleb żytni", Unit = "szt", Vat = 5m, Active = true };
+            OrderItem Item(Product product, string name, decimal gross) => new OrderItem { ProductId = product?.Id ?? 9, Product = product, ProductName = name, PositionName = name, Unit = "szt", Quantity = 1m, Vat = 5m, PriceNet = gross / 1.05m, PriceGross = gross, ValueNet = gross / 1.05m, ValueGross = gross };
+            orders.InsertOrReplaceOrder(new Order { ContractorId = 2, Customer = new Buyer { Id = 2, Name = "Sklep Spożywczy Zakątek" }, IssueDate = DateTime.Now, Positions = new List<OrderItem> { Item(bread, "Chleb żytni", 10.5m), Item(null, "Bułka wycofana", 2.1m) } });
+            orders.InsertOrReplaceOrder(new Order { ContractorId = 1, Customer = new Buyer { Id = 1, Name = "Piekarnia Kłos" }, IssueDate = DateTime.Now });
+            Act("Sklep Spożywczy Zakątek", "Zamówienie");
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "VisitView" && View<RecyclerView>(Resource.Id.lv_actions).ChildCount == 1, TimeSpan.FromSeconds(10)));
+
+            UserDialogs.Answers.Enqueue("Kopiuj do nowego");
+            View<RecyclerView>(Resource.Id.lv_actions).GetChildAt(0).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderPaymentView", TimeSpan.FromSeconds(10)));
+            Assert.Contains("- Bułka wycofana", console.ToString());
+            var copy = ((OrderPaymentViewModel)((MvxActivity)Screen).ViewModel).Order;
+            Assert.Equal((2, "Chleb żytni", 10.5m, DocumentStatus.NotSent), (copy.Customer.Id, copy.Positions.Single().ProductName, copy.GrossValue, copy.DocumentStatus));
+            Assert.Equal(2, orders.GetCountByContractorId(2).Model);
+        }
+
         /// <summary>An address added on the contractor's delivery addresses, shown there, and sent by the delivery address worker.</summary>
         [Fact]
         public void ADeliveryAddressAddedForTheContractorReachesTheBackOfficeThroughItsWorker()
