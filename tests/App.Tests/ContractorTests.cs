@@ -24,7 +24,8 @@ namespace App.Tests
 {
     /// <summary>
     /// The contractor selector as the main menu opens it: the contractors found by search and
-    /// filter, and what is done for one of them: a visit opened and closed, an order started.
+    /// filter, and what is done for one of them: a visit opened and closed, his visit's orders and
+    /// trade actions, an order started there, a delivery address added; and what is sent of it.
     /// </summary>
     public class ContractorTests : IDisposable
     {
