@@ -24,7 +24,8 @@ namespace App.Tests
 {
     /// <summary>
     /// The contractor selector as the main menu opens it: the contractors found by search and
-    /// filter, and what is done for one of them: a visit opened and closed, an order started.
+    /// filter, and what is done for one of them: a visit opened and closed, his visit's orders and
+    /// trade actions, an order started there, a delivery address added; and what is sent of it.
     /// </summary>
     public class ContractorTests : IDisposable
     {
@@ -89,11 +90,11 @@ namespace App.Tests
             List.GetChildAt(Names.IndexOf(name)).PerformClick();
         }
 
-        private void RunVisitWorker()
+        private void RunWorker<T>() where T : Worker
         {
             Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
             Get<IPreferencesService>().IsLogged = true;
-            WorkManager.GetInstance(Screen).BeginUniqueWork(nameof(VisitWorker), ExistingWorkPolicy.Keep, OneTimeWorkRequest.Builder.From<VisitWorker>().Build()).Enqueue();
+            WorkManager.GetInstance(Screen).BeginUniqueWork(typeof(T).Name, ExistingWorkPolicy.Keep, OneTimeWorkRequest.Builder.From<T>().Build()).Enqueue();
         }
 
         [Fact]
@@ -124,7 +125,7 @@ namespace App.Tests
             Assert.True(SpinWait.SpinUntil(() => Get<IVisitDataAdapter>().GetOpenedVisits().Model.Count == 0, TimeSpan.FromSeconds(10)));
             Assert.Empty(server.Received("AddNewAction"));
 
-            RunVisitWorker();
+            RunWorker<VisitWorker>();
 
             Assert.True(SpinWait.SpinUntil(() => Get<IVisitDataAdapter>().GetAll().Model.Single().IsCloseSent, TimeSpan.FromSeconds(10)));
             var actions = server.Received("AddNewAction");
@@ -146,16 +147,110 @@ namespace App.Tests
             Assert.Equal(1, Get<IVisitDataAdapter>().GetOpenedVisits().Model.Single().ContractorId);
         }
 
+        /// <summary>A visit opened at the contractor, his visit screen, and an order started there for him.</summary>
         [Fact]
-        public void AnOrderStartedFromTheContractorIsForHim()
+        public void AnOrderStartedFromTheVisitIsForItsContractor()
         {
             OpenSelector();
+            Act("Sklep Spożywczy Zakątek", "Otwórz wizytę");
+            Assert.True(SpinWait.SpinUntil(() => Get<IVisitDataAdapter>().GetOpenedVisit(2).Model != null, TimeSpan.FromSeconds(10)));
 
             Act("Sklep Spożywczy Zakątek", "Zamówienie");
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "VisitView", TimeSpan.FromSeconds(10)));
+            Assert.True(SpinWait.SpinUntil(() => View<TextView>(Resource.Id.visitNoItems).Visibility == Android.Views.ViewStates.Visible, TimeSpan.FromSeconds(10)));
+            Assert.Equal("Sklep Spożywczy Zakątek", View<TextView>(Resource.Id.visitContractor).Text);
+            View<Button>(Resource.Id.visitNewAction).PerformClick();
 
             Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderSelectedPoductsView", TimeSpan.FromSeconds(10)));
             var order = (OrderSelectedPoductsViewModel)((MvxActivity)Screen).ViewModel;
             Assert.Equal((2, "Sklep Spożywczy Zakątek"), (order.Order.Customer.Id, order.Order.Customer.Name));
+        }
+
+        /// <summary>
+        /// The visit lists the contractor's orders only; one copied to a new order leaves out the
+        /// product no longer held (once the user agrees) and opens on the payment step.
+        /// </summary>
+        [Fact]
+        public void AnOrderCopiedOnTheVisitKeepsItsContractorAndTheProductsStillHeld()
+        {
+            OpenSelector();
+            var orders = Get<IOrderDataAdapter>();
+            var bread = new Product { Id = 1, Code = "CHL-ZYT", Name = "Chleb żytni", Unit = "szt", Vat = 5m, Active = true };
+            OrderItem Item(Product product, string name, decimal gross) => new OrderItem { ProductId = product?.Id ?? 9, Product = product, ProductName = name, PositionName = name, Unit = "szt", Quantity = 1m, Vat = 5m, PriceNet = gross / 1.05m, PriceGross = gross, ValueNet = gross / 1.05m, ValueGross = gross };
+            orders.InsertOrReplaceOrder(new Order { ContractorId = 2, Customer = new Buyer { Id = 2, Name = "Sklep Spożywczy Zakątek" }, IssueDate = DateTime.Now, Positions = new List<OrderItem> { Item(bread, "Chleb żytni", 10.5m), Item(null, "Bułka wycofana", 2.1m) } });
+            orders.InsertOrReplaceOrder(new Order { ContractorId = 1, Customer = new Buyer { Id = 1, Name = "Piekarnia Kłos" }, IssueDate = DateTime.Now });
+            Act("Sklep Spożywczy Zakątek", "Zamówienie");
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "VisitView" && View<RecyclerView>(Resource.Id.lv_actions).ChildCount == 1, TimeSpan.FromSeconds(10)));
+
+            UserDialogs.Answers.Enqueue("Kopiuj do nowego");
+            View<RecyclerView>(Resource.Id.lv_actions).GetChildAt(0).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderPaymentView", TimeSpan.FromSeconds(10)));
+            Assert.Contains("- Bułka wycofana", console.ToString());
+            var copy = ((OrderPaymentViewModel)((MvxActivity)Screen).ViewModel).Order;
+            Assert.Equal((2, "Chleb żytni", 10.5m, DocumentStatus.NotSent), (copy.Customer.Id, copy.Positions.Single().ProductName, copy.GrossValue, copy.DocumentStatus));
+            Assert.Equal(2, orders.GetCountByContractorId(2).Model);
+        }
+
+        /// <summary>An address added on the contractor's delivery addresses, shown there, and sent by the delivery address worker.</summary>
+        [Fact]
+        public void ADeliveryAddressAddedForTheContractorReachesTheBackOfficeThroughItsWorker()
+        {
+            OpenSelector();
+            Act("Piekarnia Kłos", "Adresy dostaw");
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "DeliveryAddressesView", TimeSpan.FromSeconds(10)));
+            View<Button>(Resource.Id.deliveryAddressAdd).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "DeliveryAddressEditView", TimeSpan.FromSeconds(10)));
+            View<EditText>(Resource.Id.deliveryAddressNameEdit).Text = "Magazyn";
+            View<EditText>(Resource.Id.deliveryAddressStreetEdit).Text = "ul. Składowa";
+            View<EditText>(Resource.Id.deliveryAddressHouseEdit).Text = "7";
+            View<EditText>(Resource.Id.deliveryAddressPostCodeEdit).Text = "02-002";
+            View<Button>(Resource.Id.deliveryAddressSave).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("Podaj nazwę, ulicę, kod pocztowy i miejscowość."), TimeSpan.FromSeconds(10)));
+            View<EditText>(Resource.Id.deliveryAddressCityEdit).Text = "Warszawa";
+            View<Button>(Resource.Id.deliveryAddressSave).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "DeliveryAddressesView" && View<ListView>(Resource.Id.deliveryAddressesList).ChildCount == 1, TimeSpan.FromSeconds(10)));
+            Assert.Equal("ul. Składowa 7, 02-002 Warszawa", View<ListView>(Resource.Id.deliveryAddressesList).GetChildAt(0).FindViewById<TextView>(Resource.Id.deliveryAddressFull).Text);
+            Assert.Empty(server.Received("AddNewAction"));
+
+            RunWorker<DeliveryAddressWorker>();
+
+            var addresses = Get<IAddressDataAdapter>();
+            Assert.True(SpinWait.SpinUntil(() => addresses.GetByContractorId(1).Model.Single().AddressSendStatus == ContractorSendStatus.SendCompleted, TimeSpan.FromSeconds(10)));
+            var action = server.Received("AddNewAction").Single();
+            Assert.Equal((15, 1), ((int)action["Type"], (int)action["ContractorId"]));
+            Assert.Contains("ul. Składowa 7, 02-002 Warszawa", (string)action["Description"]);
+            Assert.Equal((int)action["Id"], addresses.GetByContractorId(1).Model.Single().HMId);
+        }
+
+        /// <summary>A trade action added on the contractor's visit screen, sent from there, reaches the back office at the merchandising worker's run.</summary>
+        [Fact]
+        public void ATradeActionSentFromTheVisitReachesTheBackOfficeThroughTheMerchandisingWorker()
+        {
+            OpenSelector();
+            Get<IPermissionsService>().IsCanHaveMerchandisingAccess = true;
+            var actions = Get<ITradeActionDataAdapter>();
+            Act("Piekarnia Kłos", "Akcje handlowe i marketingowe");
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "VisitView", TimeSpan.FromSeconds(10)));
+            View<Button>(Resource.Id.visitNewAction).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "MerchandisingActionView", TimeSpan.FromSeconds(10)));
+            Assert.Equal("Piekarnia Kłos", View<TextView>(Resource.Id.merchandisingContractor).Text);
+            View<EditText>(Resource.Id.merchandisingDescription).Text = "Ekspozycja pieczywa przy kasie";
+            View<Button>(Resource.Id.merchandisingSave).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "VisitView" && View<RecyclerView>(Resource.Id.lv_actions).ChildCount == 1, TimeSpan.FromSeconds(10)));
+
+            UserDialogs.Answers.Enqueue("Wyślij");
+            View<RecyclerView>(Resource.Id.lv_actions).GetChildAt(0).PerformClick();
+
+            Assert.True(SpinWait.SpinUntil(() => actions.GetAll().Model.Single().DocumentStatus == DocumentStatus.Sending, TimeSpan.FromSeconds(10)));
+            Assert.Empty(server.Received("AddNewAction"));
+            RunWorker<MarchandisingWorker>();
+
+            Assert.True(SpinWait.SpinUntil(() => actions.GetAll().Model.Single().DocumentStatus == DocumentStatus.Confirmed, TimeSpan.FromSeconds(10)));
+            var sent = server.Received("AddNewAction").Single();
+            Assert.Equal((2, 1, "Ekspozycja pieczywa przy kasie"), ((int)sent["Type"], (int)sent["ContractorId"], (string)sent["Description"]));
+            Assert.Equal(actions.GetAll().Model.Single().Guid, (string)sent["ActionGUID"]);
         }
 
         [Fact]

@@ -56,6 +56,8 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         OpenDay = 17,
         /// <summary>The route (calendar) day's opening under the name the app's day view gives it.</summary>
         OpenCalendarDay = OpenDay,
+        // The visit opens the route day under this name.
+        BrandDanDayOpen = OpenDay,
 
         [Description("Szybka sprzedaż")]
         FastSale = 18,

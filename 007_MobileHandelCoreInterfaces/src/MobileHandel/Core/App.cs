@@ -160,6 +160,11 @@ namespace MobileHandel.Core
             ioc.LazyConstructAndRegisterSingleton<IBaseActionModelDataAdapter, BaseActionModelDataAdapter>();
             ioc.LazyConstructAndRegisterSingleton<IActionMapper, ActionMapper>();
             ioc.LazyConstructAndRegisterSingleton<IOpenCloseActionService, OpenCloseActionService>();
+            ioc.LazyConstructAndRegisterSingleton<IMerchandisingUpdateBus, MerchandisingUpdateBus>();
+            ioc.LazyConstructAndRegisterSingleton<IAddressDataAdapter, AddressDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IDeliveryAddressService, DeliveryAddressService>();
+            ioc.LazyConstructAndRegisterSingleton<ITradeActionDataAdapter, TradeActionDataAdapter>();
+            ioc.LazyConstructAndRegisterSingleton<IMerchandisingService, MerchandisingService>();
 
             RegisterAppStart<CalendarWeekViewModel>();
         }

@@ -1,7 +1,9 @@
+using System.Globalization;
 using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces.Mappers;
 using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.ObjectModels;
+using MobileHandel.Core.Models.RealmModels;
 using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 using zaltelin.WebAPI.Interface.MobileHandel.ViewModels;
 
@@ -43,12 +45,16 @@ namespace MobileHandel.Core.Mappers
             Vehicles = vehicleMapper.Map(baseAction.Vehicles ?? new List<SelectedVehicle>())
         };
 
-        public MHAction Map(TradeAction marketing)
+        /// <summary>What was done at a contractor: where and when it was done and confirmed.</summary>
+        public MHAction Map(TradeAction marketing) => new MHAction
         {
-            var action = Map((BaseActionModel)marketing);
-            action.Type = MH_ActionType.MarketingCampaign;
-            return action;
-        }
+            Type = MH_ActionType.MarketingCampaign,
+            ActionGUID = Guid.TryParse(marketing.Guid, out var guid) ? guid : Guid.NewGuid(),
+            ContractorId = marketing.ContractorId,
+            CreationDate = marketing.Date, Date = marketing.DateConfirm, CurrentCalendarDate = marketing.Date.Date,
+            GPSLatitude = Number(marketing.Latitude), GPSLongitude = Number(marketing.Longitude), GPSAccuracy = Number(marketing.GPSAccuracy), GPSUpdateDate = marketing.GPSUpdateDate,
+            DescriptionId = marketing.DescriptionId, Description = marketing.Description, TaskId = marketing.TaskId, MarketingItems = Map(marketing.Items ?? new List<TradeActionItem>())
+        };
 
         public MHMarketingItem Map(TradeActionItem marketing) => new MHMarketingItem();
 
@@ -65,5 +71,7 @@ namespace MobileHandel.Core.Mappers
             Type = type, ActionGUID = Guid.Parse(actionGuid), MerchantId = userId, VehicleOdometer = odometerValue,
             CreationDate = DateTime.Now, Date = DateTime.Now, CurrentCalendarDate = DateTime.Today
         };
+
+        private static decimal Number(string value) => decimal.TryParse(value, NumberStyles.Number, CultureInfo.InvariantCulture, out var number) ? number : 0m;
     }
 }

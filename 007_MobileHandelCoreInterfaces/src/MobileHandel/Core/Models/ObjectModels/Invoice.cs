@@ -23,8 +23,6 @@ namespace MobileHandel.Core.Models.ObjectModels
         public SchemaDocumentTypeModel SchemaDocumentType { get; set; }
         public DocumentFiscalizationStatus DocumentFiscalizationStatus { get; set; }
         public string FiscalNumber { get; set; }
-        public bool IsSending { get; set; }
-        public SendingErrorType SendingErrorType { get; set; }
         public string SendBy { get; set; }
         public string MainTrader { get; set; }
         /// <summary>The invoice this one was copied from, if any.</summary>

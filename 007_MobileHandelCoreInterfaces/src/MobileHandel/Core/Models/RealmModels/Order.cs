@@ -41,13 +41,10 @@ namespace MobileHandel.Core.Models.RealmModels
         public SchemaDocumentTypeModel SchemaDocumentType { get; set; }
         public List<DocumentRelations> Relations { get; set; } = new List<DocumentRelations>();
         public List<DimensionExtended> Dimensions { get; set; } = new List<DimensionExtended>();
-        public bool IsSending { get; set; }
-        public SendingErrorType SendingErrorType { get; set; }
         public string SearchString { get; set; }
 
         // The archive reads the positions, the customer and the totals under these names.
         public List<OrderItem> OrderItemsList { get => Positions; set => Positions = value; }
-        public int CustomerId => ContractorId;
         public int BuyerId => ContractorId;
         public Buyer Buyer => Customer;
         public PaymentForm PickedPaymentForm { get => PaymentForm; set => PaymentForm = value; }
@@ -66,7 +63,7 @@ namespace MobileHandel.Core.Models.RealmModels
                 var copy = (OrderItem)item.MemberwiseCopy();
                 copy.Id = 0;
                 copy.OrderId = Id;
-                copy.PositionGuid = Guid.NewGuid();
+                copy.PositionGuid = System.Guid.NewGuid();
                 copy.BasePositionGuid = sourceStatus == DocumentStatus.Sended ? item.PositionGuid : null;
                 Positions.Add(copy);
             }

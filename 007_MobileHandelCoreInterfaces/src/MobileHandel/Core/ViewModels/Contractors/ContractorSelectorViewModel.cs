@@ -11,6 +11,7 @@ using MobileHandel.Core.Models.RealmModels;
 using MobileHandel.Core.ViewModels.Invoices;
 using MobileHandel.Core.ViewModels.Orders;
 using MobileHandel.Core.ViewModels.Receipts;
+using MobileHandel.Core.ViewModels.Scheduler;
 using MvvmCross;
 using MvvmCross.ViewModels;
 
@@ -76,10 +77,11 @@ namespace MobileHandel.Core.ViewModels.Contractors
             return Task.CompletedTask;
         }
 
-        /// <summary>A new order for the contractor.</summary>
-        public Task ActionTradeClick(int contractorId) => NavigationService.Navigate<OrderSelectedPoductsViewModel, OrderParameter>(new OrderParameter { ContractorId = contractorId });
+        /// <summary>The visit screen with the contractor's orders, where a new one is started.</summary>
+        public Task ActionTradeClick(int contractorId) => NavigationService.Navigate<VisitViewModel, VisitParameter>(new VisitParameter { ContractorId = contractorId, VisitViewMode = VisitViewMode.Order });
 
-        public Task SelectOrderType(Contractor contractor) => ActionTradeClick(contractor.Id);
+        /// <summary>A new order for the contractor.</summary>
+        public Task SelectOrderType(Contractor contractor) => NavigationService.Navigate<OrderSelectedPoductsViewModel, OrderParameter>(new OrderParameter { ContractorId = contractor.Id });
 
         public Task ActionInvoiceClick(int contractorId) => NavigationService.Navigate<InvoicesSelectedProductsViewModel, InvoiceParameter>(new InvoiceParameter { ContractorId = contractorId });
 
@@ -114,15 +116,20 @@ namespace MobileHandel.Core.ViewModels.Contractors
             await DialogService.MessageDialogAsync(string.Join(Environment.NewLine, lines), ResourceService.GetString("sale_plan_raport"));
         }
 
-        public Task ContractorPayments(int contractorId, int buyerId) => NotInBuild();
+        /// <summary>The payment list, showing the payments taken.</summary>
+        public Task ContractorPayments(int contractorId, int buyerId) => NavigationService.Navigate<Payments.PaymentsViewModel>();
 
-        public Task CreatePayment(Contractor contractor) => NotInBuild();
+        /// <summary>A payment taken from the contractor for his unpaid invoices.</summary>
+        public Task CreatePayment(Contractor contractor) => NavigationService.Navigate<Payments.PaymentCreateViewModel, PaymentParameter>(new PaymentParameter
+        {
+            Customer = new Buyer { Id = contractor.Id, Code = contractor.Code, Name = contractor.Name, Nip = contractor.Nip, BuyerId = contractor.BuyerId },
+            ContractorId = contractor.Id
+        });
 
-        public Task ActionMarketingClick(int contractorId) => NotInBuild();
+        /// <summary>The visit screen with the contractor's trade and marketing actions.</summary>
+        public Task ActionMarketingClick(int contractorId) => NavigationService.Navigate<VisitViewModel, VisitParameter>(new VisitParameter { ContractorId = contractorId, VisitViewMode = VisitViewMode.Marketing });
 
-        public Task CreateNewMerchindisingAction(Contractor contractor) => NotInBuild();
-
-        // The payment, trade-action and merchandising screens are not part of the app yet.
-        private Task NotInBuild() => DialogService.MessageDialogAsync(ResourceService.GetString("functionNotAvailable"));
+        /// <summary>A new trade or marketing action at the contractor.</summary>
+        public Task CreateNewMerchindisingAction(Contractor contractor) => NavigationService.Navigate<MerchandisingActionViewModel, TradeAction>(new TradeAction { ContractorId = contractor.Id });
     }
 }
