@@ -2,7 +2,8 @@
 // api/{controller}/{member} (arguments in the query, a document as the JSON body). Serves on
 // 127.0.0.1, from mobilehandel-data.json, the users' sessions, settings, permissions and
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
-// stock per warehouse, the price lists, the orders and the contractors' invoices; keeps what the
+// stock per warehouse, the price lists, the orders and the contractors' invoices (and from them
+// each contractor's net sales per month); keeps what the
 // app sends (plans, documents, payments, warehouse documents, logs) and answers from it: ids, order,
 // invoice, receipt and payment numbers, statuses, process results, the positions and the printouts
 // of an order's warehouse-out, an order's cancellation and its PDF, and the validation messages of
@@ -148,6 +149,7 @@ namespace Stubs.MobileHandelServer
                 ("POST", "AddNewOrder") => AddOrder(user, body, query["orderGuid"]),
                 ("POST", "AddNewPayment") => AddPayment(user, body),
                 ("GET", "GetInvoiceListByContractorDate") => (200, Page(ContractorInvoices(Int("contractorId")), Int("offset"), Int("pageSize"))),
+                ("GET", "GetContractorSaleRaport") => (200, SaleRaport(Int("contractorId"))),
                 ("GET", "GetCurrentCalendar") => (200, CurrentCalendar(user)),
                 ("POST", "AddWarehouseIn" or "AddWarehouseMoveMinus") => AddWarehouseDocument(user, member, body),
                 ("GET", "GetWarehouseOutPositionsByOrderId") => (200, WarehouseOutPositions(Int("orderId"))),
@@ -417,6 +419,18 @@ namespace Stubs.MobileHandelServer
                     ["AmountNetto"] = i["net"], ["VAT"] = (decimal)i["gross"] - (decimal)i["net"], ["AmountBrutto"] = i["gross"], ["LeftToPay"] = i["leftToPay"], ["Currency"] = "PLN", ["Positions"] = new JArray()
                 };
             }).ToList();
+
+        // A contractor's sale report: the net sum of his invoices per month they were issued in, with
+        // the same month's of one and two years before.
+        private List<MHContractorSaleRaport> SaleRaport(int contractorId)
+        {
+            var invoices = (data["invoices"] ?? new JArray()).Where(i => (int)i["contractorId"] == contractorId).Select(i => ((DateTime)i["issueDate"], (decimal)i["net"])).ToList();
+            decimal Net(DateTime month) => invoices.Where(i => i.Item1.Year == month.Year && i.Item1.Month == month.Month).Sum(i => i.Item2);
+            return invoices.Select(i => new DateTime(i.Item1.Year, i.Item1.Month, 1)).Distinct().OrderBy(m => m).Select(m => new MHContractorSaleRaport
+            {
+                ContractorId = contractorId, Period = m.ToString("yyyy-MM"), CurrentNet = Net(m), PrevNet = Net(m.AddYears(-1)), TwoYearAgoNet = Net(m.AddYears(-2))
+            }).ToList();
+        }
 
         // A warehouse receipt or move is taken when it has positions and its warehouses are known; the
         // answer is the process result with the id it was kept under.

@@ -24,8 +24,9 @@ namespace App.Tests
 {
     /// <summary>
     /// The contractor selector as the main menu opens it: the contractors found by search and
-    /// filter, and what is done for one of them: a visit opened and closed, his visit's orders and
-    /// trade actions, an order started there, a delivery address added; and what is sent of it.
+    /// filter, and what is done for one of them: a visit opened and closed, his details and sale
+    /// report, his visit's orders and trade actions, an order started there, a delivery address
+    /// added; and what is sent of it.
     /// </summary>
     public class ContractorTests : IDisposable
     {
@@ -90,10 +91,15 @@ namespace App.Tests
             List.GetChildAt(Names.IndexOf(name)).PerformClick();
         }
 
-        private void RunWorker<T>() where T : Worker
+        private void LogIn()
         {
             Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
             Get<IPreferencesService>().IsLogged = true;
+        }
+
+        private void RunWorker<T>() where T : Worker
+        {
+            LogIn();
             WorkManager.GetInstance(Screen).BeginUniqueWork(typeof(T).Name, ExistingWorkPolicy.Keep, OneTimeWorkRequest.Builder.From<T>().Build()).Enqueue();
         }
 
@@ -251,6 +257,32 @@ namespace App.Tests
             var sent = server.Received("AddNewAction").Single();
             Assert.Equal((2, 1, "Ekspozycja pieczywa przy kasie"), ((int)sent["Type"], (int)sent["ContractorId"], (string)sent["Description"]));
             Assert.Equal(actions.GetAll().Model.Single().Guid, (string)sent["ActionGUID"]);
+        }
+
+        /// <summary>The contractor's details open on their screen with his data, and his sale report with the back office's net sales per month, or its refusal.</summary>
+        [Fact]
+        public void TheDetailsAndTheSaleReportOpenOnTheirScreensWithTheContractorsData()
+        {
+            OpenSelector();
+            Get<IPermissionsService>().IsCanCreateSaleRaport = true;
+            Act("Sklep Spożywczy Zakątek", "Szczegóły kontrahenta");
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "ContractorDetailsView", TimeSpan.FromSeconds(30)));
+            Assert.Equal(new[] { "SKLEP-ZAKATEK", "Sklep Spożywczy Zakątek", "NIP: 7751001452", "ul. Leśna 4, 32-020 Wieliczka", "Nieznany" },
+                new[] { Resource.Id.contractorDetailsCode, Resource.Id.contractorDetailsName, Resource.Id.contractorDetailsNip, Resource.Id.contractorDetailsAddress, Resource.Id.contractorDetailsVerifyStatus }.Select(id => View<TextView>(id).Text));
+            Screen.Finish();
+
+            string Raport()
+            {
+                Act("Sklep Spożywczy Zakątek", "Raport sprzedaży");
+                Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "ContractorSaleRaportView" && View<TextView>(Resource.Id.saleRaportText).Text?.Length > 0, TimeSpan.FromSeconds(30)));
+                Assert.Equal("Sklep Spożywczy Zakątek", View<TextView>(Resource.Id.saleRaportContractor).Text);
+                var text = View<TextView>(Resource.Id.saleRaportText).Text;
+                Screen.Finish();
+                return text;
+            }
+            Assert.Equal("Brak aktywnej sesji.", Raport());
+            LogIn();
+            Assert.Equal("2025-11: 182,93 (0,00)", Raport());
         }
 
         [Fact]

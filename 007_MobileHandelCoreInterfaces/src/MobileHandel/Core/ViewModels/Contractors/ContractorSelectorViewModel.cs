@@ -99,22 +99,11 @@ namespace MobileHandel.Core.ViewModels.Contractors
 
         public Task ContractorDeliveryAddresses(int contractorId) => NavigationService.Navigate<DeliveryAddressesViewModel, int>(contractorId);
 
-        /// <summary>The contractor's details: code, name, tax number, address, buyer and verification.</summary>
-        public Task ContractorDetailsClick(int contractorId)
-        {
-            var c = ContractorDataAdapter.GetContractor(contractorId).Model;
-            return c == null ? Task.CompletedTask : DialogService.MessageDialogAsync(
-                string.Join(Environment.NewLine, c.Code, c.Name, $"NIP: {c.Nip}", c.Address?.FullAddress, zaltelin.Mobile.Core.ExtensionMethods.ExtensionMethods.GetDescription(c.ContractorVerifyStatus)),
-                ResourceService.GetString("dialog_contractor_details"));
-        }
+        /// <summary>The contractor's details: code, name, tax number, address and verification.</summary>
+        public Task ContractorDetailsClick(int contractorId) => NavigationService.Navigate<ContractorDetailsViewModel, int>(contractorId);
 
         /// <summary>The contractor's sales as the back office reports them.</summary>
-        public async Task SaleContractorRaport(int contractorId)
-        {
-            var raport = await Mvx.IoCProvider.Resolve<Interfaces.Repositories.IMobileHandelSyncRepository>().GetContractorSaleRaportAsync(contractorId);
-            var lines = raport.IsSucceed ? raport.Value.Select(r => $"{r.Period}: {r.CurrentNet:N2} ({r.PrevNet:N2})") : new[] { raport.Error?.Message };
-            await DialogService.MessageDialogAsync(string.Join(Environment.NewLine, lines), ResourceService.GetString("sale_plan_raport"));
-        }
+        public Task SaleContractorRaport(int contractorId) => NavigationService.Navigate<ContractorSaleRaportViewModel, int>(contractorId);
 
         /// <summary>The payment list, showing the payments taken.</summary>
         public Task ContractorPayments(int contractorId, int buyerId) => NavigationService.Navigate<Payments.PaymentsViewModel>();

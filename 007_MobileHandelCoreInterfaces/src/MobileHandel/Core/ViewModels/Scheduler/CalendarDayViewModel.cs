@@ -5,7 +5,6 @@ using MobileHandel.Core.Enums;
 using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Mappers;
-using MobileHandel.Core.Interfaces.Repositories;
 using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.Parameters;
@@ -93,7 +92,6 @@ namespace MobileHandel.Core.ViewModels.Scheduler
         public IMvxAsyncCommand CloseDayCommand { get; }
 
         private IOrderDataAdapter OrderDataAdapter => Mvx.IoCProvider.Resolve<IOrderDataAdapter>();
-        private IContractorDataAdapter ContractorDataAdapter => Mvx.IoCProvider.Resolve<IContractorDataAdapter>();
 
         /// <summary>The user's accepted plan (none: the screen says so and closes).</summary>
         public override async Task Initialize()
@@ -252,21 +250,11 @@ namespace MobileHandel.Core.ViewModels.Scheduler
             return order;
         }
 
-        /// <summary>The contractor's details: code, name, tax number, address.</summary>
-        public Task ContractorDetailsClick(int contractorId)
-        {
-            var c = ContractorDataAdapter.GetContractor(contractorId).Model;
-            return c == null ? Task.CompletedTask : DialogService.MessageDialogAsync(
-                string.Join(Environment.NewLine, c.Code, c.Name, $"NIP: {c.Nip}", c.Address?.FullAddress), ResourceService.GetString("dialog_contractor_details"));
-        }
+        /// <summary>The contractor's details: code, name, tax number, address and verification.</summary>
+        public Task ContractorDetailsClick(int contractorId) => NavigationService.Navigate<ContractorDetailsViewModel, int>(contractorId);
 
         /// <summary>The contractor's sales as the back office reports them.</summary>
-        public async Task SaleContractorRaport(int contractorId)
-        {
-            var raport = await Mvx.IoCProvider.Resolve<IMobileHandelSyncRepository>().GetContractorSaleRaportAsync(contractorId);
-            var lines = raport.IsSucceed ? raport.Value.Select(r => $"{r.Period}: {r.CurrentNet:N2} ({r.PrevNet:N2})") : new[] { raport.Error?.Message };
-            await DialogService.MessageDialogAsync(string.Join(Environment.NewLine, lines), ResourceService.GetString("sale_plan_raport"));
-        }
+        public Task SaleContractorRaport(int contractorId) => NavigationService.Navigate<ContractorSaleRaportViewModel, int>(contractorId);
 
         // The merchandising screens are not part of the app yet.
         public Task ActionMarketingClick(TaskModel task) => DialogService.MessageDialogAsync(ResourceService.GetString("functionNotAvailable"));
