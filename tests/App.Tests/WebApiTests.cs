@@ -64,7 +64,7 @@ namespace App.Tests
             var stored = Assert.Single(server.Received("AddNewCalendar"));
             Assert.Equal(draft.CalendarGuid, (Guid)stored["CalendarGuid"]);
             var task = Assert.Single(stored["Tasks"]);
-            Assert.Equal(2, (int)task["ContractorId"]);
+            Assert.Equal((2, (int)zaltelin.WebAPI.Interface.MobileHandel.Enums.MH_TaskType.Visit), ((int)task["ContractorId"], (int)task["TaskType"]));
             Assert.Equal((int)stored["Id"], (int)task["CalendarId"]);
         }
 

@@ -8,7 +8,7 @@ namespace MobileHandel.Core.Mappers
 {
     /// <summary>
     /// Plan tasks between the web API and the app. Enum values are paired by name (a name the other
-    /// side lacks gives the fallback); the recurrence ranges are paired by meaning, the weekdays
+    /// side lacks gives the fallback), the visit at a contractor and the other task by meaning; the recurrence ranges are paired by meaning, the weekdays
     /// by their bits, which are the same on both sides (a task's days are any set of them).
     /// </summary>
     public class TaskMapper : ITaskMapper
@@ -38,7 +38,12 @@ namespace MobileHandel.Core.Mappers
                 Contractor = task.ContractorId > 0 ? contractorDataAdapter.GetContractor(task.ContractorId).Model : null,
                 DocumentId = task.DocumentId,
                 DocumentCode = task.DocumentCode,
-                TaskType = ByName(task.TaskType, default(TaskType)),
+                TaskType = task.TaskType switch
+                {
+                    MH.Enums.MH_TaskType.Visit => TaskType.CompanyVisit,
+                    MH.Enums.MH_TaskType.Other => TaskType.SmallDifferentTask,
+                    _ => ByName(task.TaskType, default(TaskType))
+                },
                 Description = task.Description,
                 IsAllDayTask = task.IsAllDayTask,
                 IsRecurring = task.IsRecurring,
@@ -82,7 +87,12 @@ namespace MobileHandel.Core.Mappers
                 ContractorId = task.ContractorId,
                 DocumentId = task.DocumentId,
                 DocumentCode = task.DocumentCode,
-                TaskType = ByName(task.TaskType, MH.Enums.MH_TaskType.None),
+                TaskType = task.TaskType switch
+                {
+                    TaskType.CompanyVisit => MH.Enums.MH_TaskType.Visit,
+                    TaskType.SmallDifferentTask => MH.Enums.MH_TaskType.Other,
+                    _ => ByName(task.TaskType, MH.Enums.MH_TaskType.None)
+                },
                 Description = task.Description,
                 IsAllDayTask = task.IsAllDayTask,
                 IsRecurring = task.IsRecurring,
