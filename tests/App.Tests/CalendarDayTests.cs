@@ -141,6 +141,19 @@ namespace App.Tests
         }
 
         [Fact]
+        public void ATasksMarketingActionOpensTheVisitWithItsContractorsTradeActions()
+        {
+            OpenDayView();
+            Get<IPermissionsService>().IsCanHaveMerchandisingAccess = true;
+
+            TapTask("Akcje handlowe i marketingowe");
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "VisitView", TimeSpan.FromSeconds(30)));
+            var visit = (MobileHandel.Core.ViewModels.Scheduler.VisitViewModel)((MvvmCross.Platforms.Android.Views.MvxActivity)Screen).ViewModel;
+            Assert.Equal((1, VisitViewMode.Marketing), (visit.ContractorId, visit.VisitViewMode));
+        }
+
+        [Fact]
         public void TheDayIsNotClosedWhileAVisitIsOpen()
         {
             OpenDayView();

@@ -256,7 +256,7 @@ namespace MobileHandel.Core.ViewModels.Scheduler
         /// <summary>The contractor's sales as the back office reports them.</summary>
         public Task SaleContractorRaport(int contractorId) => NavigationService.Navigate<ContractorSaleRaportViewModel, int>(contractorId);
 
-        // The merchandising screens are not part of the app yet.
-        public Task ActionMarketingClick(TaskModel task) => DialogService.MessageDialogAsync(ResourceService.GetString("functionNotAvailable"));
+        /// <summary>The visit screen listing the task contractor's trade actions, as the contractor selector opens it.</summary>
+        public Task ActionMarketingClick(TaskModel task) => NavigationService.Navigate<VisitViewModel, VisitParameter>(new VisitParameter { ContractorId = task.ContractorId, VisitViewMode = VisitViewMode.Marketing });
     }
 }
