@@ -1,6 +1,8 @@
 // Stand-in for AndroidX.Work (WorkManager): a unique chain of one-time work requests runs its
 // workers one after another on a background thread, stops at the first failure, and a chain
-// enqueued under a name that is still running is dropped (ExistingWorkPolicy.Keep).
+// enqueued under a name that is still running is dropped (ExistingWorkPolicy.Keep). The work belongs
+// to the application that enqueued it: an application started anew (a new process on a phone) has
+// none running, and the old one's chain stops before its next worker.
 using System.Collections.Concurrent;
 using Android.Content;
 using Android.Runtime;
@@ -78,7 +80,7 @@ namespace AndroidX.Work
 
 	public sealed class WorkManager : Java.Lang.Object
 	{
-		static readonly ConcurrentDictionary<string, Task> running = new ();
+		static readonly ConcurrentDictionary<(Android.App.Application, string), Task> running = new ();
 		readonly Context context;
 
 		WorkManager (Context context) { this.context = context; }
@@ -90,17 +92,24 @@ namespace AndroidX.Work
 
 		internal void Run (string name, List<OneTimeWorkRequest> requests)
 		{
+			var key = (Android.App.Application.Current, name);
 			var chain = new Task (() => {
 				foreach (var request in requests) {
+					if (Android.App.Application.Current != key.Current)
+						break;
 					var worker = (Worker) Activator.CreateInstance (request.WorkerType, context, new WorkerParameters ());
 					if (!worker.DoWork ().IsSuccess)
 						break;
 				}
 			});
-			if (!running.TryAdd (name, chain))
+			if (!running.TryAdd (key, chain))
 				return;
-			chain.ContinueWith (_ => running.TryRemove (name, out var _));
+			chain.ContinueWith (_ => running.TryRemove (key, out var _));
 			chain.Start ();
 		}
+
+		/// <summary>Stand-in only: waits until the running application's chain of that name has ended.</summary>
+		public static bool WaitForUniqueWork (string uniqueWorkName, TimeSpan timeout) =>
+			!running.TryGetValue ((Android.App.Application.Current, uniqueWorkName), out var chain) || chain.Wait (timeout);
 	}
 }

@@ -112,6 +112,7 @@ namespace App.Tests
             Assert.True(SpinWait.SpinUntil(() => actions.GetAll().Model.Count == 3, TimeSpan.FromSeconds(30)));
             Assert.Empty(visits.GetOpenedVisits().Model);
 
+            Assert.True(AndroidX.Work.WorkManager.WaitForUniqueWork("BackgroundWorkManager_StartMainWorkers", TimeSpan.FromSeconds(30)));
             Get<IPreferencesService>().IsLogged = true;
             Tap(Resource.Id.closeDayButton, "12410");
 
