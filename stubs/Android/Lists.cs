@@ -510,8 +510,7 @@ namespace AndroidX.RecyclerView.Widget
 					}
 					rows.Add (holder.ItemView);
 				}
-				RemoveAllViews ();
-				rows.ForEach (AddView);
+				ReplaceChildren (rows);
 			}
 		}
 

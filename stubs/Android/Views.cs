@@ -81,32 +81,51 @@ namespace Android.Views
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
 	public partial class ViewGroup : View
 	{
-		readonly List<View> children = new ();
+		// Replaced, never changed in place, so a reader on another thread sees the children before or after a change.
+		List<View> children = new ();
 
 		public ViewGroup (Context context) : base (context) { }
 
 		public int ChildCount => children.Count;
 
-		public View GetChildAt (int index) => index >= 0 && index < children.Count ? children [index] : null;
+		public View GetChildAt (int index)
+		{
+			var current = children;
+			return index >= 0 && index < current.Count ? current [index] : null;
+		}
 
 		public virtual void AddView (View child)
 		{
 			child.Parent = this;
-			children.Add (child);
+			children = new List<View> (children) { child };
 			if (IsAttachedToWindow)
 				child.DispatchAttachedToWindow ();
 		}
 
 		public virtual void RemoveView (View view)
 		{
-			if (children.Remove (view))
+			if (children.Contains (view)) {
+				children = children.Where (c => c != view).ToList ();
 				view.Parent = null;
+			}
 		}
 
 		public virtual void RemoveAllViews ()
 		{
-			children.ForEach (c => c.Parent = null);
-			children.Clear ();
+			var removed = children;
+			children = new ();
+			removed.ForEach (c => c.Parent = null);
+		}
+
+		/// <summary>The rows in place of the children, in one change.</summary>
+		internal void ReplaceChildren (List<View> rows)
+		{
+			var removed = children;
+			rows.ForEach (r => r.Parent = this);
+			children = rows;
+			removed.Where (c => !rows.Contains (c)).ToList ().ForEach (c => c.Parent = null);
+			if (IsAttachedToWindow)
+				rows.ForEach (r => r.DispatchAttachedToWindow ());
 		}
 
 		internal override View Find (int id) => base.Find (id) ?? children.Select (c => c.Find (id)).FirstOrDefault (v => v != null);
