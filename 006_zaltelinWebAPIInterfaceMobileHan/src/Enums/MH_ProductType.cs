@@ -17,9 +17,10 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         Set,
         [EnumPolishName("Usługa marża")]
         ServiceProfit,
-        Commodity,
-        Product,
-        Katalog,
-        Usluga
+        // The names that the invoice product rows give the article and the service.
+        Commodity = Article,
+        Product = Article,
+        Katalog = Article,
+        Usluga = Service
     }
 }

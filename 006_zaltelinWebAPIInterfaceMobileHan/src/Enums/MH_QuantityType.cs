@@ -11,7 +11,8 @@ namespace zaltelin.WebAPI.Interface.MobileHandel.Enums
         TradeQuantities,
         [EnumPolishName("Stany magazynowe")]
         WarehouseQuantities,
-        Handel,
-        Skladisna
+        // The names that the invoice product rows give the trade and warehouse quantities.
+        Handel = TradeQuantities,
+        Skladisna = WarehouseQuantities
     }
 }
