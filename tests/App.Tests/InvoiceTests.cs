@@ -182,6 +182,7 @@ namespace App.Tests
             Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "InvoicesPoductsView", TimeSpan.FromSeconds(30)));
             var products = Screen.FindViewById<RecyclerView>(Resource.Id.invoice_list_recycler_view);
             Assert.True(SpinWait.SpinUntil(() => products.ChildCount == 2, TimeSpan.FromSeconds(30)));
+            Assert.Equal("0 szt", products.GetChildAt(0).FindViewById<TextView>(Resource.Id.productStock).Text);
             products.GetChildAt(0).FindViewById<EditText>(Resource.Id.productOrderQuantity).Text = "3";
             products.GetChildAt(1).FindViewById<EditText>(Resource.Id.productOrderQuantity).Text = "2";
             Screen.FindViewById<Button>(Resource.Id.invoices_add_product_button).PerformClick();
