@@ -1,81 +1,25 @@
-using Acr.UserDialogs;
-using MobileHandel.Core.Interfaces;
-using MobileHandel.Core.Interfaces.DataAdapters;
 using MobileHandel.Core.Interfaces.Mappers;
-using MobileHandel.Core.Interfaces.Providers;
-using MobileHandel.Core.Models.Filters;
-using MobileHandel.Core.Models.Menus;
 using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.RealmModels;
 using MvvmCross;
-using MvvmCross.Commands;
-using MvvmCross.ViewModels;
+using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 
 namespace MobileHandel.Core.ViewModels.Receipts
 {
     /// <summary>
-    /// Picks products into a receipt: opened with the receipt's options, it hands back the
-    /// positions picked with a quantity (with the deliveries or warehouse quantities chosen for
-    /// them), or null when left without.
+    /// Picks products into a receipt, with the deliveries or warehouse quantities chosen for the
+    /// positions.
     /// </summary>
-    public class ReciptProductsViewModel : BaseViewModel, IMvxViewModel<SelectProductsOptions, List<ReciptItem>>, IMvxViewModelResult<List<ReciptItem>>
+    public class ReciptProductsViewModel : ProductsPickerViewModel<SelectProductsOptions, ReciptItem>
     {
-        public TaskCompletionSource<object> CloseCompletionSource { get; set; }
+        public override MH_ReservationCreate ReservationType => PreferencesService.TypeOfReciptReservation;
 
-        public SelectProductsOptions Options { get; private set; }
-        public List<ReciptItem> ProductList { get; set; } = new List<ReciptItem>();
-        /// <summary>The positions picked so far, which the list's checked rows are added to.</summary>
-        public List<ReciptItem> AdditionalProductList { get; set; } = new List<ReciptItem>();
-        public ProductFilterModel ProductFilter { get; set; } = new ProductFilterModel();
-        public List<SpinnerItem> CategoriesList { get; private set; } = new List<SpinnerItem>();
-
-        /// <summary>Raised by the OK button: the view adds the checked rows, then calls AddProducts.</summary>
-        public event Func<object, EventArgs, Task> OnProductPick;
-        /// <summary>Raised by "add all": the view adds every product that the filter shows.</summary>
-        public event Func<object, EventArgs, Task> OnProductPickSpec;
-
-        public IMvxAsyncCommand ProductPickCommand => new MvxAsyncCommand(() => OnProductPick?.Invoke(this, EventArgs.Empty) ?? Task.CompletedTask);
-        public IMvxAsyncCommand ProductPickSpecCommand => new MvxAsyncCommand(() => OnProductPickSpec?.Invoke(this, EventArgs.Empty) ?? Task.CompletedTask);
-
-        public IUserDialogs UserDialogs => Acr.UserDialogs.UserDialogs.Instance;
-        public IProductService ProductService => Mvx.IoCProvider.Resolve<IProductService>();
-        public IProductDataAdapter ProductDataAdapter => Mvx.IoCProvider.Resolve<IProductDataAdapter>();
-        public IProductCategoryDataAdapter ProductCategoryDataAdapter => Mvx.IoCProvider.Resolve<IProductCategoryDataAdapter>();
-        public IPositionValueService PositionValueService => Mvx.IoCProvider.Resolve<IPositionValueService>();
-        public IDocumentQuantityVerificationService DocumentQuantityVerificationService => Mvx.IoCProvider.Resolve<IDocumentQuantityVerificationService>();
-        public IMarketingActionDataAdapter MarketingActionDataAdapter => Mvx.IoCProvider.Resolve<IMarketingActionDataAdapter>();
-        public IPriceBelowMinimumReasonDataAdapter PriceBelowMinimumReasonDataAdapter => Mvx.IoCProvider.Resolve<IPriceBelowMinimumReasonDataAdapter>();
-        public IProductDeliveryMapper ProductDeliveryMapper => Mvx.IoCProvider.Resolve<IProductDeliveryMapper>();
         public IReciptProductQuantityMapper ReciptProductQuantityMapper => Mvx.IoCProvider.Resolve<IReciptProductQuantityMapper>();
-        public IDeliveryService DeliveryService => Mvx.IoCProvider.Resolve<IDeliveryService>();
-        public IQuantityService QuantityService => Mvx.IoCProvider.Resolve<IQuantityService>();
-        public IKeyboardService KeyboardService => Mvx.IoCProvider.Resolve<IKeyboardService>();
-        public ISyncTypeProvider SyncTypeProvider => Mvx.IoCProvider.Resolve<ISyncTypeProvider>();
 
-        public void Prepare(SelectProductsOptions parameter) => Options = parameter;
-
-        public override Task Initialize()
-        {
-            LoadCategories();
-            return base.Initialize();
-        }
-
-        /// <summary>All products first (id 0), then the categories that hold products for the stock setting.</summary>
-        public void LoadCategories()
-        {
-            var categories = ProductCategoryDataAdapter.GetAllCategories(PreferencesService.TypeOfReciptReservation, PreferencesService.OnlyInStock)?.Model ?? new List<ProductCategory>();
-            CategoriesList = new List<SpinnerItem> { new SpinnerItem { Id = 0, Name = ResourceService.GetString("allCategories") } }
-                .Concat(categories.Select(c => new SpinnerItem { Id = c.Id, Name = c.Name })).ToList();
-            RaisePropertyChanged(() => CategoriesList);
-        }
-
-        /// <summary>Hands back the positions that have a quantity.</summary>
-        public Task AddProducts(List<ReciptItem> items) => NavigationService.Close(this, items.Where(i => i.Quantity > 0m).ToList());
-
-        public async Task<ReciptItem> SelectDeliveryDocuments(ReciptItem reciptItem)
+        public override async Task<ReciptItem> SelectDeliveryDocuments(ReciptItem reciptItem)
             => await NavigationService.Navigate<ReciptDeliveriesSelectViewModel, ReciptItem, ReciptItem>(reciptItem) ?? reciptItem;
 
-        public async Task<ReciptItem> SelectQuantitiesDocuments(ReciptItem reciptItem)
+        public override async Task<ReciptItem> SelectQuantitiesDocuments(ReciptItem reciptItem)
             => await NavigationService.Navigate<ReciptWarehouseQuantitySelectViewModel, ReciptItem, ReciptItem>(reciptItem) ?? reciptItem;
     }
 }
