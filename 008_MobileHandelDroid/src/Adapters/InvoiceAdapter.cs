@@ -14,32 +14,18 @@ namespace MobileHandel.Droid.Adapters
     /// The rows of the invoice list: number (or "not sent"), customer, issue date, gross value,
     /// what is left to pay and the status; a tap on a row tells the screen.
     /// </summary>
-    public class InvoiceAdapter : RecyclerView.Adapter
+    public class InvoiceAdapter : ItemsAdapter<Invoice>
     {
         private readonly Context context;
         private readonly IInvoiceListItemListener listener;
-        private List<Invoice> items;
 
-        public InvoiceAdapter(Context context, IList<Invoice> items, IInvoiceListItemListener listener)
+        public InvoiceAdapter(Context context, IList<Invoice> items, IInvoiceListItemListener listener) : base(new List<Invoice>(items))
         {
             this.context = context;
-            this.items = new List<Invoice>(items);
             this.listener = listener;
         }
 
-        public override int ItemCount => items.Count;
-
-        public void SetItems(IList<Invoice> invoices)
-        {
-            items = new List<Invoice>(invoices);
-            NotifyDataSetChanged();
-        }
-
-        public void AddItems(IList<Invoice> invoices)
-        {
-            items.AddRange(invoices);
-            NotifyDataSetChanged();
-        }
+        public void SetItems(IList<Invoice> invoices) => base.SetItems(new List<Invoice>(invoices));
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
@@ -48,14 +34,14 @@ namespace MobileHandel.Droid.Adapters
             holder.ItemView.Click += (s, e) =>
             {
                 if (holder.BindingAdapterPosition >= 0)
-                    _ = listener.OnItemClick(items[holder.BindingAdapterPosition], holder.BindingAdapterPosition);
+                    _ = listener.OnItemClick(Items[holder.BindingAdapterPosition], holder.BindingAdapterPosition);
             };
             return holder;
         }
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            var invoice = items[position];
+            var invoice = Items[position];
             var row = (InvoiceViewHolder)holder;
             row.Number.Text = string.IsNullOrEmpty(invoice.Code) ? context.Resources.GetString(Resource.String.invoiceNotSent) : invoice.Code;
             row.Customer.Text = invoice.Customer?.Name;

@@ -15,27 +15,23 @@ namespace MobileHandel.Droid.Adapters
     /// One row per warehouse of an order position's product: its name, the stock for trade and
     /// the quantity taken from it, which may not pass that stock (nor the product's decimals).
     /// </summary>
-    public class OrderWarehouseQuantityAdapter : RecyclerView.Adapter
+    public class OrderWarehouseQuantityAdapter : ItemsAdapter<OrderProductQuantityItem>
     {
         private readonly OrderItem documentItem;
         private readonly IWarehouseQuantitiesListItemListener listener;
-        private List<OrderProductQuantityItem> items;
 
-        public OrderWarehouseQuantityAdapter(OrderItem documentItem, List<OrderProductQuantityItem> items, IWarehouseQuantitiesListItemListener listener)
+        public OrderWarehouseQuantityAdapter(OrderItem documentItem, List<OrderProductQuantityItem> items, IWarehouseQuantitiesListItemListener listener) : base(items)
         {
             this.documentItem = documentItem;
-            this.items = items;
             this.listener = listener;
         }
-
-        public override int ItemCount => items.Count;
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
             => new WarehouseViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.warehouse_quantity_item, parent, false));
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            var item = items[position];
+            var item = Items[position];
             var row = (WarehouseViewHolder)holder;
             row.Name.Text = item.WarehouseName;
             row.Stock.Text = item.HandelQuantity.ToString("0.####", CultureInfo.CurrentCulture);
@@ -47,12 +43,6 @@ namespace MobileHandel.Droid.Adapters
                 item.Quantity = quantity;
                 listener?.QuantityChanged();
             };
-        }
-
-        public void SetItems(List<OrderProductQuantityItem> items)
-        {
-            this.items = items;
-            NotifyDataSetChanged();
         }
 
         private class WarehouseViewHolder : RecyclerView.ViewHolder

@@ -5,6 +5,7 @@ using Android.Views;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using MobileHandel.Core.Models.ObjectModels;
+using MobileHandel.Droid.Adapters;
 using MobileHandel.Droid.Interfaces;
 
 // In the views' adapter namespace: the payment screen names it as Adapters.PaymentInvoicesAdapter
@@ -16,26 +17,16 @@ namespace MobileHandel.Droid.Views.Adapters
     /// of it. Checking a row pays all that is left, unchecking pays nothing, typing pays that much
     /// (at most what is left); each change tells the screen.
     /// </summary>
-    public class PaymentInvoicesAdapter : RecyclerView.Adapter
+    public class PaymentInvoicesAdapter : ItemsAdapter<Invoice>
     {
-        private readonly Context context;
         private readonly IPaymentInvoiceListener listener;
-        private List<Invoice> items;
 
-        public PaymentInvoicesAdapter(Context context, IList<Invoice> items, IPaymentInvoiceListener listener)
+        public PaymentInvoicesAdapter(Context context, IList<Invoice> items, IPaymentInvoiceListener listener) : base(new List<Invoice>(items))
         {
-            this.context = context;
-            this.items = new List<Invoice>(items);
             this.listener = listener;
         }
 
-        public override int ItemCount => items.Count;
-
-        public void SetItems(IList<Invoice> invoices)
-        {
-            items = new List<Invoice>(invoices);
-            NotifyDataSetChanged();
-        }
+        public void SetItems(IList<Invoice> invoices) => base.SetItems(new List<Invoice>(invoices));
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
@@ -44,7 +35,7 @@ namespace MobileHandel.Droid.Views.Adapters
             {
                 if (holder.BindingAdapterPosition < 0)
                     return;
-                var invoice = items[holder.BindingAdapterPosition];
+                var invoice = Items[holder.BindingAdapterPosition];
                 invoice.IsChecked = holder.Checked.Checked;
                 invoice.PaidValue = invoice.IsChecked ? invoice.LeftToPay : 0m;
                 holder.Paid.Text = invoice.PaidValue.ToString("N2", CultureInfo.CurrentCulture);
@@ -54,7 +45,7 @@ namespace MobileHandel.Droid.Views.Adapters
             {
                 if (!holder.Paid.IsFocused || holder.BindingAdapterPosition < 0)
                     return;
-                var invoice = items[holder.BindingAdapterPosition];
+                var invoice = Items[holder.BindingAdapterPosition];
                 decimal.TryParse(holder.Paid.Text, NumberStyles.Number, CultureInfo.CurrentCulture, out var paid);
                 invoice.PaidValue = System.Math.Min(System.Math.Max(paid, 0m), invoice.LeftToPay);
                 invoice.IsChecked = invoice.PaidValue > 0m;
@@ -66,7 +57,7 @@ namespace MobileHandel.Droid.Views.Adapters
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            var invoice = items[position];
+            var invoice = Items[position];
             var row = (InvoiceViewHolder)holder;
             row.Number.Text = invoice.Code;
             row.Date.Text = invoice.IssueDate.ToString("d", CultureInfo.CurrentCulture);

@@ -15,25 +15,21 @@ namespace MobileHandel.Droid.Adapters
     /// A product's prices, one tile per sale price type: the type's name and the product's price
     /// of that type with its kind (net or gross); Id 0 is the base price.
     /// </summary>
-    public class SalePriceTypeProductAdapter : RecyclerView.Adapter
+    public class SalePriceTypeProductAdapter : ItemsAdapter<SalePriceType>
     {
-        private readonly List<SalePriceType> types;
         private readonly Product product;
 
-        public SalePriceTypeProductAdapter(List<SalePriceType> types, Product product)
+        public SalePriceTypeProductAdapter(List<SalePriceType> types, Product product) : base(types)
         {
-            this.types = types;
             this.product = product;
         }
-
-        public override int ItemCount => types.Count;
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
             => new PriceViewHolder(LayoutInflater.From(parent.Context).Inflate(Resource.Layout.sale_price_type_item, parent, false));
 
         public override void OnBindViewHolder(RecyclerView.ViewHolder holder, int position)
         {
-            var type = types[position];
+            var type = Items[position];
             var row = (PriceViewHolder)holder;
             row.Name.Text = type.Name;
             if (type.Id == 0)

@@ -14,33 +14,18 @@ namespace MobileHandel.Droid.Adapters
     /// The rows of the payment list: number (or "not sent"), contractor, date, amount, cash or
     /// card, and the status; a tap on a row tells the screen.
     /// </summary>
-    public class TakePaymentsAdapter : RecyclerView.Adapter
+    public class TakePaymentsAdapter : ItemsAdapter<TakePayment>
     {
         private readonly Context context;
         private readonly ITakePaymentListItemListener listener;
 
-        public TakePaymentsAdapter(Context context, IList<TakePayment> items, ITakePaymentListItemListener listener)
+        public TakePaymentsAdapter(Context context, IList<TakePayment> items, ITakePaymentListItemListener listener) : base(new List<TakePayment>(items))
         {
             this.context = context;
-            Items = new List<TakePayment>(items);
             this.listener = listener;
         }
 
-        public List<TakePayment> Items { get; private set; }
-
-        public override int ItemCount => Items.Count;
-
-        public void SetItems(IList<TakePayment> payments)
-        {
-            Items = new List<TakePayment>(payments);
-            NotifyDataSetChanged();
-        }
-
-        public void AddItems(IList<TakePayment> payments)
-        {
-            Items.AddRange(payments);
-            NotifyDataSetChanged();
-        }
+        public void SetItems(IList<TakePayment> payments) => base.SetItems(new List<TakePayment>(payments));
 
         public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
         {
