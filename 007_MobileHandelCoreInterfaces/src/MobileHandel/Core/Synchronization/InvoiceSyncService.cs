@@ -13,21 +13,14 @@ namespace MobileHandel.Core.Synchronization
     /// Stores the invoices the back office holds (all of them, or a contractor's, page by page),
     /// each over the one of its HMId on the device, but not over one still waiting to be sent.
     /// </summary>
-    public class InvoiceSyncService : SyncService, IInvoiceSyncService
+    public class InvoiceSyncService : SyncService<IInvoiceMapper, IInvoiceDataAdapter>, IInvoiceSyncService
     {
-        private readonly IMobileHandelSyncRepository repository;
-        private readonly IInvoiceMapper mapper;
-        private readonly IInvoiceDataAdapter dataAdapter;
-
-        public InvoiceSyncService(ISyncStatusService statusService, IMobileHandelSyncRepository repository, IInvoiceMapper mapper, IInvoiceDataAdapter dataAdapter) : base(statusService)
+        public InvoiceSyncService(ISyncStatusService statusService, IMobileHandelSyncRepository repository, IInvoiceMapper mapper, IInvoiceDataAdapter dataAdapter) : base(statusService, repository, mapper, dataAdapter)
         {
-            this.repository = repository;
-            this.mapper = mapper;
-            this.dataAdapter = dataAdapter;
         }
 
         public SyncStatus Synchronize(int step = 1, int steps = 1) => Run(SynchronizationParameters.ContractorInvoices, status =>
-            Store(status, ReadPages(status, repository.GetInvoicesCount, repository.GetInvoiceList, nameof(repository.GetInvoiceList))));
+            Store(status, ReadPages(status, Repository.GetInvoicesCount, Repository.GetInvoiceList, nameof(Repository.GetInvoiceList))));
 
         /// <summary>A contractor's invoices, read by pages until a page comes short.</summary>
         public SyncStatus Synchronize(int contractorId) => Run(SynchronizationParameters.ContractorInvoices, status =>
@@ -36,8 +29,8 @@ namespace MobileHandel.Core.Synchronization
             ResponseResult<List<MHInvoice>> page;
             do
             {
-                page = repository.GetInvoiceListByContractorDate(contractorId, invoices.Count, PageSize);
-                StatusService.SetIsNotSuccessIfNeeded(status, page, nameof(repository.GetInvoiceListByContractorDate));
+                page = Repository.GetInvoiceListByContractorDate(contractorId, invoices.Count, PageSize);
+                StatusService.SetIsNotSuccessIfNeeded(status, page, nameof(Repository.GetInvoiceListByContractorDate));
                 if (!page.IsSucceed)
                     return;
                 invoices.AddRange(page.Value ?? new List<MHInvoice>());
@@ -50,9 +43,9 @@ namespace MobileHandel.Core.Synchronization
         {
             if (read == null)
                 return;
-            var invoices = mapper.Map(read);
-            invoices.ForEach(i => i.Id = dataAdapter.GetInvoiceByHMId(i.HMId).Model?.Id ?? 0);
-            Stored(status, dataAdapter.InsertOrReplaceAllNotSend(invoices));
+            var invoices = Mapper.Map(read);
+            invoices.ForEach(i => i.Id = DataAdapter.GetInvoiceByHMId(i.HMId).Model?.Id ?? 0);
+            Stored(status, DataAdapter.InsertOrReplaceAllNotSend(invoices));
         }
     }
 }

@@ -8,38 +8,31 @@ using MobileHandel.Core.Models.ObjectModels;
 namespace MobileHandel.Core.Synchronization
 {
     /// <summary>Replaces the price lists and their products' prices, each list's products read page by page.</summary>
-    public class PriceListSyncService : SyncService, IPriceListSyncService
+    public class PriceListSyncService : SyncService<IPriceListMapper, IPriceListDataAdapter>, IPriceListSyncService
     {
-        private readonly IMobileHandelSyncRepository repository;
-        private readonly IPriceListMapper mapper;
-        private readonly IPriceListDataAdapter dataAdapter;
-
-        public PriceListSyncService(ISyncStatusService statusService, IMobileHandelSyncRepository repository, IPriceListMapper mapper, IPriceListDataAdapter dataAdapter) : base(statusService)
+        public PriceListSyncService(ISyncStatusService statusService, IMobileHandelSyncRepository repository, IPriceListMapper mapper, IPriceListDataAdapter dataAdapter) : base(statusService, repository, mapper, dataAdapter)
         {
-            this.repository = repository;
-            this.mapper = mapper;
-            this.dataAdapter = dataAdapter;
         }
 
         public SyncStatus Synchronize() => Run(SynchronizationParameters.PriceLists, status =>
         {
-            var lists = repository.GetPricesLists();
-            StatusService.SetIsNotSuccessIfNeeded(status, lists, nameof(repository.GetPricesLists));
+            var lists = Repository.GetPricesLists();
+            StatusService.SetIsNotSuccessIfNeeded(status, lists, nameof(Repository.GetPricesLists));
             if (!lists.IsSucceed)
                 return;
             var elements = new List<PriceListElementExt>();
             foreach (var list in lists.Value)
             {
-                var products = ReadPages(status, () => repository.GetPriceListProductCount(list.Id), (start, count) => repository.GetPriceListProducts(list.Id, start, count), nameof(repository.GetPriceListProducts));
+                var products = ReadPages(status, () => Repository.GetPriceListProductCount(list.Id), (start, count) => Repository.GetPriceListProducts(list.Id, start, count), nameof(Repository.GetPriceListProducts));
                 if (products == null)
                     return;
-                elements.AddRange(mapper.Map(products, list.Id));
+                elements.AddRange(Mapper.Map(products, list.Id));
             }
-            _ = Stored(status, dataAdapter.RemoveAll<Price>())
-                && Stored(status, dataAdapter.RemoveAll<PriceListElementExt>())
-                && Stored(status, dataAdapter.RemoveAll())
-                && Stored(status, dataAdapter.InsertEmptyPriceLists(mapper.MapLight(lists.Value)))
-                && Stored(status, dataAdapter.InsertAllProducts(elements));
+            _ = Stored(status, DataAdapter.RemoveAll<Price>())
+                && Stored(status, DataAdapter.RemoveAll<PriceListElementExt>())
+                && Stored(status, DataAdapter.RemoveAll())
+                && Stored(status, DataAdapter.InsertEmptyPriceLists(Mapper.MapLight(lists.Value)))
+                && Stored(status, DataAdapter.InsertAllProducts(elements));
         });
     }
 }

@@ -7,23 +7,16 @@ using MobileHandel.Core.Models.ObjectModels;
 
 namespace MobileHandel.Core.Synchronization
 {
-    public class ProductBarCodeSyncService : SyncService, IProductBarCodeSyncService
+    public class ProductBarCodeSyncService : SyncService<IProductBarCodeMapper, IProductBarCodeDataAdapter>, IProductBarCodeSyncService
     {
-        private readonly IMobileHandelSyncRepository repository;
-        private readonly IProductBarCodeMapper mapper;
-        private readonly IProductBarCodeDataAdapter dataAdapter;
-
-        public ProductBarCodeSyncService(ISyncStatusService statusService, IMobileHandelSyncRepository repository, IProductBarCodeMapper mapper, IProductBarCodeDataAdapter dataAdapter) : base(statusService)
+        public ProductBarCodeSyncService(ISyncStatusService statusService, IMobileHandelSyncRepository repository, IProductBarCodeMapper mapper, IProductBarCodeDataAdapter dataAdapter) : base(statusService, repository, mapper, dataAdapter)
         {
-            this.repository = repository;
-            this.mapper = mapper;
-            this.dataAdapter = dataAdapter;
         }
 
         public SyncStatus Synchronize() => Run(SynchronizationParameters.ProductBarCodes, status =>
         {
-            var barCodes = ReadPages(status, repository.GetProductBarCodesCount, repository.GetProductBarCodes, nameof(repository.GetProductBarCodes));
-            _ = barCodes != null && Stored(status, dataAdapter.RemoveAll()) && Stored(status, dataAdapter.InsertOrReplaceWithChildren(mapper.Map(barCodes)));
+            var barCodes = ReadPages(status, Repository.GetProductBarCodesCount, Repository.GetProductBarCodes, nameof(Repository.GetProductBarCodes));
+            _ = barCodes != null && Stored(status, DataAdapter.RemoveAll()) && Stored(status, DataAdapter.InsertOrReplaceWithChildren(Mapper.Map(barCodes)));
         });
     }
 }

@@ -1,5 +1,6 @@
 using System.Diagnostics;
 using MobileHandel.Core.Enums;
+using MobileHandel.Core.Interfaces.Repositories;
 using MobileHandel.Core.Interfaces.Synchronization;
 using MobileHandel.Core.Models;
 using MobileHandel.Core.Models.ObjectModels;
@@ -68,5 +69,22 @@ namespace MobileHandel.Core.Synchronization
             StatusService.SetIsNotSuccessIfNeeded(status, state);
             return state.IsCorrect;
         }
+    }
+
+    /// <summary>Base of a step that reads from the back office and stores with one mapper and one data adapter.</summary>
+    public abstract class SyncService<TMapper, TDataAdapter> : SyncService
+    {
+        protected SyncService(ISyncStatusService statusService, IMobileHandelSyncRepository repository, TMapper mapper, TDataAdapter dataAdapter) : base(statusService)
+        {
+            Repository = repository;
+            Mapper = mapper;
+            DataAdapter = dataAdapter;
+        }
+
+        protected IMobileHandelSyncRepository Repository { get; }
+
+        protected TMapper Mapper { get; }
+
+        protected TDataAdapter DataAdapter { get; }
     }
 }

@@ -8,24 +8,17 @@ using MobileHandel.Core.Models.ObjectModels;
 namespace MobileHandel.Core.Synchronization
 {
     /// <summary>Replaces the user's synchronization types with the back office's; the built-in ones stay.</summary>
-    public class UserSynchronizationTypeSyncService : SyncService, IUserSynchronizationTypeSyncService
+    public class UserSynchronizationTypeSyncService : SyncService<ISynchronizationTypeMapper, ISyncTypeDataAdapter>, IUserSynchronizationTypeSyncService
     {
-        private readonly IMobileHandelSyncRepository repository;
-        private readonly ISynchronizationTypeMapper mapper;
-        private readonly ISyncTypeDataAdapter dataAdapter;
-
-        public UserSynchronizationTypeSyncService(ISyncStatusService statusService, IMobileHandelSyncRepository repository, ISynchronizationTypeMapper mapper, ISyncTypeDataAdapter dataAdapter) : base(statusService)
+        public UserSynchronizationTypeSyncService(ISyncStatusService statusService, IMobileHandelSyncRepository repository, ISynchronizationTypeMapper mapper, ISyncTypeDataAdapter dataAdapter) : base(statusService, repository, mapper, dataAdapter)
         {
-            this.repository = repository;
-            this.mapper = mapper;
-            this.dataAdapter = dataAdapter;
         }
 
         public SyncStatus Synchronize() => Run(SynchronizationParameters.UserSynchronizationTypes, status =>
         {
-            var types = repository.GetSynchronizationTypes();
-            StatusService.SetIsNotSuccessIfNeeded(status, types, nameof(repository.GetSynchronizationTypes));
-            _ = types.IsSucceed && Stored(status, dataAdapter.RemoveAllWithoutBuiltIn()) && Stored(status, dataAdapter.InsertOrReplaceWithChildren(mapper.Map(types.Value)));
+            var types = Repository.GetSynchronizationTypes();
+            StatusService.SetIsNotSuccessIfNeeded(status, types, nameof(Repository.GetSynchronizationTypes));
+            _ = types.IsSucceed && Stored(status, DataAdapter.RemoveAllWithoutBuiltIn()) && Stored(status, DataAdapter.InsertOrReplaceWithChildren(Mapper.Map(types.Value)));
         });
     }
 }
