@@ -4,7 +4,6 @@ using MobileHandel.Core.Interfaces.Mappers;
 using MobileHandel.Core.Models.ObjectModels;
 using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 using zaltelin.WebAPI.Interface.MobileHandel.ViewModels;
-using zaltelin.WebAPI.Interface.MobileHandel.ViewModels.Sage;
 
 namespace MobileHandel.Core.Mappers
 {
@@ -55,32 +54,17 @@ namespace MobileHandel.Core.Mappers
 
         public MHInvoiceIssue Map(Invoice invoice)
         {
-            var customer = new SOrderIssueContractor { Id = invoice.ContractorId, Data = new SOrderIssueContractorData { Name = invoice.Customer?.Name, NIP = invoice.Customer?.Nip } };
             var cash = invoice.PaymentForm?.Days == 0;
-            return new MHInvoiceIssue
+            return SaleDocumentMapping.Header(new MHInvoiceIssue
             {
-                Buyer = customer,
-                Recipient = customer,
-                PaymentRegistry = new SPaymentRegistryBase { Id = cash ? preferencesService.RegistryCash : preferencesService.RegistryBank },
-                PaymentFormId = invoice.PaymentForm?.Id ?? 0,
-                IssueDate = invoice.IssueDate,
                 SaleDate = invoice.SaleDate == default ? invoice.IssueDate : invoice.SaleDate,
-                PaymentDate = invoice.PaymentDate,
                 DeliveryDate = invoice.IssueDate,
-                PriceKind = invoice.ShowGrossPrices ? MH_PriceKind.Gross : MH_PriceKind.Net,
-                PriceType = (MH_SalePriceType)(int)invoice.PriceType,
-                PriceListId = invoice.PriceListId,
-                Note = invoice.Comment,
                 Description = invoice.Comment,
                 InvoiceNip = invoice.Customer?.Nip,
-                OrderMethodReal = invoice.VisitActionType == VisitActionType.Visit,
                 CopyFromDocumentGUID = invoice.CopyFromDocumentGuid,
                 SchemaDocumentType = invoice.SchemaDocumentType == null ? null : new MHSchemaDocumentType { Id = invoice.SchemaDocumentType.Id, Name = invoice.SchemaDocumentType.Name, IsFiscal = invoice.SchemaDocumentType.IsFiscal },
-                Discount = invoice.Discount,
-                NetSum = invoice.NetValue,
-                GrossSum = invoice.GrossValue,
                 Positions = positionMapper.Map(invoice.Positions, invoice.ShowGrossPrices)
-            };
+            }, invoice, cash ? preferencesService.RegistryCash : preferencesService.RegistryBank);
         }
     }
 }

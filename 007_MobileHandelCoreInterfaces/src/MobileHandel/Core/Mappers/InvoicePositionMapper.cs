@@ -38,23 +38,8 @@ namespace MobileHandel.Core.Mappers
 
         public List<InvoicePosition> Map(List<MHInvoicePosition> modelsList, bool isGross) => modelsList?.Select(p => Map(p, isGross)).ToList() ?? new List<InvoicePosition>();
 
-        public MHInvoicePositionIssue Map(InvoicePosition position, bool isGross, bool isAddPromotionalQuantity = false) => new MHInvoicePositionIssue
-        {
-            Id = position.ProductId,
-            Guid = position.PositionGuid,
-            BasePositionGuid = position.BasePositionGuid,
-            OrderPositionGuid = position.OrderPositionGuid,
-            Code = position.ProductCode,
-            Name = position.PositionName ?? position.ProductName,
-            Quantity = position.Quantity,
-            UnitOfMeasurement = position.Unit,
-            IsGratis = position.IsGratis,
-            Discount = position.Discount,
-            Price = isGross ? position.PriceGross : position.PriceNet,
-            PriceWithoutDiscount = isGross ? position.ProductPriceGross : position.ProductPriceNet,
-            Value = isGross ? position.ValueGross : position.ValueNet,
-            PriceBelowMinimumReasonId = position.PriceBelowMinimumReasonId ?? 0
-        };
+        public MHInvoicePositionIssue Map(InvoicePosition position, bool isGross, bool isAddPromotionalQuantity = false)
+            => SaleDocumentMapping.Position(new MHInvoicePositionIssue { OrderPositionGuid = position.OrderPositionGuid }, position, isGross);
 
         /// <summary>The positions numbered from 1 in their order.</summary>
         public List<MHInvoicePositionIssue> Map(List<InvoicePosition> positions, bool isGross, bool isAddPromotionaQuantity = false)

@@ -37,23 +37,10 @@ namespace MobileHandel.Core.Mappers
 
         public List<OrderItem> Map(List<MHOrderPosition> modelsList) => modelsList?.Select(Map).ToList() ?? new List<OrderItem>();
 
-        public MHOrderPosition Map(OrderItem position, bool isGross, bool isAddPromotionaQuantity = false) => new MHOrderPosition
+        public MHOrderPosition Map(OrderItem position, bool isGross, bool isAddPromotionaQuantity = false) => SaleDocumentMapping.Position(new MHOrderPosition
         {
-            Id = position.ProductId,
-            Guid = position.PositionGuid,
-            BasePositionGuid = position.BasePositionGuid,
-            Code = position.ProductCode,
-            Name = position.PositionName ?? position.ProductName,
-            Quantity = position.Quantity,
-            UnitOfMeasurement = position.Unit,
-            IsGratis = position.IsGratis,
-            Discount = position.Discount,
-            Price = isGross ? position.PriceGross : position.PriceNet,
-            PriceWithoutDiscount = isGross ? position.ProductPriceGross : position.ProductPriceNet,
-            Value = isGross ? position.ValueGross : position.ValueNet,
-            PriceBelowMinimumReasonId = position.PriceBelowMinimumReasonId ?? 0,
             QuantitativeReservation = position.SelectedWarehousesQuantities == null ? null : quantityMapper.Map(position.SelectedWarehousesQuantities)
-        };
+        }, position, isGross);
 
         /// <summary>The positions numbered from 1 in their order.</summary>
         public List<MHOrderPosition> Map(List<OrderItem> positions, bool isGross, bool isAddPromotionalQuantity = false)

@@ -5,7 +5,6 @@ using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.RealmModels;
 using zaltelin.WebAPI.Interface.MobileHandel.Enums;
 using zaltelin.WebAPI.Interface.MobileHandel.ViewModels;
-using zaltelin.WebAPI.Interface.MobileHandel.ViewModels.Sage;
 
 namespace MobileHandel.Core.Mappers
 {
@@ -47,31 +46,13 @@ namespace MobileHandel.Core.Mappers
 
         public List<Order> Map(List<MHOrder> modelsList) => modelsList?.Select(Map).ToList() ?? new List<Order>();
 
-        public MHOrder Map(Order order)
+        public MHOrder Map(Order order) => SaleDocumentMapping.Header(new MHOrder
         {
-            var customer = new SOrderIssueContractor { Id = order.ContractorId, Data = new SOrderIssueContractorData { Name = order.Customer?.Name, NIP = order.Customer?.Nip } };
-            return new MHOrder
-            {
-                Buyer = customer,
-                Recipient = customer,
-                PaymentRegistry = new SPaymentRegistryBase { Id = preferencesService.RegistryBank },
-                PaymentFormId = order.PaymentForm?.Id ?? 0,
-                IssueDate = order.IssueDate,
-                SaleDate = order.IssueDate,
-                PaymentDate = order.PaymentDate,
-                DeliveryDate = order.DeliveryDate ?? order.IssueDate,
-                PriceKind = order.ShowGrossPrices ? MH_PriceKind.Gross : MH_PriceKind.Net,
-                PriceType = (MH_SalePriceType)(int)order.PriceType,
-                PriceListId = order.PriceListId,
-                Note = order.Comment,
-                Description = order.Comment,
-                OrderMethodReal = order.VisitActionType == VisitActionType.Visit,
-                Discount = order.Discount,
-                NetSum = order.NetValue,
-                GrossSum = order.GrossValue,
-                Positions = orderItemMapper.Map(order.Positions, order.ShowGrossPrices)
-            };
-        }
+            SaleDate = order.IssueDate,
+            DeliveryDate = order.DeliveryDate ?? order.IssueDate,
+            Description = order.Comment,
+            Positions = orderItemMapper.Map(order.Positions, order.ShowGrossPrices)
+        }, order, preferencesService.RegistryBank);
 
         public List<Order>? Map(List<MHOrderSynchronization> orders) => orders?.Select(Map).ToList();
 
