@@ -25,31 +25,8 @@ namespace App.Tests
     /// opened and closed with the odometer, a visit opened and closed from the task, and the actions
     /// that reach the back office.
     /// </summary>
-    public class CalendarDayTests : IDisposable
+    public class CalendarDayTests : AppTest
     {
-        private readonly MobileHandelServer server = new MobileHandelServer();
-        private readonly StringWriter console = new StringWriter();
-        private readonly TextWriter standardOutput = Console.Out;
-        private List<Activity> screens;
-
-        public CalendarDayTests()
-        {
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
-            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
-            UserDialogs.Answers.Clear();
-            Console.SetOut(console);
-        }
-
-        public void Dispose()
-        {
-            UserDialogs.Answers.Clear();
-            Console.SetOut(standardOutput);
-            server.Dispose();
-        }
-
-        private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
-
-        private Activity Screen => screens.Last(s => !s.IsFinishing);
 
         private SfSchedule Schedule => Screen.FindViewById<FrameLayout>(Resource.Id.scheduleContainer).GetChildAt(0) as SfSchedule;
 

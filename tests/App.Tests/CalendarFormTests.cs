@@ -23,32 +23,8 @@ using Stubs.MobileHandelServer;
 namespace App.Tests
 {
     /// <summary>The week plan's task form: a task added on the plan through it, and its recurrence panels.</summary>
-    public class CalendarFormTests : IDisposable
+    public class CalendarFormTests : AppTest
     {
-        private readonly MobileHandelServer server = new MobileHandelServer();
-        private readonly TextWriter standardOutput = Console.Out;
-        private List<Activity> screens;
-
-        public CalendarFormTests()
-        {
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
-            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
-            UserDialogs.Answers.Clear();
-            Console.SetOut(TextWriter.Null);
-        }
-
-        public void Dispose()
-        {
-            Console.SetOut(standardOutput);
-            server.Dispose();
-        }
-
-        private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
-
-        private Activity Screen => screens.Last(s => !s.IsFinishing);
-
-        private T View<T>(int id) where T : Android.Views.View => Screen.FindViewById<T>(id);
-
         private void WaitFor(string screen) => Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == screen, TimeSpan.FromSeconds(30)), Screen.GetType().Name);
 
         /// <summary>The recurrence panel that the form shows.</summary>

@@ -28,32 +28,8 @@ namespace App.Tests
     /// report, his visit's orders and trade actions, an order started there, a delivery address
     /// added; and what is sent of it.
     /// </summary>
-    public class ContractorTests : IDisposable
+    public class ContractorTests : AppTest
     {
-        private readonly MobileHandelServer server = new MobileHandelServer();
-        private readonly StringWriter console = new StringWriter();
-        private readonly TextWriter standardOutput = Console.Out;
-        private List<Activity> screens;
-
-        public ContractorTests()
-        {
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
-            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
-            UserDialogs.Answers.Clear();
-            Console.SetOut(console);
-        }
-
-        public void Dispose()
-        {
-            Console.SetOut(standardOutput);
-            server.Dispose();
-        }
-
-        private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
-
-        private Activity Screen => screens.Last(s => !s.IsFinishing);
-
-        private T View<T>(int id) where T : Android.Views.View => Screen.FindViewById<T>(id);
 
         private RecyclerView List => View<RecyclerView>(Resource.Id.list_of_contractors);
 
@@ -116,6 +92,8 @@ namespace App.Tests
             Assert.Equal("Sklep Spożywczy Zakątek", Names.Single());
             Assert.Equal("ul. Leśna 4, 32-020 Wieliczka", List.GetChildAt(0).FindViewById<TextView>(Resource.Id.tvAddress).Text);
 
+            // A search is typed only once the last one has finished, as the screen skips one while its progress bar shows.
+            Assert.True(SpinWait.SpinUntil(() => View<ProgressBar>(Resource.Id.contractor_progress_bar).Visibility == Android.Views.ViewStates.Gone, TimeSpan.FromSeconds(10)));
             View<EditText>(Resource.Id.contractor_search_field).Text = "kraków";
             Assert.True(SpinWait.SpinUntil(() => Names.SequenceEqual(new[] { "Delikatesy Mak s.c." }), TimeSpan.FromSeconds(10)));
         }

@@ -34,36 +34,14 @@ namespace App.Tests
     /// main menu opens it) printed, copied, removed and fiscalized on the fiscal printer the
     /// settings name.
     /// </summary>
-    public class InvoiceTests : IDisposable
+    public class InvoiceTests : AppTest
     {
         private const string FiscalPrinterMac = "00:12:6F:AA:03:04";
-        private readonly MobileHandelServer server = new MobileHandelServer();
-        private readonly StringWriter console = new StringWriter();
-        private readonly TextWriter standardOutput = Console.Out;
-        private List<Activity> screens;
 
         internal class BluetoothFiscalPrinter : FiscalPrinter, IPairedDevice
         {
             public BluetoothFiscalPrinter(int lastDocumentNumber) : base(lastDocumentNumber) { }
         }
-
-        public InvoiceTests()
-        {
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
-            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
-            UserDialogs.Answers.Clear();
-            Console.SetOut(console);
-        }
-
-        public void Dispose()
-        {
-            Console.SetOut(standardOutput);
-            server.Dispose();
-        }
-
-        private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
-
-        private Activity Screen => screens.Last(s => !s.IsFinishing);
 
         /// <summary>The app started and logged in to the web API stand-in (searching from the third letter typed), with the shop stored.</summary>
         private void StartLoggedIn()

@@ -23,26 +23,8 @@ namespace App.Tests
     /// The order archive, opened as the app opens it: the stored orders listed and filtered, and
     /// the actions on a tapped order reaching the web API stand-in.
     /// </summary>
-    public class OrderArchiveTests : IDisposable
+    public class OrderArchiveTests : AppTest
     {
-        private readonly MobileHandelServer server = new MobileHandelServer();
-        private List<Activity> screens;
-
-        public OrderArchiveTests()
-        {
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
-            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
-            UserDialogs.Answers.Clear();
-        }
-
-        public void Dispose() => server.Dispose();
-
-        private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
-
-        private Activity Screen => screens.Last(s => !s.IsFinishing);
-
-        private T View<T>(int id) where T : Android.Views.View => Screen.FindViewById<T>(id);
-
         private static Order NewOrder(string customer, DateTime issued, decimal gross) => new Order
         {
             ContractorId = 2, Customer = new Buyer { Id = 2, Name = customer }, IssueDate = issued, PaymentDate = issued.AddDays(14), DocumentStatus = DocumentStatus.NotSent,

@@ -29,25 +29,8 @@ namespace App.Tests
     /// Orders taken on the order screens, opened as the contractor's visit opens them: products
     /// picked into the order, its totals, its payment and saving.
     /// </summary>
-    public class OrderTests : IDisposable
+    public class OrderTests : AppTest
     {
-        private readonly MobileHandelServer server = new MobileHandelServer();
-        private List<Activity> screens;
-
-        public OrderTests()
-        {
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
-            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
-        }
-
-        public void Dispose() => server.Dispose();
-
-        private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
-
-        private Activity Screen => screens.Last(s => !s.IsFinishing);
-
-        private T View<T>(int id) where T : Android.Views.View => Screen.FindViewById<T>(id);
-
         /// <summary>
         /// A synchronized device: a bread at 5% VAT and a butter at 23% on the wholesale price list
         /// (net prices), a shop that buys on that list and pays by transfer, and the payment forms.

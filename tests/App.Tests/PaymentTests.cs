@@ -29,30 +29,8 @@ namespace App.Tests
     /// cash, saved, sent by the workers, printed from the payment list; a card payment on the SumUp
     /// app, kept in the payment history whether approved or declined.
     /// </summary>
-    public class PaymentTests : IDisposable
+    public class PaymentTests : AppTest
     {
-        private readonly MobileHandelServer server = new MobileHandelServer();
-        private readonly StringWriter console = new StringWriter();
-        private readonly TextWriter standardOutput = Console.Out;
-        private List<Activity> screens;
-
-        public PaymentTests()
-        {
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
-            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
-            UserDialogs.Answers.Clear();
-            Console.SetOut(console);
-        }
-
-        public void Dispose()
-        {
-            Console.SetOut(standardOutput);
-            server.Dispose();
-        }
-
-        private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
-
-        private Activity Screen => screens.Last(s => !s.IsFinishing);
 
         /// <summary>The app logged in to the web API stand-in, with its cash and card registers and leave to take payments, and the shop's invoice FV/101/2025 synchronized.</summary>
         private void StartWithInvoice()

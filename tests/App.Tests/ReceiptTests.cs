@@ -30,38 +30,15 @@ namespace App.Tests
     /// office: products picked with their deliveries or warehouse quantities, totals, payment,
     /// sending, the list, details and the visit's overview.
     /// </summary>
-    public class ReceiptTests : IDisposable
+    public class ReceiptTests : AppTest
     {
-        private readonly MobileHandelServer server = new MobileHandelServer();
-        private readonly StringWriter dialogs = new StringWriter();
-        private readonly TextWriter console = Console.Out;
-        private List<Activity> screens;
-
-        public ReceiptTests()
-        {
-            CultureInfo.DefaultThreadCurrentCulture = CultureInfo.CurrentCulture = new CultureInfo("pl-PL");
-            RealmConfiguration.DefaultConfiguration = new RealmConfiguration(Guid.NewGuid().ToString());
-        }
-
-        public void Dispose()
-        {
-            server.Dispose();
-            Console.SetOut(console);
-        }
-
-        private static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
-
-        private Activity Screen => screens.Last(s => !s.IsFinishing);
-
-        private T View<T>(int id) where T : Android.Views.View => Screen.FindViewById<T>(id);
-
         private void WaitFor(string screen)
         {
             if (!SpinWait.SpinUntil(() => Screen.GetType().Name == screen, TimeSpan.FromSeconds(10)))
                 Assert.Fail($"{screen} did not open, {Screen.GetType().Name} is shown{Environment.NewLine}{Dialogs}");
         }
 
-        private string Dialogs { get { lock (dialogs) return dialogs.ToString(); } }
+        private string Dialogs => console.ToString();
 
         /// <summary>
         /// A synchronized device, logged in to the back office: the bread of the server's data file
@@ -71,7 +48,6 @@ namespace App.Tests
         private void Start(MH_DocumentReservationType reservation)
         {
             screens = AndroidStart.Run(null, TextWriter.Null);
-            Console.SetOut(TextWriter.Synchronized(dialogs));
             var preferences = Get<IPreferencesService>();
             (preferences.WebServiceUrl, preferences.ReciptReservationType, preferences.TypeOfReciptReservation) = (server.BaseUrl, reservation, MH_ReservationCreate.ReservationByWarehouseHierarchy);
             (preferences.DefaultPriceTypeForReceipts, preferences.DefaultPriceKindForReceipts) = (MH_PriceType.PriceA, MH_PriceKind.Gross);
