@@ -59,8 +59,6 @@ namespace App.Tests
             Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "PaymentCreateView", TimeSpan.FromSeconds(10)));
         }
 
-        private T View<T>(int id) where T : View => Screen.FindViewById<T>(id);
-
         /// <summary>The worker, as the main workers run it once the payment is saved; their chain of an earlier test may still be busy.</summary>
         private void RunWorker<TWorker>() where TWorker : ListenableWorker
             => WorkManager.GetInstance(Screen).BeginUniqueWork(typeof(TWorker).Name, ExistingWorkPolicy.Keep, OneTimeWorkRequest.Builder.From<TWorker>().Build()).Enqueue();
