@@ -2,7 +2,7 @@
 // Android.Content.Intent, Android.Net.Uri) and the Android-only members of MAUI's
 // Microsoft.Maui.ApplicationModel.Platform. Starting an activity looks the intent up among the
 // installed activities by their [IntentFilter] (action, data scheme and host), as Android reads
-// them from the manifest, creates the activity and runs OnCreate and OnResume. Context gives the
+// them from the manifest, creates the activity and runs OnCreate and OnResume, on the main thread. Context gives the
 // Bluetooth service and starts activities.
 using System.Collections.Concurrent;
 using Android.App;
@@ -68,13 +68,12 @@ namespace Android.App
 		public static void Uninstall (Type activityType) => installed.TryRemove (activityType, out _);
 
 		/// <summary>Starts the first installed activity whose intent filter takes the intent.</summary>
-		internal static void Start (Intent intent)
-		{
+		internal static void Start (Intent intent) => Looper.MainLooper.Send (() => {
 			var type = intent.ComponentType ?? installed.Keys.FirstOrDefault (t => t.GetCustomAttributes (typeof (IntentFilterAttribute), false)
 				.Cast<IntentFilterAttribute> ().Any (f => Takes (f, intent)))
 				?? throw new ActivityNotFoundException ();
 			((Activity) Activator.CreateInstance (type)).Launch (intent);
-		}
+		});
 
 		static bool Takes (IntentFilterAttribute filter, Intent intent) =>
 			filter.Actions.Contains (intent.Action)

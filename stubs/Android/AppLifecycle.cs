@@ -89,12 +89,8 @@ namespace Android.App
 
 		public T FindViewById<T> (int id) where T : View => contentView?.FindViewById<T> (id);
 
-		/// <summary>One thread plays the UI thread here: the action runs at once.</summary>
-		public void RunOnUiThread (Action action) => action ();
-
 		/// <summary>Pauses and destroys the activity, as pressing Back or finishing does.</summary>
-		public virtual void Finish ()
-		{
+		public virtual void Finish () => Looper.MainLooper.Send (() => {
 			if (IsFinishing)
 				return;
 			IsFinishing = true;
@@ -104,7 +100,7 @@ namespace Android.App
 			OnDestroy ();
 			Application.Dispatch (this, c => c.OnActivityDestroyed (this));
 			Uncover ();
-		}
+		});
 
 		protected virtual void OnPause () { }
 

@@ -1,8 +1,9 @@
 // Stand-in for the Android platform: lists, pickers, dialogs and input filters as the app's order
 // screens use them (AndroidX RecyclerView with its layout managers, Spinner and ArrayAdapter,
-// AlertDialog, ImageView, the options menu and toolbar, Handler and Looper, Java strings and
+// AlertDialog, ImageView, the options menu and toolbar, Java strings and
 // Android.Text's input filters). A RecyclerView lays out every item of its adapter as
-// a child view, made and bound by the adapter, whenever the adapter is set or its data changes.
+// a child view, made and bound by the adapter on the main thread, whenever the adapter is set or
+// its data changes.
 // Text set on a TextView passes through its input filters, as Android's setText does.
 using Android.Content;
 using Android.Runtime;
@@ -90,22 +91,6 @@ namespace Android.OS
 		public string GetString (string key) => strings.TryGetValue (key, out var value) ? value : null;
 	}
 
-	public sealed class Looper : Java.Lang.Object
-	{
-		public static Looper MainLooper { get; } = new Looper ();
-	}
-
-	/// <summary>Runs what is posted to it at once, on the caller's thread.</summary>
-	public class Handler : Java.Lang.Object
-	{
-		public Handler (Looper looper) { }
-
-		public bool Post (Action action)
-		{
-			action ();
-			return true;
-		}
-	}
 }
 
 namespace Android.Views
@@ -269,12 +254,11 @@ namespace Android.Widget
 		public event EventHandler<EditorActionEventArgs> EditorAction;
 
 		/// <summary>The keyboard's action key (search, done) pressed in the field.</summary>
-		public bool OnEditorAction (Android.Views.InputMethods.ImeAction actionId)
-		{
+		public bool OnEditorAction (Android.Views.InputMethods.ImeAction actionId) => Android.OS.Looper.MainLooper.Send (() => {
 			var args = new EditorActionEventArgs (actionId);
 			EditorAction?.Invoke (this, args);
 			return args.Handled;
-		}
+		});
 
 		public class EditorActionEventArgs : EventArgs
 		{
@@ -403,13 +387,12 @@ namespace Android.Widget
 
 		public void SetSelection (int position, bool animate) => SetSelection (position);
 
-		public virtual void SetSelection (int position)
-		{
+		public virtual void SetSelection (int position) => Android.OS.Looper.MainLooper.Send (() => {
 			SelectedItemPosition = position;
 			selectionPending = position >= 0 && itemSelected == null;
 			if (position >= 0)
 				itemSelected?.Invoke (this, new ItemSelectedEventArgs (position));
-		}
+		});
 	}
 }
 
@@ -485,34 +468,23 @@ namespace AndroidX.RecyclerView.Widget
 		public void ScrollToPosition (int position) => SmoothScrollToPosition (position);
 
 		/// <summary>Scrolls to the position; a listener hears of the scroll.</summary>
-		public void SmoothScrollToPosition (int position)
-		{
+		public void SmoothScrollToPosition (int position) => Android.OS.Looper.MainLooper.Send (() => {
 			if (layoutManager != null)
 				layoutManager.LastVisible = Math.Min (Math.Max (position, 0), layoutManager.ItemCount - 1);
 			scrollListeners.ToList ().ForEach (l => l.OnScrolled (this, 0, 1));
-		}
+		});
 
-		/// <summary>Builds and binds every row, then shows them in place of the old ones; one layout at a time.
-		/// The app's awaits resume here on any thread, not on one UI thread: when the adapter's items are
-		/// replaced by a shorter list during a layout, that layout gives way to the one the change asks for.</summary>
-		internal void Layout ()
-		{
-			lock (scrollListeners) {
-				var rows = new List<View> ();
-				int count = adapter?.ItemCount ?? 0;
-				for (int i = 0; adapter != null && i < adapter.ItemCount; i++) {
-					var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
-					holder.Position = i;
-					try {
-						adapter.OnBindViewHolder (holder, i);
-					} catch (ArgumentOutOfRangeException) when (adapter.ItemCount != count) {
-						return;
-					}
-					rows.Add (holder.ItemView);
-				}
-				ReplaceChildren (rows);
+		/// <summary>Builds and binds every row on the main thread, then shows them in place of the old ones.</summary>
+		internal void Layout () => Android.OS.Looper.MainLooper.Send (() => {
+			var rows = new List<View> ();
+			for (int i = 0; adapter != null && i < adapter.ItemCount; i++) {
+				var holder = adapter.OnCreateViewHolder (this, adapter.GetItemViewType (i));
+				holder.Position = i;
+				adapter.OnBindViewHolder (holder, i);
+				rows.Add (holder.ItemView);
 			}
-		}
+			ReplaceChildren (rows);
+		});
 
 		public abstract class Adapter : Java.Lang.Object
 		{

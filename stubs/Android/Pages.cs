@@ -96,7 +96,7 @@ namespace Google.Android.Material.Tabs
 
 		public event EventHandler<TabSelectedEventArgs> TabSelected;
 
-		public void SelectTab (Tab tab) => TabSelected?.Invoke (this, new TabSelectedEventArgs (tab));
+		public void SelectTab (Tab tab) => Looper.MainLooper.Send (() => TabSelected?.Invoke (this, new TabSelectedEventArgs (tab)));
 
 		public class Tab : Java.Lang.Object
 		{

@@ -1,11 +1,13 @@
 // Stand-in for the Android platform: views and widgets (Android.Views, Android.Widget,
 // Android.Text) as the app's screens and bindings use them. Views keep their text, visibility,
-// enabled state and children; Click fires on PerformClick; FindViewById finds the view of that id
+// enabled state and children; Click fires on PerformClick; a view's events (click, text change,
+// check, focus, query) run on the main thread; FindViewById finds the view of that id
 // in the tree; LayoutInflater builds the tree from a layout file of the app's Resources folder,
 // creating a view named by its full class name with its (Context, IAttributeSet) constructor.
 using System.Xml.Linq;
 using Android.Content;
 using Android.Content.Res;
+using Android.OS;
 using Android.Runtime;
 using Android.Util;
 
@@ -42,34 +44,31 @@ namespace Android.Views
 		public event EventHandler Click;
 
 		/// <summary>Fires Click when the view is enabled; true when a handler was there.</summary>
-		public virtual bool PerformClick ()
-		{
+		public virtual bool PerformClick () => Looper.MainLooper.Send (() => {
 			if (!Enabled || Click == null)
 				return false;
 			Click (this, EventArgs.Empty);
 			return true;
-		}
+		});
 
 		public void SetBackgroundResource (int resid) => BackgroundResource = resid;
 
 		public void SetBackgroundColor (Android.Graphics.Color color) => BackgroundColor = (int) color;
 
-		public bool RequestFocus ()
-		{
+		public bool RequestFocus () => Looper.MainLooper.Send (() => {
 			var had = IsFocused;
 			IsFocused = Focusable || Enabled;
 			if (IsFocused != had)
 				OnFocusChanged (IsFocused);
 			return IsFocused;
-		}
+		});
 
-		public void ClearFocus ()
-		{
+		public void ClearFocus () => Looper.MainLooper.Send (() => {
 			if (!IsFocused)
 				return;
 			IsFocused = false;
 			OnFocusChanged (false);
-		}
+		});
 
 		public T FindViewById<T> (int id) where T : View => Find (id) as T;
 
@@ -250,14 +249,14 @@ namespace Android.Widget
 		public string Text
 		{
 			get => text;
-			set {
+			set => Looper.MainLooper.Send (() => {
 				var before = text ?? "";
 				BeforeTextChanged?.Invoke (this, new TextChangedEventArgs (text));
 				text = Filter (value ?? "");
 				TextChanged?.Invoke (this, new TextChangedEventArgs (text, before.Length, text.Length));
 				OnTextChanged (new Java.Lang.String (text), 0, before.Length, text.Length);
 				AfterTextChanged?.Invoke (this, new AfterTextChangedEventArgs ());
-			}
+			});
 		}
 
 		public string Hint { get; set; }
@@ -292,23 +291,22 @@ namespace Android.Widget
 		public bool Checked
 		{
 			get => isChecked;
-			set {
+			set => Looper.MainLooper.Send (() => {
 				if (isChecked == value)
 					return;
 				isChecked = value;
 				CheckedChange?.Invoke (this, new CheckedChangeEventArgs (value));
-			}
+			});
 		}
 
 		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
 		/// <summary>A tap toggles the box (a radio button is only checked), then tells the click handlers.</summary>
-		public override bool PerformClick ()
-		{
+		public override bool PerformClick () => Looper.MainLooper.Send (() => {
 			if (Enabled)
 				Checked = this is RadioButton || !Checked;
 			return base.PerformClick ();
-		}
+		});
 
 		public class CheckedChangeEventArgs : EventArgs
 		{
@@ -338,11 +336,10 @@ namespace Android.Widget
 
 		public int CheckedRadioButtonId { get; private set; } = -1;
 
-		public void Check (int id)
-		{
+		public void Check (int id) => Looper.MainLooper.Send (() => {
 			CheckedRadioButtonId = id;
 			CheckedChange?.Invoke (this, new CheckedChangeEventArgs (id));
-		}
+		});
 
 		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
@@ -369,10 +366,10 @@ namespace Android.Widget
 		public new int Progress
 		{
 			get => base.Progress;
-			set {
+			set => Looper.MainLooper.Send (() => {
 				base.Progress = value;
 				ProgressChanged?.Invoke (this, new ProgressChangedEventArgs (value));
-			}
+			});
 		}
 
 		public event EventHandler<ProgressChangedEventArgs> ProgressChanged;
@@ -395,13 +392,12 @@ namespace Android.Widget
 		public void SetQueryHint (string hint) => QueryHint = hint;
 
 		/// <summary>Sets the query text; submit also submits it, as the keyboard's search key does.</summary>
-		public void SetQuery (string query, bool submit)
-		{
+		public void SetQuery (string query, bool submit) => Looper.MainLooper.Send (() => {
 			Query = query ?? "";
 			QueryTextChange?.Invoke (this, new QueryTextChangeEventArgs (Query));
 			if (submit)
 				QueryTextSubmit?.Invoke (this, new QueryTextSubmitEventArgs (Query));
-		}
+		});
 
 		public event EventHandler<QueryTextChangeEventArgs> QueryTextChange;
 		public event EventHandler<QueryTextSubmitEventArgs> QueryTextSubmit;

@@ -76,9 +76,9 @@ namespace Com.Syncfusion.Schedule
 
         public event EventHandler<CellTappedEventArgs> CellTapped;
 
-        /// <summary>A tap on the cell at that time, or on the appointment there: raises CellTapped.</summary>
+        /// <summary>A tap on the cell at that time, or on the appointment there: raises CellTapped on the main thread.</summary>
         public void TapCell(Java.Util.Calendar calendar, ScheduleAppointment appointment = null)
-            => CellTapped?.Invoke(this, new CellTappedEventArgs(calendar, appointment));
+            => new global::Android.App.Instrumentation().RunOnMainSync(() => CellTapped?.Invoke(this, new CellTappedEventArgs(calendar, appointment)));
 
         public event EventHandler<ViewHeaderTappedEventArgs> ViewHeaderTapped;
         public event EventHandler<AppointmentLoadedEventArgs> AppointmentLoaded;

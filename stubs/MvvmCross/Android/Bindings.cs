@@ -628,11 +628,11 @@ namespace MvvmCross.Platforms.Android.Binding.Views
 
         public event EventHandler SelectedItemChanged;
 
-        public override void SetSelection(int position)
+        public override void SetSelection(int position) => new global::Android.App.Instrumentation().RunOnMainSync(() =>
         {
             base.SetSelection(position);
             SelectedItemChanged?.Invoke(this, EventArgs.Empty);
-        }
+        });
 
         public System.Collections.IList ItemsSource
         {

@@ -290,11 +290,15 @@ namespace MvvmCross.Platforms.Android.Presenters
         Task<bool> Close(IMvxViewModel viewModel);
     }
 
-    /// <summary>Shows a request by starting the activity of the view model's name; closes by finishing it.</summary>
+    /// <summary>
+    /// Shows a request by starting the activity of the view model's name; closes by finishing it, or,
+    /// for a view model closed before its view was created, by finishing the view once it is.
+    /// </summary>
     public class MvxAndroidViewPresenter : IMvxAndroidViewPresenter
     {
         private readonly List<Assembly> androidViewAssemblies;
         private readonly List<WeakReference<Activity>> shown = new();
+        private readonly System.Runtime.CompilerServices.ConditionalWeakTable<IMvxViewModel, object> closedBeforeShown = new();
 
         public MvxAndroidViewPresenter(IEnumerable<Assembly> androidViewAssemblies)
         {
@@ -313,7 +317,12 @@ namespace MvvmCross.Platforms.Android.Presenters
             var intent = CreateIntentForRequest(request);
             CurrentContext.StartActivity(intent);
             if (Microsoft.Maui.ApplicationModel.Platform.CurrentActivity is Activity activity)
+            {
                 lock (shown) shown.Add(new WeakReference<Activity>(activity));
+                // A view model closed while its view was still being started: the view goes now that it is created.
+                if (activity is IMvxAndroidView { ViewModel: { } viewModel } && closedBeforeShown.Remove(viewModel))
+                    activity.Finish();
+            }
             return Task.FromResult(true);
         }
 
@@ -323,6 +332,8 @@ namespace MvvmCross.Platforms.Android.Presenters
             lock (shown)
                 activity = shown.Select(w => w.TryGetTarget(out var a) ? a : null)
                     .LastOrDefault(a => a is IMvxAndroidView view && view.ViewModel == viewModel && !a.IsFinishing);
+            if (activity == null)
+                closedBeforeShown.AddOrUpdate(viewModel, null);
             activity?.Finish();
             return Task.FromResult(activity != null);
         }
