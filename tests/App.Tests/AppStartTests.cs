@@ -22,7 +22,7 @@ namespace App.Tests
 
             Assert.Equal(new[] { "SplashScreen", "CalendarWeekView" }, screens.Select(s => s.GetType().Name));
             var viewModel = Assert.IsType<CalendarWeekViewModel>(((MvvmCross.Platforms.Android.Views.MvxActivity)screens[1]).ViewModel);
-            Assert.True(SpinWait.SpinUntil(() => viewModel.MonthAndYear != "", TimeSpan.FromSeconds(10)));
+            Assert.True(SpinWait.SpinUntil(() => viewModel.MonthAndYear != "" && viewModel.WeekItems?.Count > 0, TimeSpan.FromSeconds(10)));
             Assert.Equal(1, viewModel.WeekToDisplay);
             Assert.Equal(new DateTime(2025, 1, 1), viewModel.DayToDisplay);
             Assert.Equal("grudzień 2024 / styczeń 2025", viewModel.MonthAndYear);

@@ -35,6 +35,14 @@ namespace App.Tests
 
         protected static T Get<T>() where T : class => Mvx.IoCProvider.Resolve<T>();
 
+        /// <summary>Makes the call on the app's main thread, as the app's screens make it, and waits for it.</summary>
+        internal static T OnMainThread<T>(Func<T> call)
+        {
+            T result = default;
+            new Instrumentation().RunOnMainSync(() => result = call());
+            return result;
+        }
+
         protected Activity Screen => screens.Last(s => !s.IsFinishing);
 
         protected T View<T>(int id) where T : Android.Views.View => Screen.FindViewById<T>(id);

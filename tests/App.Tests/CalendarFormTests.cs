@@ -108,8 +108,8 @@ namespace App.Tests
         public async Task TheRecurrencePanelsGiveTheTaskTheirDaysWeeksAndMonths()
         {
             StartWithAnEmptyDraft();
-            var edited = Get<INavigationService>().Navigate<CalendarFormViewModel, TaskModel, TaskModel>(
-                new TaskModel { Id = 7, CalendarId = 1, ContractorId = 2, StartDate = new DateTime(2025, 1, 2), HourFrom = TimeSpan.FromHours(9), HourTo = TimeSpan.FromHours(10) });
+            var edited = OnMainThread(() => Get<INavigationService>().Navigate<CalendarFormViewModel, TaskModel, TaskModel>(
+                new TaskModel { Id = 7, CalendarId = 1, ContractorId = 2, StartDate = new DateTime(2025, 1, 2), HourFrom = TimeSpan.FromHours(9), HourTo = TimeSpan.FromHours(10) }));
             WaitFor("CalendarFormView");
             Assert.Equal(0, View<FrameLayout>(Resource.Id.recurringPanels).ChildCount);
 

@@ -54,7 +54,7 @@ namespace App.Tests
             store.InsertOrReplace(new Contractor { Id = 2, Code = "SKLEP-ZAKATEK", Name = "Sklep Spożywczy Zakątek", Nip = "7751001452", PriceListId = 2, PaymentDays = 14, Address = new ContractorAddress { FullAddress = "ul. Leśna 4, 32-020 Wieliczka" } });
             store.InsertOrReplace(new Contractor { Id = 3, Code = "DELIKATESY-MAK", Name = "Delikatesy Mak s.c.", Nip = "9542231234", Address = new ContractorAddress { FullAddress = "al. Pokoju 18, 31-548 Kraków" }, HasExiredInvoices = true });
             if (mode == SelectorContractorMode.Default)
-                Get<INavigationService>().Navigate<ContractorSelectorViewModel, ContractorSelectorOptions>(new ContractorSelectorOptions { Mode = mode });
+                OnMainThread(() => Get<INavigationService>().Navigate<ContractorSelectorViewModel, ContractorSelectorOptions>(new ContractorSelectorOptions { Mode = mode }));
             Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "ContractorSelectorView" || mode != SelectorContractorMode.Default, TimeSpan.FromSeconds(10)));
         }
 
@@ -267,7 +267,7 @@ namespace App.Tests
         public async Task InAChoosingModeTheTappedContractorGoesBackToTheCaller()
         {
             OpenSelector(SelectorContractorMode.ReturnValue);
-            var chosen = Get<INavigationService>().Navigate<ContractorSelectorViewModel, ContractorSelectorOptions, Contractor>(new ContractorSelectorOptions { Mode = SelectorContractorMode.ReturnValue });
+            var chosen = OnMainThread(() => Get<INavigationService>().Navigate<ContractorSelectorViewModel, ContractorSelectorOptions, Contractor>(new ContractorSelectorOptions { Mode = SelectorContractorMode.ReturnValue }));
             Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "ContractorSelectorView", TimeSpan.FromSeconds(10)));
 
             Act("Delikatesy Mak s.c.", null);

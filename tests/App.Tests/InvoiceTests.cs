@@ -85,7 +85,7 @@ namespace App.Tests
         /// <summary>Opens the invoice list and picks the action on its first row, answering the dialogs that follow.</summary>
         private void OnFirstInvoice(string action, params object[] answers)
         {
-            Get<INavigationService>().Navigate<InvoicesViewModel>();
+            OnMainThread(() => Get<INavigationService>().Navigate<InvoicesViewModel>());
             Assert.Equal("InvoicesView", Screen.GetType().Name);
             var list = Screen.FindViewById<RecyclerView>(Resource.Id.invoices_view_list);
             Assert.True(SpinWait.SpinUntil(() => list.ChildCount > 0, TimeSpan.FromSeconds(10)));
@@ -121,7 +121,7 @@ namespace App.Tests
                 NetValue = 26.78m, VatValue = 3.68m, GrossValue = 30.46m, DocumentStatus = DocumentStatus.Created, Positions = positions
             };
 
-            Get<INavigationService>().Navigate<InvoicesSummaryViewModel, Invoice>(invoice);
+            OnMainThread(() => Get<INavigationService>().Navigate<InvoicesSummaryViewModel, Invoice>(invoice));
             var summary = Screen;
             Assert.Equal("InvoicesSummaryView", summary.GetType().Name);
             var rows = summary.FindViewById<MvvmCross.DroidX.RecyclerView.MvxRecyclerView>(Resource.Id.invoiceSummaryItemsList);
@@ -153,7 +153,7 @@ namespace App.Tests
             store.InsertOrReplace(new Price { Id = 2, ProductId = 2, PriceListId = 2, PriceType = MH_PriceType.PriceA, PriceKind = MH_PriceKind.Net, Value = 6.49m });
             Get<IPreferencesService>().DefaultPriceTypeForDocuments = MH_PriceType.PriceA;
 
-            Get<INavigationService>().Navigate<InvoicesSelectedProductsViewModel, InvoiceParameter>(new InvoiceParameter { ContractorId = 2 });
+            OnMainThread(() => Get<INavigationService>().Navigate<InvoicesSelectedProductsViewModel, InvoiceParameter>(new InvoiceParameter { ContractorId = 2 }));
             Assert.Equal("InvoicesSelectedPoductsView", Screen.GetType().Name);
             var positions = (InvoicesSelectedProductsViewModel)((MvvmCross.Platforms.Android.Views.MvxActivity)Screen).ViewModel;
             Screen.FindViewById<Button>(Resource.Id.invoiceAddProductsButton).PerformClick();

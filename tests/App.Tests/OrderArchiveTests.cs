@@ -50,7 +50,7 @@ namespace App.Tests
 
         private RecyclerView OpenArchive(int rows)
         {
-            Get<INavigationService>().Navigate<OrderArchiveViewModel>();
+            OnMainThread(() => Get<INavigationService>().Navigate<OrderArchiveViewModel>());
             Assert.Equal("OrderArchiveView", Screen.GetType().Name);
             var list = View<RecyclerView>(Resource.Id.list);
             WaitForRows(list, rows);

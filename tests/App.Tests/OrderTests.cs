@@ -51,7 +51,7 @@ namespace App.Tests
         /// <summary>Opens a new order for the contractor, as his visit does, and picks the quantities into it on the product list.</summary>
         private OrderSelectedPoductsViewModel PickIntoNewOrder(params string[] quantities)
         {
-            Get<INavigationService>().Navigate<OrderSelectedPoductsViewModel, OrderParameter>(new OrderParameter { ContractorId = 2 });
+            OnMainThread(() => Get<INavigationService>().Navigate<OrderSelectedPoductsViewModel, OrderParameter>(new OrderParameter { ContractorId = 2 }));
             var positions = (OrderSelectedPoductsViewModel)((MvxActivity)Screen).ViewModel;
             View<Button>(Resource.Id.addProductsButton).PerformClick();
             Assert.Equal("OrderPoductsView", Screen.GetType().Name);
@@ -189,7 +189,7 @@ namespace App.Tests
         public void EntriesPastTheirFieldsLimitsAreRejected()
         {
             StartWithProductsAndContractor();
-            Get<INavigationService>().Navigate<OrderSelectedPoductsViewModel, OrderParameter>(new OrderParameter { ContractorId = 2 });
+            OnMainThread(() => Get<INavigationService>().Navigate<OrderSelectedPoductsViewModel, OrderParameter>(new OrderParameter { ContractorId = 2 }));
             var positions = (OrderSelectedPoductsViewModel)((MvxActivity)Screen).ViewModel;
 
             View<EditText>(Resource.Id.discountEditText).Text = "100";
@@ -211,7 +211,7 @@ namespace App.Tests
         public void TheProductBrowserListsTheProductsAndTheFilterScreenNarrowsThem()
         {
             StartWithProductsAndContractor();
-            Get<INavigationService>().Navigate<ProductsViewModel>();
+            OnMainThread(() => Get<INavigationService>().Navigate<ProductsViewModel>());
             var list = View<RecyclerView>(Resource.Id.productsList);
             Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 2, TimeSpan.FromSeconds(10)));
             Assert.Equal(new[] { "Chleb żytni", "Masło ekstra" }, Enumerable.Range(0, 2).Select(i => list.GetChildAt(i).FindViewById<TextView>(Resource.Id.product_in_list_name).Text));
@@ -232,7 +232,7 @@ namespace App.Tests
             StartWithProductsAndContractor();
             for (int id = 3; id <= 12; id++)
                 Get<IOrderDataAdapter>().InsertOrReplace(new Product { Id = id, Code = $"TOW-{id:00}", Name = $"Towar {id:00}", Unit = "szt", Vat = 23m, Active = true, Quantity = 5m });
-            Get<INavigationService>().Navigate<ProductsViewModel>();
+            OnMainThread(() => Get<INavigationService>().Navigate<ProductsViewModel>());
             var list = View<RecyclerView>(Resource.Id.productsList);
             Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 10, TimeSpan.FromSeconds(10)));
 
@@ -247,7 +247,7 @@ namespace App.Tests
         {
             StartWithProductsAndContractor();
             Get<IOrderDataAdapter>().InsertOrReplace(new Price { Id = 4, ProductId = 1, PriceListId = 1, PriceType = MH_PriceType.PriceA, PriceKind = MH_PriceKind.Gross, Value = 5.49m });
-            Get<INavigationService>().Navigate<ProductsViewModel>();
+            OnMainThread(() => Get<INavigationService>().Navigate<ProductsViewModel>());
             var list = View<RecyclerView>(Resource.Id.productsList);
             Assert.True(SpinWait.SpinUntil(() => list.ChildCount == 2, TimeSpan.FromSeconds(10)));
 

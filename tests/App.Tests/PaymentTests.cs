@@ -51,7 +51,7 @@ namespace App.Tests
         /// <summary>"Przyjmij wpłatę" on the invoice list's first invoice opens the payment screen for it.</summary>
         private void TakePaymentForFirstInvoice()
         {
-            Get<INavigationService>().Navigate<InvoicesViewModel>();
+            OnMainThread(() => Get<INavigationService>().Navigate<InvoicesViewModel>());
             var list = Screen.FindViewById<RecyclerView>(Resource.Id.invoices_view_list);
             Assert.True(SpinWait.SpinUntil(() => list.ChildCount > 0, TimeSpan.FromSeconds(10)));
             UserDialogs.Answers.Enqueue("Przyjmij wpłatę");
@@ -104,7 +104,7 @@ namespace App.Tests
             Assert.Equal(new[] { ("FV/101/2025", 140m), ("FV/102/2025", 60.50m) }, received["Invoices"].Select(i => ((string)i["DocumentNumber"], (decimal)i["Value"])));
             Assert.True(SpinWait.SpinUntil(() => Get<IInvoiceDataAdapter>().GetAll().Model.All(i => i.LeftToPay == 0m), TimeSpan.FromSeconds(10)));
 
-            Get<INavigationService>().Navigate<PaymentsViewModel>();
+            OnMainThread(() => Get<INavigationService>().Navigate<PaymentsViewModel>());
             var payments = View<RecyclerView>(Resource.Id.puzzleList);
             Assert.True(SpinWait.SpinUntil(() => payments.ChildCount > 0, TimeSpan.FromSeconds(10)));
             Assert.Equal(200.50m, decimal.Parse(View<TextView>(Resource.Id.paymentsSumGross).Text));
@@ -185,7 +185,7 @@ namespace App.Tests
                 Items = new List<TakePaymentItem> { new TakePaymentItem { InvoiceId = 1, InvoiceHMId = 101, InvoiceNumber = "FV/101/2025", PaidValue = 40m, DocumentStatus = DocumentStatus.WaitingForSend } }
             };
             Get<ITakePaymentDataApdater>().InsertOrRelpaceTakePayment(payment);
-            Get<INavigationService>().Navigate<PaymentsViewModel>();
+            OnMainThread(() => Get<INavigationService>().Navigate<PaymentsViewModel>());
             var list = View<RecyclerView>(Resource.Id.puzzleList);
             string Status() => list.GetChildAt(0)?.FindViewById<TextView>(Resource.Id.paymentStatus).Text;
             Assert.True(SpinWait.SpinUntil(() => Status() == "Oczekuje na wysłanie", TimeSpan.FromSeconds(10)));

@@ -68,7 +68,7 @@ namespace App.Tests
         /// <summary>Opens a new receipt for the shop and picks the quantities into it on the product list.</summary>
         private ReciptSelectedProductsViewModel PickIntoNewRecipt(params string[] quantities)
         {
-            Get<INavigationService>().Navigate<ReciptSelectedProductsViewModel, Contractor>(Get<IReciptDataAdapter>().Get<Contractor>(2).Model);
+            OnMainThread(() => Get<INavigationService>().Navigate<ReciptSelectedProductsViewModel, Contractor>(Get<IReciptDataAdapter>().Get<Contractor>(2).Model));
             var positions = (ReciptSelectedProductsViewModel)((MvxActivity)Screen).ViewModel;
             View<Button>(Resource.Id.reciptAddProductsButton).PerformClick();
             WaitFor("ReciptPoductsView");
@@ -126,7 +126,7 @@ namespace App.Tests
             var stored = Assert.Single(Get<IReciptDataAdapter>().GetAll().Model);
             Assert.Equal((DocumentStatus.Confirmed, $"PA/1/{DateTime.Now.Year}", 35.70m, 32.08m), (stored.DocumentStatus, stored.Number, stored.Paid, stored.NetValue));
 
-            Get<INavigationService>().Navigate<ReciptsViewModel>();
+            OnMainThread(() => Get<INavigationService>().Navigate<ReciptsViewModel>());
             WaitFor("ReciptsView");
             var rows = View<MvxListView>(Resource.Id.searchResult);
             var list = (ReciptsViewModel)((MvxActivity)Screen).ViewModel;
@@ -143,7 +143,7 @@ namespace App.Tests
             WaitFor("ReciptDetailsView");
             Assert.Equal(("Sklep Spożywczy Zakątek", "Wysłany", 2), (View<TextView>(Resource.Id.reciptDetailsContractor).Text, View<TextView>(Resource.Id.reciptDetailsStatus).Text, View<MvxListView>(Resource.Id.reciptDetailsItems).ChildCount));
 
-            Get<INavigationService>().Navigate<ReciptsVisitOverviewViewModel, TaskModel>(new TaskModel { ContractorId = 2, StartDate = DateTime.Today });
+            OnMainThread(() => Get<INavigationService>().Navigate<ReciptsVisitOverviewViewModel, TaskModel>(new TaskModel { ContractorId = 2, StartDate = DateTime.Today }));
             WaitFor("ReciptsVisitOverviewView");
             Assert.True(SpinWait.SpinUntil(() => View<MvxListView>(Resource.Id.searchResult).ChildCount == 1, TimeSpan.FromSeconds(10)));
         }

@@ -83,7 +83,7 @@ namespace App.Tests
         // Opens the screen as its caller does and waits for it (and its tab pages) to be shown.
         private T Open<T>(Func<INavigationService, Task> navigate) where T : Activity
         {
-            _ = navigate(Mvx.IoCProvider.Resolve<INavigationService>());
+            new Instrumentation().RunOnMainSync(() => navigate(Mvx.IoCProvider.Resolve<INavigationService>()));
             Assert.True(SpinWait.SpinUntil(() => screens.OfType<T>().Any(s => !s.IsFinishing), TimeSpan.FromSeconds(10)));
             return screens.OfType<T>().Last();
         }
@@ -143,6 +143,10 @@ namespace App.Tests
             Start();
             SelectVehicle();
             var task = TaskWithWaybill(TaskType.OrderFulfillment, (3, 6, 0, 0), (5, 4, 0, 0));
+            Mvx.IoCProvider.Resolve<IPreferencesService>().OpenDay = true;
+            new Instrumentation().RunOnMainSync(() => Mvx.IoCProvider.Resolve<INavigationService>().Navigate<WarehouseInCreateViewModel, WarehouseInDocumentParameter>(new WarehouseInDocumentParameter { Task = task }));
+            Assert.True(SpinWait.SpinUntil(() => console.ToString().Contains("Otwórz dzień, aby wystawić dokument magazynowy.") && screens.OfType<WarehouseInCreateView>().SingleOrDefault()?.IsFinishing == true, TimeSpan.FromSeconds(10)));
+            Mvx.IoCProvider.Resolve<IPreferencesService>().OpenDay = false;
             var screen = Open<WarehouseInCreateView>(n => n.Navigate<WarehouseInCreateViewModel, WarehouseInDocumentParameter>(new WarehouseInDocumentParameter { Task = task }));
             var tabs = screen.FindViewById<TabLayout>(Resource.Id.warehouseInCreate_tabLayoutSteps);
             Assert.Equal(new[] { "Nagłówek", "Pozycje" }, Enumerable.Range(0, tabs.TabCount).Select(i => tabs.GetTabAt(i).Text));

@@ -73,7 +73,7 @@ namespace App.Tests
         {
             var screens = Start();
 
-            var result = await Get<INavigationService>().Navigate<SynchronizationViewModel, SyncTypeModel, StructParameter<bool>>(Get<ISyncTypeProvider>().GetProducts()).WaitAsync(TimeSpan.FromSeconds(30));
+            var result = await AppTest.OnMainThread(() => Get<INavigationService>().Navigate<SynchronizationViewModel, SyncTypeModel, StructParameter<bool>>(Get<ISyncTypeProvider>().GetProducts())).WaitAsync(TimeSpan.FromSeconds(30));
 
             Assert.True(result.Value);
             var view = screens.Last();
