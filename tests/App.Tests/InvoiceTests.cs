@@ -108,6 +108,7 @@ namespace App.Tests
         public void AnInvoiceIssuedForTheShopIsSavedAndSentFromItsSummaryWithItsPerRateTotals()
         {
             StartLoggedIn();
+            Get<IInvoiceDataAdapter>().InsertOrReplace(new PaymentForm { Id = 1, Name = "Gotówka", Days = 0 });
             Get<IInvoiceDataAdapter>().InsertOrReplace(new PaymentForm { Id = 3, Name = "Przelew", Days = 14 });
             var positions = new List<InvoicePosition>
             {
@@ -130,6 +131,9 @@ namespace App.Tests
             tabs.SelectTab(tabs.GetTabAt(1));
             Assert.Equal("30,46", summary.FindViewById<TextView>(Resource.Id.invoiceSummaryGrossValue).Text);
             summary.FindViewById<EditText>(Resource.Id.invoiceCommentEditText).Text = "Dostawa rano";
+            var forms = summary.FindViewById<MvvmCross.Platforms.Android.Binding.Views.MvxSpinner>(Resource.Id.invoicePaymentFormSpinner);
+            Assert.Equal("Gotówka", forms.SelectedItem.ToString());
+            forms.SetSelection(1);
             summary.FindViewById<Button>(Resource.Id.invoiceSaveButton).PerformClick();
 
             Assert.True(SpinWait.SpinUntil(() => summary.IsFinishing, TimeSpan.FromSeconds(10)));
