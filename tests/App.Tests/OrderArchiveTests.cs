@@ -172,6 +172,19 @@ namespace App.Tests
             Assert.Equal("Piekarnia Kłos", Text(reopened.GetChildAt(0), Resource.Id.orderCustomer));
         }
         [Fact]
+        public void AnOrderCopiedFromTheArchiveTakesTheTotalsOfItsPositions()
+        {
+            var order = NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 21m);
+            order.Positions[0].Product = new Product { Id = 1, Code = "CHL-ZYT", Name = "Chleb żytni", Vat = 5m, Active = true };
+            Start((order, false));
+
+            Pick(OpenArchive(1).GetChildAt(0), "Kopiuj do nowego");
+
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderPaymentView", TimeSpan.FromSeconds(10)));
+            var copy = ((OrderPaymentViewModel)((MvvmCross.Platforms.Android.Views.MvxActivity)Screen).ViewModel).Order;
+            Assert.Equal((20m, 1m, 21m), (copy.NetValue, copy.VatValue, copy.GrossValue));
+        }
+        [Fact]
         public void AnOrderDeliveredFromTheArchiveSendsItsWarehouseOutWithTheQuantitiesGiven()
         {
             LantevanPrinter.Install();

@@ -54,7 +54,7 @@ namespace MobileHandel.Core.Models.RealmModels
 
         /// <summary>
         /// Copies the positions as new ones; positions of a sent order keep the position they were
-        /// copied from as their base.
+        /// copied from as their base. The order's totals are then those of its positions.
         /// </summary>
         public void CopyOrderItems(List<OrderItem> items, DocumentStatus sourceStatus)
         {
@@ -67,6 +67,7 @@ namespace MobileHandel.Core.Models.RealmModels
                 copy.BasePositionGuid = sourceStatus == DocumentStatus.Sended ? item.PositionGuid : null;
                 Positions.Add(copy);
             }
+            CalculateSums();
         }
 
         /// <summary>The own fields the document type has now, each with the value the other document gave it.</summary>
