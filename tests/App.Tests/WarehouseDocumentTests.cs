@@ -127,6 +127,13 @@ namespace App.Tests
             SelectVehicle();
             var task = TaskWithWaybill(TaskType.Unloading, (1, 20, 20, 8), (3, 10, 10, 0), (5, 12, 12, 6));
             var screen = Open<UnloadingCreateView>(n => n.Navigate<UnloadingCreateViewModel, UnloadingDocumentParameter>(new UnloadingDocumentParameter { Task = task }));
+            var positions = List(screen, Resource.Id.warehouseDocumentPositions);
+            Type(positions.GetChildAt(0), Resource.Id.positionQuantity, "0");
+            Type(positions.GetChildAt(1), Resource.Id.positionQuantity, "0");
+            Tap(screen, Resource.Id.warehouseDocumentSaveButton);
+            Assert.Contains("Dokument nie zawiera pozycji.", console.ToString());
+            Type(positions.GetChildAt(0), Resource.Id.positionQuantity, "8");
+            Type(positions.GetChildAt(1), Resource.Id.positionQuantity, "6");
 
             Tap(screen, Resource.Id.warehouseDocumentSaveButton);
 

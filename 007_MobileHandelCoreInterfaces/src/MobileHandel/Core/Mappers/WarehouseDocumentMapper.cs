@@ -8,7 +8,8 @@ namespace MobileHandel.Core.Mappers
 {
     /// <summary>
     /// Warehouse documents between the web API and the app. A warehouse-out position goes back with
-    /// the quantity the user gave out; a document made on the device goes with its positions.
+    /// the quantity the user gave out; a document made on the device goes with its positions that
+    /// have a quantity.
     /// </summary>
     public class WarehouseDocumentMapper : IWarehouseDocumentMapper
     {
@@ -51,7 +52,7 @@ namespace MobileHandel.Core.Mappers
         public MHWarehouseDocumentIn Map(WarehouseDocumentInModel model) => new MHWarehouseDocumentIn
         {
             Id = 0, HMGuid = model.DocumentGuid, WarehouseId = model.WarehouseId, TaskId = model.TaskId, Description = model.Description,
-            OperationDate = model.OperationDate, IssuedDate = model.IssuedDate, Positions = Map(model.Positions)
+            OperationDate = model.OperationDate, IssuedDate = model.IssuedDate, Positions = Map(model.Positions.Where(p => p.Quantity > 0).ToList())
         };
 
         public List<MHWarehouseDocumentIn> Map(List<WarehouseDocumentInModel> model) => model.Select(Map).ToList();

@@ -148,8 +148,7 @@ namespace MobileHandel.Core.ViewModels.WarehouseIn
                 await DialogService.MessageDialogAsync(ResourceService.GetString("warehouseDocumentNoVehicle"));
                 return;
             }
-            Document.Positions = Document.Positions.Where(p => p.Quantity > 0).ToList();
-            if (Document.Positions.Count == 0)
+            if (!Document.Positions.Any(p => p.Quantity > 0))
             {
                 await DialogService.MessageDialogAsync(ResourceService.GetString("warehouseDocumentNoPositions"));
                 return;
