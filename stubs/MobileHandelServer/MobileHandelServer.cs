@@ -2,8 +2,8 @@
 // api/{controller}/{member} (arguments in the query, a document as the JSON body). Serves on
 // 127.0.0.1, from mobilehandel-data.json, the users' sessions, settings, permissions and
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
-// stock per warehouse, the price lists, the orders and the contractors' invoices (and from them
-// each contractor's net sales per month); keeps what the
+// stock per warehouse, the price lists, the orders, the contractors' trade limits and invoices (and
+// from them each contractor's net sales per month); keeps what the
 // app sends (plans, documents, payments, warehouse documents, logs) and answers from it: ids, order,
 // invoice, receipt and payment numbers, statuses, process results, the positions and the printouts
 // of an order's warehouse-out, an order's cancellation and its PDF, and the validation messages of
@@ -150,6 +150,7 @@ namespace Stubs.MobileHandelServer
                 ("POST", "AddNewPayment") => AddPayment(user, body),
                 ("GET", "GetInvoiceListByContractorDate") => (200, Page(ContractorInvoices(Int("contractorId")), Int("offset"), Int("pageSize"))),
                 ("GET", "GetContractorSaleRaport") => (200, SaleRaport(Int("contractorId"))),
+                ("GET", "GetContractorTradeLimits") => (200, data["tradeLimits"]?.FirstOrDefault(l => (int)l["contractorId"] == Int("contractorId"))?.ToObject<MHTradeLimit>()),
                 ("GET", "GetCurrentCalendar") => (200, CurrentCalendar(user)),
                 ("POST", "AddWarehouseIn" or "AddWarehouseMoveMinus") => AddWarehouseDocument(user, member, body),
                 ("GET", "GetWarehouseOutPositionsByOrderId") => (200, WarehouseOutPositions(Int("orderId"))),
