@@ -7,7 +7,7 @@
 // app sends (plans, documents, payments, warehouse documents, logs) and answers from it: ids, order,
 // invoice, receipt and payment numbers, statuses, process results, the positions and the printouts
 // of an order's warehouse-out, an order's cancellation and its PDF, and the validation messages of
-// part 006's rules; checks a receipt's quantities against the stock per warehouse.
+// part 006's rules; checks a receipt's quantities against the stock.
 // Every route but OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
@@ -510,9 +510,9 @@ namespace Stubs.MobileHandelServer
             return (200, new MHResult<MHOrderData> { Success = true, Value = data });
         }
 
-        // What the positions take from each warehouse (the ones they name, or all of the product's
-        // together) against its stock: the whole stock, or what is free for trade; one message for
-        // each that is short.
+        // Each position's quantity against the product's stock in all warehouses, and what it takes
+        // from each warehouse it names against that one's: the whole stock, or what is free for trade;
+        // one message for each that is short.
         private List<MHMessageDelivery> VerifyQuantities(List<MHReciptPosition> positions, MH_DocumentQuantityVerification verification)
         {
             var messages = new List<MHMessageDelivery>();
@@ -522,9 +522,8 @@ namespace Stubs.MobileHandelServer
             {
                 var stock = Products().FirstOrDefault(p => (int)p["Id"] == position.Id)?["WarehousesQuantities"].ToList() ?? new List<JToken>();
                 decimal Available(IEnumerable<JToken> warehouses) => warehouses.Sum(w => (decimal)w[verification == MH_DocumentQuantityVerification.HandelQuantity ? "HandelQuantity" : "WarehouseQuantity"]);
-                var taken = position.QuantitativeReservation?.Count > 0
-                    ? position.QuantitativeReservation.Select(r => (r.WarehouseId, r.Quantity, Available: Available(stock.Where(w => (int)w["WarehouseId"] == r.WarehouseId))))
-                    : new[] { (WarehouseId: 0, position.Quantity, Available: Available(stock)) };
+                var taken = (position.QuantitativeReservation ?? new()).Select(r => (r.WarehouseId, r.Quantity, Available: Available(stock.Where(w => (int)w["WarehouseId"] == r.WarehouseId))))
+                    .Prepend((WarehouseId: 0, position.Quantity, Available: Available(stock)));
                 messages.AddRange(taken.Where(t => t.Quantity > t.Available).Select(t => new MHMessageDelivery
                 {
                     ProductId = position.Id, ProductCode = position.Code, WarehouseId = t.WarehouseId, Quantity = t.Quantity, MaxQuantity = t.Available,
