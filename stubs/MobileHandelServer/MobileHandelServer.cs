@@ -6,8 +6,9 @@
 // from them each contractor's net sales per month); keeps what the
 // app sends (plans, documents, payments, warehouse documents, logs) and answers from it: ids, order,
 // invoice, receipt and payment numbers, statuses, process results, the positions and the printouts
-// of an order's warehouse-out, an order's cancellation and its PDF, and the validation messages of
-// part 006's rules; checks a receipt's quantities against the stock.
+// of an order's warehouse-out (its recipient with the contractor's address and NIP), an order's
+// cancellation and its PDF, and the validation messages of part 006's rules; checks a receipt's
+// quantities against the stock.
 // Every route but OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
@@ -487,9 +488,10 @@ namespace Stubs.MobileHandelServer
             {
                 Id = id, DocumentCode = $"WZ/{id}/{DateTime.Today.Year}", IssuedDate = DateTime.Now, OperationDate = DateTime.Today,
                 IssuePersonName = (string)user["name"], IssuePersonSurname = (string)user["surname"], WarehouseCode = (string)warehouse["code"], WarehouseName = (string)warehouse["name"],
-                Recipient = new MHContractor { Id = (int)contractor["id"], Name = (string)contractor["name"] }, Positions = positions
+                Recipient = new MHContractor { Id = (int)contractor["id"], Name = (string)contractor["name"], NIP = (string)contractor["nip"] }, Positions = positions
             };
             var kept = JObject.FromObject(document);
+            kept["Recipient"]["Address"] = contractor["address"];
             kept["OrderId"] = orderId;
             Keep(user, WarehouseOuts, kept.ToString());
             return (200, document.DocumentCode);
