@@ -1,9 +1,9 @@
 // Stands in for the SumUp merchant app on the phone: the activity that takes the
 // sumupmerchant://pay/1.0 intent and answers by opening the request's callback URI with the
-// smp-* result parameters and the request's foreign-tx-id. The payment ends as the caller's own
-// call set it (Approve, Decline); with nothing set no card is presented and it fails. A request
-// without an affiliate key fails with invalid-token, one whose total is not a positive amount with
-// at most two decimals, or without a currency, with invalid-param.
+// smp-* result parameters and the request's foreign-tx-id, then finishes. The payment ends as the
+// caller's own call set it (Approve, Decline); with nothing set no card is presented and it fails.
+// A request without an affiliate key fails with invalid-token, one whose total is not a positive
+// amount with at most two decimals, or without a currency, with invalid-param.
 using System.Collections.Concurrent;
 using System.Globalization;
 using Android.App;
@@ -55,6 +55,7 @@ public class SumUpApp : Activity
         try
         {
             StartActivity(new Intent(Intent.ActionView, Android.Net.Uri.Parse($"{callback}?{answer}&foreign-tx-id={request.GetQueryParameter("foreign-tx-id")}")));
+            Finish();
         }
         catch (ActivityNotFoundException)
         {
