@@ -2,12 +2,13 @@
 // api/{controller}/{member} (arguments in the query, a document as the JSON body). Serves on
 // 127.0.0.1, from mobilehandel-data.json, the users' sessions, settings, permissions and
 // synchronization types, the product categories, the products with their VAT rates, barcodes and
-// stock per warehouse, the price lists, the orders and the contractors' invoices (and from them
-// each contractor's net sales per month); keeps what the
+// stock per warehouse, the price lists, the orders, the contractors' trade limits and invoices (and
+// from them each contractor's net sales per month); keeps what the
 // app sends (plans, documents, payments, warehouse documents, logs) and answers from it: ids, order,
 // invoice, receipt and payment numbers, statuses, process results, the positions and the printouts
-// of an order's warehouse-out, an order's cancellation and its PDF, and the validation messages of
-// part 006's rules; checks a receipt's quantities against the stock per warehouse.
+// of an order's warehouse-out (its recipient with the contractor's address and NIP), an order's
+// cancellation and its PDF, and the validation messages of part 006's rules; checks a receipt's
+// quantities against the stock.
 // Every route but OpenNewSession needs the SessionGuid header of an open session; the licence routes always refuse.
 using System.Collections.Concurrent;
 using System.ComponentModel.DataAnnotations;
@@ -150,6 +151,7 @@ namespace Stubs.MobileHandelServer
                 ("POST", "AddNewPayment") => AddPayment(user, body),
                 ("GET", "GetInvoiceListByContractorDate") => (200, Page(ContractorInvoices(Int("contractorId")), Int("offset"), Int("pageSize"))),
                 ("GET", "GetContractorSaleRaport") => (200, SaleRaport(Int("contractorId"))),
+                ("GET", "GetContractorTradeLimits") => (200, data["tradeLimits"]?.FirstOrDefault(l => (int)l["contractorId"] == Int("contractorId"))?.ToObject<MHTradeLimit>()),
                 ("GET", "GetCurrentCalendar") => (200, CurrentCalendar(user)),
                 ("POST", "AddWarehouseIn" or "AddWarehouseMoveMinus") => AddWarehouseDocument(user, member, body),
                 ("GET", "GetWarehouseOutPositionsByOrderId") => (200, WarehouseOutPositions(Int("orderId"))),
@@ -486,9 +488,10 @@ namespace Stubs.MobileHandelServer
             {
                 Id = id, DocumentCode = $"WZ/{id}/{DateTime.Today.Year}", IssuedDate = DateTime.Now, OperationDate = DateTime.Today,
                 IssuePersonName = (string)user["name"], IssuePersonSurname = (string)user["surname"], WarehouseCode = (string)warehouse["code"], WarehouseName = (string)warehouse["name"],
-                Recipient = new MHContractor { Id = (int)contractor["id"], Name = (string)contractor["name"] }, Positions = positions
+                Recipient = new MHContractor { Id = (int)contractor["id"], Name = (string)contractor["name"], NIP = (string)contractor["nip"] }, Positions = positions
             };
             var kept = JObject.FromObject(document);
+            kept["Recipient"]["Address"] = contractor["address"];
             kept["OrderId"] = orderId;
             Keep(user, WarehouseOuts, kept.ToString());
             return (200, document.DocumentCode);
@@ -509,9 +512,9 @@ namespace Stubs.MobileHandelServer
             return (200, new MHResult<MHOrderData> { Success = true, Value = data });
         }
 
-        // What the positions take from each warehouse (the ones they name, or all of the product's
-        // together) against its stock: the whole stock, or what is free for trade; one message for
-        // each that is short.
+        // Each position's quantity against the product's stock in all warehouses, and what it takes
+        // from each warehouse it names against that one's: the whole stock, or what is free for trade;
+        // one message for each that is short.
         private List<MHMessageDelivery> VerifyQuantities(List<MHReciptPosition> positions, MH_DocumentQuantityVerification verification)
         {
             var messages = new List<MHMessageDelivery>();
@@ -521,9 +524,8 @@ namespace Stubs.MobileHandelServer
             {
                 var stock = Products().FirstOrDefault(p => (int)p["Id"] == position.Id)?["WarehousesQuantities"].ToList() ?? new List<JToken>();
                 decimal Available(IEnumerable<JToken> warehouses) => warehouses.Sum(w => (decimal)w[verification == MH_DocumentQuantityVerification.HandelQuantity ? "HandelQuantity" : "WarehouseQuantity"]);
-                var taken = position.QuantitativeReservation?.Count > 0
-                    ? position.QuantitativeReservation.Select(r => (r.WarehouseId, r.Quantity, Available: Available(stock.Where(w => (int)w["WarehouseId"] == r.WarehouseId))))
-                    : new[] { (WarehouseId: 0, position.Quantity, Available: Available(stock)) };
+                var taken = (position.QuantitativeReservation ?? new()).Select(r => (r.WarehouseId, r.Quantity, Available: Available(stock.Where(w => (int)w["WarehouseId"] == r.WarehouseId))))
+                    .Prepend((WarehouseId: 0, position.Quantity, Available: Available(stock)));
                 messages.AddRange(taken.Where(t => t.Quantity > t.Available).Select(t => new MHMessageDelivery
                 {
                     ProductId = position.Id, ProductCode = position.Code, WarehouseId = t.WarehouseId, Quantity = t.Quantity, MaxQuantity = t.Available,
