@@ -171,6 +171,7 @@ namespace App.Tests
             var reopened = OpenArchive(1);
             Assert.Equal("Piekarnia Kłos", Text(reopened.GetChildAt(0), Resource.Id.orderCustomer));
         }
+
         [Fact]
         public void AnOrderCopiedFromTheArchiveTakesTheTotalsOfItsPositions()
         {
@@ -184,6 +185,7 @@ namespace App.Tests
             var copy = ((OrderPaymentViewModel)((MvvmCross.Platforms.Android.Views.MvxActivity)Screen).ViewModel).Order;
             Assert.Equal((20m, 1m, 21m), (copy.NetValue, copy.VatValue, copy.GrossValue));
         }
+
         [Fact]
         public void AnOrderDeliveredFromTheArchiveSendsItsWarehouseOutWithTheQuantitiesGiven()
         {
