@@ -1,5 +1,6 @@
 using System.Globalization;
 using Android.App;
+using Android.Content;
 using Android.Widget;
 using AndroidX.RecyclerView.Widget;
 using AndroidX.Work;
@@ -14,6 +15,7 @@ using MobileHandel.Core.Models.RealmModels;
 using MobileHandel.Core.ViewModels.Orders;
 using Acr.UserDialogs;
 using MobileHandel.Droid;
+using MobileHandel.Droid.Views.Scheduler;
 using MobileHandel.Droid.Workers;
 using MvvmCross;
 using MvvmCross.Platforms.Android.Views;
@@ -301,6 +303,38 @@ namespace App.Tests
             Assert.True(Get<MobileHandel.Core.Interfaces.Synchronization.ISettingSyncService>().Synchronize().IsSuccess);
 
             Assert.Equal((true, false), (Get<IPermissionsService>().IsCanCreateOrder, Get<IPermissionsService>().IsCanChangePriceList));
+        }
+
+        /// <summary>
+        /// The back office's configuration (the server's data file) asks for the odometer when the
+        /// work day is opened and for an order's positions to be verified against the product's
+        /// stock: the bread's 120 is cut to its 100 in stock. It lists only products in stock, so
+        /// both are in stock in the van.
+        /// </summary>
+        [Fact]
+        public void TheSynchronizedSettingsAskForTheOdometerOnOpeningTheDayAndCutAnOrdersQuantityToTheStock()
+        {
+            StartWithProductsAndContractor();
+            Get<IPreferencesService>().WebServiceUrl = server.BaseUrl;
+            Assert.True(Get<IMobileUsersRepository>().OpenNewSession(Guid.NewGuid().ToString(), "jkowalski", "Wiosna2025").IsSucceed);
+            Assert.True(Get<MobileHandel.Core.Interfaces.Synchronization.ISettingSyncService>().Synchronize().IsSuccess);
+            Get<IOrderDataAdapter>().InsertOrReplace(new QuantityInWarehouse { Id = 1, ProductId = 1, WarehouseId = 2, HandelQuantity = 100m });
+            Get<IOrderDataAdapter>().InsertOrReplace(new QuantityInWarehouse { Id = 2, ProductId = 2, WarehouseId = 2, HandelQuantity = 50m });
+
+            Screen.StartActivity(new Intent(Screen, typeof(CalendarDayView)));
+            Assert.True(SpinWait.SpinUntil(() => Screen is CalendarDayView, TimeSpan.FromSeconds(30)));
+            UserDialogs.Answers.Enqueue("12345");
+            View<Button>(Resource.Id.openDayButton).PerformClick();
+            Assert.True(SpinWait.SpinUntil(() => Get<IPreferencesService>().IsDayOpened, TimeSpan.FromSeconds(30)));
+            Assert.Equal(12345, Get<IBaseActionModelDataAdapter>().GetAll().Model.Single().VehicleOdometer);
+
+            var positions = PickIntoNewOrder("3", "2");
+            Assert.True(SpinWait.SpinUntil(() => positions.SelectedProductsList.Count == 2, TimeSpan.FromSeconds(10)));
+            var bread = View<RecyclerView>(Resource.Id.list).GetChildAt(0);
+            bread.FindViewById<EditText>(Resource.Id.productQuantity).Text = "120";
+
+            Assert.Equal(100m, positions.SelectedProductsList[0].Quantity);
+            Assert.Equal("460,00", bread.FindViewById<TextView>(Resource.Id.productValue).Text);
         }
     }
 }
