@@ -86,6 +86,7 @@ namespace App.Tests
         {
             var printer = EscPosPrinter.Pair("00:11:22:33:44:57");
             StartWithInvoice();
+            Assert.True(Get<MobileHandel.Core.Interfaces.Synchronization.ISettingSyncService>().Synchronize().IsSuccess);
             (Get<IPreferencesService>().PrinterType, Get<IPreferencesService>().PrinterMobileAddress, Get<IPreferencesService>().PrinterWidth) = (PrinterType.Bluetooth, "00:11:22:33:44:57", 80);
             TakePaymentForFirstInvoice();
 
@@ -115,6 +116,7 @@ namespace App.Tests
             Assert.True(SpinWait.SpinUntil(() => printer.Lines.Any(l => l.Contains(code)) && printer.Lines.Any(l => l.Contains("FV/102/2025")), TimeSpan.FromSeconds(10)), string.Join(Environment.NewLine, printer.Lines));
             Assert.Contains(printer.Lines, l => l.Contains("FV/101/2025"));
             Assert.Contains(printer.Lines, l => l.Contains("Sklep Spożywczy Zakątek"));
+            Assert.Contains(printer.Lines, l => l.Contains("Hurtownia Spożywcza Zbożex Sp. z o.o."));
         }
 
         [Fact]

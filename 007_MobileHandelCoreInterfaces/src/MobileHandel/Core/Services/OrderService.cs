@@ -9,7 +9,6 @@ using MobileHandel.Core.Models.ObjectModels;
 using MobileHandel.Core.Models.RealmModels;
 using MvvmCross;
 using zaltelin.WebAPI.Interface.MobileHandel.ViewModels;
-using Newtonsoft.Json;
 using Lantevan = zaltelin.Mobile.Printers.Lantevan.Core.Models;
 using Printers = zaltelin.Printers.Core.Models;
 
@@ -205,7 +204,6 @@ namespace MobileHandel.Core.Services
         public Printers.OrderModel CreateOrderToPrint(int orderId)
         {
             var order = orderDataAdapter.GetOrder(orderId).Model;
-            var company = JsonConvert.DeserializeObject<Company>(preferencesService.CompanyJson ?? string.Empty) ?? new Company();
             return new Printers.OrderModel
             {
                 Id = order.Id,
@@ -214,7 +212,7 @@ namespace MobileHandel.Core.Services
                 AdditionalDescription = preferencesService.OrderPrintoutDescription,
                 SaleDate = order.IssueDate,
                 IssuedDate = order.IssueDate,
-                Company = SaleDocumentPrintParts.Company(company),
+                Company = SaleDocumentPrintParts.Company(preferencesService),
                 Contractor = SaleDocumentPrintParts.Contractor(order.Customer),
                 Recipient = SaleDocumentPrintParts.Contractor(order.Customer),
                 IsGross = order.ShowGrossPrices,

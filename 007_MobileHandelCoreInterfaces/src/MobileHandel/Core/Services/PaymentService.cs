@@ -6,6 +6,7 @@ using MobileHandel.Core.Interfaces.MessageBus;
 using MobileHandel.Core.Interfaces.Repositories;
 using MobileHandel.Core.Models.Messages;
 using MobileHandel.Core.Models.ObjectModels;
+using MobileHandel.Core.Models.RealmModels;
 using MvvmCross;
 using Lantevan = zaltelin.Mobile.Printers.Lantevan.Core.Models;
 using Printers = zaltelin.Printers.Core.Models;
@@ -36,14 +37,14 @@ namespace MobileHandel.Core.Services
 
         public Printers.CashRegisterDocumentModel GetDocumentToPrint(TakePayment doc)
         {
-            var company = invoiceDataAdapter.GetAll<Company>().Model?.FirstOrDefault() ?? new Company();
+            var company = SaleDocumentPrintParts.Company(Mvx.IoCProvider.Resolve<IPreferencesService>());
             return new Printers.CashRegisterDocumentModel
             {
                 DocumentType = CashReceipt,
                 SymfoniaCode = doc.GlobalCode,
                 CashReg = new Printers.CashRegisterModel { NumberCode = doc.GlobalCode, Date = doc.IssueDate },
                 Business = new Printers.BusinessModel { Name = company.Name, Street = company.Address, PostCode = company.PostCode, City = company.City, NIP = company.NIP },
-                Contractor = new Printers.ContractorModel { Name = doc.Buyer?.Name, NIP = doc.Buyer?.Nip },
+                Contractor = new Printers.ContractorModel { Name = doc.Buyer?.Name, Street = invoiceDataAdapter.Find<Contractor>(doc.ContractorId).Model?.Address?.FullAddress, NIP = doc.Buyer?.Nip },
                 InvoicesList = doc.Items.Select(i => new Printers.InvoiceListModel { Name = i.InvoiceNumber, Value = i.PaidValue }).ToList(),
                 OverPay = doc.GrossValue - doc.Items.Sum(i => i.PaidValue),
                 Currency = "PLN",
@@ -62,7 +63,7 @@ namespace MobileHandel.Core.Services
                 SymfoniaCode = model.SymfoniaCode,
                 CashReg = new Lantevan.Models.CashRegModel { NumberCode = model.CashReg.NumberCode, Date = model.CashReg.Date },
                 Business = new Lantevan.ContractorModel { Name = model.Business.Name, Street = model.Business.Street, PostCode = model.Business.PostCode, City = model.Business.City, NIP = model.Business.NIP },
-                Contractor = new Lantevan.ContractorModel { Name = model.Contractor.Name, NIP = model.Contractor.NIP },
+                Contractor = new Lantevan.ContractorModel { Name = model.Contractor.Name, Street = model.Contractor.Street, NIP = model.Contractor.NIP },
                 InvoicesList = model.InvoicesList.Select(i => new Lantevan.Models.SettledInvoiceModel { Name = i.Name, Value = i.Value }).ToList(),
                 OverPay = model.OverPay,
                 Currency = model.Currency,

@@ -1,4 +1,6 @@
+using MobileHandel.Core.Interfaces;
 using MobileHandel.Core.Models.ObjectModels;
+using Newtonsoft.Json;
 using Lantevan = zaltelin.Mobile.Printers.Lantevan.Core.Models;
 using Printers = zaltelin.Printers.Core.Models;
 
@@ -12,6 +14,10 @@ namespace MobileHandel.Core.Services
     {
         public static Printers.CompanyModel Company(Company company)
             => new Printers.CompanyModel { Name = company.Name, Address = company.Address, PostCode = company.PostCode, City = company.City, NIP = company.NIP, BdoNumber = company.BdoNumber };
+
+        /// <summary>The seller the settings synchronization keeps (CompanyJson), for the order's and the KP's printouts.</summary>
+        public static Printers.CompanyModel Company(IPreferencesService preferences)
+            => Company(JsonConvert.DeserializeObject<Company>(preferences.CompanyJson ?? string.Empty) ?? new Company());
 
         public static Printers.ContractorModel Contractor(Buyer customer) => new Printers.ContractorModel { Name = customer?.Name, NIP = customer?.Nip };
 
