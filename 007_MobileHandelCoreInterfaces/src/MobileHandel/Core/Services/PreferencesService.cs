@@ -175,7 +175,8 @@ namespace MobileHandel.Core.Services
         public DocumentQuantityVerification InvoiceQuantityVerification { get; set; }
         public DocumentQuantityVerification ReciptQuantityVerification { get; set; }
         public VatCalculation VatCalculationType { get; set; }
-        public float PrinterWidth { get; set; }
+        // A fresh install's stored width: the narrower of the two the printing code knows (58 and 80 mm).
+        public float PrinterWidth { get; set; } = 58;
         public bool AllowUnpaidRecipts { get; set; }
         public CategoryDiscount CategoryDiscount { get; set; }
         public int QuantityRound { get; set; }
