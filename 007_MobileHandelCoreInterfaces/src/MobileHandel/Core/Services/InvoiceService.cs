@@ -114,7 +114,6 @@ namespace MobileHandel.Core.Services
 
         public Printers.InvoiceFullModel CreateInvoiceToPrint(Invoice selectedInvoice)
         {
-            var company = invoiceDataAdapter.GetAll<Company>().Model?.FirstOrDefault() ?? new Company();
             var settled = selectedInvoice.Payments.Sum(p => p.PaidValue);
             return new Printers.InvoiceFullModel
             {
@@ -123,7 +122,7 @@ namespace MobileHandel.Core.Services
                 ReceiptNumber = selectedInvoice.FiscalNumber,
                 SaleDate = selectedInvoice.SaleDate == default ? selectedInvoice.IssueDate : selectedInvoice.SaleDate,
                 IssuedDate = selectedInvoice.IssueDate,
-                Company = SaleDocumentPrintParts.Company(company),
+                Company = SaleDocumentPrintParts.Company(preferencesService),
                 Contractor = SaleDocumentPrintParts.Contractor(selectedInvoice.Customer),
                 Recipient = SaleDocumentPrintParts.Contractor(selectedInvoice.Customer),
                 IsGross = selectedInvoice.ShowGrossPrices,

@@ -15,7 +15,7 @@ namespace MobileHandel.Core.Services
         public static Printers.CompanyModel Company(Company company)
             => new Printers.CompanyModel { Name = company.Name, Address = company.Address, PostCode = company.PostCode, City = company.City, NIP = company.NIP, BdoNumber = company.BdoNumber };
 
-        /// <summary>The seller the settings synchronization keeps (CompanyJson), for the order's and the KP's printouts.</summary>
+        /// <summary>The seller the settings synchronization keeps (CompanyJson), for the order's, the invoice's and the KP's printouts.</summary>
         public static Printers.CompanyModel Company(IPreferencesService preferences)
             => Company(JsonConvert.DeserializeObject<Company>(preferences.CompanyJson ?? string.Empty) ?? new Company());
 
