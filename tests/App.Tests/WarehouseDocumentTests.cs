@@ -189,6 +189,7 @@ namespace App.Tests
             Assert.Contains((string)sent["DocumentCode"], lines);
             Assert.Contains("Chleb żytni 500 g", lines);
             Assert.Contains("Mleko 3,2% 1 l", lines);
+            Assert.Contains("ul. Leśna 4, 32-020 Wieliczka\nNIP: 7751001452", lines);
             var tabs = screen.FindViewById<TabLayout>(Resource.Id.warehouseOutCreate_tabLayout);
             tabs.SelectTab(tabs.GetTabAt(1));
             Assert.Equal(ViewStates.Visible, screen.FindViewById<View>(Resource.Id.warehouseOutDetails).Visibility);

@@ -44,7 +44,8 @@ namespace MobileHandel.Core.Mappers
         {
             Id = model.Id, DocumentCode = model.DocumentCode, IssuedDate = model.IssuedDate, OperationDate = model.OperationDate,
             IssuePersonName = model.IssuePersonName, IssuePersonSurname = model.IssuePersonSurname, WarehouseCode = model.WarehouseCode,
-            WarehouseName = model.WarehouseName, RecipientName = model.Recipient?.Name, Positions = (model.Positions ?? new()).Select(p => Map(p)).ToList()
+            WarehouseName = model.WarehouseName, RecipientName = model.Recipient?.Name, RecipientNip = model.Recipient?.NIP, RecipientStreet = model.Recipient?.Address?.Street,
+            RecipientPostCode = model.Recipient?.Address?.PostCode, RecipientCity = model.Recipient?.Address?.City, Positions = (model.Positions ?? new()).Select(p => Map(p)).ToList()
         };
 
         public List<WarehouseDocumentToPrint> Map(List<MHWarehouseDocument> models) => models.Select(Map).ToList();

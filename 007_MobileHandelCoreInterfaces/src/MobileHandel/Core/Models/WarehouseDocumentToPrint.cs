@@ -23,6 +23,14 @@ namespace MobileHandel.Core.Models
 
         public string RecipientName { get; set; }
 
+        public string RecipientNip { get; set; }
+
+        public string RecipientStreet { get; set; }
+
+        public string RecipientPostCode { get; set; }
+
+        public string RecipientCity { get; set; }
+
         public List<WarehouseDocumentItem> Positions { get; set; } = new List<WarehouseDocumentItem>();
     }
 }

@@ -62,7 +62,10 @@ namespace MobileHandel.Core.Services
             Id = warehouseDocument.Id, Code = warehouseDocument.DocumentCode, HeaderText = "Wydanie zewnętrzne", IssuedDate = warehouseDocument.IssuedDate,
             OperationDate = warehouseDocument.OperationDate, WarehouseCode = warehouseDocument.WarehouseCode, WarehouseName = warehouseDocument.WarehouseName,
             IssuePersonName = warehouseDocument.IssuePersonName, IssuePersonSurname = warehouseDocument.IssuePersonSurname,
-            Contractor = new Printers.ContractorModel { Name = warehouseDocument.RecipientName },
+            Contractor = new Printers.ContractorModel
+            {
+                Name = warehouseDocument.RecipientName, NIP = warehouseDocument.RecipientNip, Street = warehouseDocument.RecipientStreet, PostCode = warehouseDocument.RecipientPostCode, City = warehouseDocument.RecipientCity
+            },
             Positions = warehouseDocument.Positions.Select(p => new Printers.PositionModel { Product = new Printers.ProductModel { Name = p.ProductName }, Quantity = p.Quantity, Unit = p.Unit }).ToList()
         };
 
@@ -74,7 +77,10 @@ namespace MobileHandel.Core.Services
             Id = warehouseDocument.Id, Code = warehouseDocument.DocumentCode, HeaderText = "Wydanie zewnętrzne", IssuedDate = warehouseDocument.IssuedDate,
             OperationDate = warehouseDocument.OperationDate, WarehouseCode = warehouseDocument.WarehouseCode, WarehouseName = warehouseDocument.WarehouseName,
             IssuePersonName = warehouseDocument.IssuePersonName, IssuePersonSurname = warehouseDocument.IssuePersonSurname,
-            Contractor = new Lantevan.ContractorModel { Name = warehouseDocument.RecipientName },
+            Contractor = new Lantevan.ContractorModel
+            {
+                Name = warehouseDocument.RecipientName, NIP = warehouseDocument.RecipientNip, Street = warehouseDocument.RecipientStreet, PostCode = warehouseDocument.RecipientPostCode, City = warehouseDocument.RecipientCity
+            },
             Positions = warehouseDocument.Positions.Select(p => new Lantevan.Models.WarehouseDocumentPosition { Product = new Lantevan.Models.ProductModel { Name = p.ProductName }, Quantity = p.Quantity, Unit = p.Unit }).ToList()
         };
 
