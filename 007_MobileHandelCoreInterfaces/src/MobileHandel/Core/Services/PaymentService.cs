@@ -63,7 +63,7 @@ namespace MobileHandel.Core.Services
                 SymfoniaCode = model.SymfoniaCode,
                 CashReg = new Lantevan.Models.CashRegModel { NumberCode = model.CashReg.NumberCode, Date = model.CashReg.Date },
                 Business = new Lantevan.ContractorModel { Name = model.Business.Name, Street = model.Business.Street, PostCode = model.Business.PostCode, City = model.Business.City, NIP = model.Business.NIP },
-                Contractor = new Lantevan.ContractorModel { Name = model.Contractor.Name, Street = model.Contractor.Street, NIP = model.Contractor.NIP },
+                Contractor = SaleDocumentPrintParts.Contractor(model.Contractor),
                 InvoicesList = model.InvoicesList.Select(i => new Lantevan.Models.SettledInvoiceModel { Name = i.Name, Value = i.Value }).ToList(),
                 OverPay = model.OverPay,
                 Currency = model.Currency,

@@ -8,7 +8,8 @@ namespace MobileHandel.Core.Services
 {
     /// <summary>
     /// What a printed order and a printed invoice share: the seller, the buyer and the positions,
-    /// made into the printers' models, and those again into the Lantevan printers' models.
+    /// made into the printers' models, and those again into the Lantevan printers' models (a
+    /// contractor also for the KP and the warehouse-out).
     /// </summary>
     internal static class SaleDocumentPrintParts
     {
@@ -36,7 +37,8 @@ namespace MobileHandel.Core.Services
         public static Lantevan.Models.CompanyModel Company(Printers.CompanyModel company)
             => new Lantevan.Models.CompanyModel { Name = company.Name, Address = company.Address, PostCode = company.PostCode, City = company.City, NIP = company.NIP, BdoNumber = company.BdoNumber };
 
-        public static Lantevan.ContractorModel Contractor(Printers.ContractorModel contractor) => new Lantevan.ContractorModel { Name = contractor.Name, NIP = contractor.NIP };
+        public static Lantevan.ContractorModel Contractor(Printers.ContractorModel contractor)
+            => new Lantevan.ContractorModel { Name = contractor.Name, Street = contractor.Street, PostCode = contractor.PostCode, City = contractor.City, NIP = contractor.NIP };
 
         public static List<T> Positions<T>(IEnumerable<Printers.PositionModel> positions) where T : Lantevan.Models.DocumentPosition, new() => positions.Select(p => new T
         {

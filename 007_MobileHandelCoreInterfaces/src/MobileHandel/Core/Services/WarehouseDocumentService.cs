@@ -62,11 +62,13 @@ namespace MobileHandel.Core.Services
             Id = warehouseDocument.Id, Code = warehouseDocument.DocumentCode, HeaderText = "Wydanie zewnętrzne", IssuedDate = warehouseDocument.IssuedDate,
             OperationDate = warehouseDocument.OperationDate, WarehouseCode = warehouseDocument.WarehouseCode, WarehouseName = warehouseDocument.WarehouseName,
             IssuePersonName = warehouseDocument.IssuePersonName, IssuePersonSurname = warehouseDocument.IssuePersonSurname,
-            Contractor = new Printers.ContractorModel
-            {
-                Name = warehouseDocument.RecipientName, NIP = warehouseDocument.RecipientNip, Street = warehouseDocument.RecipientStreet, PostCode = warehouseDocument.RecipientPostCode, City = warehouseDocument.RecipientCity
-            },
+            Contractor = Recipient(warehouseDocument),
             Positions = warehouseDocument.Positions.Select(p => new Printers.PositionModel { Product = new Printers.ProductModel { Name = p.ProductName }, Quantity = p.Quantity, Unit = p.Unit }).ToList()
+        };
+
+        private static Printers.ContractorModel Recipient(WarehouseDocumentToPrint document) => new Printers.ContractorModel
+        {
+            Name = document.RecipientName, NIP = document.RecipientNip, Street = document.RecipientStreet, PostCode = document.RecipientPostCode, City = document.RecipientCity
         };
 
         public List<Printers.WarehouseDocumentPrintModel> CreateWarehouseDocumentToPrint(List<IdCodeNameModel> warehouseDocuments)
@@ -77,10 +79,7 @@ namespace MobileHandel.Core.Services
             Id = warehouseDocument.Id, Code = warehouseDocument.DocumentCode, HeaderText = "Wydanie zewnętrzne", IssuedDate = warehouseDocument.IssuedDate,
             OperationDate = warehouseDocument.OperationDate, WarehouseCode = warehouseDocument.WarehouseCode, WarehouseName = warehouseDocument.WarehouseName,
             IssuePersonName = warehouseDocument.IssuePersonName, IssuePersonSurname = warehouseDocument.IssuePersonSurname,
-            Contractor = new Lantevan.ContractorModel
-            {
-                Name = warehouseDocument.RecipientName, NIP = warehouseDocument.RecipientNip, Street = warehouseDocument.RecipientStreet, PostCode = warehouseDocument.RecipientPostCode, City = warehouseDocument.RecipientCity
-            },
+            Contractor = SaleDocumentPrintParts.Contractor(Recipient(warehouseDocument)),
             Positions = warehouseDocument.Positions.Select(p => new Lantevan.Models.WarehouseDocumentPosition { Product = new Lantevan.Models.ProductModel { Name = p.ProductName }, Quantity = p.Quantity, Unit = p.Unit }).ToList()
         };
 

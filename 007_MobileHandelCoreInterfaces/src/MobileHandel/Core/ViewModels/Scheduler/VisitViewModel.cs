@@ -125,7 +125,6 @@ namespace MobileHandel.Core.ViewModels.Scheduler
             if (order.SchemaDocumentType != null)
                 copy.CopyDimensions(order.Dimensions, Mvx.IoCProvider.Resolve<IDimensionDataAdapter>().GetByDocumentType(order.SchemaDocumentType.MarkerType == SchemaDocumentTypeMarker.Default ? DocumentCharacter.Order : DocumentCharacter.Unknown)?.Model);
             copy.ReloadSearchString();
-            copy.CalculateSums();
             if (OrderDataAdapter.InsertOrReplaceOrder(copy, true, true, true).IsCorrect)
                 await NavigationService.Navigate<OrderPaymentViewModel, Order>(copy);
         }
