@@ -18,7 +18,7 @@ namespace zaltelin.Fiscalization.NovitusOnline.Extensions
             // Convert.ToInt32 in the else branch throws OverflowException for whole values outside
             // the int range.
             if (value - Math.Floor(value) > decimal.Zero)
-                return value.ToString("#.##").Replace(',', '.');
+                return value.ToString("0.##").Replace(',', '.');
             else
                 return Convert.ToInt32(value).ToString();
         }
