@@ -250,9 +250,9 @@ namespace MobileHandel.Droid.Adapters
             // currently shows.
             mHolder.Root.Click += async (s, e) =>
             {
-                // This guards only against a position past the end of the list, which can happen
-                // while a removal is still being dispatched.
-                if (listener != null && contractors != null && contractors.Count > mHolder.BindingAdapterPosition)
+                // This guards against a position past the end of the list, which can happen while a
+                // removal is still being dispatched, and against a holder with no position.
+                if (listener != null && contractors != null && mHolder.BindingAdapterPosition >= 0 && contractors.Count > mHolder.BindingAdapterPosition)
                 {
                     await listener.OnItemClick(contractors[mHolder.BindingAdapterPosition]);
                 }
