@@ -349,6 +349,8 @@ namespace MobileHandel.Droid.Adapters
                     mHolder.GratisCountForPosition.Text = gratisCount.ToString();
                     if (gratisCount <= 0)
                         mHolder.BaseGratisLayout.Visibility = ViewStates.Gone;
+                    else
+                        mHolder.BaseGratisLayout.Visibility = ViewStates.Visible;
                 }
             }
 
