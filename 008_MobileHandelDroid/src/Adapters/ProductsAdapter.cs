@@ -459,8 +459,11 @@ public class ProductsAdapter : RecyclerView.Adapter {
             mHolder.Image.Click += delegate
             {
                 // BindingAdapterPosition is NO_POSITION (-1) while the row is being removed or its
-                // data is changing, so indexing products with it can throw.
-                Product product = products[mHolder.BindingAdapterPosition];
+                // data is changing, so such a tap is ignored.
+                int position = mHolder.BindingAdapterPosition;
+                if (position < 0 || position >= products.Count)
+                    return;
+                Product product = products[position];
                 if (listener != null && product != null)
                 {
                     // The full-size view gets PictureScaled, not the Picture used for the
