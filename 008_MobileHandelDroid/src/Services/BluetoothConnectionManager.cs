@@ -95,7 +95,7 @@ namespace MobileHandel.Droid.Services
 
 				// The same device is already open, so no reconnect happens. A tag that is new for
 				// this device is registered and gets its own start and success events.
-				if (connectThread is not null && connectThread.Device?.Address == macAddress)
+				if (connectThread is not null && connectThread.IsConnected && connectThread.Device?.Address == macAddress)
 				{
 					if (!connections.Any(x => x.macAddress == macAddress && x.tag == tag))
 					{
@@ -109,6 +109,7 @@ namespace MobileHandel.Droid.Services
 
 				if (connectThread is not null)
 				{
+					connections.Clear();
 					this.Disconnect();
 				}
 
