@@ -239,8 +239,8 @@ namespace MobileHandel.Droid.Services
 
 		private bool CheckLocationOnIfNeeded()
 		{
-			// Below API level 31 the location check is skipped.
-			if ((int)Build.VERSION.SdkInt < 31)
+			// From API level 31 the location check is skipped.
+			if ((int)Build.VERSION.SdkInt >= 31)
 			{
 				return true;
 			}
