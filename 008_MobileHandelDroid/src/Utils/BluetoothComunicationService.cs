@@ -107,6 +107,7 @@ namespace MobileHandel.Droid.Utils
             bluetoothSocket.InputStream.Dispose();
             bluetoothSocket.OutputStream.Dispose();
             bluetoothSocket.Dispose();
+            bluetoothSocket = null;
 
             isConnected = false;
         }
@@ -149,6 +150,7 @@ namespace MobileHandel.Droid.Utils
 
         public void Dispose()
         {
+            if (bluetoothSocket == null) return;
             bluetoothSocket.InputStream.Dispose();
             bluetoothSocket.OutputStream.Dispose();
             bluetoothSocket.Dispose();
