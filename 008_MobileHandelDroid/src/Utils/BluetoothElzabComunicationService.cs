@@ -101,6 +101,7 @@ namespace MobileHandel.Droid.Utils
             bluetoothSocket.InputStream.Dispose();
             bluetoothSocket.OutputStream.Dispose();
             bluetoothSocket.Dispose();
+            bluetoothSocket = null;
 
             isConnected = false;
         }
@@ -130,12 +131,13 @@ namespace MobileHandel.Droid.Utils
                 int readBytes = 0;
 
                 // Keeps reading while bytes are pending or the last chunk did not end in ETX; if
-                // no data ever arrives readBytes stays 0 and the loop exits after one 1 s wait.
+                // no data arrives during a 1 s wait readBytes is reset to 0 and the loop exits.
                 do
                 {
                     if (!inputStream.IsDataAvailable())
                     {
                         Thread.Sleep(1000);
+                        readBytes = 0;
                         continue;
                     }
                     readBytes = inputStream.Read(buffer, 0, buffer.Length);
@@ -159,6 +161,7 @@ namespace MobileHandel.Droid.Utils
 
         public void Dispose()
         {
+            if (bluetoothSocket == null) return;
             bluetoothSocket.InputStream.Dispose();
             bluetoothSocket.OutputStream.Dispose();
             bluetoothSocket.Dispose();
