@@ -102,6 +102,7 @@ namespace MobileHandel.Droid.Utils
             bluetoothSocket.InputStream.Dispose();
             bluetoothSocket.OutputStream.Dispose();
             bluetoothSocket.Dispose();
+            bluetoothSocket = null;
 
             isConnected = false;
         }
@@ -160,9 +161,13 @@ namespace MobileHandel.Droid.Utils
 
         public void Dispose()
         {
+            if (bluetoothSocket == null) return;
+
             bluetoothSocket.InputStream.Dispose();
             bluetoothSocket.OutputStream.Dispose();
             bluetoothSocket.Dispose();
+            bluetoothSocket = null;
+            isConnected = false;
         }
 
         /// <summary>
