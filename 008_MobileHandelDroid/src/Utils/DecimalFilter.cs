@@ -3,6 +3,7 @@ using Java.Lang;
 using MvvmCross;
 using MobileHandel.Core.Interfaces;
 using System;
+using System.Globalization;
 using System.Linq;
 using String = Java.Lang.String;
 
@@ -80,12 +81,12 @@ namespace MobileHandel.Droid.Utils
                 if ((valueWasDeleted && AllowedByCommaCount) && startsWithComma)
                 {
                     var insertedString = source.ToString();
-                    return new String("0" + insertedString.Replace(".", ","));
+                    source = new String("0" + insertedString.Replace(".", ","));
                 }
 
                 // The whole prospective text is checked, while only the source is returned,
                 // because Android inserts the returned text itself.
-                var result = dest.ToString().Insert(dstart, source.ToString());
+                var result = dest.ToString().Remove(dstart, dend - dstart).Insert(dstart, source.ToString());
                 result = result.Replace(".", ",");
 
                 if (result.Count(x => x == ',') > 1)
@@ -133,7 +134,7 @@ namespace MobileHandel.Droid.Utils
                     return new String(string.Empty);
                 }
 
-                if (!isBetweenMinMaxValue(result, out var resultAsDecimal))
+                if (!isBetweenMinMaxValue(result, out var resultAsDecimal) && result != "-")
                 {
                     return new String(string.Empty);
                 }
@@ -166,7 +167,7 @@ namespace MobileHandel.Droid.Utils
         private bool isBetweenMinMaxValue(string value, out decimal result)
         {
             result = default;
-            return decimal.TryParse(value, out result) && result <= maxValue && result >= minValue;
+            return decimal.TryParse(value.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture, out result) && result <= maxValue && result >= minValue;
 
         }
     }
