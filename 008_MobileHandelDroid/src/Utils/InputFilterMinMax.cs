@@ -19,9 +19,10 @@ namespace MobileHandel.Droid.Utils
         {
             try
             {
-                // Appends the source to the end of the text even when typing in the middle; a
+                // Builds the text that would result from the edit; a
                 // failed parse, such as a lone '-', rejects the input.
-                var inputVal = int.Parse(dest.ToString() + source.ToString());
+                var destText = dest.ToString();
+                var inputVal = int.Parse(destText.Substring(0, dstart) + source.ToString().Substring(start, end - start) + destText.Substring(dend));
 
                 if (IsInRange(min, max, inputVal))
                 {
