@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Android.Text;
 using MobileHandel.Core.Interfaces;
@@ -57,14 +58,14 @@ namespace MobileHandel.Droid.Utils
                 }
 
                 //Dodaje source na dest na prava mesta tj. na dstart mesto
-                var builder = dest.ToString().Insert(dstart, source.ToString());
+                var builder = dest.ToString().Remove(dstart, dend - dstart).Insert(dstart, source.ToString());
 
                 //Zamena tačke sa zarezom
                 int zarez = builder.Count(x => x == ',');
                 int tacka = builder.Count(x => x == '.');
-                // The candidate text may hold at most one comma and one dot; counting happens
-                // before the dot is replaced, so "1,2." is still let through here.
-                if (zarez > 1 || tacka > 1)
+                // The candidate text may hold at most one separator in total, comma or dot;
+                // counting happens before the dot is replaced, so "1,2." is rejected here.
+                if (zarez + tacka > 1)
                     return new String(string.Empty);
 
                 builder = builder.Replace(".", ",");
@@ -82,10 +83,9 @@ namespace MobileHandel.Droid.Utils
                 //Brisanje zareza jer c# neće da parsira ako postoji
                 builder = builder.TrimEnd(',');
 
-                // The parse uses the current culture; when that culture reads the comma as a group
-                // separator the value is not what was typed, and a parse failure ends up in the
-                // catch, which rejects the edit.
-                decimal input = decimal.Parse(builder);
+                // The parse reads the comma as the decimal separator whatever the current culture,
+                // and a parse failure ends up in the catch, which rejects the edit.
+                decimal input = decimal.Parse(builder, NumberStyles.Number & ~NumberStyles.AllowThousands, new NumberFormatInfo { NumberDecimalSeparator = "," });
                 bool valid = IsInRange(_min, _max, input);
                 // Returning null tells Android to keep the source unchanged.
                 if (valid)
