@@ -40,7 +40,7 @@ namespace MobileHandel.Droid.Utils
                     return source;    
                 
                 // With no dest, only the source is checked.
-                string builder = dest?.ToString().Insert(dstart, source.ToString()) ?? source.ToString();
+                string builder = dest?.ToString().Remove(dstart, dend - dstart).Insert(dstart, source.ToString()) ?? source.ToString();
                 builder = builder.Replace(".", ",");
                 // Dots were already replaced, so tacka is always 0 here; only a second separator
                 // of either kind is caught.
@@ -59,7 +59,7 @@ namespace MobileHandel.Droid.Utils
                 string trimmed = builder.TrimEnd(',');
                 // A lone "," trims to empty and counts as 0, so it passes only if 0 lies within
                 // the range.
-                decimal input = !string.IsNullOrEmpty(trimmed) ? decimal.Parse(trimmed) : 0;
+                decimal input = !string.IsNullOrEmpty(trimmed) ? decimal.Parse(trimmed, new System.Globalization.NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = "." }) : 0;
                 bool valid = IsInRange(_minValue, _maxValue, input);
                 if (valid == false)
                     return new String(string.Empty);
