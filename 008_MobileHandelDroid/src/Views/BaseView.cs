@@ -77,8 +77,8 @@ namespace MobileHandel.Droid.Views
         {
             base.OnResume();
 
-            // On the first resume only the permission is checked; location updates start on a
-            // later resume, once the flag is true.
+            // The permission is checked until granted; location updates start as soon as the
+            // flag is true.
             if (!isLocationPermissionGranted)
             {
                 var permissionResult = await ViewModel.DevicePermissionService.IsLocationPermission();
@@ -88,7 +88,7 @@ namespace MobileHandel.Droid.Views
                     isLocationPermissionGranted = true;
                 }
             }
-            else
+            if (isLocationPermissionGranted)
             {
                 await locationService.RequestLocationsUpdates();
             }
