@@ -76,7 +76,7 @@ namespace MobileHandel.Droid.Views.Contractors
             handler = new Handler(Looper.MainLooper);
 
             // Kept so that ReloadContractors can restore the last search word saved by
-            // OnSaveInstanceState. It is read on every reload, not only the first one.
+            // OnSaveInstanceState. It is read on the first reload only.
             this.bundle = bundle;
 
             searchField.EditorAction += SearchField_EditorAction;
@@ -120,10 +120,12 @@ namespace MobileHandel.Droid.Views.Contractors
         private async Task ReloadContractors()
         {
             progressBar.Visibility = ViewStates.Visible;
-            // While a saved bundle exists, its word overrides any newer search on every reload,
-            // including the reload after a delete.
+            // A saved bundle's word is restored once, on the first reload after recreation.
             if (bundle != null)
+            {
                 lastSearchedWord = bundle.GetString("lastSearchedWord") ?? string.Empty;
+                bundle = null;
+            }
 
             // Always restarts at offset 0. setupAdapter replaces the items, so earlier loaded
             // pages are dropped.
