@@ -137,7 +137,7 @@ namespace MobileHandel.Droid.Views.Invoices
                 }
             }
 
-            if (e.Text != null && e.Text.Count() >= ViewModel.PreferencesService.SearchAutomaticallyAfter && progressView.Visibility == ViewStates.Gone)
+            if (e.Text != null && e.Text.Count() >= ViewModel.PreferencesService.SearchAutomaticallyAfter && progressView.Visibility == ViewStates.Gone && selectedCategory != null)
             {
                 // The dialog result true means the rep chose to keep the picked items, so the
                 // search is cancelled.
@@ -465,7 +465,7 @@ namespace MobileHandel.Droid.Views.Invoices
                     }
                     else
                     {
-                        var defaultPrice = product.getDefaultPrice(ViewModel.Options.PriceType, ViewModel.Options.PriceListId, ViewModel.Options.Contractor.GetContractor());
+                        var defaultPrice = product.getDefaultPrice(ViewModel.Options.PriceType, ViewModel.Options.PriceListId, ViewModel.Options.Contractor?.GetContractor());
 
                         priceGross = defaultPrice.Price;
                         var priceGrossBeforeHMFDiscount = defaultPrice.PriceBeforeHMFDiscounts;
@@ -635,7 +635,8 @@ namespace MobileHandel.Droid.Views.Invoices
         private void removeQuantitiesFromWarehouses(List<InvoicePosition> items)
         {
             
-            // Consumes each passed position's quantity across the product's warehouses in list
+            // Consumes each passed position's quantity across the product's warehouses (only the
+            // default one for YesFromDefaultWarehouse) in list
             // order, draining one before touching the next: needing 7 against stocks 5 and 10
             // leaves 0 and 8. Leftover need beyond the total stock is dropped.
             foreach(var reciptItem in ViewModel.Options.PassedReciptItems)
@@ -648,7 +649,7 @@ namespace MobileHandel.Droid.Views.Invoices
                         {
                             var qty = reciptItem.Quantity;
                             
-                            foreach(var qiw in item.Product.WarehousesQuantities)
+                            foreach(var qiw in item.Product.WarehousesQuantities.Where(x => ViewModel.PreferencesService.TypeOfInvoiceReservation != MH_ReservationCreate.YesFromDefaultWarehouse || x.WarehouseId == ViewModel.PreferencesService.DefaultWarehouseId))
                             {
                                 if (qiw.HandelQuantity >= qty)
                                 {
