@@ -81,6 +81,7 @@ namespace MobileHandel.Droid.Views.Invoices
 
         private AlertDialog dialog, dialogBarcode;
         private AlertDialog optionsDialog;
+        private int selectedOptionsPosition;
         private ArrayAdapter optionsAdapter;
         private Button discountButton;
         private EditText discountEditText;
@@ -264,12 +265,12 @@ namespace MobileHandel.Droid.Views.Invoices
                 }
             }
 
-            var marketingActions = ViewModel.MarketingActionDataAdapter.GetCurrentMarketingActions()?.Model;
+            var marketingActions = ViewModel.MarketingActionDataAdapter.GetCurrentMarketingActions()?.Model ?? new List<MarketingAction>();
             // A "Brak" entry goes first with no end date so the adapter always offers a no-action
-            // choice. This needs a non-null list; a null result here throws.
+            // choice. A null result is treated as an empty list.
             marketingActions.Insert(0, new MarketingAction { Code = "Brak", DateFrom = DateTime.MinValue, DateTo = null });
             var marketingActionDefault = marketingActions.FirstOrDefault(x => x.Id == ViewModel.PreferencesService.DefaultMarketingActionId);
-            var priceBelowMinimumReasonsList = (ViewModel.PriceBelowMinimumReasonDataAdapter as IBaseDataAdapter<PriceBelowMinimumReason>).GetAll(true)?.Model;
+            var priceBelowMinimumReasonsList = (ViewModel.PriceBelowMinimumReasonDataAdapter as IBaseDataAdapter<PriceBelowMinimumReason>).GetAll(true)?.Model ?? new List<PriceBelowMinimumReason>();
             // Id 0 at the head of the list stands for an individual reason typed by the user
             // rather than one from the stored list.
             priceBelowMinimumReasonsList.Insert(0, new PriceBelowMinimumReason { Id = 0, Code = ViewModel.ResourceService.GetString(TKeys.individualReason), Name = string.Empty });
@@ -546,11 +547,12 @@ namespace MobileHandel.Droid.Views.Invoices
         }
 
         /// <summary>
-        /// The dialog is built once, so the item callback keeps the position from the first call;
-        /// later calls show the same dialog with that first position.
+        /// The dialog is built once and reused; the item callback uses the position stored by
+        /// the latest call.
         /// </summary>
         public void ShowOptionsDialogFor(ReciptItem oi, int position)
         {
+            selectedOptionsPosition = position;
             if (optionsDialog == null)
             {
                 var builder = new AlertDialog.Builder(this);
@@ -566,7 +568,7 @@ namespace MobileHandel.Droid.Views.Invoices
                             case 1:
                                 break;
                             case 2:
-                                adapter.RemoveItem(position);
+                                adapter.RemoveItem(selectedOptionsPosition);
                                 break;
                             default: break;
                         }
