@@ -143,7 +143,7 @@ namespace MobileHandel.Droid.Views.Orders
             // An automatic search starts once the text reaches the configured length. It is
             // skipped while a load is showing progress, so searches do not overlap.
             if (e.Text != null && e.Text.Count() >= ViewModel.PreferencesService.SearchAutomaticallyAfter &&
-                progressView.Visibility == ViewStates.Gone)
+                progressView.Visibility == ViewStates.Gone && selectedCategory != null)
             {
                 // The dialog call comes before the new search because the new results replace the
                 // adapter and would drop the checked items. A true result stops the search.
