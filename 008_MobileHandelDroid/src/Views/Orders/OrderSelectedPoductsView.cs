@@ -276,12 +276,12 @@ namespace MobileHandel.Droid.Views.Orders
 
             // A "Brak" entry is put at index 0 with no end date, so the marketing action picker
             // always has a first choice before the real actions.
-            List<MarketingAction> marketingActions = ViewModel.MarketingActionDataAdapter.GetCurrentMarketingActions()?.Model;
+            List<MarketingAction> marketingActions = ViewModel.MarketingActionDataAdapter.GetCurrentMarketingActions()?.Model ?? new List<MarketingAction>();
             marketingActions.Insert(0, new MarketingAction { Code = "Brak", DateFrom = DateTime.MinValue, DateTo = null });
 
             MarketingAction defaultMarketingAction = marketingActions.FirstOrDefault(x => x.Id == ViewModel.PreferencesService.DefaultMarketingActionId);
 
-            List<PriceBelowMinimumReason> priceBelowMinimumReasons = ViewModel.PriceBelowMinimumReasonDataAdapter.GetAll(true)?.Model;
+            List<PriceBelowMinimumReason> priceBelowMinimumReasons = ViewModel.PriceBelowMinimumReasonDataAdapter.GetAll(true)?.Model ?? new List<PriceBelowMinimumReason>();
             // Id 0 is placed first as the individual reason, ahead of the reasons loaded from the
             // data adapter.
             priceBelowMinimumReasons.Insert(0, new PriceBelowMinimumReason() { Id = 0, Code = ViewModel.ResourceService.GetString("individualReason"), Name = string.Empty });
@@ -697,9 +697,9 @@ namespace MobileHandel.Droid.Views.Orders
 
             // Whitespace is stripped before encoding, because EAN-13 accepts digits only. The text
             // view below still shows the barcode as stored.
-            string ean = Regex.Replace(orderItem?.Product?.BarCode, @"\s+", "");
+            string ean = Regex.Replace(orderItem?.Product?.BarCode ?? string.Empty, @"\s+", "");
             // The bitmap is disposed when this block ends. It is created at 450 by 650.
-            using (Bitmap barcode = barcodeGeneratorService.GenerateBarcode(ean, BarcodeFormat.EAN_13, 450, 650))
+            using (Bitmap barcode = string.IsNullOrEmpty(ean) ? null : barcodeGeneratorService.GenerateBarcode(ean, BarcodeFormat.EAN_13, 450, 650))
             {
                 // A null bitmap means the code could not be encoded. The raw value is shown in
                 // quotes so the user can see what failed.
