@@ -200,12 +200,11 @@ namespace MobileHandel.Droid.Views.Orders
             {
                 // A visible progress view marks a load in progress, so keystrokes during it start
                 // no new query.
-                if (progressView.Visibility == ViewStates.Gone)
+                if (progressView.Visibility == ViewStates.Gone && selectedCategory != null)
                 {
                     progressView.Visibility = ViewStates.Visible;
                     lastSearchedWord = searchField.Text.TrimEnd();
-                    // Assumes a category is already selected; selectedCategory is not null-checked
-                    // here.
+                    // Runs only once a category is selected.
                     ViewModel.ProductList = await getProducts(lastSearchedWord, 0, visibleThreshold, selectedCategory.Id);
 
                     setupAdapter(ViewModel.ProductList, 0);
@@ -602,7 +601,12 @@ namespace MobileHandel.Droid.Views.Orders
                 };
             }
 
-            // Whitespace is stripped before encoding; a null barcode makes Regex.Replace throw.
+            // Whitespace is stripped before encoding; a missing barcode shows the error message.
+            if (orderItem?.BarCode == null)
+            {
+                ViewModel.DialogService.MessageDialog($"{ViewModel.ResourceService.GetString("barcodeError")} {Environment.NewLine}{ViewModel.ResourceService.GetString("ean")} \"{orderItem?.BarCode}\"");
+                return;
+            }
             string barCode =  Regex.Replace(orderItem?.BarCode, @"\s+", "");
 
             // The generated bitmap is disposed when this block ends, even though the image view
