@@ -177,6 +177,13 @@ namespace MobileHandel.Droid.Views.Payments
                 dec = PayForInvoice(dec, invoice);
             }
 
+            foreach (var invoice in ViewModel.Invoices)
+            {
+                invoice.IsChecked = invoice.PaidValue > 0m;
+            }
+
+            ViewModel.SelectedInvoices = ViewModel.Invoices.Where(x => x.IsChecked).ToList();
+
             if (adapter != null)
             {
                 adapter.NotifyDataSetChanged();
