@@ -133,7 +133,7 @@ namespace MobileHandel.Droid.Views.Receipts
             }
 
             // automatyczne wyszykiwanie
-            if (e.Text != null && e.Text.Count() >= ViewModel.PreferencesService.SearchAutomaticallyAfter && progressView.Visibility == ViewStates.Gone)
+            if (e.Text != null && e.Text.Count() >= ViewModel.PreferencesService.SearchAutomaticallyAfter && progressView.Visibility == ViewStates.Gone && selectedCategory != null)
             {
                 // When true is returned, the checked products are still pending in a dialog and
                 // the search is skipped.
