@@ -46,6 +46,7 @@ namespace MobileHandel.Droid.Views.Receipts
         private AlertDialog dialog;
         private AlertDialog dialogBarcode;
         private AlertDialog optionsDialog;
+        private int selectedOptionsPosition;
         private ArrayAdapter optionsAdapter;
         private Button discountButton;
         private EditText discountEditText;
@@ -357,8 +358,10 @@ namespace MobileHandel.Droid.Views.Receipts
                     {
                         foreach (var quantity in item.WarehousesQuantities)
                         {
-                            quantity.HandelQuantity = item.SelectedWarehousesQuantities.FirstOrDefault(x => x.WarehouseId == quantity.WarehouseId).HandelQuantity;
-                            quantity.WarehouseQuantity = item.SelectedWarehousesQuantities.FirstOrDefault(x => x.WarehouseId == quantity.WarehouseId).WarehouseQuantity;
+                            var selectedQuantity = item.SelectedWarehousesQuantities.FirstOrDefault(x => x.WarehouseId == quantity.WarehouseId);
+                            if (selectedQuantity == null) continue;
+                            quantity.HandelQuantity = selectedQuantity.HandelQuantity;
+                            quantity.WarehouseQuantity = selectedQuantity.WarehouseQuantity;
                         }
                     }
                 }
@@ -374,8 +377,12 @@ namespace MobileHandel.Droid.Views.Receipts
                         var warehouse = item.WarehousesQuantities.FirstOrDefault(x => x.WarehouseId == ViewModel.PreferencesService.DefaultWarehouseId);
                         if (warehouse != null)
                         {
-                            warehouse.HandelQuantity = item.SelectedWarehousesQuantities.FirstOrDefault(x => x.WarehouseId == warehouse.WarehouseId).HandelQuantity;
-                            warehouse.WarehouseQuantity = item.SelectedWarehousesQuantities.FirstOrDefault(x => x.WarehouseId == warehouse.WarehouseId).WarehouseQuantity;
+                            var selectedQuantity = item.SelectedWarehousesQuantities.FirstOrDefault(x => x.WarehouseId == warehouse.WarehouseId);
+                            if (selectedQuantity != null)
+                            {
+                                warehouse.HandelQuantity = selectedQuantity.HandelQuantity;
+                                warehouse.WarehouseQuantity = selectedQuantity.WarehouseQuantity;
+                            }
                         }
                     }
                 }
@@ -440,6 +447,7 @@ namespace MobileHandel.Droid.Views.Receipts
 
         public void ShowOptionsDialogFor(ReciptItem oi, int position)
         {
+            selectedOptionsPosition = position;
             if (optionsDialog == null)
             {
                 var builder = new AlertDialog.Builder(this);
@@ -457,7 +465,7 @@ namespace MobileHandel.Droid.Views.Receipts
                                 break;
                             case 2:
                                 {
-                                    adapter.RemoveItem(position);
+                                    adapter.RemoveItem(selectedOptionsPosition);
 
                                     break;
                                 }
@@ -598,6 +606,11 @@ namespace MobileHandel.Droid.Views.Receipts
             }
             // Whitespace is removed before generating the EAN-13. If generation fails, the
             // unstripped code is shown in the error message.
+            if (reciptItem?.Product?.BarCode == null)
+            {
+                ViewModel.DialogService.MessageDialog($"{ViewModel.ResourceService.GetString("barcodeError")} {Environment.NewLine}{ViewModel.ResourceService.GetString("ean")} \"{reciptItem?.Product?.BarCode}\"");
+                return;
+            }
             var bcstr = Regex.Replace(reciptItem?.Product?.BarCode, @"\s+", "");
             // The bitmap is disposed when this block ends.
             using (var bmp = barcodeGeneratorService.GenerateBarcode(bcstr, BarcodeFormat.EAN_13, 450, 650))
