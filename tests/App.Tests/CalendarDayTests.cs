@@ -106,6 +106,28 @@ namespace App.Tests
         }
 
         [Fact]
+        public void AVisitClosedOfflineOnADayNotOpenedQueuesTheDaysOpening()
+        {
+            OpenDayView();
+            Tap(Resource.Id.openDayButton, "12345");
+            Assert.True(SpinWait.SpinUntil(() => Get<IPreferencesService>().IsDayOpened, TimeSpan.FromSeconds(30)));
+            var actions = Get<IBaseActionModelDataAdapter>();
+            TapTask("Otwórz wizytę");
+            Assert.True(SpinWait.SpinUntil(() => actions.GetAll().Model.Count == 2, TimeSpan.FromSeconds(30)));
+            var before = actions.GetAll().Model.Count(a => a.ActionType == MerchantActionType.OpenDay);
+            (Get<IPreferencesService>().IsDayOpened, Get<IPreferencesService>().WebServiceUrl) = (false, "http://127.0.0.1:1/");
+
+            UserDialogs.Answers.Enqueue("Zamknij wizytę");
+            UserDialogs.Answers.Enqueue(true);
+            UserDialogs.Answers.Enqueue("12400");
+            Schedule.TapCell(Schedule.ItemsSource.Single().StartTime, Schedule.ItemsSource.Single());
+
+            Assert.True(SpinWait.SpinUntil(() => Get<IVisitDataAdapter>().GetOpenedVisits().Model.Count == 0, TimeSpan.FromSeconds(30)), console.ToString());
+            Assert.True(Get<IPreferencesService>().IsDayOpened);
+            Assert.Equal(before + 1, actions.GetAll().Model.Count(a => a.ActionType == MerchantActionType.OpenDay));
+        }
+
+        [Fact]
         public void ATasksOrderActionOpensANewOrderForItsContractor()
         {
             OpenDayView();

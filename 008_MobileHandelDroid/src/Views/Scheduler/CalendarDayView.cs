@@ -480,8 +480,8 @@ public class CalendarDayView : BaseView<CalendarDayViewModel>
                     vehicleOdometer = dayOdometer;
                 }
 
-                // Unlike OpenVisit, offline here sets IsDayOpened without queuing any open-day
-                // action.
+                // As in OpenVisit, offline here queues the open-day action locally and sets
+                // IsDayOpened.
                 if (isOnline)
                 {
                     ResponseResult<MHAction>? response = null;
@@ -504,6 +504,11 @@ public class CalendarDayView : BaseView<CalendarDayViewModel>
                         await ViewModel.DialogService.MessageDialogAsync(response.Message, "OK");
                         return;
                     }
+                }
+                else
+                {
+                    var openDayAction = ViewModel.OpenCloseActionService.GetOpenDayAction(vehicleOdometer, default);
+                    ViewModel.BaseActionModelDataAdapter.InsertOrReplaceAction(openDayAction);
                 }
 
                 ViewModel.PreferencesService.IsDayOpened = true;
