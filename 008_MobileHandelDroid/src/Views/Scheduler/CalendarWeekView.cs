@@ -277,6 +277,7 @@ namespace MobileHandel.Droid.Views.Scheduler
 
                 items.Add(new GridItem { Id = 2, Title = ViewModel.ResourceService.GetString("Delete"), ClickAction = async () =>
                 {
+                    ViewModel.SelectedTask = meetings != null ? meetings[e.ScheduleAppointment] : null;
                     if (ViewModel.SelectedTask == null) return;
                     // Visits of these three types cannot be deleted from the plan; the user only
                     // gets a message.
