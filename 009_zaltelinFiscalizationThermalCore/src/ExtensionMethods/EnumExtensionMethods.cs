@@ -10,14 +10,14 @@ namespace zaltelin.Fiscalization.Thermal.Core.ExtensionMethods
             // Returns the member's Description text, or an empty string when it has no such
             // attribute.
             return (value.GetType()?
-              .GetField(value.ToString())
+              .GetField(value.ToString())?
               .GetCustomAttribute(typeof(DescriptionAttribute)) as DescriptionAttribute)?.Description ?? string.Empty;
         }
 
         public static string GetAttributeDescription<T>(this Enum value) where T : DescriptionAttribute
         {
             return (value.GetType()?
-              .GetField(value.ToString())
+              .GetField(value.ToString())?
               .GetCustomAttribute(typeof(T)) as T)?.Description ?? string.Empty;
         }
 
@@ -28,7 +28,7 @@ namespace zaltelin.Fiscalization.Thermal.Core.ExtensionMethods
         public static Tuple<int, string> GetEnumValueWithDescription(this Enum e)
         {
             var result = e.GetType()?
-              .GetField(e.ToString())
+              .GetField(e.ToString())?
               .GetCustomAttribute(typeof(DescriptionAttribute)) as DescriptionAttribute;
 
             if (result == null)
@@ -40,7 +40,7 @@ namespace zaltelin.Fiscalization.Thermal.Core.ExtensionMethods
         public static Tuple<int, string> GetEnumValueWithAttributeDescription<T>(this Enum e) where T : DescriptionAttribute
         {
             var result = e.GetType()?
-              .GetField(e.ToString())
+              .GetField(e.ToString())?
               .GetCustomAttribute(typeof(T)) as T;
 
             if (result == null)
