@@ -1,3 +1,4 @@
+using System.Globalization;
 using zaltelin.Fiscalization.Thermal.Core.Interfaces;
 
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Other.CashRegister;
@@ -11,9 +12,9 @@ internal class LBINCCSH : ThermalCommandBase
         DisplayName = "Wpłata do kasy";
         Ps = 0;
 
-        // The amount goes in with the current culture's number format, followed by "/" as
+        // The amount goes in with the invariant culture's number format, followed by "/" as
         // separator.
-        RawData = Ps.ToString() + CommCode + payment + "/";
+        RawData = Ps.ToString() + CommCode + payment.ToString(CultureInfo.InvariantCulture) + "/";
         if (cash_register_number != string.Empty)
             RawData += cash_register_number + "\r";
 
