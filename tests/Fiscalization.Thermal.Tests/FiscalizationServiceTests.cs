@@ -144,6 +144,7 @@ public class FiscalizationServiceTests
     public void PrintDayRep_sends_the_register_number_before_the_cashier()
     {
         Assert.Contains("1;24;5;6#rK1\rJan\r", commands.PrintDayRep(1, 24, 5, 6, "Jan", "K1"));
+        Assert.Contains(ThermalCommandBase.BEGIN + "0#rK1\rJan\r", commands.PrintDayRep(0, 0, 0, 0, "Jan", "K1"));
     }
 
     [Fact]

@@ -11,7 +11,7 @@ internal class LBDAYREP : ThermalCommandBase
         this.DisplayName = "Drukowanie raportu dobowego";
         // For any other Ps, RawData is left null before the optional fields are appended.
         if (Ps == 0)
-            this.RawData = Ps.ToString() + ThermalCommandBase.PS + this.CommCode;
+            this.RawData = Ps.ToString() + this.CommCode;
         else if (Ps == 1)
             this.RawData = Ps.ToString() + ThermalCommandBase.PS + Py.ToString() + ThermalCommandBase.PS + Pm.ToString() + ThermalCommandBase.PS + Pd.ToString() + this.CommCode;
         // An empty string skips a field; register number comes before cashier.
