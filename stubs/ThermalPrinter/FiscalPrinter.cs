@@ -90,20 +90,17 @@ public class FiscalPrinter
 
     void Frame(byte[] body)
     {
-        // The checksum is the hex text of 0xFF xor-ed with every data byte; hosts may send it
-        // with one digit or two.
+        // The checksum is the two-digit hex text of 0xFF xor-ed with every data byte.
         frame = body;
         string text = mazovia.GetString(body);
-        for (int digits = 2; digits >= 1; digits--)
+        if (text.Length > 2 && int.TryParse(text[^2..], NumberStyles.HexNumber, Inv, out int crc))
         {
-            if (text.Length <= digits || !int.TryParse(text[^digits..], NumberStyles.HexNumber, Inv, out int crc))
-                continue;
             int x = 0xFF;
-            for (int i = 0; i < body.Length - digits; i++)
+            for (int i = 0; i < body.Length - 2; i++)
                 x ^= body[i];
             if (x == crc)
             {
-                Command(text[..^digits]);
+                Command(text[..^2]);
                 return;
             }
         }

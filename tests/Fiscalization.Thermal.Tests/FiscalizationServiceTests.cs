@@ -57,6 +57,14 @@ public class FiscalizationServiceTests
     }
 
     [Fact]
+    public void PrintReceipt_sends_a_checksum_below_16_with_two_digits()
+    {
+        Assert.Equal("42", service.PrintReceipt(Receipt(2.00m, Line("Masło extra", 1, 2.00m, "23,00"))));
+
+        Assert.Equal("Masło extra", Assert.Single(Assert.Single(printer.Printed).Lines).Name);
+    }
+
+    [Fact]
     public void PrintReceipt_with_split_payment_adds_the_footer_line_after_the_fiscal_block()
     {
         var receipt = Receipt(7.00m, Line("Chleb", 2, 3.50m, "23,00"));

@@ -73,7 +73,7 @@ namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands
             {
                 val ^= b;
             }
-            return ((int)val).ToString("X");
+            return ((int)val).ToString("X2");
         }
 
         public virtual decimal GetBrutto() => decimal.Zero;
