@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction;
 
 /// <summary>
@@ -14,17 +16,16 @@ internal class LBDEPP : ThermalCommandBase
         // of CR-terminated fields.
         if (package_number == string.Empty && quantity == string.Empty)
         {
-            // amount.ToString() uses the current culture, so the decimal separator follows the
-            // machine's settings.
-            RawData = 6.ToString() + CommCode + amount.ToString() + NS;
+            // amount is formatted with the invariant culture, so the decimal separator is always a dot.
+            RawData = 6.ToString() + CommCode + amount.ToString(CultureInfo.InvariantCulture) + NS;
         }
         else if (package_number != string.Empty && quantity == string.Empty)
         {
-            this.RawData = 6.ToString() + this.CommCode + amount.ToString() + ThermalCommandBase.NS + package_number + CR.ToString();
+            this.RawData = 6.ToString() + this.CommCode + amount.ToString(CultureInfo.InvariantCulture) + ThermalCommandBase.NS + package_number + CR.ToString();
         }
         else if (package_number != string.Empty && quantity != string.Empty)
         {
-            this.RawData = 6.ToString() + this.CommCode + amount.ToString() + ThermalCommandBase.NS + package_number + CR.ToString() + quantity + CR.ToString();
+            this.RawData = 6.ToString() + this.CommCode + amount.ToString(CultureInfo.InvariantCulture) + ThermalCommandBase.NS + package_number + CR.ToString() + quantity + CR.ToString();
         }
         else
         {
@@ -32,7 +33,7 @@ internal class LBDEPP : ThermalCommandBase
             // no branch, so RawData stays unset.
             if (!(package_number == string.Empty & quantity != string.Empty))
                 return;
-            this.RawData = 6.ToString() + this.CommCode + amount.ToString() + ThermalCommandBase.NS + quantity + CR.ToString();
+            this.RawData = 6.ToString() + this.CommCode + amount.ToString(CultureInfo.InvariantCulture) + ThermalCommandBase.NS + quantity + CR.ToString();
         }
     }
 }
