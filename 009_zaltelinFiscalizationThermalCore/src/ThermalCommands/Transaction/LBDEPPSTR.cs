@@ -14,17 +14,17 @@ internal class LBDEPPSTR : ThermalCommandBase
         // "/" and no further fields follow.
         if (package_number == string.Empty && quantity == string.Empty)
         {
-            // amount.ToString() uses the current culture, so the decimal separator follows the
-            // machine's settings.
-            RawData = 7.ToString() + CommCode + amount.ToString() + NS;
+            // amount is formatted with the invariant culture, so the decimal separator is always a
+            // dot regardless of the machine's settings.
+            RawData = 7.ToString() + CommCode + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + NS;
         }
         else if (package_number != string.Empty && quantity == string.Empty)
         {
-            this.RawData = 7.ToString() + this.CommCode + amount.ToString() + ThermalCommandBase.NS + package_number + CR.ToString();
+            this.RawData = 7.ToString() + this.CommCode + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + ThermalCommandBase.NS + package_number + CR.ToString();
         }
         else if (package_number != string.Empty && quantity != string.Empty)
         {
-            this.RawData = 7.ToString() + this.CommCode + amount.ToString() + ThermalCommandBase.NS + package_number + CR.ToString() + quantity + CR.ToString();
+            this.RawData = 7.ToString() + this.CommCode + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + ThermalCommandBase.NS + package_number + CR.ToString() + quantity + CR.ToString();
         }
         else
         {
@@ -32,7 +32,7 @@ internal class LBDEPPSTR : ThermalCommandBase
             // matches no branch and leaves RawData unset.
             if (!(package_number == string.Empty & quantity != string.Empty))
                 return;
-            this.RawData = 7.ToString() + this.CommCode + amount.ToString() + ThermalCommandBase.NS + quantity + CR.ToString();
+            this.RawData = 7.ToString() + this.CommCode + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + ThermalCommandBase.NS + quantity + CR.ToString();
         }
     }
 }
