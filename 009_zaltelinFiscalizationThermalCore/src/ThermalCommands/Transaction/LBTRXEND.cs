@@ -64,46 +64,47 @@ internal class LBTRXEND : ThermalCommandBase
         this.RawData = this.Pn.ToString() + ThermalCommandBase.PS + this.Pc.ToString() + ThermalCommandBase.PS + this.Py.ToString() + ThermalCommandBase.PS + Px.ToString() + ThermalCommandBase.PS + Pg.ToString() + ThermalCommandBase.PS + Pk.ToString() + ThermalCommandBase.PS + Pz.ToString() + ThermalCommandBase.PS + Pb.ToString() + ThermalCommandBase.PS + Po1.ToString() + ThermalCommandBase.PS + Po2.ToString() + ThermalCommandBase.PS + Pr.ToString() + this.CommCode + code + CR.ToString() + total.ToString() + NS + discount.ToString() + NS + payment.ToString() + NS + card.ToString() + NS + check.ToString() + NS + vouncher.ToString() + NS + income.ToString() + NS + outcome.ToString() + NS + this.reszta.ToString() + NS;
         // Every insert goes just after code+CR, so later inserts come first. The final order is
         // lines, card name, check name, voucher name.
+        int at = this.RawData.IndexOf(this.CommCode) + this.CommCode.Length + code.Length + CR.ToString().Length;
         if (Pb == 1)
         {
             this.nazwa_bon = vouncher_name;
-            this.RawData = this.RawData.Insert(this.RawData.IndexOf(code) + code.Length + CR.ToString().Length, vouncher_name + CR.ToString());
+            this.RawData = this.RawData.Insert(at, vouncher_name + CR.ToString());
         }
         else
         {
             // A disabled form still gets an empty CR-terminated slot, so positions stay fixed.
-            this.RawData = this.RawData.Insert(this.RawData.IndexOf(code) + code.Length + CR.ToString().Length, CR.ToString());
+            this.RawData = this.RawData.Insert(at, CR.ToString());
         }
         if (Pz == 1)
         {
             this.nazwa_czek = check_name;
-            this.RawData = this.RawData.Insert(this.RawData.IndexOf(code) + code.Length + CR.ToString().Length, check_name + CR.ToString());
+            this.RawData = this.RawData.Insert(at, check_name + CR.ToString());
         }
         else
         {
-            this.RawData = this.RawData.Insert(this.RawData.IndexOf(code) + code.Length + CR.ToString().Length, CR.ToString());
+            this.RawData = this.RawData.Insert(at, CR.ToString());
         }
         if (Pk == 1)
         {
             this.nazwa_karta = card_name;
-            this.RawData = this.RawData.Insert(this.RawData.IndexOf(code) + code.Length + CR.ToString().Length, card_name + CR.ToString());
+            this.RawData = this.RawData.Insert(at, card_name + CR.ToString());
         }
         else
         {
-            this.RawData = this.RawData.Insert(this.RawData.IndexOf(code) + code.Length + CR.ToString().Length, CR.ToString());
+            this.RawData = this.RawData.Insert(at, CR.ToString());
         }
         // When lines are present, exactly Pn CR-terminated lines are inserted.
         if (this.Pn > 0)
         {
             string linesList = this.GetLinesList<string>((IList<string>)lines);
-            this.RawData = this.RawData.Insert(this.RawData.IndexOf(code) + code.Length + CR.ToString().Length, linesList);
+            this.RawData = this.RawData.Insert(at, linesList);
         }
         else
         {
             // Five empty lines stand in for missing lines. The count is fixed at five no matter
             // what Pn would allow.
             string str24 = "\r\r\r\r\r";
-            this.RawData = this.RawData.Insert(this.RawData.IndexOf(code) + code.Length + CR.ToString().Length, str24);
+            this.RawData = this.RawData.Insert(at, str24);
         }
     }
 }
