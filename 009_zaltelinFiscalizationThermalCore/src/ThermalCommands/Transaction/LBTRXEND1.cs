@@ -57,7 +57,7 @@ internal class LBTRXEND1 : ThermalCommandBase
         this.reszta = payment + this.GetKwota<int, decimal>((IDictionary<int, decimal>)paymentform_amount) - total;
         decimal num1 = new decimal();
         decimal num2 = new decimal();
-        // Both deposit kinds are added to num1. With Pkb > 0 or Pkz > 0 the matching dictionary
+        // Collected deposits are added to num1 and refunded deposits subtracted. With Pkb > 0 or Pkz > 0 the matching dictionary
         // must not be null.
         if (Pkb > 0)
         {
@@ -67,7 +67,7 @@ internal class LBTRXEND1 : ThermalCommandBase
         if (Pkz > 0)
         {
             foreach (KeyValuePair<int, decimal> keyValuePair in ref_deposit_amount)
-                num1 += keyValuePair.Value;
+                num1 -= keyValuePair.Value;
         }
         if (this.Pfn > 0)
         {
