@@ -1,5 +1,5 @@
 // Stand-in for the Android platform: the application context, the package manager and bound
-// services (Android.App.Application.Context and Service, Context.PackageManager and BindService,
+// services (Android.App.Application.Context and Service, Context.PackageManager, BindService and UnbindService,
 // IServiceConnection, ComponentName, Android.Content.PM) and the binder's local interface. The
 // package manager knows only the apps that a device stand-in installs, with the services their
 // manifests would declare; binding looks the intent's component up among them and hands the
@@ -50,6 +50,11 @@ namespace Android.Content
 				return false;
 			Task.Run (() => conn.OnServiceConnected (component, target.OnBind (service)));
 			return true;
+		}
+
+		/// <summary>Ends a binding; the stand-in's services keep nothing per connection to release.</summary>
+		public void UnbindService (IServiceConnection conn)
+		{
 		}
 	}
 

@@ -32,6 +32,8 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
 
         private bool _isConnected;
 
+        private SmartConnectServiceConnection? _serviceConnection;
+
         public bool IsConnected => _isConnected;
 
         public ConnectionService(IConfigurationProvider configurationProvider)
@@ -58,6 +60,10 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
                 {
                     connectionService._smartconnectService = ISmartconnectService.Stub.AsInterface(binder);
                     connectionService._isConnected = true;
+                }, delegate
+                {
+                    connectionService._isConnected = false;
+                    connectionService._smartconnectService = null;
                 });
 
                 Context? appContext = Android.App.Application.Context;
@@ -81,6 +87,12 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
                     return new ResponseModel<T>(false, "Nie udało się pobrac informacji o eService tom.");
                 }
                 
+                if (connectionService._serviceConnection != null)
+                {
+                    appContext.UnbindService(connectionService._serviceConnection);
+                    connectionService._serviceConnection = null;
+                }
+
                 Intent intent = CreateIntent(packageName);
                 Bind bindFlag;
                 // Android 14 (API 34) and later add AllowActivityStarts so the bound service may
@@ -99,6 +111,7 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
                 {
                     return new ResponseModel<T>(false, "Nie udało się połączyć z usługą.", null);
                 }
+                connectionService._serviceConnection = svcConnection;
 
                 // Checks the flag, waits one second, then tests the budget, so a link that never
                 // comes fails after eleven delays (about 11 seconds), not 10.
@@ -138,13 +151,17 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
         }
 
         /// <summary>
-        /// Only drops local references; the service binding made in InitializeAsync is not released
-        /// here.
+        /// Drops local references and releases the service binding made in InitializeAsync.
         /// </summary>
         public Task<ResponseModel> CloseAsync()
         {
             try
             {
+                if (_serviceConnection != null)
+                {
+                    Android.App.Application.Context?.UnbindService(_serviceConnection);
+                    _serviceConnection = null;
+                }
                 _smartconnectService = null;
                 _isConnected = false;
                 return Task.FromResult(new ResponseModel(true, " ", null));
@@ -169,16 +186,23 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
         }
 
         /// <summary>
-        /// Forwards the connected binder to the supplied callback; disconnection is ignored, so
-        /// IsConnected stays true after the service dies.
+        /// Forwards the connected binder to the supplied callback; disconnection is reported to the
+        /// optional disconnect callback.
         /// </summary>
         public class SmartConnectServiceConnection : Java.Lang.Object, IServiceConnection, Android.Runtime.IJavaObject, IDisposable, IJavaPeerable
         {
             private readonly Action<IBinder?> _onConnected;
 
+            private readonly Action? _onDisconnected;
+
             public SmartConnectServiceConnection(Action<IBinder?> onConnected)
             {
                 _onConnected = onConnected;
+            }
+
+            public SmartConnectServiceConnection(Action<IBinder?> onConnected, Action onDisconnected) : this(onConnected)
+            {
+                _onDisconnected = onDisconnected;
             }
 
             public void OnServiceConnected(ComponentName name, IBinder service)
@@ -188,6 +212,7 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
 
             public void OnServiceDisconnected(ComponentName name)
             {
+                _onDisconnected?.Invoke();
             }
         }
     }
