@@ -42,7 +42,7 @@ public sealed partial class IntegrationException : global::Java.Lang.Exception
 	{
 		// A non-zero handle means a Java object already exists, for instance when a Java-side
 		// subclass constructor runs first, so creating another instance would leak it.
-		if (((global::Java.Lang.Object) this).Handle != IntPtr.Zero)
+		if (((global::Java.Lang.Throwable) this).Handle != IntPtr.Zero)
 			return;
 
 		IntPtr native_reason = global::Android.Runtime.JNIEnv.NewString (reason);
