@@ -110,7 +110,7 @@ namespace zaltelin.Printers.EscPos.Services
 
             DocumentInBytes = TextCenterAlignInBytes(DocumentInBytes, separator);
             var issuePerson = model.IssuePersonName + " " + model.IssuePersonSurname;
-            DocumentInBytes = TextFullLineInBytes(DocumentInBytes, ReplaceAccent("Wystawił:", ReplacePolishCharacters), issuePerson, CharCount);
+            DocumentInBytes = TextFullLineInBytes(DocumentInBytes, ReplaceAccent("Wystawił:", ReplacePolishCharacters), ReplaceAccent(issuePerson, ReplacePolishCharacters), CharCount);
 
             DocumentInBytes = LineFeed(DocumentInBytes, 2);
 
