@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction;
 
 /// <summary>
@@ -14,17 +16,17 @@ internal class LBDEPWSTR : ThermalCommandBase
         // carries no further fields.
         if (package_number == string.Empty && quantity == string.Empty)
         {
-            // The amount is formatted with the current culture, so the decimal separator depends
-            // on machine settings.
-            RawData = 11.ToString() + CommCode + amount.ToString() + NS;
+            // The amount is formatted with the invariant culture, so the decimal separator is
+            // always a dot.
+            RawData = 11.ToString() + CommCode + amount.ToString(CultureInfo.InvariantCulture) + NS;
         }
         else if (package_number != string.Empty && quantity == string.Empty)
         {
-            this.RawData = 11.ToString() + this.CommCode + amount.ToString() + ThermalCommandBase.NS + package_number + CR.ToString();
+            this.RawData = 11.ToString() + this.CommCode + amount.ToString(CultureInfo.InvariantCulture) + ThermalCommandBase.NS + package_number + CR.ToString();
         }
         else if (package_number != string.Empty && quantity != string.Empty)
         {
-            this.RawData = 11.ToString() + this.CommCode + amount.ToString() + ThermalCommandBase.NS + package_number + CR.ToString() + quantity + CR.ToString();
+            this.RawData = 11.ToString() + this.CommCode + amount.ToString(CultureInfo.InvariantCulture) + ThermalCommandBase.NS + package_number + CR.ToString() + quantity + CR.ToString();
         }
         else
         {
@@ -32,7 +34,7 @@ internal class LBDEPWSTR : ThermalCommandBase
             // unset.
             if (!(package_number == string.Empty & quantity != string.Empty))
                 return;
-            this.RawData = 11.ToString() + this.CommCode + amount.ToString() + ThermalCommandBase.NS + quantity + CR.ToString();
+            this.RawData = 11.ToString() + this.CommCode + amount.ToString(CultureInfo.InvariantCulture) + ThermalCommandBase.NS + quantity + CR.ToString();
         }
     }
 }

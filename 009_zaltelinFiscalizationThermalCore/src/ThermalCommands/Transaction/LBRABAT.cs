@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction;
 
 /// <summary>
@@ -12,7 +14,7 @@ internal class LBRABAT : ThermalCommandBase
     {
         CommCode = "$n";
         DisplayName = "Rabat/narzut w trakcie transakcji";
-        // discount_value uses current-culture formatting.
-        RawData = Px.ToString() + CommCode + discount_name + CR.ToString() + discount_value.ToString() + NS;
+        // discount_value is formatted with the invariant culture.
+        RawData = Px.ToString() + CommCode + discount_name + CR.ToString() + discount_value.ToString(CultureInfo.InvariantCulture) + NS;
     }
 }

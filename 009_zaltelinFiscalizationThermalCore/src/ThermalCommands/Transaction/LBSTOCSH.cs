@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction;
 
 /// <summary>
@@ -16,7 +18,7 @@ internal class LBSTOCSH : ThermalCommandBase
         CommCode = "#z";
         DisplayName = "Zwrot towaru";
         this.Ps = 0;
-        this.RawData = this.Ps.ToString() + this.CommCode + payment.ToString() + NS;
+        this.RawData = this.Ps.ToString() + this.CommCode + payment.ToString(CultureInfo.InvariantCulture) + NS;
         if (cash_register_number != string.Empty)
             this.RawData = this.RawData + cash_register_number + CR.ToString();
         if (cashier == string.Empty)

@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction;
 
 /// <summary>
@@ -15,7 +17,7 @@ internal class LBTRFORMPLAT : ThermalCommandBase
     {
         CommCode = "$b";
         DisplayName = "Deklaracja formy płatnośći";
-        this.RawData = Ps.ToString() + ThermalCommandBase.PS + Pfx.ToString() + this.CommCode + amount.ToString() + NS + paymentform_name + CR.ToString();
+        this.RawData = Ps.ToString() + ThermalCommandBase.PS + Pfx.ToString() + this.CommCode + amount.ToString(CultureInfo.InvariantCulture) + NS + paymentform_name + CR.ToString();
     }
 
     /// <summary>
@@ -30,6 +32,6 @@ internal class LBTRFORMPLAT : ThermalCommandBase
         // Example: rate "40000" and value 10 give 40. double.Parse uses the current culture and
         // throws on non-numeric text.
         this.kwota = currency_value * (double.Parse(rate) / 10000.0);
-        this.RawData = Ps.ToString() + ThermalCommandBase.PS + this.Pfx.ToString() + this.CommCode + this.kwota.ToString() + ThermalCommandBase.NS + currency + CR.ToString() + rate + CR.ToString() + currency_value.ToString() + NS;
+        this.RawData = Ps.ToString() + ThermalCommandBase.PS + this.Pfx.ToString() + this.CommCode + this.kwota.ToString(CultureInfo.InvariantCulture) + ThermalCommandBase.NS + currency + CR.ToString() + rate + CR.ToString() + currency_value.ToString(CultureInfo.InvariantCulture) + NS;
     }
 }

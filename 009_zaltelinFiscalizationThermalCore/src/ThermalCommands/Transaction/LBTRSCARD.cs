@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction;
 
 /// <summary>
@@ -24,6 +26,6 @@ internal class LBTRSCARD : ThermalCommandBase
         DisplayName = "Drukowanie pokwitowania sprzedaży";
         // An empty string still sends its CR, which keeps later fields in place. The amount ends
         // with "/".
-        this.RawData = Ps.ToString() + ThermalCommandBase.PS + Pn.ToString() + this.CommCode + cash_register_number + CR.ToString() + cashier + CR.ToString() + recipt_number + CR.ToString() + contractor + CR.ToString() + terminal + CR.ToString() + card_name + CR.ToString() + card_number + CR.ToString() + month + CR.ToString() + year + CR.ToString() + auth_code + CR.ToString() + amount.ToString() + NS;
+        this.RawData = Ps.ToString() + ThermalCommandBase.PS + Pn.ToString() + this.CommCode + cash_register_number + CR.ToString() + cashier + CR.ToString() + recipt_number + CR.ToString() + contractor + CR.ToString() + terminal + CR.ToString() + card_name + CR.ToString() + card_number + CR.ToString() + month + CR.ToString() + year + CR.ToString() + auth_code + CR.ToString() + amount.ToString(CultureInfo.InvariantCulture) + NS;
     }
 }

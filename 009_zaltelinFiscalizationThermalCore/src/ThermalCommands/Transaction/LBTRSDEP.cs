@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction;
 
 /// <summary>
@@ -13,6 +15,6 @@ internal class LBTRSDEP : ThermalCommandBase
         DisplayName = "Obsługa kaucji w linii paragonu";
         this.wartosc = 0.0;
         // The empty string literal adds nothing; quantity is followed directly by CR.
-        this.RawData = Pi.ToString() + this.CommCode + package_number + CR.ToString() + quantity + "" + CR.ToString() + "P" + NS + price.ToString() + NS + this.wartosc.ToString() + NS;
+        this.RawData = Pi.ToString() + this.CommCode + package_number + CR.ToString() + quantity + "" + CR.ToString() + "P" + NS + price.ToString(CultureInfo.InvariantCulture) + NS + this.wartosc.ToString(CultureInfo.InvariantCulture) + NS;
     }
 }

@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Globalization;
 
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction;
 
@@ -61,7 +62,7 @@ internal class LBTRXEND : ThermalCommandBase
         this.reszta = payment + card + vouncher + check - total;
         // The code is followed by CR, then amounts each closed by "/". Names and lines are
         // inserted afterwards.
-        this.RawData = this.Pn.ToString() + ThermalCommandBase.PS + this.Pc.ToString() + ThermalCommandBase.PS + this.Py.ToString() + ThermalCommandBase.PS + Px.ToString() + ThermalCommandBase.PS + Pg.ToString() + ThermalCommandBase.PS + Pk.ToString() + ThermalCommandBase.PS + Pz.ToString() + ThermalCommandBase.PS + Pb.ToString() + ThermalCommandBase.PS + Po1.ToString() + ThermalCommandBase.PS + Po2.ToString() + ThermalCommandBase.PS + Pr.ToString() + this.CommCode + code + CR.ToString() + total.ToString() + NS + discount.ToString() + NS + payment.ToString() + NS + card.ToString() + NS + check.ToString() + NS + vouncher.ToString() + NS + income.ToString() + NS + outcome.ToString() + NS + this.reszta.ToString() + NS;
+        this.RawData = this.Pn.ToString() + ThermalCommandBase.PS + this.Pc.ToString() + ThermalCommandBase.PS + this.Py.ToString() + ThermalCommandBase.PS + Px.ToString() + ThermalCommandBase.PS + Pg.ToString() + ThermalCommandBase.PS + Pk.ToString() + ThermalCommandBase.PS + Pz.ToString() + ThermalCommandBase.PS + Pb.ToString() + ThermalCommandBase.PS + Po1.ToString() + ThermalCommandBase.PS + Po2.ToString() + ThermalCommandBase.PS + Pr.ToString() + this.CommCode + code + CR.ToString() + total.ToString(CultureInfo.InvariantCulture) + NS + discount.ToString(CultureInfo.InvariantCulture) + NS + payment.ToString(CultureInfo.InvariantCulture) + NS + card.ToString(CultureInfo.InvariantCulture) + NS + check.ToString(CultureInfo.InvariantCulture) + NS + vouncher.ToString(CultureInfo.InvariantCulture) + NS + income.ToString(CultureInfo.InvariantCulture) + NS + outcome.ToString(CultureInfo.InvariantCulture) + NS + this.reszta.ToString(CultureInfo.InvariantCulture) + NS;
         // Every insert goes just after code+CR, so later inserts come first. The final order is
         // lines, card name, check name, voucher name.
         int at = this.RawData.IndexOf(this.CommCode) + this.CommCode.Length + code.Length + CR.ToString().Length;
