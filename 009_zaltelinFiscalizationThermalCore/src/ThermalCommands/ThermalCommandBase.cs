@@ -73,7 +73,7 @@ namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands
             {
                 val ^= b;
             }
-            return ((int)val).ToString("X2");
+            return val.ToString("X2");
         }
 
         public virtual decimal GetBrutto() => decimal.Zero;
@@ -84,7 +84,7 @@ namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands
             if (linie == null)
                 return result;
             foreach (TElement element in linie)
-                result = result + (object)element + CR.ToString();
+                result = result + element + CR.ToString();
             return result;
         }
 
@@ -93,7 +93,7 @@ namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands
             string result = string.Empty;
             if (linie == null)
                 return result;
-            foreach (KeyValuePair<TKey, TElement> keyValuePair in (IEnumerable<KeyValuePair<TKey, TElement>>)linie)
+            foreach (KeyValuePair<TKey, TElement> keyValuePair in linie)
                 result = result + Convert.ToString(keyValuePair.Value, CultureInfo.InvariantCulture) + CR.ToString();
             return result;
         }
@@ -103,8 +103,8 @@ namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands
             decimal d = decimal.Zero;
             if (num == null)
                 return d;
-            foreach (KeyValuePair<TKey, TElement> keyValuePair in (IEnumerable<KeyValuePair<TKey, TElement>>)num)
-                d += Convert.ToDecimal((object)keyValuePair.Value);
+            foreach (KeyValuePair<TKey, TElement> keyValuePair in num)
+                d += Convert.ToDecimal(keyValuePair.Value);
             return d;
         }
 
@@ -113,7 +113,7 @@ namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands
             string str = string.Empty;
             if (num == null)
                 return str;
-            foreach (KeyValuePair<TKey, TElement> keyValuePair in (IEnumerable<KeyValuePair<TKey, TElement>>)num)
+            foreach (KeyValuePair<TKey, TElement> keyValuePair in num)
                 str = str + Convert.ToString(keyValuePair.Value, CultureInfo.InvariantCulture) + NS;
             return str;
         }
@@ -123,8 +123,8 @@ namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands
             string str = string.Empty;
             if (num == null)
                 return str;
-            foreach (KeyValuePair<TKey, TElement> keyValuePair in (IEnumerable<KeyValuePair<TKey, TElement>>)num)
-                str = str + (object)keyValuePair.Value + PS;
+            foreach (KeyValuePair<TKey, TElement> keyValuePair in num)
+                str = str + keyValuePair.Value + PS;
             return str;
         }
     }

@@ -31,6 +31,6 @@ internal class LBTREXIT : ThermalCommandBase
         if (lines.Count == 0)
             return;
         // Lines go just after "$e", the code and its CR.
-        this.RawData = this.RawData.Insert(this.RawData.IndexOf(this.CommCode + code) + this.CommCode.Length + code.Length + 1, this.GetLinesList<string>((IList<string>)lines));
+        this.RawData = this.RawData.Insert(this.RawData.IndexOf(this.CommCode + code) + this.CommCode.Length + code.Length + 1, this.GetLinesList<string>(lines));
     }
 }

@@ -16,6 +16,6 @@ internal class LBTRSHDR : ThermalCommandBase
         // lines must not be null. The count must match the lines appended, because it is computed
         // from the same list.
         this.Pn = lines.Count;
-        this.RawData = Pl.ToString() + ThermalCommandBase.PS + this.Pn.ToString() + this.CommCode + this.GetLinesList<string>((IList<string>)lines);
+        this.RawData = Pl.ToString() + ThermalCommandBase.PS + this.Pn.ToString() + this.CommCode + this.GetLinesList<string>(lines);
     }
 }

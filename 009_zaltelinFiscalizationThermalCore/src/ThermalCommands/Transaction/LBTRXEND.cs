@@ -52,11 +52,11 @@ internal class LBTRXEND : ThermalCommandBase
         this.Pc = 0;
         // These fields hold amounts only for enabled flags, but RawData below always sends the raw
         // arguments.
-        this.rabat = Px <= 0 ? new decimal() : discount;
-        this.wplata = Pg != 1 ? new decimal() : payment;
-        this.karta = Pk != 1 ? new decimal() : card;
-        this.czek = Pz != 1 ? new decimal() : check;
-        this.bon = Pb != 1 ? new decimal() : vouncher;
+        this.rabat = Px <= 0 ? decimal.Zero : discount;
+        this.wplata = Pg != 1 ? decimal.Zero : payment;
+        this.karta = Pk != 1 ? decimal.Zero : card;
+        this.czek = Pz != 1 ? decimal.Zero : check;
+        this.bon = Pb != 1 ? decimal.Zero : vouncher;
         // Change is all tenders minus total, whatever the flags; for example 50 + 0 + 0 + 0 −
         // 42.30 gives 7.70.
         this.reszta = payment + card + vouncher + check - total;
@@ -97,7 +97,7 @@ internal class LBTRXEND : ThermalCommandBase
         // When lines are present, exactly Pn CR-terminated lines are inserted.
         if (this.Pn > 0)
         {
-            string linesList = this.GetLinesList<string>((IList<string>)lines);
+            string linesList = this.GetLinesList<string>(lines);
             this.RawData = this.RawData.Insert(at, linesList);
         }
         else

@@ -54,9 +54,9 @@ internal class LBTRXEND1 : ThermalCommandBase
         this.Pc = this.Pfn <= 15 ? Pc : 3;
         this.opis_rabatu = Pxs != 1 ? string.Empty : discount_description;
         // Change is payment plus all form amounts minus total; for example 20 + 30 − 42 gives 8.
-        this.reszta = payment + this.GetKwota<int, decimal>((IDictionary<int, decimal>)paymentform_amount) - total;
-        decimal num1 = new decimal();
-        decimal num2 = new decimal();
+        this.reszta = payment + this.GetKwota<int, decimal>(paymentform_amount) - total;
+        decimal num1 = decimal.Zero;
+        decimal num2 = decimal.Zero;
         // Collected deposits are added to num1 and refunded deposits subtracted. With Pkb > 0 or Pkz > 0 the matching dictionary
         // must not be null.
         if (Pkb > 0)
@@ -89,25 +89,25 @@ internal class LBTRXEND1 : ThermalCommandBase
         // values.
         stringBuilder.Append(this.Pn).Append(ThermalCommandBase.PS).Append(this.Pc).Append(ThermalCommandBase.PS).Append(Py).Append(ThermalCommandBase.PS).Append(this.Pdsp).Append(ThermalCommandBase.PS).Append(Px).Append(ThermalCommandBase.PS).Append(Pkb).Append(ThermalCommandBase.PS).Append(Pkz).Append(ThermalCommandBase.PS).Append(Pns).Append(ThermalCommandBase.PS).Append(this.Pfn).Append(ThermalCommandBase.PS).Append(Pr).Append(ThermalCommandBase.PS).Append(Pg).Append(ThermalCommandBase.PS);
         if (this.Pfn > 0)
-            stringBuilder.Append(this.GetParam<int, int>((IDictionary<int, int>)Pfx));
+            stringBuilder.Append(this.GetParam<int, int>(Pfx));
         // Register number, cashier and system number are always sent, each with CR, even when
         // empty.
         stringBuilder.Append(Pxs).Append(ThermalCommandBase.PS).Append(this.CommCode).Append(cash_register_number).Append(CR).Append(cashier).Append(CR).Append(system_number).Append(CR);
         if (this.Pn > 0)
-            stringBuilder.Append(this.GetLinesList<string>((IList<string>)lines));
+            stringBuilder.Append(this.GetLinesList<string>(lines));
         // Names follow dictionary enumeration order, which must match the order of
         // paymentform_amount for values to pair up.
         if (this.Pfn > 0)
-            stringBuilder.Append(this.GetLinesDictionary<int, string>((IDictionary<int, string>)paymentform_name));
+            stringBuilder.Append(this.GetLinesDictionary<int, string>(paymentform_name));
         if (Pkb > 0)
         {
-            stringBuilder.Append(this.GetLinesDictionary<int, string>((IDictionary<int, string>)collection_deposit_number));
-            stringBuilder.Append(this.GetLinesDictionary<int, string>((IDictionary<int, string>)collection_deposit_amount));
+            stringBuilder.Append(this.GetLinesDictionary<int, string>(collection_deposit_number));
+            stringBuilder.Append(this.GetLinesDictionary<int, string>(collection_deposit_amount));
         }
         if (Pkz > 0)
         {
-            stringBuilder.Append(this.GetLinesDictionary<int, string>((IDictionary<int, string>)refundable_deposit_number));
-            stringBuilder.Append(this.GetLinesDictionary<int, string>((IDictionary<int, string>)refundable_deposit_amount));
+            stringBuilder.Append(this.GetLinesDictionary<int, string>(refundable_deposit_number));
+            stringBuilder.Append(this.GetLinesDictionary<int, string>(refundable_deposit_amount));
         }
         // This test uses Pxs > 0, while opis_rabatu is filled only for Pxs == 1, so other positive
         // values send an empty line.
@@ -116,13 +116,13 @@ internal class LBTRXEND1 : ThermalCommandBase
         // decimals are appended with a point whatever the culture.
         stringBuilder.Append(total.ToString(CultureInfo.InvariantCulture)).Append(NS).Append(this.dsp.ToString(CultureInfo.InvariantCulture)).Append(NS).Append(discount.ToString(CultureInfo.InvariantCulture)).Append(NS).Append(payment.ToString(CultureInfo.InvariantCulture)).Append(NS);
         if (this.Pfn > 0)
-            stringBuilder.Append(this.GetNum<int, decimal>((IDictionary<int, decimal>)paymentform_amount));
+            stringBuilder.Append(this.GetNum<int, decimal>(paymentform_amount));
         // Change sits after the payment form amounts and before the deposit amounts.
         stringBuilder.Append(this.reszta.ToString(CultureInfo.InvariantCulture)).Append(NS);
         if (Pkb > 0)
-            stringBuilder.Append(this.GetNum<int, decimal>((IDictionary<int, decimal>)coll_deposit_amount));
+            stringBuilder.Append(this.GetNum<int, decimal>(coll_deposit_amount));
         if (Pkz > 0)
-            stringBuilder.Append(this.GetNum<int, decimal>((IDictionary<int, decimal>)ref_deposit_amount));
+            stringBuilder.Append(this.GetNum<int, decimal>(ref_deposit_amount));
         this.RawData = stringBuilder.ToString();
     }
 }

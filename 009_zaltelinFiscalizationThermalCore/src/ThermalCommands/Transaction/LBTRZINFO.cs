@@ -11,6 +11,6 @@ internal class LBTRZINFO : ThermalCommandBase
     {
         CommCode = "$z";
         int num = lines != null ? lines.Count : 0;
-        RawData = 24.ToString() + ThermalCommandBase.PS + num.ToString() + CommCode + this.GetLinesList<string>((IList<string>)lines);
+        RawData = 24.ToString() + ThermalCommandBase.PS + num.ToString() + CommCode + this.GetLinesList<string>(lines);
     }
 }
