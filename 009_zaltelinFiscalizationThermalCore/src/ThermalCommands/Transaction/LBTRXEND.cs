@@ -104,8 +104,8 @@ internal class LBTRXEND : ThermalCommandBase
         {
             // Five empty lines stand in for missing lines. The count is fixed at five no matter
             // what Pn would allow.
-            string str24 = "\r\r\r\r\r";
-            this.RawData = this.RawData.Insert(at, str24);
+            string emptyLines = "\r\r\r\r\r";
+            this.RawData = this.RawData.Insert(at, emptyLines);
         }
     }
 }

@@ -55,28 +55,28 @@ internal class LBTRXEND1 : ThermalCommandBase
         this.opis_rabatu = Pxs != 1 ? string.Empty : discount_description;
         // Change is payment plus all form amounts minus total; for example 20 + 30 − 42 gives 8.
         this.reszta = payment + this.GetKwota<int, decimal>(paymentform_amount) - total;
-        decimal num1 = decimal.Zero;
-        decimal num2 = decimal.Zero;
-        // Collected deposits are added to num1 and refunded deposits subtracted. With Pkb > 0 or Pkz > 0 the matching dictionary
-        // must not be null.
+        decimal depositSum = decimal.Zero;
+        decimal paymentFormSum = decimal.Zero;
+        // Collected deposits are added to depositSum and refunded deposits subtracted. With Pkb > 0
+        // or Pkz > 0 the matching dictionary must not be null.
         if (Pkb > 0)
         {
             foreach (KeyValuePair<int, decimal> keyValuePair in coll_deposit_amount)
-                num1 += keyValuePair.Value;
+                depositSum += keyValuePair.Value;
         }
         if (Pkz > 0)
         {
             foreach (KeyValuePair<int, decimal> keyValuePair in ref_deposit_amount)
-                num1 -= keyValuePair.Value;
+                depositSum -= keyValuePair.Value;
         }
         if (this.Pfn > 0)
         {
             foreach (KeyValuePair<int, decimal> keyValuePair in paymentform_amount)
-                num2 += keyValuePair.Value;
+                paymentFormSum += keyValuePair.Value;
         }
         // The difference is total plus deposits minus form amounts. A negative result sets Pdsp=1
         // and is sent as its absolute value; for example 40 + 5 − 50 gives 5 with Pdsp=1.
-        this.dsp = total + num1 - num2;
+        this.dsp = total + depositSum - paymentFormSum;
         if (this.dsp < Decimal.Zero)
         {
             this.Pdsp = 1;
