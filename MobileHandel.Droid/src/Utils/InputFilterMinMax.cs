@@ -19,8 +19,8 @@ namespace MobileHandel.Droid.Utils
         {
             try
             {
-                // Builds the text that would result from the edit; a
-                // failed parse, such as a lone '-', rejects the input.
+                // Builds the text that would result from the edit; a failed parse, such as a lone
+                // '-', rejects the input.
                 var destText = dest.ToString();
                 var inputVal = int.Parse(destText.Substring(0, dstart) + source.ToString().Substring(start, end - start) + destText.Substring(dend));
 
