@@ -476,8 +476,12 @@ public class ProductsAdapter : RecyclerView.Adapter {
         if (mHolder.Root != null)
         {
             // Root is the whole row, so this fires for taps anywhere on the row except on the
-            // picture, which has its own handler.
-            mHolder.Root.Click += (object sender, EventArgs e) => listener?.OnItemClick(products[mHolder.BindingAdapterPosition]);
+            // picture, which has its own handler. A tap on a row with no position is ignored.
+            mHolder.Root.Click += (object sender, EventArgs e) =>
+            {
+                if (mHolder.BindingAdapterPosition >= 0)
+                    listener?.OnItemClick(products[mHolder.BindingAdapterPosition]);
+            };
         }
     }
 
