@@ -85,7 +85,7 @@ namespace MobileHandel.Droid.Utils
 
                 // The parse reads the comma as the decimal separator whatever the current culture,
                 // and a parse failure ends up in the catch, which rejects the edit.
-                decimal input = decimal.Parse(builder, NumberStyles.Number & ~NumberStyles.AllowThousands, new NumberFormatInfo { NumberDecimalSeparator = "," });
+                decimal input = decimal.Parse(builder.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture);
                 bool valid = IsInRange(_min, _max, input);
                 // Returning null tells Android to keep the source unchanged.
                 if (valid)

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using Android.Text;
 using Android.Util;
@@ -59,7 +60,7 @@ namespace MobileHandel.Droid.Utils
                 string trimmed = builder.TrimEnd(',');
                 // A lone "," trims to empty and counts as 0, so it passes only if 0 lies within
                 // the range.
-                decimal input = !string.IsNullOrEmpty(trimmed) ? decimal.Parse(trimmed, new System.Globalization.NumberFormatInfo { NumberDecimalSeparator = ",", NumberGroupSeparator = "." }) : 0;
+                decimal input = !string.IsNullOrEmpty(trimmed) ? decimal.Parse(trimmed.Replace(',', '.'), NumberStyles.Number, CultureInfo.InvariantCulture) : 0;
                 bool valid = IsInRange(_minValue, _maxValue, input);
                 if (valid == false)
                     return new String(string.Empty);

@@ -699,7 +699,7 @@ namespace MobileHandel.Droid.Views.Orders
             // view below still shows the barcode as stored.
             string ean = Regex.Replace(orderItem?.Product?.BarCode ?? string.Empty, @"\s+", "");
             // The bitmap is disposed when this block ends. It is created at 450 by 650.
-            using (Bitmap barcode = string.IsNullOrEmpty(ean) ? null : barcodeGeneratorService.GenerateBarcode(ean, BarcodeFormat.EAN_13, 450, 650))
+            using (Bitmap barcode = barcodeGeneratorService.GenerateBarcode(ean, BarcodeFormat.EAN_13, 450, 650))
             {
                 // A null bitmap means the code could not be encoded. The raw value is shown in
                 // quotes so the user can see what failed.

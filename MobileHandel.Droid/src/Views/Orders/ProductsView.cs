@@ -601,13 +601,9 @@ namespace MobileHandel.Droid.Views.Orders
                 };
             }
 
-            // Whitespace is stripped before encoding; a missing barcode shows the error message.
-            if (orderItem?.BarCode == null)
-            {
-                ViewModel.DialogService.MessageDialog($"{ViewModel.ResourceService.GetString("barcodeError")} {Environment.NewLine}{ViewModel.ResourceService.GetString("ean")} \"{orderItem?.BarCode}\"");
-                return;
-            }
-            string barCode =  Regex.Replace(orderItem?.BarCode, @"\s+", "");
+            // Whitespace is stripped before encoding; a missing barcode encodes to nothing and
+            // shows the error message below.
+            string barCode =  Regex.Replace(orderItem?.BarCode ?? string.Empty, @"\s+", "");
 
             // The generated bitmap is disposed when this block ends, even though the image view
             // still shows it.

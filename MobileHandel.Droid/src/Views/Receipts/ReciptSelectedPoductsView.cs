@@ -606,12 +606,7 @@ namespace MobileHandel.Droid.Views.Receipts
             }
             // Whitespace is removed before generating the EAN-13. If generation fails, the
             // unstripped code is shown in the error message.
-            if (reciptItem?.Product?.BarCode == null)
-            {
-                ViewModel.DialogService.MessageDialog($"{ViewModel.ResourceService.GetString("barcodeError")} {Environment.NewLine}{ViewModel.ResourceService.GetString("ean")} \"{reciptItem?.Product?.BarCode}\"");
-                return;
-            }
-            var bcstr = Regex.Replace(reciptItem?.Product?.BarCode, @"\s+", "");
+            var bcstr = Regex.Replace(reciptItem?.Product?.BarCode ?? string.Empty, @"\s+", "");
             // The bitmap is disposed when this block ends.
             using (var bmp = barcodeGeneratorService.GenerateBarcode(bcstr, BarcodeFormat.EAN_13, 450, 650))
             {

@@ -1,3 +1,5 @@
+using System.Globalization;
+
 namespace zaltelin.Fiscalization.Thermal.Core.ThermalCommands.Transaction;
 
 /// <summary>
@@ -16,15 +18,15 @@ internal class LBDEPPSTR : ThermalCommandBase
         {
             // amount is formatted with the invariant culture, so the decimal separator is always a
             // dot regardless of the machine's settings.
-            RawData = 7.ToString() + CommCode + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + NS;
+            RawData = 7.ToString() + CommCode + amount.ToString(CultureInfo.InvariantCulture) + NS;
         }
         else if (package_number != string.Empty && quantity == string.Empty)
         {
-            this.RawData = 7.ToString() + this.CommCode + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + ThermalCommandBase.NS + package_number + CR.ToString();
+            this.RawData = 7.ToString() + this.CommCode + amount.ToString(CultureInfo.InvariantCulture) + ThermalCommandBase.NS + package_number + CR.ToString();
         }
         else if (package_number != string.Empty && quantity != string.Empty)
         {
-            this.RawData = 7.ToString() + this.CommCode + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + ThermalCommandBase.NS + package_number + CR.ToString() + quantity + CR.ToString();
+            this.RawData = 7.ToString() + this.CommCode + amount.ToString(CultureInfo.InvariantCulture) + ThermalCommandBase.NS + package_number + CR.ToString() + quantity + CR.ToString();
         }
         else
         {
@@ -32,7 +34,7 @@ internal class LBDEPPSTR : ThermalCommandBase
             // matches no branch and leaves RawData unset.
             if (!(package_number == string.Empty & quantity != string.Empty))
                 return;
-            this.RawData = 7.ToString() + this.CommCode + amount.ToString(System.Globalization.CultureInfo.InvariantCulture) + ThermalCommandBase.NS + quantity + CR.ToString();
+            this.RawData = 7.ToString() + this.CommCode + amount.ToString(CultureInfo.InvariantCulture) + ThermalCommandBase.NS + quantity + CR.ToString();
         }
     }
 }
