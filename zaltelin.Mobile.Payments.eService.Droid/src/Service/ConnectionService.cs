@@ -186,22 +186,18 @@ namespace zaltelin.Mobile.Payments.eService.Droid.Service
         }
 
         /// <summary>
-        /// Forwards the connected binder to the supplied callback; disconnection is reported to the
-        /// optional disconnect callback.
+        /// Forwards the connected binder to the supplied callback and reports disconnection to the
+        /// other.
         /// </summary>
         public class SmartConnectServiceConnection : Java.Lang.Object, IServiceConnection, Android.Runtime.IJavaObject, IDisposable, IJavaPeerable
         {
             private readonly Action<IBinder?> _onConnected;
 
-            private readonly Action? _onDisconnected;
+            private readonly Action _onDisconnected;
 
-            public SmartConnectServiceConnection(Action<IBinder?> onConnected)
+            public SmartConnectServiceConnection(Action<IBinder?> onConnected, Action onDisconnected)
             {
                 _onConnected = onConnected;
-            }
-
-            public SmartConnectServiceConnection(Action<IBinder?> onConnected, Action onDisconnected) : this(onConnected)
-            {
                 _onDisconnected = onDisconnected;
             }
 
