@@ -467,7 +467,7 @@ namespace MobileHandel.Core.ViewModels.Scheduler
             }
             else
             {
-                CreateCalendarDraft(true);
+                CalendarDraft = CreateCalendarDraft(true);
             }
             ReloadScheduler?.Invoke();
         }
@@ -537,7 +537,7 @@ namespace MobileHandel.Core.ViewModels.Scheduler
             {
                 // If the insert fails, CalendarDraft becomes null and the scheduler is not
                 // reloaded.
-                CalendarDraft = CreateCalendarDraft(true);
+                CalendarDraft = CreateCalendarDraft(false);
 
                 if (CalendarDraft != null)
                 {
@@ -562,6 +562,7 @@ namespace MobileHandel.Core.ViewModels.Scheduler
                                // is then saved again, and the schedule reloads only after both
                                // steps.
                                CalendarDataAdapter.RemoveCalendarWithTasks(CalendarDraft);
+                               CalendarDraft = null;
                                if (CurrentCalendar != null)
                                {
                                    CalendarDataAdapter.InsertOrReplace(CurrentCalendar);
