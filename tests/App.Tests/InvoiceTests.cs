@@ -153,6 +153,7 @@ namespace App.Tests
             store.InsertOrReplace(new PaymentForm { Id = 3, Name = "Przelew", Days = 14 });
             store.InsertOrReplace(new Product { Id = 1, Code = "CHL-ZYT-500", Name = "Chleb żytni 500 g", Unit = "szt", Vat = 5m, Active = true, Quantity = 150m });
             store.InsertOrReplace(new Product { Id = 2, Code = "MAS-EKS", Name = "Masło ekstra", Unit = "szt", Vat = 23m, Active = true, Quantity = 80m });
+            store.InsertOrReplace(new QuantityInWarehouse { Id = 1, ProductId = 2, HandelQuantity = 80m, WarehouseQuantity = 95m });
             store.InsertOrReplace(new Price { Id = 1, ProductId = 1, PriceListId = 2, PriceType = MH_PriceType.PriceA, PriceKind = MH_PriceKind.Net, Value = 4.60m });
             store.InsertOrReplace(new Price { Id = 2, ProductId = 2, PriceListId = 2, PriceType = MH_PriceType.PriceA, PriceKind = MH_PriceKind.Net, Value = 6.49m });
             Get<IPreferencesService>().DefaultPriceTypeForDocuments = MH_PriceType.PriceA;
@@ -165,6 +166,9 @@ namespace App.Tests
             var products = Screen.FindViewById<RecyclerView>(Resource.Id.invoice_list_recycler_view);
             Assert.True(SpinWait.SpinUntil(() => products.ChildCount == 2, TimeSpan.FromSeconds(30)));
             Assert.Equal("0 szt", products.GetChildAt(0).FindViewById<TextView>(Resource.Id.productStock).Text);
+            // The trade stock, as the settings' quantity type says; a reason number that no reason has names none.
+            Assert.Equal("80 szt", products.GetChildAt(1).FindViewById<TextView>(Resource.Id.productStock).Text);
+            products.GetChildAt(0).FindViewById<EditText>(Resource.Id.productPriceBelowMinimumReasonCustom).Text = "7";
             products.GetChildAt(0).FindViewById<EditText>(Resource.Id.productOrderQuantity).Text = "3";
             products.GetChildAt(1).FindViewById<EditText>(Resource.Id.productOrderQuantity).Text = "2";
             Screen.FindViewById<Button>(Resource.Id.invoices_add_product_button).PerformClick();

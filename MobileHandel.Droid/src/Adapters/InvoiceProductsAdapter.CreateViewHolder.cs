@@ -362,8 +362,8 @@ namespace MobileHandel.Droid.Adapters
                 {
                     var customPriceReason = mHolder.CustomPriceReason.Text.ToString().ToInt();
                     // The typed reason is matched by TypeId, whereas the spinner above matches by
-                    // Code; a TypeId with no match dereferences null.
-                    products[mHolder.BindingAdapterPosition].PriceBelowMinimumRegulationId = priceBelowMinimumReasons!.FirstOrDefault(x => x.TypeId == customPriceReason)!.Guid;
+                    // Code; a TypeId with no match leaves the line without a regulation.
+                    products[mHolder.BindingAdapterPosition].PriceBelowMinimumRegulationId = priceBelowMinimumReasons!.FirstOrDefault(x => x.TypeId == customPriceReason)?.Guid;
                     products[mHolder.BindingAdapterPosition].PriceBelowMinimumRegulation = priceBelowMinimumReasons!.FirstOrDefault(x => x.TypeId == customPriceReason)!;
                 };
                 mHolder.DiscountText.Click += (sender, e) =>
@@ -474,7 +474,7 @@ namespace MobileHandel.Droid.Adapters
                         // The free-goods line is inserted directly after its base line, so it
                         // stays visually grouped with the line that earned it.
                         products.Insert(mHolder.BindingAdapterPosition + 1, marketingActionItem);
-                        NotifyItemChanged(mHolder.BindingAdapterPosition + 1);
+                        NotifyItemInserted(mHolder.BindingAdapterPosition + 1);
                     }
                     else if (marketingActionItem != null && marketingActionQuantity > decimal.Zero)
                     {
@@ -485,9 +485,10 @@ namespace MobileHandel.Droid.Adapters
                     else if (marketingActionItem != null && marketingActionQuantity <= decimal.Zero)
                     {
                         // Once the quantity no longer earns any free units, the free-goods line is
-                        // removed from the list; no notify call follows, so the RecyclerView is
-                        // not told here.
+                        // removed from the list and the RecyclerView told.
+                        var positionIndex = products.IndexOf(marketingActionItem);
                         products.Remove(marketingActionItem);
+                        NotifyItemRemoved(positionIndex);
                     }
 
                     // The base line records the same earned free quantity that the separate

@@ -395,12 +395,11 @@ namespace MobileHandel.Droid.Adapters
                             }
                             else
                             {
+                                // In this branch a failed stock check first zeroes the stored
+                                // quantity; the trimmed text, handled again, then stores its own.
+                                position.Quantity = 0;
                                 mHolder.Quantity.Text = text.Remove(text.Length - 1);
                                 mHolder.Quantity.SetSelection(mHolder.Quantity.Text.Length);
-                                // In this branch a failed stock check also zeroes the stored
-                                // quantity, and the gratis quantities are then recomputed from
-                                // zero.
-                                position.Quantity = 0;
 
                                 if (position.MarketingAction != null && position.MarketingAction.Type == MH_MarketingActionType.Gratis)
                                 {

@@ -249,9 +249,9 @@ namespace MobileHandel.Droid.Adapters
 
             if (oi.Product.Type == MH_ProductType.Product)
             {
-                // The Handel quantity type shows WarehouseQuantity and any other type shows
-                // HandelQuantity, exactly as written here.
-                if (preferencesService.TypeOfQuantities == MH_QuantityType.Handel)
+                // The warehouse quantity type shows WarehouseQuantity and any other type shows
+                // HandelQuantity.
+                if (preferencesService.TypeOfQuantities == MH_QuantityType.Skladisna)
                     mHolder.Stock.Text = ($"{oi.Product.WarehouseQuantity.ToString(QuantityFormatService.GetFormat(oi.Product))} {oi.Product.Unit}");
                 else
                     mHolder.Stock.Text = ($"{oi.Product.HandelQuantity.ToString(QuantityFormatService.GetFormat(oi.Product))} {oi.Product.Unit}");
