@@ -96,6 +96,23 @@ namespace App.Tests
             Assert.Equal("50", View<TextView>(Resource.Id.sumGross).Text);
         }
         [Fact]
+        public void TheArchiveSearchedKeepsItsSearchWordWhenTheUserComesBackFromAnOrdersDetails()
+        {
+            Start((NewOrder("Sklep Spożywczy Zakątek", DateTime.Today.AddHours(9), 10m), true), (NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m), true));
+            var list = OpenArchive(2);
+            var archive = Screen;
+            View<EditText>(Resource.Id.search_field).Text = "Piekarnia";
+            WaitForRows(list, 1);
+
+            Pick(list.GetChildAt(0), "Szczegóły");
+            Assert.True(SpinWait.SpinUntil(() => Screen.GetType().Name == "OrderDetailsView", TimeSpan.FromSeconds(10)));
+            Screen.Finish();
+
+            Assert.Same(archive, Screen);
+            WaitForRows(list, 1);
+            Assert.Equal(("Piekarnia", "Piekarnia Kłos"), (View<EditText>(Resource.Id.search_field).Text, Text(list.GetChildAt(0), Resource.Id.orderCustomer)));
+        }
+        [Fact]
         public void ASentOrderCancelledFromTheArchiveIsCancelledOnTheServer()
         {
             Start((NewOrder("Piekarnia Kłos", DateTime.Today.AddHours(8), 20m), true));

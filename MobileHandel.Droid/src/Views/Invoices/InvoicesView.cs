@@ -61,20 +61,21 @@ namespace MobileHandel.Droid.Views.Invoices
         }
 
         /// <summary>
-        /// Every return to the screen clears the search box and, unless a child screen set
-        /// reloadList to false, refetches the first page; the flag is then re-armed so the next
-        /// resume reloads again.
+        /// Unless a child screen set reloadList to false, every return to the screen clears the
+        /// search box and refetches the first page; the flag is then re-armed so the next resume
+        /// reloads again.
         /// </summary>
         protected override async void OnResume()
         {
             base.OnResume();
 
-            // Setting the text raises TextChanged, which resets lastSearchedWord when the box
-            // becomes empty, so the reload below fetches the unfiltered list.
-            searchField.Text = string.Empty;
-
             if (reloadList)
+            {
+                // Setting the text raises TextChanged, which resets lastSearchedWord when the box
+                // becomes empty, so the reload below fetches the unfiltered list.
+                searchField.Text = string.Empty;
                 await reloadInvoices();
+            }
             reloadList = true;
         }
 

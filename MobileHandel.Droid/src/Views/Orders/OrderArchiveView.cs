@@ -66,14 +66,14 @@ namespace MobileHandel.Droid.Views.Orders
         protected override async void OnResume()
         {
             base.OnResume();
-            // Clearing the text raises TextChanged with empty text, and that clears
-            // lastSearchedWord. So the reload below always lists all orders.
-            searchField.Text = string.Empty;
             // reloadList is false only when the filter screen was closed without changes, or after
-            // opening details. In those cases returning here keeps the list and scroll position.
-            // The flag resets to true for the next resume.
+            // opening details. In those cases returning here keeps the list, its search word and
+            // scroll position. The flag resets to true for the next resume.
             if (reloadList)
             {
+                // Clearing the text raises TextChanged with empty text, and that clears
+                // lastSearchedWord. So the reload below always lists all orders.
+                searchField.Text = string.Empty;
                 await ReloadOrders();
             }
 

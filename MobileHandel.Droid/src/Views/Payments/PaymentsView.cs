@@ -68,9 +68,6 @@ namespace MobileHandel.Droid.Views.Payments
         protected override async void OnResume()
         {
             base.OnResume();
-            // Clearing the text fires SearchField_TextChanged, which resets lastSearchedWord when
-            // the field becomes empty, so the reload below uses the unfiltered list.
-            searchField.Text = string.Empty;
             // OpenSearchOptionsView sets stopReload before navigating away, so returning from the
             // filter screen skips this reload; that screen reloads itself only when the filter was
             // edited.
@@ -79,6 +76,9 @@ namespace MobileHandel.Droid.Views.Payments
                 stopReload = false;
                 return;
             }
+            // Clearing the text fires SearchField_TextChanged, which resets lastSearchedWord when
+            // the field becomes empty, so the reload below uses the unfiltered list.
+            searchField.Text = string.Empty;
 
             await reloadPayments();
         }
