@@ -138,6 +138,9 @@ namespace App.Tests
             Panel.FindViewById<Spinner>(Resource.Id.recurrenceWeekDaySpinner).SetSelection(4);
             Panel.FindViewById<RadioButton>(Resource.Id.radioButtonWorkDay).PerformClick();
             Assert.Equal((WeekOfMonth.Last, WeekDays.Friday), (monthly.WeekOfMonth, monthly.WeekDays));
+            Panel.FindViewById<Spinner>(Resource.Id.recurrenceWeekOfMonthSpinner).SetSelection(0);
+            Assert.Equal(WeekOfMonth.First, monthly.WeekOfMonth);
+            Panel.FindViewById<Spinner>(Resource.Id.recurrenceWeekOfMonthSpinner).SetSelection(4);
             Panel.FindViewById<RadioButton>(Resource.Id.radioButtonByDay).PerformClick();
             Assert.Equal(WeekOfMonth.None, monthly.WeekOfMonth);
             Panel.FindViewById<RadioButton>(Resource.Id.radioButtonWorkDay).PerformClick();

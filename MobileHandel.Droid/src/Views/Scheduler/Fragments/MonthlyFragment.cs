@@ -198,9 +198,9 @@ public partial class MonthlyFragment : FrameLayout, IRecurrenceFragment
 
     private void WeekOfMonthsSpinner_ItemSelected(object s, AdapterView.ItemSelectedEventArgs e)
     {
-        // Position 0 is ignored here, so selecting the first spinner entry leaves weekOfMonth
-        // unchanged.
-        if (e.Position == 0)
+        // Position 0 is ignored here unless the weekday option is active, so selecting the first
+        // spinner entry then takes the first week.
+        if (e.Position == 0 && !workdayRadioButton.Checked)
         {
             return;
         }
