@@ -40,13 +40,9 @@ internal class LBFSKREP : ThermalCommandBase
     {
         this.CommCode = "#o";
         this.DisplayName = "Raport okresowy z zakresem określonym za pomocą numerów";
-        // The register number is already appended here and is inserted again after the code when
-        // non-empty, so it appears twice.
+        // The register number is appended here, once.
         this.RawData = Pt.ToString() + this.CommCode + From.ToString() + ThermalCommandBase.NS + To.ToString() + ThermalCommandBase.NS + cash_register_number + CR.ToString();
         if (cashier != string.Empty)
             this.RawData = this.RawData.Insert(this.RawData.IndexOf(this.CommCode) + this.CommCode.Length, cashier + CR.ToString());
-        if (!(cash_register_number != string.Empty))
-            return;
-        this.RawData = this.RawData.Insert(this.RawData.IndexOf(this.CommCode) + this.CommCode.Length, cash_register_number + CR.ToString());
     }
 }
