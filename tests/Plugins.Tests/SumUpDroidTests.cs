@@ -41,7 +41,7 @@ public class SumUpDroidTests
     [Fact]
     public void SendPayment_starts_the_SumUp_intent_with_the_amount_currency_and_ids()
     {
-        send.SendPayment(1234.50m, "Faktura", payment, currency: "EUR");
+        send.SendPayment(1234.50m, "Faktura 1 & 2", payment, currency: "EUR");
 
         var request = SumUpApp.Requests.Last();
         Assert.Equal(("sumupmerchant", "pay"), (request.Scheme, request.Host));
@@ -50,6 +50,7 @@ public class SumUpDroidTests
         Assert.Equal(payment.ToString(), request.GetQueryParameter("foreign-tx-id"));
         Assert.Equal(("key-123", "com.shop.app"), (request.GetQueryParameter("affiliate-key"), request.GetQueryParameter("app-id")));
         Assert.Equal("shopapp://paymentsuccess", request.GetQueryParameter("callback"));
+        Assert.Equal("Faktura 1 & 2", request.GetQueryParameter("title"));
     }
 
     [Fact]

@@ -24,10 +24,10 @@ namespace zaltelin.MvvmCross.Payments.SumUp.Droid.Services
         {
             try
             {
-                string uriString = $"sumupmerchant://pay/1.0?affiliate-key={_paymentSettings.AffiliateKey}&app-id={_paymentSettings.ApplicationID}&total={amount.ToString("F2").Replace(',', '.')}&currency={currency}&title={title}";
+                string uriString = $"sumupmerchant://pay/1.0?affiliate-key={_paymentSettings.AffiliateKey}&app-id={_paymentSettings.ApplicationID}&total={amount.ToString("F2").Replace(',', '.')}&currency={currency}&title={Uri.EscapeDataString(title)}";
                 if (receiptInfo != null)
                 {
-                    uriString = $"{uriString}&receipt-mobilephone={receiptInfo.Phone}&receipt-email={receiptInfo.Email}";
+                    uriString = $"{uriString}&receipt-mobilephone={Uri.EscapeDataString(receiptInfo.Phone ?? string.Empty)}&receipt-email={Uri.EscapeDataString(receiptInfo.Email ?? string.Empty)}";
                 }
                 uriString = $"{uriString}&foreign-tx-id={paymentGuid}&skip-screen-success={!showSucccessScreen}&callback={_paymentSettings.CallBackUri}";
                 Intent intent = new Intent(Intent.ActionView, Android.Net.Uri.Parse(uriString));
