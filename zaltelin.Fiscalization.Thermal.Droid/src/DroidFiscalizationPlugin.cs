@@ -124,12 +124,9 @@ namespace zaltelin.Fiscalization.Thermal.Droid
                 return;
             }
 
-            // Close is called only on a connected socket, but the streams and socket are disposed
-            // either way.
-            if (bluetoothSocket.IsConnected)
-            {
-                bluetoothSocket.Close();
-            }
+            // The socket is closed even when not connected (after a failed connect or a dropped
+            // link), then the streams and socket are disposed.
+            bluetoothSocket.Close();
 
             bluetoothSocket.InputStream?.Dispose();
             bluetoothSocket.OutputStream?.Dispose();

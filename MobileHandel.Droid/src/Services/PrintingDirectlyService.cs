@@ -106,14 +106,11 @@ namespace MobileHandel.Droid.Services
                 return;
             }
 
-            // The streams are closed only while connected, but disposal below always runs,
-            // including after a failed or dropped connection.
-            if (bluetoothSocket.IsConnected)
-            {
-                bluetoothSocket.Close();
-                bluetoothSocket.InputStream?.Close();
-                bluetoothSocket.OutputStream?.Close();
-            }
+            // The socket and streams are closed, then disposed, also after a failed or dropped
+            // connection.
+            bluetoothSocket.Close();
+            bluetoothSocket.InputStream?.Close();
+            bluetoothSocket.OutputStream?.Close();
 
             bluetoothSocket.InputStream?.Dispose();
             bluetoothSocket.OutputStream?.Dispose();

@@ -93,12 +93,9 @@ namespace MobileHandel.Droid.Utils
         {
             if (bluetoothSocket == null) return;
 
-            if (bluetoothSocket.IsConnected)
-            {
-                bluetoothSocket.Close();
-                bluetoothSocket.InputStream.Close();
-                bluetoothSocket.OutputStream.Close();
-            }
+            bluetoothSocket.Close();
+            bluetoothSocket.InputStream.Close();
+            bluetoothSocket.OutputStream.Close();
             bluetoothSocket.InputStream.Dispose();
             bluetoothSocket.OutputStream.Dispose();
             bluetoothSocket.Dispose();
